@@ -1,0 +1,435 @@
+using SytaZo.FIREWALLstaff.main;
+using SytaZo.FIREWALLstaff.other;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace SytaZo.FIREWALLstaff.fstaff_util
+{
+    /** @brief 帳票生成データ収集クラス
+        @note 生成時に利用するレポートのデータを収集します。
+    */
+    public partial class ReportCollectData
+    {
+        /// <summary>
+        /// Builds one ranking table from attack/virus records. cntType picks the grouping: 0 by
+        /// src, 1 by name, 2 by dst, 3 by dst, 4 by src, and any other value by dst. Each branch
+        /// counts events per group, keeps the first `top` groups with their detail rows, and passes
+        /// both to wawa4. atkStatus, direc and dataUnit are not read; wawa4 is always called with
+        /// DATA_UNIT.Count.
+        /// </summary>
+        public List<string[]> execSQLAttackVirus(
+            List<SecurityAtkVirReportCD> data,
+            UInt32                   cntType,
+            UInt32                   atkStatus,
+            UInt32                   direc,
+            ReportCreateUtil.DATA_UNIT dataUnit,
+            int                      top)
+        {
+            // Stays an empty list only if wawa4 returns one; every branch reassigns it.
+            List<string[]>  protocols           = new List<string[]>();
+            // Grand totals across all groups, not only the top ones. reqAll adds up event counts
+            // and reqSucc adds up the conCnt sums. For example, groups with 3 and 2 events and
+            // conCnt sums 10 and 4 give reqAll = 5 and reqSucc = 14.
+            UInt64          reqAll              = 0;
+            decimal         reqSucc             = 0;
+            // Passed unchanged to wawa4 as its last argument in every branch.
+            int             inTop               = 10;
+            uint            cntType2            = cntType;
+
+            // 経由数
+            var viaAll_   = data.Where(x => x.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_OUTBOUND)
+                .Select(x => new { name = x.src, dest = x.dst, cnt = x.conCnt });
+
+            // viaCnt_ and viaBnd_ are computed over outbound rows, but nothing below reads them.
+            // Each call enumerates the source again.
+            Int64 viaCnt_ = (Int64)viaAll_.Count();
+            Int64 viaBnd_ = (Int64)viaAll_.Sum(x => (Int64)x.cnt);
+
+            // Branch 0 groups by source address. It keeps only DIRECTION_ALL rows, sorted by src.
+            if (cntType2 == 0)
+            {   // 攻撃元IP
+                List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
+                // The filtered rows are copied into a concrete list so that the two grouping
+                // queries below run over a fixed set instead of re-filtering the caller's data.
+                foreach (SecurityAtkVirReportCD       row in data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                                                               .OrderBy(result => result.src))
+                {
+                    dataList_.Add(row);
+                }
+                // From here on, data holds only the rows this branch kept. The Where calls in the
+                // queries below repeat the same filter and remove nothing more.
+                data = dataList_;
+                /////////////////////////////攻撃元IP別
+                var topRanking_ = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                                      .GroupBy(result => result.src)
+                                      .OrderByDescending(result => result.LongCount())
+                                      .ThenBy(result => result.Key)
+                                      .Select(result => new { f = result })
+                                      .Take(top);
+                ///////////////////////////////////////
+
+                ////////////////////////攻撃元IP別
+                var allRanking_ = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                                      .GroupBy(result => result.src)
+                                      .OrderByDescending(result => result.LongCount())
+                                      .ThenBy(result => result.Key)
+                                      .Select(result => new
+                                      {
+                                          name   = result.Key,
+                                          cntAll = result.LongCount(),
+                                          bndAll = result.Sum(x => (int)x.conCnt)
+                                      });
+                //////////////////////////////////////
+
+                Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
+                // Groups come out in the same order as the top ranking: most events first, ties
+                // broken by key. Dictionary.Add throws on a duplicate key, but GroupBy yields each
+                // key only once. A null key, however, would throw here.
+                foreach (var fdgsergergreg in allRanking_)
+                {
+                    // bndAll is the sum of conCnt, each cast to int. Summing int values is checked
+                    // in LINQ, so a group whose total passes int.MaxValue throws
+                    // OverflowException.
+                    CountBandDataReport   srhsyjtghsrhsrg = new CountBandDataReport((UInt64)fdgsergergreg.cntAll, (decimal)fdgsergergreg.bndAll);
+                    counts.Add(fdgsergergreg.name, srhsyjtghsrhsrg);
+
+                    reqAll  += (UInt64)fdgsergergreg.cntAll;
+                    reqSucc += (decimal)fdgsergergreg.bndAll;
+                }
+
+                List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
+                // The outer list holds one group per ranked entry, at most `top` of them. The
+                // inner list holds that group's detail rows, in the src order they were grouped
+                // from.
+                foreach (var SDFDSDSFSDSD in topRanking_)
+                {
+                    List<ProtocolGroupForTable>  srhjsfhushhgrjs = new List<ProtocolGroupForTable>();
+                    foreach (var sfdgfgerh in SDFDSDSFSDSD.f)
+                    {
+                        ProtocolGroupForTable fgfh = new ProtocolGroupForTable();
+                        // name1 is the record name and name2 is the grouping key src. Other
+                        // branches put the key in a different slot, so keep the order that wawa4
+                        // expects for each cntType.
+                        fgfh.name1 = sfdgfgerh.name;
+                        fgfh.name2 = sfdgfgerh.src;
+                        fgfh.cnt1  = sfdgfgerh.conCnt;
+
+                        srhjsfhushhgrjs.Add(fgfh);
+                    }
+                    rankProtocols.Add(srhjsfhushhgrjs);
+                }
+                // Both the full counts and the top groups go to wawa4. Percentages or totals it
+                // derives from reqAll therefore cover every group, not just the ones shown.
+                protocols = wawa4(rankProtocols, counts, reqAll, reqSucc, ReportCreateUtil.DATA_UNIT.Count,top, inTop);
+            }
+            else if (cntType2 == 1)
+            {   // ウイルス別
+                // Branch 1 groups by name, such as a virus name, over DIRECTION_ALL rows sorted by
+                // name.
+                var listAll6 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                    .OrderBy(result => result.name);
+                List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
+                foreach (SecurityAtkVirReportCD row in listAll6)
+                {
+                    dataList_.Add(row);
+                }
+                data = dataList_;
+
+                ////////////////////////ウイルス別
+                var ssdfsdf14 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                                    .GroupBy(result => result.name)
+                                    .OrderByDescending(result => result.LongCount())
+                                    .ThenBy(result => result.Key)
+                                    .Select(result => new { f = result })
+                                    .Take(top);
+                /////////////////////////////////////
+
+                /////////////////////////////ウイルス別
+                var sdfsdf15 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                                   .GroupBy(result => result.name)
+                                   .OrderByDescending(result => result.LongCount())
+                                   .ThenBy(result => result.Key)
+                                   .Select(result => new
+                                    {
+                                        name   = result.Key,
+                                        cntAll = result.LongCount(),
+                                        bndAll = result.Sum(x => (int)x.conCnt)
+                                    });
+                /////////////////////////////////////
+                Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
+                // Same rules as branch 0: one dictionary entry per name, a null name throws, and
+                // int overflow in the sum throws.
+                foreach (var rowww in sdfsdf15)
+                {
+                    CountBandDataReport cnt = new CountBandDataReport((UInt64)rowww.cntAll, (decimal)rowww.bndAll);
+                    counts.Add(rowww.name, cnt);
+
+                    reqAll  += (UInt64)rowww.cntAll;
+                    reqSucc += (decimal)rowww.bndAll;
+                }
+
+                List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
+                foreach (var sddsfad in ssdfsdf14)
+                {
+                    List<ProtocolGroupForTable> rankProtocol = new List<ProtocolGroupForTable>();
+                    foreach (var protocol in sddsfad.f)
+                    {
+                        ProtocolGroupForTable table = new ProtocolGroupForTable();
+                        // Here the key, name, goes into name2, and src goes into name1.
+                        table.name1 = protocol.src;
+                        table.name2 = protocol.name;
+                        table.cnt1  = protocol.conCnt;
+
+                        rankProtocol.Add(table);
+                    }
+                    rankProtocols.Add(rankProtocol);
+                }
+                protocols = wawa4(rankProtocols, counts, reqAll, reqSucc, ReportCreateUtil.DATA_UNIT.Count, top, inTop);
+            }
+            else if (cntType2 == 2)
+            {   // 攻撃先IP
+                // Branch 2 groups by destination address over DIRECTION_THRU rows. The rows are
+                // sorted by name, not by dst, so each group's detail rows are in name order.
+                var listAll7 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_THRU)
+                    .OrderBy(result => result.name);
+                List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
+                foreach (SecurityAtkVirReportCD row in listAll7)
+                {
+                    dataList_.Add(row);
+                }
+                data = dataList_;
+
+                //////////////////////送信先IP別
+                var ssdfsdf17 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_THRU).GroupBy(result => result.dst).
+                            OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
+                            Select(result => new { f = result }).Take(top);
+                ///////////////////////////////////
+
+                ///////////////////////////送信先IP別
+                var sdfsdf16 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_THRU).GroupBy(result => result.dst).
+                                OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
+                                Select(result => new
+                {
+                    name = result.Key,
+                    cntAll = result.LongCount(),
+                    bndAll = result.Sum(x => (int)x.conCnt)
+                });
+                ///////////////////////////////////////
+                Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
+                // Same accumulation as the branches above. A null dst key throws in Add.
+                foreach (var wadasasad in sdfsdf16)
+                {
+                    CountBandDataReport cnt = new CountBandDataReport((UInt64)wadasasad.cntAll, (decimal)wadasasad.bndAll);
+                    counts.Add(wadasasad.name, cnt);
+
+                    reqAll  += (UInt64)wadasasad.cntAll;
+                    reqSucc += (decimal)wadasasad.bndAll;
+                }
+
+                List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
+                foreach (var sddsfad in ssdfsdf17)
+                {
+                    List<ProtocolGroupForTable> rankProtocol = new List<ProtocolGroupForTable>();
+                    foreach (var protocol in sddsfad.f)
+                    {
+                        ProtocolGroupForTable table = new ProtocolGroupForTable();
+                        // name1 is the record name and name2 is the key dst.
+                        table.name1 = protocol.name;
+                        table.name2 = protocol.dst;
+                        table.cnt1  = protocol.conCnt;
+
+                        rankProtocol.Add(table);
+                    }
+                    rankProtocols.Add(rankProtocol);
+                }
+                protocols = wawa4(rankProtocols, counts, reqAll, reqSucc, ReportCreateUtil.DATA_UNIT.Count, top, inTop);
+            }
+            else if (cntType2 == 3)
+            {   // IP/VIRUS
+                // Branch 3 keeps only DIRECTION_OUTINBOUND rows. The queries below then filter
+                // that list for DIRECTION_THRU. Unless those two constants are equal, no row
+                // passes both filters: counts stays empty, the totals stay 0, and wawa4 gets no
+                // groups.
+                var listAll8 = data.Where(x => x.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_OUTINBOUND)
+                                   .OrderBy(x => x.name);
+                List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
+                foreach (SecurityAtkVirReportCD row in listAll8)
+                {
+                    dataList_.Add(row);
+                }
+                data = dataList_;
+
+                ///////////////////////送信先IP別
+                var ssdfsdf18 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_THRU).GroupBy(result => result.dst).
+                            OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
+                            Select(result => new { f = result }).Take(top);
+                //////////////////////////////////
+
+                /////////////////////////送信先IP別
+                var sdfsdf19 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_THRU).GroupBy(result => result.dst).
+                                OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
+                                Select(result => new
+                                {
+                                    name = result.Key,
+                                    cntAll = result.LongCount(),
+                                    bndAll = result.Sum(x => (int)x.conCnt)
+                                });
+                ///////////////////////////////////
+                Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
+                // Over an empty data list this loop does not run, and reqAll and reqSucc are
+                // passed as 0.
+                foreach (var row in sdfsdf19)
+                {
+                    CountBandDataReport cnt = new CountBandDataReport((UInt64)row.cntAll, (decimal)row.bndAll);
+                    counts.Add(row.name, cnt);
+
+                    reqAll  += (UInt64)row.cntAll;
+                    reqSucc += (decimal)row.bndAll;
+                }
+
+                List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
+                foreach (var ss in ssdfsdf18)
+                {
+                    List<ProtocolGroupForTable> rankProtocol = new List<ProtocolGroupForTable>();
+                    foreach (var protocol in ss.f)
+                    {
+                        ProtocolGroupForTable table = new ProtocolGroupForTable();
+                        // name1 is the key dst and name2 is the record name.
+                        table.name1 = protocol.dst;
+                        table.name2 = protocol.name;
+                        table.cnt1  = protocol.conCnt;
+
+                        rankProtocol.Add(table);
+                    }
+                    rankProtocols.Add(rankProtocol);
+                }
+                protocols = wawa4(rankProtocols, counts, reqAll, reqSucc, ReportCreateUtil.DATA_UNIT.Count, top, inTop);
+            }
+            else if (cntType2 == 4)
+            { // IP/VIRUS
+                // Branch 4 groups by source address over DIRECTION_INBOUND rows sorted by src.
+                var listAll9 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_INBOUND)
+                                   .OrderBy(result => result.src);
+                List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
+                foreach (SecurityAtkVirReportCD row in listAll9)
+                {
+                    dataList_.Add(row);
+                }
+                data = dataList_;
+
+                //////////////////////////送信元IP別
+                var ssdfsdf20 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_INBOUND)
+                                    .GroupBy(result => result.src)
+                                    .OrderByDescending(result => result.LongCount())
+                                    .ThenBy(result => result.Key)
+                                    .Select(result => new { f = result })
+                                    .Take(top);
+                ///////////////////////////////////////
+
+                //////////////////////////送信元IP別
+                var sdfsdf21 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_INBOUND)
+                                   .GroupBy(result => result.src)
+                                   .OrderByDescending(result => result.LongCount())
+                                   .ThenBy(result => result.Key)
+                                   .Select(result => new
+                                    {
+                                        name   = result.Key,
+                                        cntAll = result.LongCount(),
+                                        bndAll = result.Sum(x => (int)x.conCnt)
+                                    });
+                ////////////////////////////////////
+                Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
+                // One entry per src. Each entry's count and conCnt sum also feed the grand totals.
+                foreach (var wadwadw in sdfsdf21)
+                {
+                    CountBandDataReport cnt = new CountBandDataReport((UInt64)wadwadw.cntAll, (decimal)wadwadw.bndAll);
+                    counts.Add(wadwadw.name, cnt);
+
+                    reqAll  += (UInt64)wadwadw.cntAll;
+                    reqSucc += (decimal)wadwadw.bndAll;
+                }
+
+                List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
+                foreach (var ssdwaf in ssdfsdf20)
+                {
+                    List<ProtocolGroupForTable> rankProtocol= new List<ProtocolGroupForTable>();
+                    foreach (var protocol in ssdwaf.f)
+                    {
+                        ProtocolGroupForTable table = new ProtocolGroupForTable();
+                        // name1 is the key src and name2 is dst. This branch uses no record name.
+                        table.name1 = protocol.src;
+                        table.name2 = protocol.dst;
+                        table.cnt1  = protocol.conCnt;
+
+                        rankProtocol.Add(table);
+                    }
+                    rankProtocols.Add(rankProtocol);
+                }
+                protocols = wawa4(rankProtocols, counts, reqAll, reqSucc, ReportCreateUtil.DATA_UNIT.Count, top, inTop);
+            }
+            else
+            { // VIRUS/IP
+                // Any cntType above 4 lands here. It groups DIRECTION_ALL rows by destination
+                // address, sorted by dst.
+                var listAll10 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                                    .OrderBy(result => result.dst);
+                List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
+                foreach (SecurityAtkVirReportCD row in listAll10)
+                {
+                    dataList_.Add(row);
+                }
+                data = dataList_;
+
+                ///////////////////////////送信先IP別
+                var ssdfsdf22 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL).GroupBy(result => result.dst).
+                            OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
+                            Select(result => new { f = result }).Take(top);
+                ///////////////////////////////////
+
+                ///////////////////////////送信先IP別
+                var sdfsdf23 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL).GroupBy(result => result.dst).
+                                OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
+                                Select(result => new
+                                {
+                                    name = result.Key,
+                                    cntAll = result.LongCount(),
+                                    bndAll = result.Sum(x => (int)x.conCnt)
+                                });
+                ////////////////////////////////////
+                Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
+                // One entry per dst, and a null dst throws in Add. reqAll ends as the number of
+                // rows kept in this branch.
+                foreach (var row in sdfsdf23)
+                {
+                    CountBandDataReport cnt = new CountBandDataReport((UInt64)row.cntAll, (decimal)row.bndAll);
+                    counts.Add(row.name, cnt);
+
+                    reqAll  += (UInt64)row.cntAll;
+                    reqSucc += (decimal)row.bndAll;
+                }
+
+                List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
+                foreach (var ss in ssdfsdf22)
+                {
+                    List<ProtocolGroupForTable> rankProtocol = new List<ProtocolGroupForTable>();
+                    foreach (var protocol in ss.f)
+                    {
+                        ProtocolGroupForTable table = new ProtocolGroupForTable();
+                        // name1 is the key dst and name2 is src.
+                        table.name1 = protocol.dst;
+                        table.name2 = protocol.src;
+                        table.cnt1  = protocol.conCnt;
+
+                        rankProtocol.Add(table);
+                    }
+                    rankProtocols.Add(rankProtocol);
+                }
+                protocols = wawa4(rankProtocols, counts, reqAll, reqSucc, ReportCreateUtil.DATA_UNIT.Count, top, inTop);
+            }
+
+            return protocols;
+        }
+    }
+}
