@@ -17,7 +17,6 @@ using LogJudgeWords = SytaZo.FIREWALLstaff.fstaff_util.LogJudgeWords;
 using SystemLog = SytaZo.FIREWALLstaff.fstaff_util.SystemLog;
 using LogAnalyzeOption = SytaZo.FIREWALLstaff.fstaff_util.LogAnalyzeOption;
 using CreateReport = SytaZo.FIREWALLstaff.fstaff_util.CreateReport;
-using CreateReportFileData = SytaZo.FIREWALLstaff.fstaff_util.CreateReportFileData;
 using ReportDNS = SytaZo.FIREWALLstaff.fstaff_util.ReportDNS;
 using FstaffCommon = SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
 using PaloAltoDataMain = SytaZo.FIREWALLstaff.fstaff_util.PaloAltoDataMain;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SytaZo.FIREWALLstaff.fstaff_scheduler;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Spreadsheet;

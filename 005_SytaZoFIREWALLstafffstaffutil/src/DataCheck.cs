@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
-using SytaZo.FIREWALLstaff.fstaff_mw;
 using System.Text;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Text;
-using FstaffCommon;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
 
 /*----------------------------------------------------------
 KeyMap定義

@@ -6,12 +6,10 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Security;
 using System.Security.Cryptography;
-using FstaffCommon;
-using FstaffImageLib;                   // [FireWallStaff Report SaaS] add this point
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
 using DocumentFormat.OpenXml;           // [FireWallStaff Report SaaS] add this point
 using DocumentFormat.OpenXml.Packaging; // [FireWallStaff Report SaaS] add this point
-using FstaffMLStatic;
-using SytaZo.FIREWALLstaff.FstaffExp;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffMLStatic;
 using System.Web;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util

@@ -1,5 +1,4 @@
-using FstaffCommon;
-using SytaZo.FIREWALLstaff.fstaff_gui.Panel;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 using System.Collections.Concurrent;
 using System.Linq;
-using SytaZo.FIREWALLstaff.Library;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

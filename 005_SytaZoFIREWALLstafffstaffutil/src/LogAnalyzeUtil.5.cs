@@ -1,4 +1,3 @@
-using SytaZo.FIREWALLstaff.fstaff_business;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;

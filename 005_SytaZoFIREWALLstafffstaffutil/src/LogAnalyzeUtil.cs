@@ -1,4 +1,3 @@
-using SytaZo.FIREWALLstaff.fstaff_util.Property;
 using System.Collections.Generic;
 using System;
 

@@ -3,7 +3,6 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Net.Sockets;
-using INIFILEUTIL;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

@@ -1,4 +1,3 @@
-using SytaZo.FIREWALLstaff.fstaff_util_common;
 using System.Windows.Forms;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util

@@ -1,6 +1,5 @@
 using System;
 
-using ObjCSV;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

@@ -1,7 +1,3 @@
-using SytaZo.FIREWALLstaff.fstaff_util.util_jp.co.lantatra.csv.csv_analyze;
-using SytaZo.FIREWALLstaff.fstaff_util.util_jp.co.lantatra.report.report_analyze;
-using SytaZo.FIREWALLstaff.fstaff_util.util_jp.co.lantatra.report.report_option;
-using SytaZo.FIREWALLstaff.fstaff_util.util_jp.co.lantatra.report.report_option.security;
 using System;
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-using FstaffCommon;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
 using System;
 using System.Collections.Generic;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using SytaZo.FIREWALLstaff.Log;
 
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SytaZo.FIREWALLstaff.fstaff_dbctl;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

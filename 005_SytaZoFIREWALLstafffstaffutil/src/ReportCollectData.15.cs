@@ -1,7 +1,7 @@
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
     using System.Collections.Generic;
-    using FstaffCommon;
+    using static SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
     using System;
     using System.Linq;
 

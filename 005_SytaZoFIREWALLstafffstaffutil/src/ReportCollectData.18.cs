@@ -5,7 +5,6 @@ using System.Linq;
 using System.IO.Compression;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Spreadsheet;
-using LOGLIB;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

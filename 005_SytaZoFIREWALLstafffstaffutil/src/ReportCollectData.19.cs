@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
- public class ReportCollectData
+ public partial class ReportCollectData
  {
   public void anaRepDnyConDaily( System.Collections.Generic.List< NormalPrtGrpReportCD2 > dataDnyCon , AnalysisResultData ard , FstaffCommon.FW_TYPE fwType , int top , LogAnalyzeOption logOption ) {
    LogBaseData.DIRECTION[] idxDirec = null ;

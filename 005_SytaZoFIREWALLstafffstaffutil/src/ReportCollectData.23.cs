@@ -1,8 +1,6 @@
-using SytaZo.FIREWALLstaff.ReportTool;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using SytaZo.FIREWALLstaff.ReportTool.Core;
 using System.Diagnostics.Eventing.Reader;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util

@@ -1,5 +1,3 @@
-using SytaZo.FIREWALLstaff.main;
-using SytaZo.FIREWALLstaff.other;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,11 +1,11 @@
-using FstaffGui;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffGui;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
-    public class ReportCollectData
+    public partial class ReportCollectData
     {
         public const string TB_TOTAL_KEY = "%Fstaff_Total%";
         public const string TB_OTHER_KEY = "%Fstaff_Other%";

@@ -7,7 +7,7 @@ using System.Drawing;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
-    public class ReportCollectData
+    public partial class ReportCollectData
     {
         private MarkerStyle[] markerStyle;
         private int _MarkerSize2D;

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
-using SytaZo.FIREWALLstaff.CorpMgmt;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util {
     public partial class ReportCollectData {

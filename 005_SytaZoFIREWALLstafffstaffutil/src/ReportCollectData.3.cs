@@ -2,15 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using SytaZo.FIREWALLstaff.common;
-using SytaZo.FIREWALLstaff.NetObsv;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
 	/// <summary>
 	/// Builds the string rows of a ranked breakdown table for one protocol group.
 	/// </summary>
-	public class ReportCollectData
+	public partial class ReportCollectData
 	{
 		/// <summary>
 		/// These marker strings go into name columns in place of a host name, so screen and print

@@ -2,9 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data;
-using System.Data.Entity;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util

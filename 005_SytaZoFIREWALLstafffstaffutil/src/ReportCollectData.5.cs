@@ -7,7 +7,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.Win32;
 using System.Security.Permissions;
 using System.Security.Cryptography;
-using SytaZo.FIREWALLstaff.fstaff_util.cls_csv;
 using System.Security.Cryptography.X509Certificates;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;

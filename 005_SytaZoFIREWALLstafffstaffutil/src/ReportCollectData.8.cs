@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
-using FstaffMLStatic;
-using SytaZo.FIREWALLstaff.reportutil_alps;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffMLStatic;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

@@ -3,26 +3,18 @@ using System.Collections.Generic;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Drawing.Pictures;
 using DocumentFormat.OpenXml;
-using FirewallManager;
-using util;
 using System.Drawing.Printing;
 using System.Windows.Forms.DataVisualization.Charting;
-using FstaffMLStatic;
-using FstaffCommon;
-using FstaffEngineModelDateTime;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffMLStatic;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
 using DocumentFormat.OpenXml.Drawing;
 using DocumentFormat.OpenXml.Drawing.Spreadsheet;
 using DocumentFormat.OpenXml.Wordprocessing;
 using DocumentFormat.OpenXml.Validation;
 using System.Resources;
-using util_ui;
 using fstaff_gui;
-using fstaff_util_pj;
-using FstaffLogUtil;
 using System.Xml.XPath;
-using fstaff_common_ui;
 using System.Security.Policy;
-using FstaffEngineModelBase;
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
     public partial class ReportCollectData

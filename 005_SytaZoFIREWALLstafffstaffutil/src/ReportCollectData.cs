@@ -8,7 +8,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// <summary>
     /// 帳票(CSVでは無く出力したデータファイルからDBにDBアクセス)でデータを、DBにアクセスすることなく読み込みます
     /// </summary>
-    public class ReportCollectData
+    public partial class ReportCollectData
     {
         /// <summary>
         /// Marker strings that appear in the data files in place of a name, used to flag total,

@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SytaZo.FIREWALLstaff.fstaff_ghelp;
-using SytaZo.FIREWALLstaff.fstaff_syscom;
-using AccessDao;
-using FstaffMisc;
-using HyperLibWpf;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {	

@@ -7,15 +7,15 @@ using DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 
-using SytaZo.FIREWALLstaff.FstaffCommon;
-using SytaZo.FIREWALLstaff.FstaffGui;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffGui;
 
 using A = DocumentFormat.OpenXml.Drawing;
 using C = DocumentFormat.OpenXml.Drawing.Charts;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
-public class ReportCreateDocx : ReportCreate
+public partial class ReportCreateDocx : ReportCreate
 {
     public LogAnalyzeOption logOption { get; set; }
 

@@ -5,7 +5,6 @@ using DocumentFormat.OpenXml.Wordprocessing;
 using System.Collections.Generic;
 
 using SytaZo.FIREWALLstaff.fstaff_util;
-using FstaffUtilResource;
 
 
 

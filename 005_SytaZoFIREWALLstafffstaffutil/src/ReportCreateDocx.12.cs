@@ -4,8 +4,6 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 
-using FstaffCommon = SytaZo.FIREWALLstaff.FstaffCore.Common;
-using FstaffMLStatic = FstaffMultiLangResource.Common.Static;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

@@ -17,8 +17,6 @@ using System.Text.RegularExpressions;
 using System.Collections.Generic;
 
 using SytaZo.FIREWALLstaff;
-using FstaffGui = SytaZo.FIREWALLstaff.ClassType;
-using Fstaff.SNMP;
 
 
 using System.Data.SqlClient;
@@ -29,7 +27,7 @@ using System.IO.Compression;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
-	public class ReportCreateDocx : ReportCreate
+	public partial class ReportCreateDocx : ReportCreate
 	{
 		private WordprocessingDocument wordDoc;
 		private String wordFile;

@@ -4,7 +4,6 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 
-using fstaff_cs;
 
 using static SytaZo.FIREWALLstaff.fstaff_util.ReportCreateUtil;
 

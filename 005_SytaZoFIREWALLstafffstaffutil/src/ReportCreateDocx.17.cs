@@ -1,5 +1,4 @@
 using System;
-using HSResLib;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

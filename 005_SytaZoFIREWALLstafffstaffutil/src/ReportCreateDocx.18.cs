@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
-    public class ReportCreateDocx : ReportCreate
+    public partial class ReportCreateDocx : ReportCreate
     {
         /// <summary>
         /// 集計機能／条件指定「曜日別」「時間別」「時間別（休日）」のテーブル追記

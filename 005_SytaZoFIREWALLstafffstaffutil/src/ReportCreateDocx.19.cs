@@ -11,7 +11,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     using System.Xml;
     using System.Xml.Linq;
 
-    public class ReportCreateDocx : ReportCreate
+    public partial class ReportCreateDocx : ReportCreate
     {
         /// <summary>
         /// 段落（セクション1）

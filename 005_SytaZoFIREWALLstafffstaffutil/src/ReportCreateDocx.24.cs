@@ -12,12 +12,8 @@ using DocumentFormat.OpenXml.Wordprocessing;
 using A = DocumentFormat.OpenXml.Drawing;
 
 using SytaZo.FIREWALLstaff;
-using SytaZo.FIREWALLstaff.fstaff_logutil;
-using SytaZo.FIREWALLstaff.fstaff_mw;
-using SytaZo.FIREWALLstaff.fstaff_app;
 using SytaZo.FIREWALLstaff.fstaff_util;
 
-using SytaZo.FIREWALLstaff.fstaff_mw.MW;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

@@ -19,7 +19,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// logOption.summaryFolderPath first, then read back and embedded. For that reason the file
     /// name a chart maker produces must match the one the insert method rebuilds.
     /// </summary>
-    public class ReportCreateDocx : ReportCreate
+    public partial class ReportCreateDocx : ReportCreate
     {
         public FirewallData firewallData { get; set; }
         public LogAnalyzeOption logOption { get; set; }

@@ -15,7 +15,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// <summary>
     /// Writes report documents in Word format and embeds picture files into the document body.
     /// </summary>
-    public class ReportCreateDocx : ReportCreate
+    public partial class ReportCreateDocx : ReportCreate
     {
         WordprocessingDocument wordDoc;
         bool isHtml;

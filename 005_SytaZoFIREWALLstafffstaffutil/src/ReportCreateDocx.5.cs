@@ -9,12 +9,8 @@ using Body = DocumentFormat.OpenXml.Wordprocessing.Body;
 using Justification = DocumentFormat.OpenXml.Wordprocessing.Justification;
 using TableStyle = DocumentFormat.OpenXml.Wordprocessing.TableStyle;
 using SytaZo.FIREWALLstaff;
-using SytaZo.FIREWALLstaff.FstaffCommon;
-using SytaZo.FIREWALLstaff.FstaffData;
-using SytaZo.FIREWALLstaff.FstaffGui;
-using SytaZo.FIREWALLstaff.FstaffUtil;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
 using System.Windows.Forms.DataVisualization.Charting;
-using SytaZo.FIREWALLstaff.Model;
 
 
 namespace SytaZo.FIREWALLstaff.fstaff_util

@@ -2,7 +2,6 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using SytaZo.FIREWALLstaff.fstaff_util;
-using SytaZo.FIREWALLstaff.Properties;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,12 +1,9 @@
-using ZalveTor.WodTechnology.Util;
-using ZalveTor.WodTechnology.Util.UI;
-using SytaZo.FIREWALLstaff.fstaff_gui;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.UI;
 using System.Windows.Forms;
-using static SytaZo.FIREWALLstaff.fstaff_gui.FstaffGui;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffGui;
 namespace SytaZo.FIREWALLstaff.fstaff_util {
     public partial class ReportCreateHtml : ReportCreate {
 

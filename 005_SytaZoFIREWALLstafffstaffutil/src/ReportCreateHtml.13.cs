@@ -9,7 +9,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
     /// Writes the HTML pages of the security report. Each page is filled from an HTML template,
     /// followed by explanations, charts and ranked tables chosen by the user's report settings.
     /// </summary>
-    public class ReportCreateHtml : ReportCreate {
+    public partial class ReportCreateHtml : ReportCreate {
 
         /// <summary>
         /// Builds one daily page for the attack, WAF or virus report title in rsd.title. The group

@@ -2,16 +2,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 {
     using DocumentFormat.OpenXml.Office.CustomUI;
     using DocumentFormat.OpenXml.Spreadsheet;
-    using FstaffApplicationLog;
-    using FstaffCloudUtil;
-    using FstaffCommon;
-    using FstaffDataBase;
-    using FstaffForm;
-    using FstaffInterface;
-    using FstaffMachineLog;
-    using FstaffMachineSpecificReport;
-    using FstaffUserControl;
-    using BraneTia.FIREWALLstaff;
     using System;
     using System.Collections.Generic;
     using System.IO;
@@ -22,7 +12,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// Writes the daily security report pages as HTML files, one file per report title, under the
     /// report-items template folder.
     /// </summary>
-    public class ReportCreateHtml : ReportCreate
+    public partial class ReportCreateHtml : ReportCreate
     {
         public FirewallData firewallData { get; set; }
 

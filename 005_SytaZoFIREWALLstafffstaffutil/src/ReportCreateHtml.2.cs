@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Web.UI;
-using SytaZo.FIREWALLstaff.fstaff_util.ReportUtil;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

@@ -5,8 +5,7 @@ using System.Linq;
 using System.Xml.XPath;
 using System.Web;
 using System.Windows.Forms;
-using SytaZo.FIREWALLstaff.LogStaticsCommon;
-using FstaffCommon;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
 
 
 
@@ -16,7 +15,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// Writes report pages as HTML files under templateHtmlReportItemRepsPath, with chart images
     /// saved under templateHtmlReportItemImgPath.
     /// </summary>
-    public class ReportCreateHtml : ReportCreate
+    public partial class ReportCreateHtml : ReportCreate
     {
         #region --------- daily連携はこの section以下
 

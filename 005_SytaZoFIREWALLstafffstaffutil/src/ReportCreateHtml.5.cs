@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SytaZo.FIREWALLstaffStatisticRep;
-using SytaZo.FIREWALLstaffML;
 using System.IO;
 using System.Windows.Forms;
 using System.Web.UI;

@@ -3,7 +3,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
   using System.Collections.Generic;
   using System.Linq;
   using System.Windows.Forms.DataVisualization.Charting;
-  using FstaffMLStatic;
+  using static SytaZo.FIREWALLstaff.fstaff_util.FstaffMLStatic;
   using System.Collections.Concurrent;
   using System.Web;
   using System.Web.UI;

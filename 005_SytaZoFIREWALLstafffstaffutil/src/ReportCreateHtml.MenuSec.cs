@@ -2,7 +2,6 @@ using System;
 using System.Web.UI;
 using System.Collections.Generic;
 
-using ReportUtil = SytaZo.FIREWALLstaff.Report.ReportUtil;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

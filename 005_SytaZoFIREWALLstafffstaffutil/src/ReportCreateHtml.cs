@@ -13,7 +13,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// <summary>
     /// HTMLレポート作成クラス
     /// </summary>
-    public class ReportCreateHtml : ReportCreate
+    public partial class ReportCreateHtml : ReportCreate
     {
         /// <summary>
         /// Normalフォルダ名

@@ -6,12 +6,8 @@ using System.IO;
 using System.IO.Compression;
 using System.Web.UI;
 
-using SytaZo.FIREWALLstaff.FstaffCommon;
-using SytaZo.FIREWALLstaff.FstaffGui;
-using SytaZo.FIREWALLstaff.FstaffManualLink;
 
-using SytaZo.FIREWALLstaff.FstaffMLStatic;
-using U.W.SP.Core;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffMLStatic;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util {
     /// <summary>

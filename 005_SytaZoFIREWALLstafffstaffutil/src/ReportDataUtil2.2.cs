@@ -1,9 +1,7 @@
 using System.Web;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using SytaZo.FIREWALLstaff.common;
 
-using SytaZo.FIREWALLstaff.util;
 
 /// <summary>
 ///ReportDataUtil2 の概要の説明です
@@ -14,7 +12,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// A stateless mapping from an event type and a traffic direction to a key of
     /// ReportDataUtil.SEC_REPORT_TYPE_SUMMARY. The result depends only on the two arguments.
     /// </summary>
-    public class ReportDataUtil2
+    public partial class ReportDataUtil2
     {
         /// <summary>
         /// セキュリティログサマリ集計リストのキーを取得

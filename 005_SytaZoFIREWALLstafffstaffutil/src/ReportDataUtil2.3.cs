@@ -1,6 +1,5 @@
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
-	using CalcDirData = ExecReportUtil.CalcDirData;
 
    
     public partial class ReportDataUtil2

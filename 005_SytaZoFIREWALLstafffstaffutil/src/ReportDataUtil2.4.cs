@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using FstaffGui;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffGui;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

@@ -6,7 +6,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// <summary>
     /// Holds no state or members; construction does nothing.
     /// </summary>
-    public class ReportDataUtil2
+    public partial class ReportDataUtil2
     {
         public ReportDataUtil2()
         {

@@ -1,4 +1,3 @@
-using SytaZo.FIREWALLstaff.fstaff_data;
 using System;
 using System.IO;
 using System.Text;

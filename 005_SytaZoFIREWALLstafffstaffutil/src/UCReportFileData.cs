@@ -1,4 +1,4 @@
-using FstaffMLStatic;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffMLStatic;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

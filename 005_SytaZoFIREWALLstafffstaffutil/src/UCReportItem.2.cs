@@ -1,5 +1,5 @@
-using FstaffCommon;
-using FstaffGui;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffGui;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SytaZo.FIREWALLstaff.fstaff_data;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FstaffCommon;
+using static SytaZo.FIREWALLstaff.fstaff_util.FstaffCommon;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util {
     public class UCOtherSetupData {
