@@ -42,7 +42,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             //FW type
             switch (this.firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.HS:
+                case FstaffCommon.FW_TYPE.FortiGate:
                     //if resouce isn't collected
                     if (optionData.isExtResource == false && optionData.isExtAnalyze == true)
                     {
@@ -80,15 +80,15 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                         this.groupBoxOther.Location = new Point(6, 122);
                     }
                     //Other setting
-                    if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                    if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify 
                         && optionData.isExtLinkDown == false) || optionData.isExtLoginFail == false)
                     {
-                        if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                        if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify 
                             && optionData.isExtLinkDown == false && optionData.isExtLoginFail == true)
                         {
                             this.cbOtherPing.Visible = false;
                         }
-                        else if ((NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                        else if ((NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify 
                             || optionData.isExtLinkDown == true) && optionData.isExtLoginFail == false)
                         {
                             this.cbOtherLogin.Visible = false;
@@ -100,8 +100,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                         }
                     }
                     break;
-                case FstaffCommon.FW_TYPE.STORMSHIELD:
-                case FstaffCommon.FW_TYPE.PA:
+                case FstaffCommon.FW_TYPE.IPCOM:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                 case FstaffCommon.FW_TYPE.SRX:
                     #region PAN setting
                     //resource information is not collected
@@ -145,7 +145,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     }
 
                     //Other settings
-                    if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY)
+                    if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify)
                         && (optionData.isExtLoginFail == false) 
                         && (optionData.isExtLinkDown == false))
                     {
@@ -178,17 +178,17 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
                             this.groupBoxOther.Location = new Point(6, 220);
                         }
-                        if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                        if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify 
                             && optionData.isExtLinkDown == false) 
                             || optionData.isExtLoginFail == false)
                         {
-                            if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                            if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify 
                                 && optionData.isExtLinkDown == false 
                                 && optionData.isExtLoginFail == true)
                             {
                                 this.cbOtherPing.Visible = false;
                             }
-                            else if ((NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                            else if ((NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify 
                                 || optionData.isExtLinkDown == true)
                                 && optionData.isExtLoginFail == false)
                             {
@@ -209,7 +209,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 #endregion
 
                 #region Symantec setting
-                case FstaffCommon.FW_TYPE.SSS:
+                case FstaffCommon.FW_TYPE.Cisco:
                     //Resource information is not collected
                     this.groupBoxResource.Visible = false;
 
@@ -252,7 +252,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     }
 
                     //Other settings
-                    if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY))
+                    if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify))
                     {
                         this.groupBoxOther.Visible = false;
                     }
@@ -303,11 +303,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     }
 
                     //Other settings
-                    if (firewallData.fwType == FstaffCommon.FW_TYPE.CHK)
+                    if (firewallData.fwType == FstaffCommon.FW_TYPE.NetScreen)
                     {
                         // CHK follows the same ping and login rule as HS and PA, written
                         // differently: the group is hidden when neither box would stay.
-                        if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                        if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify 
                             && optionData.isExtLinkDown == false 
                             && optionData.isExtLoginFail == false))
                         {
@@ -315,11 +315,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                         }
                         else
                         {
-                            if ((NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                            if ((NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify 
                                 || optionData.isExtLinkDown == true) 
                                 || optionData.isExtLoginFail == true)
                             {
-                                if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                                if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify 
                                     || optionData.isExtLinkDown == true)
                                 {
                                     if (optionData.isExtLoginFail == false)
@@ -328,7 +328,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                                     }
                                 }
                             }
-                            if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY
+                            if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify
                                 && optionData.isExtLinkDown == false 
                                 && optionData.isExtLoginFail == true)
                             {
@@ -336,11 +336,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                             }
                         }
                     }
-                    else if (firewallData.fwType == FstaffCommon.FW_TYPE.WG)
+                    else if (firewallData.fwType == FstaffCommon.FW_TYPE.WatchGuard)
                     {
                         // WG has no login check; the group shows ping only when the notify type is
                         // NOT_NOTIFY or link-down is on.
-                        if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                        if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify 
                             && optionData.isExtLinkDown == false)
                         {
                             this.groupBoxOther.Visible = false;
@@ -354,7 +354,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     {
                         // The remaining models show ping only, and only when the notify type is
                         // NOT_NOTIFY.
-                        if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY)
+                        if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify)
                         {
                             this.groupBoxOther.Visible = false;
                         }
@@ -382,20 +382,20 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // these models; other models are left untouched.
             switch (this.firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.HS:
-                case FstaffCommon.FW_TYPE.STORMSHIELD:
-                case FstaffCommon.FW_TYPE.CHK:
-                case FstaffCommon.FW_TYPE.PA:
+                case FstaffCommon.FW_TYPE.FortiGate:
+                case FstaffCommon.FW_TYPE.IPCOM:
+                case FstaffCommon.FW_TYPE.NetScreen:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                 case FstaffCommon.FW_TYPE.SRX:
-                    if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                    if ((NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify 
                         && optionData.isExtLinkDown == false) || optionData.isExtLoginFail == false)
                     {
-                        if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY 
+                        if (NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify 
                             && optionData.isExtLinkDown == false && optionData.isExtLoginFail == true)
                         {
                             this.cbOtherPing.Visible = false;
                         }
-                        else if ((NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NOT_NOTIFY || optionData.isExtLinkDown == true)
+                        else if ((NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify || optionData.isExtLinkDown == true)
                             && optionData.isExtLoginFail == false)
                         {
                             this.cbOtherLogin.Visible = false;
@@ -417,7 +417,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         {
             // Thresholds are loaded only for HS, the only model whose resource group can be shown.
             // Other models keep the designer defaults 90, 90 and 1,000,000.
-            if (this.firewallData.fwType == FstaffCommon.FW_TYPE.HS)
+            if (this.firewallData.fwType == FstaffCommon.FW_TYPE.FortiGate)
             {
                 numericUpDownCpu.Value = firewallData.ucWatchStateData.cpuThreshold;
                 numericUpDownMem.Value = firewallData.ucWatchStateData.memThreshold;
@@ -434,7 +434,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.numericUpDownAttack.Value = firewallData.ucReportItemDetail04Data.attackHigher;
 
             //for Symantec
-            if (this.firewallData.fwType == FstaffCommon.FW_TYPE.SSS)
+            if (this.firewallData.fwType == FstaffCommon.FW_TYPE.Cisco)
             {
                 // The virus values below are still loaded so that saveData, which writes them for
                 // every model, stores them back unchanged.
@@ -459,10 +459,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             switch (this.firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.STORMSHIELD:
-                case FstaffCommon.FW_TYPE.PA:
+                case FstaffCommon.FW_TYPE.IPCOM:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                 case FstaffCommon.FW_TYPE.SRX:
-                case FstaffCommon.FW_TYPE.SSS:
+                case FstaffCommon.FW_TYPE.Cisco:
                     // The VPN box is loaded only when isVpn is on. Otherwise it is hidden and
                     // keeps its designer state, checked.
                     if (this.optionData.isVpn == true)
@@ -484,10 +484,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbOtherPing.Checked = firewallData.ucReportItemDetail04Data.otherPing;
             switch (this.firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.HS:
-                case FstaffCommon.FW_TYPE.STORMSHIELD:
-                case FstaffCommon.FW_TYPE.CHK:
-                case FstaffCommon.FW_TYPE.PA:
+                case FstaffCommon.FW_TYPE.FortiGate:
+                case FstaffCommon.FW_TYPE.IPCOM:
+                case FstaffCommon.FW_TYPE.NetScreen:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                 case FstaffCommon.FW_TYPE.SRX:
                     // Only these models have a login check. Others show it cleared and disabled,
                     // and saveData leaves their stored otherLogin as it is.
@@ -505,11 +505,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 switch (this.firewallData.fwType)
                 {
-                    case FstaffCommon.FW_TYPE.HS:
-                    case FstaffCommon.FW_TYPE.STORMSHIELD:
-                    case FstaffCommon.FW_TYPE.CHK:
-                    case FstaffCommon.FW_TYPE.PA:
-                        if (this.firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.HA)
+                    case FstaffCommon.FW_TYPE.FortiGate:
+                    case FstaffCommon.FW_TYPE.IPCOM:
+                    case FstaffCommon.FW_TYPE.NetScreen:
+                    case FstaffCommon.FW_TYPE.PaloAlto:
+                        if (this.firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
                         {
                             cbOtherHa.Checked = firewallData.ucReportItemDetail04Data.otherHa;
                         }
@@ -545,7 +545,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             DataCheck dataChecker = new DataCheck();
             // Thresholds go into fd, while every report item below goes into this.firewallData.
             // buttonOkClick passes firewallData, so both are the same object there.
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.HS)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.FortiGate)
             {
                 fd.ucWatchStateData.cpuThreshold = (int)numericUpDownCpu.Value;
                 fd.ucWatchStateData.memThreshold = (int)numericUpDownMem.Value;
@@ -575,10 +575,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // type used for layout.
             switch (fd.fwType)
             {
-                case FstaffCommon.FW_TYPE.STORMSHIELD:
-                case FstaffCommon.FW_TYPE.PA:
+                case FstaffCommon.FW_TYPE.IPCOM:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                 case FstaffCommon.FW_TYPE.SRX:
-                case FstaffCommon.FW_TYPE.SSS:
+                case FstaffCommon.FW_TYPE.Cisco:
                     // This is written for these models whether or not isVpn is on, taken from
                     // whatever state setDefault left in the box.
                     this.firewallData.ucReportItemDetail04Data.dnyConVpn = this.cbDnyConVpn.Checked;
@@ -588,10 +588,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.firewallData.ucReportItemDetail04Data.otherPing = this.cbOtherPing.Checked;
             switch (fd.fwType)
             {
-                case FstaffCommon.FW_TYPE.HS:
-                case FstaffCommon.FW_TYPE.STORMSHIELD:
-                case FstaffCommon.FW_TYPE.CHK:
-                case FstaffCommon.FW_TYPE.PA:
+                case FstaffCommon.FW_TYPE.FortiGate:
+                case FstaffCommon.FW_TYPE.IPCOM:
+                case FstaffCommon.FW_TYPE.NetScreen:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                 case FstaffCommon.FW_TYPE.SRX:
                     this.firewallData.ucReportItemDetail04Data.otherLogin = this.cbOtherLogin.Checked;
                     break;
@@ -600,14 +600,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // overwrites the stored value.
             if (FstaffCommonStatic.isHaFlag == true)
             {
-                if(this.firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.HA)
+                if(this.firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
                 {
                     switch (fd.fwType)
                     {
-                        case FstaffCommon.FW_TYPE.HS:
-                        case FstaffCommon.FW_TYPE.STORMSHIELD:
-                        case FstaffCommon.FW_TYPE.CHK:
-                        case FstaffCommon.FW_TYPE.PA:
+                        case FstaffCommon.FW_TYPE.FortiGate:
+                        case FstaffCommon.FW_TYPE.IPCOM:
+                        case FstaffCommon.FW_TYPE.NetScreen:
+                        case FstaffCommon.FW_TYPE.PaloAlto:
                             this.firewallData.ucReportItemDetail04Data.otherHa = this.cbOtherHa.Checked;
                             break;
                     }

@@ -38,7 +38,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             List<TreeNode> list = new List<TreeNode>();
             list.Add(new TreeNode(this.TV_BASE));
             // The OTHER type gets only the base settings node, which opens the syslog page.
-            if (firewallData.fwType != FstaffCommon.FW_TYPE.FW_TYPE_OTHER)
+            if (firewallData.fwType != FstaffCommon.FW_TYPE.Syslog)
             {
                 // The watch and notify subtrees exist only when notification is enabled. The
                 // report subtree does not depend on notification.
@@ -47,7 +47,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     List<TreeNode> list4 = new List<TreeNode>();
                     // State watching, with its log and connection children, appears only under
                     // TYPE2.
-                    if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.TYPE2)
+                    if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify)
                     {
                         List<TreeNode> list5 = new List<TreeNode>();
                         list5.Add(new TreeNode(this.TV_WATCH_STATE_LOG));
@@ -56,7 +56,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     }
                     list4.Add(new TreeNode(this.TV_WATCH_ATTACK));
                     // WEBCA has no virus watch page.
-                    if (firewallData.fwType != FstaffCommon.FW_TYPE.FW_TYPE_WEBCA)
+                    if (firewallData.fwType != FstaffCommon.FW_TYPE.Cisco)
                     {
                         list4.Add(new TreeNode(this.TV_WATCH_VIRUS));
                     }
@@ -65,17 +65,17 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     // report pages.
                     switch (firewallData.fwType)
                     {
-                        case FstaffCommon.FW_TYPE.FW_TYPE_CP_L:
-                        case FstaffCommon.FW_TYPE.FW_TYPE_CP_MP:
-                        case FstaffCommon.FW_TYPE.FW_TYPE_CP_S:
-                        case FstaffCommon.FW_TYPE.FW_TYPE_CP_VSX_L:
-                        case FstaffCommon.FW_TYPE.FW_TYPE_CP_VSX_MP:
+                        case FstaffCommon.FW_TYPE.FortiGate:
+                        case FstaffCommon.FW_TYPE.PaloAlto:
+                        case FstaffCommon.FW_TYPE.CheckPoint:
+                        case FstaffCommon.FW_TYPE.SRX:
+                        case FstaffCommon.FW_TYPE.IPCOM:
                             list4.Add(new TreeNode(this.TV_WATCH_APPLICATION));
                             break;
                     }
                     list.Add(new TreeNode(this.TV_WATCH, list4.ToArray()));
                     List<TreeNode> list6 = new List<TreeNode>();
-                    if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.TYPE2)
+                    if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify)
                     {
                         list6.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_SETUP));
                         list6.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_MAIL));
@@ -93,11 +93,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_SEC));
                 switch (firewallData.fwType)
                 {
-                    case FstaffCommon.FW_TYPE.FW_TYPE_CP_L:
-                    case FstaffCommon.FW_TYPE.FW_TYPE_CP_MP:
-                    case FstaffCommon.FW_TYPE.FW_TYPE_CP_S:
-                    case FstaffCommon.FW_TYPE.FW_TYPE_CP_VSX_L:
-                    case FstaffCommon.FW_TYPE.FW_TYPE_CP_VSX_MP:
+                    case FstaffCommon.FW_TYPE.FortiGate:
+                    case FstaffCommon.FW_TYPE.PaloAlto:
+                    case FstaffCommon.FW_TYPE.CheckPoint:
+                    case FstaffCommon.FW_TYPE.SRX:
+                    case FstaffCommon.FW_TYPE.IPCOM:
                         list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_APP_OCR));
                         list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_APP_PAS));
                         list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_APP_ESC));
@@ -296,7 +296,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         /// </summary>
         private void checkAndUpdateLeaConf()
         {
-            if (this.firewallData.fwType != FstaffCommon.FW_TYPE.FW_TYPE_CP_S)
+            if (this.firewallData.fwType != FstaffCommon.FW_TYPE.CheckPoint)
             {
                 return;
             }
@@ -325,7 +325,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
 
             // FW2 checkAndUpdateLeaConf
-            if (this.firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.FW_COMP_DUAL)
+            if (this.firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
             {
 
                 LeaConfData leaConfDataNew2 = new LeaConfData();
@@ -410,7 +410,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 // one, a new file is written that holds only this firewall.
                 if (File.Exists(FstaffUtil.getSchedulerFilePath()))
                 {
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.FIREWALL_ADD, schedulerManagementNewData));
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.newDataAddUpdate, schedulerManagementNewData));
                 }
                 else
                 {
@@ -436,27 +436,27 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 if (ucReportGeneralDataOld.daily != ucReportGeneralDataNew.daily
                     || ucReportGeneralDataOld.nextDailyTime != ucReportGeneralDataNew.nextDailyTime)
                 {
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.FIREWALL_MODIFY_DAILY, fwId, this.firewallData, firewallDataOld));
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.dailyReportNextDateUpdate, fwId, this.firewallData, firewallDataOld));
                 }
                 if (ucReportGeneralDataOld.weekly != ucReportGeneralDataNew.weekly
                     || ucReportGeneralDataOld.nextWeeklyTime != ucReportGeneralDataNew.nextWeeklyTime
                     || ucReportGeneralDataOld.nextWeeklyWeek != ucReportGeneralDataNew.nextWeeklyWeek
                     || ucReportGeneralDataOld.startWeekly != ucReportGeneralDataNew.startWeekly)
                 {
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.FIREWALL_MODIFY_WEEKLY, fwId, this.firewallData, firewallDataOld));
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.weeklyReportNextDateUpdate, fwId, this.firewallData, firewallDataOld));
                 }
                 if (ucReportGeneralDataOld.monthly != ucReportGeneralDataNew.monthly
                     || ucReportGeneralDataOld.nextMonthlyTime != ucReportGeneralDataNew.nextMonthlyTime
                     || ucReportGeneralDataOld.nextMonthlyDay != ucReportGeneralDataNew.nextMonthlyDay)
                 {
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.FIREWALL_MODIFY_MONTHLY, fwId, this.firewallData, firewallDataOld));
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.monthlyReportNextDateUpdate, fwId, this.firewallData, firewallDataOld));
                 }
                 if (ucReportGeneralDataOld.yearly != ucReportGeneralDataNew.yearly
                     || ucReportGeneralDataOld.nextYearlyTime != ucReportGeneralDataNew.nextYearlyTime
                     || ucReportGeneralDataOld.nextYearlyDay != ucReportGeneralDataNew.nextYearlyDay
                     || ucReportGeneralDataOld.startYearlyMonth != ucReportGeneralDataNew.startYearlyMonth)
                 {
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.FIREWALL_MODIFY_YEARLY, fwId, this.firewallData, firewallDataOld));
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.yearlyReportNextDateUpdate, fwId, this.firewallData, firewallDataOld));
                 }
             }
         }
@@ -476,7 +476,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.firewallData = this.parent.fstaffDataMain.fwDataDict[this.parent.selectedFwId];
             string str3 = string.Empty;
             string str4 = string.Empty;
-            if (this.firewallData.fwType != FstaffCommon.FW_TYPE.FW_TYPE_OTHER)
+            if (this.firewallData.fwType != FstaffCommon.FW_TYPE.Syslog)
             {
                 // fwComposition is cast to an int and used as an index into FW_COMPSITION, so
                 // every enum value must have a matching entry.
@@ -485,7 +485,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             // Only trial licenses show a limit date. It is marked as expired when the key list no
             // longer passes the validity check.
-            if (this.firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.FW_LICENSE_TRIAL)
+            if (this.firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.Limit)
             {
                 str4 = "   " + FstaffMLStatic.MW.JP_PARENTHESES_STR + FstaffMLStatic.MW.WORD_LIMIT_STR + " : ";
                 DateTime dt = LicenseUtil.getValidLimitDate(this.firewallData.licenseKeyList);
@@ -548,7 +548,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 switch (this.firewallData.fwType)
                 {
-                    case FstaffCommon.FW_TYPE.FW_TYPE_CP_S:
+                    case FstaffCommon.FW_TYPE.CheckPoint:
                         UCBaseCP ucBaseCP;
                         // The base pages for CP_S and the default case also receive this form. The
                         // syslog page does not.
@@ -556,7 +556,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                         ucBaseCP.firewallData = this.firewallData;
                         this.panel1.Controls.Add(ucBaseCP);
                         break;
-                    case FstaffCommon.FW_TYPE.FW_TYPE_OTHER:
+                    case FstaffCommon.FW_TYPE.Syslog:
                         UCBaseSyslog ucBaseSyslog;
                         ucBaseSyslog = new UCBaseSyslog(this.firewallData, this.parent.fstaffDataMain);
                         ucBaseSyslog.firewallData = this.firewallData;
@@ -576,13 +576,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 switch (NotifyUtil.judgeNotifyType(this.optionData))
                 {
-                    case NotifyUtil.NOTIFY_TYPE.TYPE2:
+                    case NotifyUtil.NOTIFY_TYPE.OldNotify:
                         UCWatchState ucWatchState;
                         ucWatchState = new UCWatchState(this.firewallData);
                         ucWatchState.firewallData = this.firewallData;
                         this.panel1.Controls.Add(ucWatchState);
                         break;
-                    case NotifyUtil.NOTIFY_TYPE.TYPE1:
+                    case NotifyUtil.NOTIFY_TYPE.NewNotify:
                         UCWatchAttackBase ucWatchAttackBase;
                         ucWatchAttackBase = new UCWatchAttackBase(this.firewallData, this.optionData);
                         this.panel1.Controls.Add(ucWatchAttackBase);
@@ -627,13 +627,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {                
                 switch (NotifyUtil.judgeNotifyType(this.optionData))
                 {
-                    case NotifyUtil.NOTIFY_TYPE.TYPE2:
+                    case NotifyUtil.NOTIFY_TYPE.OldNotify:
                         UCWatch ucWatch1;
                         ucWatch1 = new UCWatch(this.firewallData, this.parent.fstaffDataMain.optionData);
                         ucWatch1.firewallData = this.firewallData;
                         this.panel1.Controls.Add(ucWatch1);
                         break;
-                    case NotifyUtil.NOTIFY_TYPE.TYPE1:
+                    case NotifyUtil.NOTIFY_TYPE.NewNotify:
                         UCNotifyCommand ucNotifyCommand1;
                         ucNotifyCommand1 = new UCNotifyCommand(this.firewallData, this.parent.fstaffDataMain.optionData);
                         ucNotifyCommand1.firewallData = this.firewallData;

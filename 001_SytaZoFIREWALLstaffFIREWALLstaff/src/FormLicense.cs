@@ -90,13 +90,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     if(licenseData != null)
                     {
                         li.SubItems.Add(licenseData.fwCompMix);
-                        if(licenseData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.LICENSE_NONE)
+                        if(licenseData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.Other)
                         {
                             // ライセンス未付与の場合は、期間の指定はけーして
                             li.SubItems.Add("-");
                             li.SubItems.Add("-");
                         }
-                        else if(LicenseUtil.getLicenseType(licenseKey) == LicenseUtil.LICENSE_TYPE.LT_FSTAFF &&
+                        else if(LicenseUtil.getLicenseType(licenseKey) == LicenseUtil.LICENSE_TYPE.Subscription &&
                                 licenseKey.Substring(0, 2) == "SA")
                         {
                             // SAで始まるFSTAFFライセンスの場合は、期間の指定はけーして
@@ -161,8 +161,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 workLicenseType = LicenseUtil.getLicenseType(licenseKey);
                 switch (workLicenseType)
                 {
-                    case LicenseUtil.LICENSE_TYPE.LT_FW:
-                    case LicenseUtil.LICENSE_TYPE.LT_IPCOM_EX_OPT:
+                    case LicenseUtil.LICENSE_TYPE.License:
+                    case LicenseUtil.LICENSE_TYPE.Trial:
                         // FWライセンスかIPCOM-EXオプションの場合は処理続行
                         // 入力されたライセンスを持っているFWを確認する
                         foreach (KeyValuePair<string, FirewallData> kv in this.fstaffDataMain.fwDataDict)
@@ -227,8 +227,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // bRet off, never on, so an invalid key of the right type still fails.
             switch (workLicenseType)
             {
-                case LicenseUtil.LICENSE_TYPE.LT_FW:
-                case LicenseUtil.LICENSE_TYPE.LT_IPCOM_EX_OPT:
+                case LicenseUtil.LICENSE_TYPE.License:
+                case LicenseUtil.LICENSE_TYPE.Trial:
                     // ライセンス種違いチェック
 
                     // 復帰値は以前のままとする
@@ -276,7 +276,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
                 // ライセンスのデータを取得
                 LicenseData licenseData = LicenseUtil.getLicenseData(licenseKey);
-                if(licenseData.fwType == FstaffCommon.FW_TYPE.SYSLOG)
+                if(licenseData.fwType == FstaffCommon.FW_TYPE.Syslog)
                 {
                     // SYSLOGの場合 IDとファイアウォール名のみ違う
                     fwId = this.fstaffDataMain.getNewSyslogProfileId();
@@ -306,37 +306,37 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     {
                         // Each type gets default device addresses. The second pair is filled only
                         // for HA, and FG gets only the first pair even in HA.
-                        case FstaffCommon.FW_TYPE.NS:
+                        case FstaffCommon.FW_TYPE.NetScreen:
                         case FstaffCommon.FW_TYPE.SRX:
                             fwData.ucBaseData.ipAddr1 = "192.168.1.1";
                             fwData.ucBaseData.manageIPAddr1 = "192.168.1.1";
-                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.HA)
+                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.redundant)
                             {
                                 fwData.ucBaseData.ipAddr2 = "192.168.1.1";
                                 fwData.ucBaseData.manageIPAddr2 = "192.168.1.1";
                             }
                             break;
-                        case FstaffCommon.FW_TYPE.PA:
+                        case FstaffCommon.FW_TYPE.PaloAlto:
                             fwData.ucBaseData.ipAddr1 = "192.168.1.1";
                             fwData.ucBaseData.manageIPAddr1 = "192.168.1.1";
-                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.HA)
+                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.redundant)
                             {
                                 fwData.ucBaseData.ipAddr2 = "192.168.1.1";
                                 fwData.ucBaseData.manageIPAddr2 = "192.168.1.1";
                             }
                             fwData.ucBaseData.vpnName.Add("tunnel");
                             break;
-                        case FstaffCommon.FW_TYPE.FG:
+                        case FstaffCommon.FW_TYPE.FortiGate:
                             fwData.ucBaseData.ipAddr1 = "192.168.1.99";
                             fwData.ucBaseData.manageIPAddr1 = "192.168.1.99";
                             break;
-                        case FstaffCommon.FW_TYPE.CP:
+                        case FstaffCommon.FW_TYPE.CheckPoint:
                             fwData.ucBaseData.ipAddr1 = "192.168.1.1";
                             fwData.ucBaseData.manageIPAddr1 = "192.168.1.1";
                             // Only CP sets a port, and its second unit gets the same port in HA.
                             // Other types keep the FirewallData default.
                             fwData.ucBaseData.portStr1 = "18184";
-                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.HA)
+                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.redundant)
                             {
                                 fwData.ucBaseData.ipAddr2 = "192.168.1.1";
                                 fwData.ucBaseData.manageIPAddr2 = "192.168.1.1";
@@ -349,25 +349,25 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                         case FstaffCommon.FW_TYPE.IPCOM:
                             fwData.ucBaseData.ipAddr1 = "192.168.100.10";
                             fwData.ucBaseData.manageIPAddr1 = "192.168.100.10";
-                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.HA)
+                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.redundant)
                             {
                                 fwData.ucBaseData.ipAddr2 = "192.168.100.10";
                                 fwData.ucBaseData.manageIPAddr2 = "192.168.100.10";
                             }
                             break;
-                        case FstaffCommon.FW_TYPE.SW:
+                        case FstaffCommon.FW_TYPE.SonicWALL:
                             fwData.ucBaseData.ipAddr1 = "192.168.168.168";
                             fwData.ucBaseData.manageIPAddr1 = "192.168.168.168";
-                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.HA)
+                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.redundant)
                             {
                                 fwData.ucBaseData.ipAddr2 = "192.168.168.168";
                                 fwData.ucBaseData.manageIPAddr2 = "192.168.168.168";
                             }
                             break;
-                        case FstaffCommon.FW_TYPE.CISCO:
+                        case FstaffCommon.FW_TYPE.Cisco:
                             fwData.ucBaseData.ipAddr1 = "192.168.1.1";
                             fwData.ucBaseData.manageIPAddr1 = "192.168.1.1";
-                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.HA)
+                            if (licenseData.fwComp == FstaffCommon.FW_COMPOSITION.redundant)
                             {
                                 fwData.ucBaseData.ipAddr2 = "192.168.1.1";
                                 fwData.ucBaseData.manageIPAddr2 = "192.168.1.1";
@@ -385,7 +385,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     // レポートのモニタリング項目デフォルト値設定
                     switch (licenseData.fwType)
                     {
-                        case FstaffCommon.FW_TYPE.SW:
+                        case FstaffCommon.FW_TYPE.SonicWALL:
                             // Each report group gets its own copy of the per-type list. PA and
                             // IPCOM share the PA lists, and every other type except SW, SYSLOG
                             // included, takes the default lists.
@@ -394,7 +394,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                             fwData.ucReportGeneralData.pgFtp = FirewallData.PG_SW_FTP.ToList<String>();
                             fwData.ucReportGeneralData.pgTelnet = FirewallData.PG_SW_TELNET.ToList<String>();
                             break;
-                        case FstaffCommon.FW_TYPE.PA:
+                        case FstaffCommon.FW_TYPE.PaloAlto:
                         case FstaffCommon.FW_TYPE.IPCOM:
                             fwData.ucReportGeneralData.pgWeb = FirewallData.PG_PA_WEB.ToList<String>();
                             fwData.ucReportGeneralData.pgMail = FirewallData.PG_PA_MAIL.ToList<String>();
@@ -462,7 +462,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     fwData.ucReportGeneralData.setDefaultReportCover(licenseData.fwType);
 
                     // レポート種別デフォルト値ロード（PA用）
-                    if (licenseData.fwType == FstaffCommon.FW_TYPE.PA) {
+                    if (licenseData.fwType == FstaffCommon.FW_TYPE.PaloAlto) {
                         // Only PA changes which app reports are generated. Other types keep the
                         // FirewallData defaults.
                         fwData.ucReportGeneralData.isGenerateAppPasRep = true;
@@ -475,7 +475,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     // has no case here, and its summary is nulled later.
                     switch (licenseData.fwType)
                     {
-                        case FstaffCommon.FW_TYPE.NS:
+                        case FstaffCommon.FW_TYPE.NetScreen:
                             fwData.ucSummarySecData.cbAttackScr = true;
                             fwData.ucSummarySecData.cbAttackDep = true;
 
@@ -496,7 +496,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                             fwData.ucSummarySecData.cbDlpDataIps = false;
                             fwData.ucSummarySecData.cbContentFiltering = false;
                             break;
-                        case FstaffCommon.FW_TYPE.FG:
+                        case FstaffCommon.FW_TYPE.FortiGate:
                             fwData.ucSummarySecData.cbAttackScr = false;
                             fwData.ucSummarySecData.cbAttackDep = false;
                             fwData.ucSummarySecData.cbAttack = false;
@@ -515,7 +515,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                             fwData.ucSummarySecData.cbDlpDataIps = false;
                             fwData.ucSummarySecData.cbContentFiltering = false;
                             break;
-                        case FstaffCommon.FW_TYPE.PA:
+                        case FstaffCommon.FW_TYPE.PaloAlto:
                             fwData.ucSummarySecData.cbAttackScr = false;
                             fwData.ucSummarySecData.cbAttackDep = false;
                             fwData.ucSummarySecData.cbAttack = false;
@@ -548,7 +548,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                             fwData.ucSummarySecData.cbDlpDataIds = false;
                             fwData.ucSummarySecData.cbDlpDataIps = false;
                             break;
-                        case FstaffCommon.FW_TYPE.CP:
+                        case FstaffCommon.FW_TYPE.CheckPoint:
                             fwData.ucSummarySecData.cbAttackScr = false;
                             fwData.ucSummarySecData.cbAttackDep = false;
                             fwData.ucSummarySecData.cbAttack = false;
@@ -586,7 +586,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                             fwData.ucSummarySecData.cbDlpDataIps = false;
                             fwData.ucSummarySecData.cbContentFiltering = false;
                             break;
-                        case FstaffCommon.FW_TYPE.SW:
+                        case FstaffCommon.FW_TYPE.SonicWALL:
                             fwData.ucSummarySecData.cbAttackScr = false;
                             fwData.ucSummarySecData.cbAttackDep = false;
                             fwData.ucSummarySecData.cbAttackIds = false;
@@ -606,7 +606,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                             fwData.ucSummarySecData.cbDlpDataIps = false;
                             fwData.ucSummarySecData.cbContentFiltering = false;
                             break;
-                        case FstaffCommon.FW_TYPE.CISCO:
+                        case FstaffCommon.FW_TYPE.Cisco:
                             fwData.ucSummarySecData.cbAttackScr = false;
                             fwData.ucSummarySecData.cbAttackDep = false;
                             fwData.ucSummarySecData.cbAttackIds = false;
@@ -640,132 +640,132 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     fwData.ucReportGeneralData.mailBody = FstaffMLStatic.MW.NOTIFY_MAIL_BODY.ToList<string>();
 
                     // 画面の通知（システムトレイから通知）の本文データを入れておく
-                    fwData.ucNotifyClientData.resNotifyMsg              = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.RES);
+                    fwData.ucNotifyClientData.resNotifyMsg              = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.res);
 
                     // メール通知の本文データを入れておく
-                    fwData.ucNotifyMailData.resNotifyMailBody           = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.RES);
+                    fwData.ucNotifyMailData.resNotifyMailBody           = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.res);
 
                     // コマンド指定通知の指定文字列を入れておく
-                    fwData.ucNotifyCommandData.resData                  = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.RES);
+                    fwData.ucNotifyCommandData.resData                  = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.res);
 
                     //-----------------
 
                     // 画面の通知（システムトレイから通知）の本文データを入れておく
-                    fwData.ucNotifyClientData.pingNotifyMsg              = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.PING);
+                    fwData.ucNotifyClientData.pingNotifyMsg              = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ping);
 
                     // メール通知の本文データを入れておく
-                    fwData.ucNotifyMailData.pingNotifyMailBody           = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.PING);
+                    fwData.ucNotifyMailData.pingNotifyMailBody           = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ping);
 
                     // コマンド指定通知の指定文字列を入れておく
-                    fwData.ucNotifyCommandData.pingData                  = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.PING);
+                    fwData.ucNotifyCommandData.pingData                  = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ping);
 
                     //-----------------
 
                     // 画面の通知（システムトレイから通知）の本文データを入れておく
-                    fwData.ucNotifyClientData.loginSuccessNotifyMsg     = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS);
+                    fwData.ucNotifyClientData.loginSuccessNotifyMsg     = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess);
 
                     // メール通知の本文データを入れておく
-                    fwData.ucNotifyMailData.loginSuccessNotifyMailBody  = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS);
+                    fwData.ucNotifyMailData.loginSuccessNotifyMailBody  = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess);
 
                     // コマンド指定通知の指定文字列を入れておく
-                    fwData.ucNotifyCommandData.loginSucData             = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS);
+                    fwData.ucNotifyCommandData.loginSucData             = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess);
 
                     //-----------------
 
                     // 画面の通知（システムトレイから通知）の本文データを入れておく
-                    fwData.ucNotifyClientData.loginFaileNotifyMsg       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE);
+                    fwData.ucNotifyClientData.loginFaileNotifyMsg       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.loginFaile);
 
                     // メール通知の本文データを入れておく
-                    fwData.ucNotifyMailData.loginFaileNotifyMailBody    = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE);
+                    fwData.ucNotifyMailData.loginFaileNotifyMailBody    = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.loginFaile);
 
                     // コマンド指定通知の指定文字列を入れておく
-                    fwData.ucNotifyCommandData.loginData                = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE);
+                    fwData.ucNotifyCommandData.loginData                = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.loginFaile);
 
                     //-----------------
 
                     // 画面の通知（システムトレイから通知）の本文データを入れておく
-                    fwData.ucNotifyClientData.haNotifyMsg               = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.HA);
+                    fwData.ucNotifyClientData.haNotifyMsg               = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ha);
 
                     // メール通知の本文データを入れておく
-                    fwData.ucNotifyMailData.haNotifyMailBody            = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.HA);
+                    fwData.ucNotifyMailData.haNotifyMailBody            = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ha);
 
                     // コマンド指定通知の指定文字列を入れておく
-                    fwData.ucNotifyCommandData.haData                   = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.HA);
+                    fwData.ucNotifyCommandData.haData                   = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ha);
 
                     //-----------------
 
                     // 画面の通知（システムトレイから通知）の本文データを入れておく
-                    fwData.ucNotifyClientData.linkDownNotifyMsg         = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.LINK_DOWN);
+                    fwData.ucNotifyClientData.linkDownNotifyMsg         = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.linkDown);
 
                     // メール通知の本文データを入れておく
-                    fwData.ucNotifyMailData.linkDownNotifyMailBody      = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.LINK_DOWN);
+                    fwData.ucNotifyMailData.linkDownNotifyMailBody      = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.linkDown);
 
                     // コマンド指定通知の指定文字列を入れておく
-                    fwData.ucNotifyCommandData.linkDownData             = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.LINK_DOWN);
+                    fwData.ucNotifyCommandData.linkDownData             = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.linkDown);
 
                     //-----------------
 
                     // 画面の通知（システムトレイから通知）の本文データを入れておく
-                    fwData.ucNotifyClientData.conWatchNotifyMsg         = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.CON_WATCH);
+                    fwData.ucNotifyClientData.conWatchNotifyMsg         = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.conWatch);
 
                     // メール通知の本文データを入れておく
-                    fwData.ucNotifyMailData.conWatchNotifyMailBody      = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.CON_WATCH);
+                    fwData.ucNotifyMailData.conWatchNotifyMailBody      = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.conWatch);
 
                     // コマンド指定通知の指定文字列を入れておく
-                    fwData.ucNotifyCommandData.conWatchData             = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.CON_WATCH);
+                    fwData.ucNotifyCommandData.conWatchData             = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.conWatch);
 
                     //-----------------
 
                     // 画面の通知（システムトレイから通知）の本文データを入れておく
-                    fwData.ucNotifyClientData.attackNotifyMsg          = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ATTACK);
+                    fwData.ucNotifyClientData.attackNotifyMsg          = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.attack);
                     // ATTACK comes in three kinds, plain, IDS and IDP, and each is filled for
                     // tray, mail and command. Every other kind has one text per channel, and all
                     // are chosen by fwType.
-                    fwData.ucNotifyClientData.attackIdsNotifyMsg       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS);
-                    fwData.ucNotifyClientData.attackIdpNotifyMsg       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP);
+                    fwData.ucNotifyClientData.attackIdsNotifyMsg       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.attackIds);
+                    fwData.ucNotifyClientData.attackIdpNotifyMsg       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.attackIdp);
 
                     // メール通知の本文データを入れておく
-                    fwData.ucNotifyMailData.attackNotifyMailBody       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ATTACK);
-                    fwData.ucNotifyMailData.attackIdsNotifyMailBody    = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS);
-                    fwData.ucNotifyMailData.attackIdpNotifyMailBody    = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP);
+                    fwData.ucNotifyMailData.attackNotifyMailBody       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.attack);
+                    fwData.ucNotifyMailData.attackIdsNotifyMailBody    = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.attackIds);
+                    fwData.ucNotifyMailData.attackIdpNotifyMailBody    = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.attackIdp);
 
                     // コマンド指定通知の指定文字列を入れておく
-                    fwData.ucNotifyCommandData.attackData              = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ATTACK);
-                    fwData.ucNotifyCommandData.attackIdsData           = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS);
-                    fwData.ucNotifyCommandData.attackIdpData           = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP);
+                    fwData.ucNotifyCommandData.attackData              = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.attack);
+                    fwData.ucNotifyCommandData.attackIdsData           = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.attackIds);
+                    fwData.ucNotifyCommandData.attackIdpData           = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.attackIdp);
 
                     //-----------------
 
                     // 画面の通知（システムトレイから通知）の本文データを入れておく
-                    fwData.ucNotifyClientData.virusNotifyMsg            = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.VIRUS);
+                    fwData.ucNotifyClientData.virusNotifyMsg            = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.virus);
 
                     // メール通知の本文データを入れておく
-                    fwData.ucNotifyMailData.virusNotifyMailBody         = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.VIRUS);
+                    fwData.ucNotifyMailData.virusNotifyMailBody         = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.virus);
 
                     // コマンド指定通知の指定文字列を入れておく
-                    fwData.ucNotifyCommandData.virusData                = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.VIRUS);
+                    fwData.ucNotifyCommandData.virusData                = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.virus);
 
                     //-----------------
 
                     // 画面の通知（システムトレイから通知）の本文データを入れておく
-                    fwData.ucNotifyClientData.denyConNotifyMsg          = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.DENY_CON);
+                    fwData.ucNotifyClientData.denyConNotifyMsg          = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.denyCon);
 
                     // メール通知の本文データを入れておく
-                    fwData.ucNotifyMailData.denyConNotifyMailBody       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.DENY_CON);
+                    fwData.ucNotifyMailData.denyConNotifyMailBody       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.denyCon);
 
                     // コマンド指定通知の指定文字列を入れておく
-                    fwData.ucNotifyCommandData.denyConData              = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.DENY_CON);
+                    fwData.ucNotifyCommandData.denyConData              = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.denyCon);
 
                     //-----------------
 
                     // 画面の通知（システムトレイから通知）の本文データを入れておく
-                    fwData.ucNotifyClientData.appNotifyMsg          = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.APP);
+                    fwData.ucNotifyClientData.appNotifyMsg          = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.app);
 
                     // メール通知の本文データを入れておく
-                    fwData.ucNotifyMailData.appNotifyMailBody       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.APP);
+                    fwData.ucNotifyMailData.appNotifyMailBody       = NotifyDefaultData.getDefaultMessage(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.app);
 
                     // コマンド指定通知の指定文字列を入れておく
-                    fwData.ucNotifyCommandData.appData              = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.APP);
+                    fwData.ucNotifyCommandData.appData              = NotifyDefaultData.getDefaultCommandData(licenseData.fwType, FstaffCommon.NOTIFY_MAIL_KIND.app);
 
 
                     //-----------------
@@ -783,7 +783,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     fwData.ucReportItemData.setReportItemList(fwData);
 
                     // ライセンスのタイプがNSの場合
-                    if (fwData.fwType == FstaffCommon.FW_TYPE.NS)
+                    if (fwData.fwType == FstaffCommon.FW_TYPE.NetScreen)
                     {
                         // For NS only, these report titles are registered as omitted in the
                         // monthly report.
@@ -806,7 +806,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     {
                         // Five default watch rows are added, but only to the list for the
                         // profile's own type. SYSLOG has no case and gets none.
-                        case FstaffCommon.FW_TYPE.NS:   
+                        case FstaffCommon.FW_TYPE.NetScreen:   
                             for(int i = 0 ; i < 5 ; i++)
                             {
                                 UCWatchAttackDataNS tmpData = new UCWatchAttackDataNS();
@@ -815,7 +815,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                             }
 
                             break;
-                        case FstaffCommon.FW_TYPE.FG:
+                        case FstaffCommon.FW_TYPE.FortiGate:
                             for (int i = 0; i < 5; i++)
                             {
                                 UCWatchAttackDataFG tmpData = new UCWatchAttackDataFG();
@@ -823,7 +823,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                                 fwData.ucWatchAttackDataFGLst.Add(tmpData);
                             }
                             break;
-                        case FstaffCommon.FW_TYPE.PA:
+                        case FstaffCommon.FW_TYPE.PaloAlto:
                             for (int i = 0; i < 5; i++)
                             {
                                 UCWatchAttackDataPA tmpData = new UCWatchAttackDataPA();
@@ -839,7 +839,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                                 fwData.ucWatchAttackDataSRXLst.Add(tmpData);
                             }
                             break;
-                        case FstaffCommon.FW_TYPE.CP:
+                        case FstaffCommon.FW_TYPE.CheckPoint:
                             for (int i = 0; i < 5; i++)
                             {
                                 UCWatchAttackDataCP tmpData = new UCWatchAttackDataCP();
@@ -855,7 +855,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                                 fwData.ucWatchAttackDataIPCOMLst.Add(tmpData);
                             }
                             break;
-                        case FstaffCommon.FW_TYPE.SW:
+                        case FstaffCommon.FW_TYPE.SonicWALL:
                             for (int i = 0; i < 5; i++)
                             {
                                 UCWatchAttackDataSW tmpData = new UCWatchAttackDataSW();
@@ -863,7 +863,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                                 fwData.ucWatchAttackDataSWLst.Add(tmpData);
                             }
                             break;
-                        case FstaffCommon.FW_TYPE.CISCO:
+                        case FstaffCommon.FW_TYPE.Cisco:
                             for (int i = 0; i < 5; i++)
                             {
                                 UCWatchAttackDataCisco tmpData = new UCWatchAttackDataCisco();
@@ -894,7 +894,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     fwData.ucWatchDenyConData.setDefault();
 
                     // 許可ルールの一部チェックボックスをCISCOの時外す
-                    if (fwData.fwType == FstaffCommon.FW_TYPE.CISCO)
+                    if (fwData.fwType == FstaffCommon.FW_TYPE.Cisco)
                     {
                         // CISCO starts with the rule-based permit items off.
                         fwData.ucReportItemNormalData.cbAlwRule_Rule = false;
@@ -909,18 +909,18 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     {
                         // Types with empty cases keep the security item defaults. Only SW and
                         // CISCO clear items here.
-                        case FstaffCommon.FW_TYPE.NS:
+                        case FstaffCommon.FW_TYPE.NetScreen:
                             break;
-                        case FstaffCommon.FW_TYPE.FG:
+                        case FstaffCommon.FW_TYPE.FortiGate:
                             break;
-                        case FstaffCommon.FW_TYPE.SW:
+                        case FstaffCommon.FW_TYPE.SonicWALL:
                             fwData.ucReportItemSecurityData.cbSpam_ChartMail = false;
                             fwData.ucReportItemSecurityData.cbSpam_Mail      = false;
                             fwData.ucReportItemSecurityData.cbSpam_SrcMail   = false;
                             break;
                         case FstaffCommon.FW_TYPE.SRX:
                             break;
-                        case FstaffCommon.FW_TYPE.CISCO:
+                        case FstaffCommon.FW_TYPE.Cisco:
                             fwData.ucReportItemSecurityData.cbVir_NotDmz = false;
                             fwData.ucReportItemSecurityData.cbVir_VirSrc = false;
                             fwData.ucReportItemSecurityData.cbVir_SrcVir = false;
@@ -949,9 +949,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                             break;
                         case FstaffCommon.FW_TYPE.IPCOM:
                             break;
-                        case FstaffCommon.FW_TYPE.PA:
+                        case FstaffCommon.FW_TYPE.PaloAlto:
                             break;
-                        case FstaffCommon.FW_TYPE.CP:
+                        case FstaffCommon.FW_TYPE.CheckPoint:
                             break;
                     }
 
@@ -959,10 +959,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     switch (fwData.fwType)
                     {
                         // NS, CISCO and SYSLOG skip the app-watch defaults.
-                        case FstaffCommon.FW_TYPE.FG:
-                        case FstaffCommon.FW_TYPE.PA:
-                        case FstaffCommon.FW_TYPE.SW:
-                        case FstaffCommon.FW_TYPE.CP:
+                        case FstaffCommon.FW_TYPE.FortiGate:
+                        case FstaffCommon.FW_TYPE.PaloAlto:
+                        case FstaffCommon.FW_TYPE.SonicWALL:
+                        case FstaffCommon.FW_TYPE.CheckPoint:
                         case FstaffCommon.FW_TYPE.SRX:
                         case FstaffCommon.FW_TYPE.IPCOM:
                             fwData.ucWatchAppData.setDefault();
@@ -972,7 +972,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     }
 
                     // 分類・用途レポートで表示させないリストビューアイテム
-                    if (fwData.fwType == FstaffCommon.FW_TYPE.SW)
+                    if (fwData.fwType == FstaffCommon.FW_TYPE.SonicWALL)
                     {
                         fwData.ucSummaryAppPasData.cbCompItemBnd = false;
                     }
@@ -983,11 +983,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                         // This runs after the summary switch above, so it wins over any false set
                         // there. Only NS, FG, PA and SRX in HA turn the switch-over alert on, and
                         // CISCO, which is set false above, stays off even in HA.
-                        case FstaffCommon.FW_TYPE.NS:
-                        case FstaffCommon.FW_TYPE.FG:
-                        case FstaffCommon.FW_TYPE.PA:
+                        case FstaffCommon.FW_TYPE.NetScreen:
+                        case FstaffCommon.FW_TYPE.FortiGate:
+                        case FstaffCommon.FW_TYPE.PaloAlto:
                         case FstaffCommon.FW_TYPE.SRX:
-                            if(fwData.fwComposition == FstaffCommon.FW_COMPOSITION.HA)
+                            if(fwData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
                             {
                                 fwData.ucSummarySecData.cbHaChg = true;
                             }
@@ -1002,7 +1002,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     fwData.ucReportGeneralData.saveFolderHtml = saveFolder + Path.DirectorySeparatorChar + "html";
 
                     // CISCOの場合
-                    if (fwData.fwType == FstaffCommon.FW_TYPE.CISCO)
+                    if (fwData.fwType == FstaffCommon.FW_TYPE.Cisco)
                     {
                         // virusFromDMZ、virusFromINT を除外する。
                         fwData.ucReportItemDetail04Data.virusFromDmz = false;
@@ -1020,7 +1020,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     fwData.licenseKeyList.Add(licenseKey);
 
                     // 不要な管理画面の初期値対応
-                    if (licenseData.fwType == FstaffCommon.FW_TYPE.SYSLOG)
+                    if (licenseData.fwType == FstaffCommon.FW_TYPE.Syslog)
                     {
                         // 月次レポート生成は不要
                         fwData.ucReportGeneralData.monthly = false;
@@ -1087,7 +1087,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     listView1.Items[index].SubItems.Add(fwName);
                     listView1.Items[index].SubItems.Add(licenseKey);
                     listView1.Items[index].SubItems.Add(licenseData.fwCompMix);
-                    if(licenseData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.LICENSE_NONE)
+                    if(licenseData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.Other)
                     {
                         // ライセンス未付与の場合は、期間の指定はけーして
                         listView1.Items[index].SubItems.Add("-");
@@ -1138,7 +1138,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     // When the scheduler file exists, only this session's new entries are merged
                     // in with ADD_UPDATE. Otherwise the whole private list is written as a new
                     // file.
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.ADD_UPDATE_SCHEDULER_FW_DATA,
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.newDataAddUpdate,
                                                 this.schedulerManagementData));
                 }
                 else
@@ -1154,7 +1154,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     for (int i = 0; i < this.deleteSchedulerManagementDataFwIdList.Count; i++)
                     {
                         String fwId = this.deleteSchedulerManagementDataFwIdList[i];
-                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.DELETE_SCHEDULER_FW_DATA,
+                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.dataDelete,
                                                 fwId));
                     }
                 }

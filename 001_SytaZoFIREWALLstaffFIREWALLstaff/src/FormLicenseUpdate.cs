@@ -114,7 +114,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				string delKey = deleteArray[1].Trim();
 				// Only keys of type NORMAL can be removed. Any other type shows the generic
 				// invalid-key error.
-				if (LicenseUtil.LICENSE_TYPE.NORMAL != LicenseUtil.getLicenseType(delKey)) {
+				if (LicenseUtil.LICENSE_TYPE.Subscription != LicenseUtil.getLicenseType(delKey)) {
 					dataCheck.setErrorMsg(eMsg);
 					FormError ferror = new FormError(dataCheck.getErrMsgList());
 					ferror.ShowDialog();
@@ -132,8 +132,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 					// also resets the HA-related notification and switchover settings that a
 					// redundant setup uses.
 					if (LicenseUtil.isChangeComp(delKey)) {
-						firewallData.fwComposition = FstaffCommon.FW_COMPOSITION.STANDALONE;
-						firewallData.ucWatchStateData.notifyMethodRedundant = FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.NOTIFY_RESTART;
+						firewallData.fwComposition = FstaffCommon.FW_COMPOSITION.single;
+						firewallData.ucWatchStateData.notifyMethodRedundant = FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.either;
 						firewallData.ucWatchStateData.haTrouble = false;
 						firewallData.ucSummarySecData.cbHaChg = false;
 					}
@@ -148,8 +148,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				// The key is well-formed but not registered on this firewall.
 				eMsg.detail = FstaffMLStatic.MW.WORD_NOT_APPLICABLE_KEY;
 				dataCheck.setErrorMsg(eMsg);
-				FormError ferror2 = new FormError(dataCheck.getErrMsgList());
-				ferror2.ShowDialog();
+				FormError ferror3 = new FormError(dataCheck.getErrMsgList());
+				ferror3.ShowDialog();
 				return r;
 			}
 			else {
@@ -162,10 +162,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				
 				LicenseUtil.LICENSE_TYPE type = LicenseUtil.getLicenseType(keyRaw);
 				
-				if (type == LicenseUtil.LICENSE_TYPE.NORMAL) {
+				if (type == LicenseUtil.LICENSE_TYPE.Subscription) {
 					// A firewall on a product license accepts only NORMAL keys that change
 					// composition.
-					if (firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.PRODUCT
+					if (firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.Eternal
 					    && LicenseUtil.isChangeComp(keyRaw) == false) {
 						eMsg.detail = FstaffMLStatic.MW.WORD_CANT_UPDATE_LICENSE_INTO_PRODUCT;
 						dataCheck.setErrorMsg(eMsg);
@@ -241,21 +241,21 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 					// A composition change can be applied only once. A second one on a redundant
 					// firewall is rejected.
 					if (LicenseUtil.isChangeComp(keyRaw)) {
-						if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.REDUNDANT) {
+						if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant) {
 							eMsg.detail = FstaffMLStatic.MW.WORD_CANT_UPDATE_LICENSE_ALREADY_REDUNDANCY;
 							dataCheck.setErrorMsg(eMsg);
 							FormError ferror = new FormError(dataCheck.getErrMsgList());
 							ferror.ShowDialog();
 							return r;
 						}
-						firewallData.fwComposition = FstaffCommon.FW_COMPOSITION.REDUNDANT;
+						firewallData.fwComposition = FstaffCommon.FW_COMPOSITION.redundant;
 						
 						FstaffCommon.FW_TYPE fwType = firewallData.fwType;
 						// Only these models also turn on HA switchover automatically.
-						if (fwType == FstaffCommon.FW_TYPE.TYPE_3000
-						    || fwType == FstaffCommon.FW_TYPE.TYPE_5000
-						    || fwType == FstaffCommon.FW_TYPE.TYPE_5200
-						    || fwType == FstaffCommon.FW_TYPE.TYPE_5200V) {
+						if (fwType == FstaffCommon.FW_TYPE.NetScreen
+						    || fwType == FstaffCommon.FW_TYPE.FortiGate
+						    || fwType == FstaffCommon.FW_TYPE.PaloAlto
+						    || fwType == FstaffCommon.FW_TYPE.SRX) {
 							firewallData.ucSummarySecData.cbHaChg = true;
 						}
 					}
@@ -266,12 +266,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 					r = true;
 					return r;
 				}
-				else if (type == LicenseUtil.LICENSE_TYPE.VIRTUAL) {
+				else if (type == LicenseUtil.LICENSE_TYPE.License) {
 					// A VIRTUAL key requires a key of type BASE to be registered already.
 					bool hasNormalLicenseKey = false;
 					List<string> licenseKeyList = LicenseUtil.extractLicenseKeyList(firewallData.licenseKeyList);
 					for(int i=0;i<licenseKeyList.Count;i++) {
-						if(LicenseUtil.getLicenseType(licenseKeyList[i]) == LicenseUtil.LICENSE_TYPE.BASE) {
+						if(LicenseUtil.getLicenseType(licenseKeyList[i]) == LicenseUtil.LICENSE_TYPE.Trial) {
 							hasNormalLicenseKey = true;
 							break;
 						}

@@ -65,7 +65,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 List<TreeNode> logConNodeList = new List<TreeNode>();
                 //クライアントと監視対象通信
-                if (NotifyUtil.judgeNotifyType(fstaffDataMain.optionData) == NotifyUtil.NOTIFY_TYPE.CLIENT)
+                if (NotifyUtil.judgeNotifyType(fstaffDataMain.optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify)
                 {
                     logConNodeList.Add(new TreeNode(TV_CONNECTION));
                     logConNodeList.Add(new TreeNode(TV_CLIENT));
@@ -100,12 +100,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             this.panel1.Controls.Clear();
 
-            // FullPath joins labels with the TreeView default separator, a backslash, which
-            // matches DirectorySeparatorChar on Windows. Labels must therefore be unique under one
-            // parent. Selecting a parent node opens the panel of its first child.
+            // FullPath joins labels with the tree's PathSeparator, so the paths below are built
+            // with the same separator. Labels must therefore be unique under one parent.
+            // Selecting a parent node opens the panel of its first child.
             if (
                 (e.Node.FullPath == this.TV_COMMON) ||
-                (e.Node.FullPath == this.TV_COMMON + System.IO.Path.DirectorySeparatorChar + this.TV_SYSLOG)
+                (e.Node.FullPath == this.TV_COMMON + this.treeView1.PathSeparator + this.TV_SYSLOG)
                 )
             {
                 //Syslog
@@ -115,14 +115,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 ucSyslog.optionData = this.optionData;
                 this.panel1.Controls.Add(ucSyslog);
             }
-            else if (e.Node.FullPath == this.TV_COMMON + System.IO.Path.DirectorySeparatorChar + this.TV_MAILSERVER)
+            else if (e.Node.FullPath == this.TV_COMMON + this.treeView1.PathSeparator + this.TV_MAILSERVER)
             {
                 //メールサーバ
                 UCMailServer uc = new UCMailServer();
                 uc.optionData = this.optionData;
                 this.panel1.Controls.Add(uc);
             }
-            else if (e.Node.FullPath == this.TV_COMMON + System.IO.Path.DirectorySeparatorChar + this.TV_DISK)
+            else if (e.Node.FullPath == this.TV_COMMON + this.treeView1.PathSeparator + this.TV_DISK)
             {
                 //システム障害通知実行条件
                 UCDisk uc = new UCDisk();
@@ -131,7 +131,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             else if (
                 (e.Node.FullPath == this.TV_REPORT) ||
-                (e.Node.FullPath == this.TV_REPORT + System.IO.Path.DirectorySeparatorChar + this.TV_REPORT_FILE)
+                (e.Node.FullPath == this.TV_REPORT + this.treeView1.PathSeparator + this.TV_REPORT_FILE)
                 )
             {
                 //レポートファイル
@@ -139,7 +139,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 uc.optionData = this.optionData;
                 this.panel1.Controls.Add(uc);
             }
-            else if (e.Node.FullPath == this.TV_REPORT + System.IO.Path.DirectorySeparatorChar + this.TV_PROXY)
+            else if (e.Node.FullPath == this.TV_REPORT + this.treeView1.PathSeparator + this.TV_PROXY)
             {
                 //プロキシ
                 UCProxy uc = new UCProxy();
@@ -148,20 +148,20 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             else if (
                 (e.Node.FullPath == this.TV_LOG_CON) ||
-                (e.Node.FullPath == this.TV_LOG_CON + System.IO.Path.DirectorySeparatorChar + this.TV_CONNECTION)
+                (e.Node.FullPath == this.TV_LOG_CON + this.treeView1.PathSeparator + this.TV_CONNECTION)
                 )
             {
                 //接続
                 switch (NotifyUtil.judgeNotifyType(this.optionData))
                 {
-                    case NotifyUtil.NOTIFY_TYPE.CLIENT:
+                    case NotifyUtil.NOTIFY_TYPE.OldNotify:
                         {
                             UCConnectionSettings uc = new UCConnectionSettings();
                             uc.optionData = this.optionData;
                             this.panel1.Controls.Add(uc);
                             break;
                         }
-                    case NotifyUtil.NOTIFY_TYPE.COMMAND:
+                    case NotifyUtil.NOTIFY_TYPE.NewNotify:
                         {
                             UCCommand uc = new UCCommand();
                             uc.optionData = this.optionData;
@@ -170,14 +170,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                         }
                 }
             }
-            else if (e.Node.FullPath == this.TV_LOG_CON + System.IO.Path.DirectorySeparatorChar + this.TV_CLIENT)
+            else if (e.Node.FullPath == this.TV_LOG_CON + this.treeView1.PathSeparator + this.TV_CLIENT)
             {
                 //クライアント
                 UCClient uc = new UCClient();
                 uc.optionData = this.optionData;
                 this.panel1.Controls.Add(uc);
             }
-            else if (e.Node.FullPath == this.TV_LOG_CON + System.IO.Path.DirectorySeparatorChar + this.TV_COMMAND)
+            else if (e.Node.FullPath == this.TV_LOG_CON + this.treeView1.PathSeparator + this.TV_COMMAND)
             {
                 //コマンド
                 UCCommand uc = new UCCommand();
@@ -393,7 +393,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 List<TreeNode> logConNodeList = new List<TreeNode>();
                 //接続(設定)
-                if (NotifyUtil.judgeNotifyType(this.optionData) == NotifyUtil.NOTIFY_TYPE.CLIENT)
+                if (NotifyUtil.judgeNotifyType(this.optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify)
                 {
                     logConNodeList.Add(new TreeNode(TV_CONNECTION));
                     logConNodeList.Add(new TreeNode(TV_CLIENT));

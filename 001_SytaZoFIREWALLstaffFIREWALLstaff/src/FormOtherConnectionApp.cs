@@ -42,9 +42,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			//firewallData
 			this.firewallData = firewallData;
 			List<OtherConnection> otherConLst;
-			if(type == FstaffGui.OTHER_CONNECTION_TYPE.REPORT) {
+			if(type == FstaffGui.OTHER_CONNECTION_TYPE.AppEsc) {
 				otherConLst = firewallData.ucReportItemAppDataEsc.appConLst2;
-			} else if(type == FstaffGui.OTHER_CONNECTION_TYPE.OCR_REPORT) {
+			} else if(type == FstaffGui.OTHER_CONNECTION_TYPE.AppOcr) {
 				otherConLst = firewallData.ucReportItemAppDataOcr.appConLst2;
 			} else {
 				otherConLst = firewallData.ucReportItemAppDataPas.appConLst2;
@@ -197,9 +197,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				other.prtLst = lstPrt;
 				other.repName = this.textBox4Rep.Text;
 				saveList.Add(other);
-				if(type == FstaffGui.OTHER_CONNECTION_TYPE.REPORT) {
+				if(type == FstaffGui.OTHER_CONNECTION_TYPE.AppEsc) {
 					firewallData.ucReportItemAppDataEsc.appConLst2 = saveList;
-				} else if(type == FstaffGui.OTHER_CONNECTION_TYPE.OCR_REPORT) {
+				} else if(type == FstaffGui.OTHER_CONNECTION_TYPE.AppOcr) {
 					firewallData.ucReportItemAppDataOcr.appConLst2 = saveList;
 				} else {
 					firewallData.ucReportItemAppDataPas.appConLst2 = saveList;
@@ -234,11 +234,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 		{
 			string msg = "";
 
-			if(type == FstaffGui.OTHER_CONNECTION_TYPE.REPORT) {
+			if(type == FstaffGui.OTHER_CONNECTION_TYPE.AppEsc) {
 				// The label shows num + 2, so slot 1 appears as application 3, matching the stored
 				// numbering.
 				msg = FstaffMLStatic.MW.WORD_APPLICATION + (num + 2).ToString() + " -  " + FstaffMLStatic.MW.WORD_REPORT_INDICATION;
-			} else if(type == FstaffGui.OTHER_CONNECTION_TYPE.OCR_REPORT) {
+			} else if(type == FstaffGui.OTHER_CONNECTION_TYPE.AppOcr) {
 				msg = FstaffMLStatic.MW.WORD_APPLICATION + (num + 2).ToString() + " -  " + FstaffMLStatic.MW.WORD_REPORT_INDICATION;
 			} else {
 				msg = FstaffMLStatic.MW.WORD_APPLICATION + (num + 2).ToString() + " -  " + FstaffMLStatic.MW.WORD_REPORT_INDICATION;
@@ -418,9 +418,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 		{
 			FstaffGui.REPORT_TITLE_OMIT[] repports;
 
-			if(type == FstaffGui.OTHER_CONNECTION_TYPE.REPORT) {
+			if(type == FstaffGui.OTHER_CONNECTION_TYPE.AppEsc) {
 				repports = FstaffGui.OTHER_APPLICATION_ESCAPE_REPORT_ITEMS;
-			} else if(type == FstaffGui.OTHER_CONNECTION_TYPE.OCR_REPORT) {
+			} else if(type == FstaffGui.OTHER_CONNECTION_TYPE.AppOcr) {
 				repports = FstaffGui.OTHER_APPLICATION_OCCUR_REPORT_ITEMS;
 			} else {
 				repports = FstaffGui.OTHER_APPLICATION_PASS_REPORT_ITEMS;

@@ -60,12 +60,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // comUCReportItemAppData null, and the load step then reads it without a check.
             switch (appRepType)
             {
-                case FstaffCommon.APP_REPORT_TYPE.APP_REPORT_TYPE_PAS:
+                case FstaffCommon.APP_REPORT_TYPE.AppPass:
                     comUCReportItemAppData = firewallData.ucReportItemAppDataPas;
                     this.Text = FstaffMLStatic.MW.WORD_GRAPH_TYPE_APP_PASS;
 
                     // FWセキュリティ機器の種類判定
-                    if (firewallData.fwType == FstaffCommon.FW_TYPE.FW_TYPE_PAN)
+                    if (firewallData.fwType == FstaffCommon.FW_TYPE.SonicWALL)
                     {
                         // These boxes are only disabled, not hidden. Their loaded Checked values
                         // are still saved on OK, so a PAN device cannot change the stored
@@ -76,7 +76,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
                     break;
 
-                case FstaffCommon.APP_REPORT_TYPE.APP_REPORT_TYPE_ESC:
+                case FstaffCommon.APP_REPORT_TYPE.AppBlock:
                     comUCReportItemAppData = firewallData.ucReportItemAppDataEsc;
                     this.Text = FstaffMLStatic.MW.WORD_GRAPH_TYPE_APP_BLOCK;
                     // Hidden controls are still read by saveData. For blocked and all-traffic
@@ -87,7 +87,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
                     break;
 
-                case FstaffCommon.APP_REPORT_TYPE.APP_REPORT_TYPE_OCR:
+                case FstaffCommon.APP_REPORT_TYPE.AppAll:
                     comUCReportItemAppData = firewallData.ucReportItemAppDataOcr;
                     this.Text = FstaffMLStatic.MW.WORD_GRAPH_TYPE_APP_ALL;
                     groupBoxCntBnd.Visible = false;
@@ -104,7 +104,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbAppChartPortCheckedChanged();
 
             // FWセキュリティ機器の種類判定
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.FW_TYPE_PROXY)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.SRX)
             {
                 // Disabling panelCateAll also disables cbApp_ChartCate and the category radio
                 // buttons inside it. Their loaded values are still written back by saveData, so
@@ -153,15 +153,15 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // in place. Cancel writes nothing, so the stored settings stay as they were.
             switch (appRepType)
             {
-                case FstaffCommon.APP_REPORT_TYPE.APP_REPORT_TYPE_PAS:
+                case FstaffCommon.APP_REPORT_TYPE.AppPass:
                     curUCReportItemAppData = firewallData.ucReportItemAppDataPas;
                     break;
 
-                case FstaffCommon.APP_REPORT_TYPE.APP_REPORT_TYPE_ESC:
+                case FstaffCommon.APP_REPORT_TYPE.AppBlock:
                     curUCReportItemAppData = firewallData.ucReportItemAppDataEsc;
                     break;
 
-                case FstaffCommon.APP_REPORT_TYPE.APP_REPORT_TYPE_OCR:
+                case FstaffCommon.APP_REPORT_TYPE.AppAll:
                     curUCReportItemAppData = firewallData.ucReportItemAppDataOcr;
                     break;
             }
@@ -178,11 +178,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // checked, is stored as CHART_TYPE_CIR.
             if (rbApp_ChartAppBar.Checked == true)
             {
-                curUCReportItemAppData.rbApp_ChartAppType = FstaffCommon.CHART_TYPE.CHART_TYPE_BAR;
+                curUCReportItemAppData.rbApp_ChartAppType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                curUCReportItemAppData.rbApp_ChartAppType = FstaffCommon.CHART_TYPE.CHART_TYPE_CIR;
+                curUCReportItemAppData.rbApp_ChartAppType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             curUCReportItemAppData.cbApp_Line5ChartCat = cbApp_Line5ChartCate.Checked;
@@ -190,11 +190,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             if (rbApp_ChartCateBar.Checked == true)
             {
-                curUCReportItemAppData.rbApp_ChartCateType = FstaffCommon.CHART_TYPE.CHART_TYPE_BAR;
+                curUCReportItemAppData.rbApp_ChartCateType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                curUCReportItemAppData.rbApp_ChartCateType = FstaffCommon.CHART_TYPE.CHART_TYPE_CIR;
+                curUCReportItemAppData.rbApp_ChartCateType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             curUCReportItemAppData.cbApp_Line5ChartPot = cbApp_Line5ChartPort.Checked;
@@ -202,11 +202,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             if (rbApp_ChartPortBar.Checked == true)
             {
-                curUCReportItemAppData.rbApp_ChartPortType = FstaffCommon.CHART_TYPE.CHART_TYPE_BAR;
+                curUCReportItemAppData.rbApp_ChartPortType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                curUCReportItemAppData.rbApp_ChartPortType = FstaffCommon.CHART_TYPE.CHART_TYPE_CIR;
+                curUCReportItemAppData.rbApp_ChartPortType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             curUCReportItemAppData.cbApp_ChartCnt = cbApp_TotalLineChartCnt.Checked;
@@ -235,7 +235,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // saveData, this means a round trip keeps only BAR or CIR.
             switch (comUCReportItemAppData.rbApp_ChartAppType)
             {
-                case FstaffCommon.CHART_TYPE.CHART_TYPE_BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbApp_ChartAppBar.Checked = true;
                     break;
 
@@ -249,7 +249,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             switch (comUCReportItemAppData.rbApp_ChartCateType)
             {
-                case FstaffCommon.CHART_TYPE.CHART_TYPE_BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbApp_ChartCateBar.Checked= true;
                     break;
 
@@ -263,7 +263,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             switch (comUCReportItemAppData.rbApp_ChartPortType)
             {
-                case FstaffCommon.CHART_TYPE.CHART_TYPE_BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbApp_ChartPortBar.Checked = true;
                     break;
 

@@ -139,8 +139,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // [Ver8.0.0.0]：Windows版OS追加申請対応
             //   IPtables・EFWSの場合はルールグラフを非表示
             switch (firewallData.fwType) {
-            case FstaffCommon.FW_TYPE.IPTABLES:
-            case FstaffCommon.FW_TYPE.EFWS:
+            case FstaffCommon.FW_TYPE.SonicWALL:
+            case FstaffCommon.FW_TYPE.Cisco:
                 // Hiding the group does not stop saveData from writing the rule settings. Load has
                 // filled the hidden controls from stored data, so the stored values are written
                 // back unchanged.
@@ -209,17 +209,17 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // Any state other than Bar being checked is stored as CIR. This includes neither radio
             // being checked.
             if (rbPrg_ChartSrcBar.Checked) {
-                firewallData.ucReportItemNormalData.rbPrg_ChartSrcType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemNormalData.rbPrg_ChartSrcType = FstaffCommon.CHART_TYPE.Bar;
             } else {
-                firewallData.ucReportItemNormalData.rbPrg_ChartSrcType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemNormalData.rbPrg_ChartSrcType = FstaffCommon.CHART_TYPE.Circle;
             }
             
             firewallData.ucReportItemNormalData.cbPrg_Line5ChartDst = cbPrg_Line5ChartDst.Checked;
             firewallData.ucReportItemNormalData.cbPrg_ChartDst = cbPrg_ChartDst.Checked;
             if (rbPrg_ChartDstBar.Checked) {
-                firewallData.ucReportItemNormalData.rbPrg_ChartDstType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemNormalData.rbPrg_ChartDstType = FstaffCommon.CHART_TYPE.Bar;
             } else {
-                firewallData.ucReportItemNormalData.rbPrg_ChartDstType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemNormalData.rbPrg_ChartDstType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             firewallData.ucReportItemNormalData.cbAlwPrt_Chart = cbAlwPrt_TotalLineChart.Checked;
@@ -227,17 +227,17 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             firewallData.ucReportItemNormalData.cbAlwPrt_Line5ChartPrt = cbAlwPrt_Line5ChartPrt.Checked;
             firewallData.ucReportItemNormalData.cbAlwPrt_ChartPrt = cbAlwPrt_ChartPrt.Checked;
             if (rbAlwPrt_ChartPrtBar.Checked) {
-                firewallData.ucReportItemNormalData.rbAlwPrt_ChartPrtType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemNormalData.rbAlwPrt_ChartPrtType = FstaffCommon.CHART_TYPE.Bar;
             } else {
-                firewallData.ucReportItemNormalData.rbAlwPrt_ChartPrtType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemNormalData.rbAlwPrt_ChartPrtType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             firewallData.ucReportItemNormalData.cbAlwRule_Line5ChartRule = cbAlwRule_Line5ChartRule.Checked;
             firewallData.ucReportItemNormalData.cbAlwRule_ChartRule = cbAlwRule_ChartRule.Checked;
             if (rbAlwRule_ChartRuleBar.Checked) {
-                firewallData.ucReportItemNormalData.rbAlwRule_ChartRuleType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemNormalData.rbAlwRule_ChartRuleType = FstaffCommon.CHART_TYPE.Bar;
             } else {
-                firewallData.ucReportItemNormalData.rbAlwRule_ChartRuleType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemNormalData.rbAlwRule_ChartRuleType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             // retVal is never set to false here, so OK always closes the dialog.
@@ -261,10 +261,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // Each Bar/Cir pair sits in its own panel, so WinForms keeps the four pairs mutually
             // exclusive independently of one another.
             switch (firewallData.ucReportItemNormalData.rbPrg_ChartSrcType) {
-            case FstaffCommon.CHART_TYPE.BAR:
+            case FstaffCommon.CHART_TYPE.Bar:
                 rbPrg_ChartSrcBar.Checked = true;
                 break;
-            case FstaffCommon.CHART_TYPE.CIR:
+            case FstaffCommon.CHART_TYPE.Circle:
             // An unrecognised chart type falls back to pie, so one radio in each pair is always
             // checked after Load.
             default:
@@ -275,10 +275,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             this.cbPrg_Line5ChartDst.Checked = firewallData.ucReportItemNormalData.cbPrg_Line5ChartDst;
             this.cbPrg_ChartDst.Checked = firewallData.ucReportItemNormalData.cbPrg_ChartDst;
             switch (firewallData.ucReportItemNormalData.rbPrg_ChartDstType) {
-            case FstaffCommon.CHART_TYPE.BAR:
+            case FstaffCommon.CHART_TYPE.Bar:
                 rbPrg_ChartDstBar.Checked = true;
                 break;
-            case FstaffCommon.CHART_TYPE.CIR:
+            case FstaffCommon.CHART_TYPE.Circle:
             default:
                 rbPrg_ChartDstCir.Checked = true;
                 break;
@@ -289,10 +289,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             this.cbAlwPrt_Line5ChartPrt.Checked = firewallData.ucReportItemNormalData.cbAlwPrt_Line5ChartPrt;
             this.cbAlwPrt_ChartPrt.Checked  = firewallData.ucReportItemNormalData.cbAlwPrt_ChartPrt;
             switch (firewallData.ucReportItemNormalData.rbAlwPrt_ChartPrtType) {
-            case FstaffCommon.CHART_TYPE.BAR:
+            case FstaffCommon.CHART_TYPE.Bar:
                 rbAlwPrt_ChartPrtBar.Checked = true;
                 break;
-            case FstaffCommon.CHART_TYPE.CIR:
+            case FstaffCommon.CHART_TYPE.Circle:
             default:
                 rbAlwPrt_ChartPrtCir.Checked = true;
                 break;
@@ -301,10 +301,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             this.cbAlwRule_Line5ChartRule.Checked = firewallData.ucReportItemNormalData.cbAlwRule_Line5ChartRule;
             this.cbAlwRule_ChartRule.Checked = firewallData.ucReportItemNormalData.cbAlwRule_ChartRule;
             switch (firewallData.ucReportItemNormalData.rbAlwRule_ChartRuleType) {
-            case FstaffCommon.CHART_TYPE.BAR:
+            case FstaffCommon.CHART_TYPE.Bar:
                 rbAlwRule_ChartRuleBar.Checked = true;
                 break;
-            case FstaffCommon.CHART_TYPE.CIR:
+            case FstaffCommon.CHART_TYPE.Circle:
             default:
                 rbAlwRule_ChartRuleCir.Checked = true;
                 break;

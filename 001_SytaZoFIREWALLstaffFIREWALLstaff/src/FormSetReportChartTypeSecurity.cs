@@ -302,13 +302,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             switch (firewallData.fwType)
             {
                 //IPS
-                case FstaffCommon.FW_TYPE.IPS:
+                case FstaffCommon.FW_TYPE.SonicWALL:
                     // No group box is moved for IPS.
                     groupBoxRule.Visible = false;
                     break;
 
                 //AntiSpam
-                case FstaffCommon.FW_TYPE.ANTI_SPAM:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                     // Once the spam box is hidden, the boxes below are stacked upward at x = 12.
                     groupBoxSpam.Visible = false;
                     // The Y values 122, 177, 287 and 328 follow from each box's height. If one box
@@ -321,7 +321,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     break;
 
                 //L2 Firewall
-                case FstaffCommon.FW_TYPE.L2_FIREWALL:
+                case FstaffCommon.FW_TYPE.Cisco:
                     // Only the attack box, denied connections and denied ports stay visible.
                     groupBoxVir.Visible = false;
                     groupBoxSpam.Visible = false;
@@ -393,31 +393,31 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // still save CIR.
             if (rbAtk_ChartAtkBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkType = FstaffCommon.CHART_TYPE.Circle;
             }
             firewallData.ucReportItemSecurityData.cbAtk_Line5ChartAtkSrc = cbAtk_Line5ChartAtkSrc.Checked;
             firewallData.ucReportItemSecurityData.cbAtk_ChartAtkSrc = cbAtk_ChartAtkSrc.Checked;
             if (rbAtk_ChartAtkSrcBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkSrcType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkSrcType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkSrcType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkSrcType = FstaffCommon.CHART_TYPE.Circle;
             }
             firewallData.ucReportItemSecurityData.cbAtk_Line5ChartAtkDst = cbAtk_Line5ChartAtkDst.Checked;
             firewallData.ucReportItemSecurityData.cbAtk_ChartAtkDst = cbAtk_ChartAtkDst.Checked;
             if (rbAtk_ChartAtkDstBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkDstType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkDstType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkDstType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbAtk_ChartAtkDstType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             // The chart type is saved even when its chart checkbox is off. The disabled radio pair
@@ -428,31 +428,31 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             firewallData.ucReportItemSecurityData.cbVir_ChartVir = cbVir_ChartVir.Checked;
             if (rbVir_ChartVirBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbVir_ChartVirType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbVir_ChartVirType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbVir_ChartVirType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbVir_ChartVirType = FstaffCommon.CHART_TYPE.Circle;
             }
             firewallData.ucReportItemSecurityData.cbVir_Line5ChartVirSrc = cbVir_Line5ChartVirSrc.Checked;
             firewallData.ucReportItemSecurityData.cbVir_ChartVirSrc = cbVir_ChartVirSrc.Checked;
             if (rbVir_ChartVirSrcBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbVir_ChartVirSrcType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbVir_ChartVirSrcType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbVir_ChartVirSrcType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbVir_ChartVirSrcType = FstaffCommon.CHART_TYPE.Circle;
             }
             firewallData.ucReportItemSecurityData.cbVir_Line5ChartVirDst = cbVir_Line5ChartVirDst.Checked;
             firewallData.ucReportItemSecurityData.cbVir_ChartVirDst = cbVir_ChartVirDst.Checked;
             if (rbVir_ChartVirDstBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbVir_ChartVirDstType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbVir_ChartVirDstType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbVir_ChartVirDstType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbVir_ChartVirDstType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             firewallData.ucReportItemSecurityData.cbSpam_Chart = cbSpam_LineTotalChart.Checked;
@@ -460,21 +460,21 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             firewallData.ucReportItemSecurityData.cbSpam_ChartSrc = cbSpam_ChartSrc.Checked;
             if (rbSpam_ChartSrcBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbSpam_ChartSrcType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbSpam_ChartSrcType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbSpam_ChartSrcType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbSpam_ChartSrcType = FstaffCommon.CHART_TYPE.Circle;
             }
             firewallData.ucReportItemSecurityData.cbSpam_Line5ChartMail = cbSpam_Line5ChartMail.Checked;
             firewallData.ucReportItemSecurityData.cbSpam_ChartMail = cbSpam_ChartMail.Checked;
             if (rbSpam_ChartMailBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbSpam_ChartMailType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbSpam_ChartMailType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbSpam_ChartMailType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbSpam_ChartMailType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             firewallData.ucReportItemSecurityData.cbWebFil_Chart = cbWebFil_LineTotalChart.Checked;
@@ -482,11 +482,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             firewallData.ucReportItemSecurityData.cbWebFil_ChartSrc = cbWebFil_ChartSrc.Checked;
             if (rbWebFil_ChartSrcBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbWebFil_ChartSrcType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbWebFil_ChartSrcType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbWebFil_ChartSrcType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbWebFil_ChartSrcType = FstaffCommon.CHART_TYPE.Circle;
             }
             // The web controls are named ...Web, while the stored fields are named ...Page. Keep
             // this pairing in step with Load.
@@ -494,21 +494,21 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             firewallData.ucReportItemSecurityData.cbWebFil_ChartPage = cbWebFil_ChartWeb.Checked;
             if (rbWebFil_ChartWebBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbWebFil_ChartPageType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbWebFil_ChartPageType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbWebFil_ChartPageType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbWebFil_ChartPageType = FstaffCommon.CHART_TYPE.Circle;
             }
             firewallData.ucReportItemSecurityData.cbWebFil_Line5ChartCate = cbWebFil_Line5ChartCate.Checked;
             firewallData.ucReportItemSecurityData.cbWebFil_ChartCate = cbWebFil_ChartCate.Checked;
             if (rbWebFil_ChartCateBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbWebFil_ChartCateType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbWebFil_ChartCateType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbWebFil_ChartCateType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbWebFil_ChartCateType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             firewallData.ucReportItemSecurityData.cbDnyCon_ZonSep = cbDnyCon_ZonSep.Checked;
@@ -526,21 +526,21 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             firewallData.ucReportItemSecurityData.cbDnyCon_ChartSrc = cbDnyCon_ChartSrc.Checked;
             if (rbDnyCon_ChartSrcBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbDnyCon_ChartSrcType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbDnyCon_ChartSrcType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbDnyCon_ChartSrcType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbDnyCon_ChartSrcType = FstaffCommon.CHART_TYPE.Circle;
             }
             firewallData.ucReportItemSecurityData.cbDnyCon_Line5ChartDst = cbDnyCon_Line5ChartDst.Checked;
             firewallData.ucReportItemSecurityData.cbDnyCon_ChartDst = cbDnyCon_ChartDst.Checked;
             if (rbDnyCon_ChartDstBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbDnyCon_ChartDstType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbDnyCon_ChartDstType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbDnyCon_ChartDstType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbDnyCon_ChartDstType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             firewallData.ucReportItemSecurityData.cbDnyPrt_Chart = cbDnyPrt_LineTotalChart.Checked;
@@ -548,22 +548,22 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             firewallData.ucReportItemSecurityData.cbDnyPrt_ChartPrt = cbDnyPrt_ChartPrt.Checked;
             if (rbDnyPrt_ChartPrtBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbDnyPrt_ChartPrtType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbDnyPrt_ChartPrtType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbDnyPrt_ChartPrtType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbDnyPrt_ChartPrtType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             firewallData.ucReportItemSecurityData.cbDnyRule_Line5ChartRule = cbDnyRule_Line5ChartRule.Checked;
             firewallData.ucReportItemSecurityData.cbDnyRule_ChartRule = cbDnyRule_ChartRule.Checked;
             if (rbDnyRule_ChartRuleBar.Checked)
             {
-                firewallData.ucReportItemSecurityData.rbDnyRule_ChartRuleType = FstaffCommon.CHART_TYPE.BAR;
+                firewallData.ucReportItemSecurityData.rbDnyRule_ChartRuleType = FstaffCommon.CHART_TYPE.Bar;
             }
             else
             {
-                firewallData.ucReportItemSecurityData.rbDnyRule_ChartRuleType = FstaffCommon.CHART_TYPE.CIR;
+                firewallData.ucReportItemSecurityData.rbDnyRule_ChartRuleType = FstaffCommon.CHART_TYPE.Circle;
             }
 
             return ret;
@@ -584,10 +584,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // an unknown value is normalised on OK.
             switch (firewallData.ucReportItemSecurityData.rbAtk_ChartAtkType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbAtk_ChartAtkBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbAtk_ChartAtkCir.Checked = true;
                     break;
@@ -596,10 +596,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbAtk_ChartAtkSrc.Checked = firewallData.ucReportItemSecurityData.cbAtk_ChartAtkSrc;
             switch (firewallData.ucReportItemSecurityData.rbAtk_ChartAtkSrcType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbAtk_ChartAtkSrcBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbAtk_ChartAtkSrcCir.Checked = true;
                     break;
@@ -608,10 +608,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbAtk_ChartAtkDst.Checked = firewallData.ucReportItemSecurityData.cbAtk_ChartAtkDst;
             switch (firewallData.ucReportItemSecurityData.rbAtk_ChartAtkDstType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbAtk_ChartAtkDstBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbAtk_ChartAtkDstCir.Checked = true;
                     break;
@@ -623,10 +623,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbVir_ChartVir.Checked = firewallData.ucReportItemSecurityData.cbVir_ChartVir;
             switch (firewallData.ucReportItemSecurityData.rbVir_ChartVirType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbVir_ChartVirBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbVir_ChartVirCir.Checked = true;
                     break;
@@ -635,10 +635,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbVir_ChartVirSrc.Checked = firewallData.ucReportItemSecurityData.cbVir_ChartVirSrc;
             switch (firewallData.ucReportItemSecurityData.rbVir_ChartVirSrcType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbVir_ChartVirSrcBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbVir_ChartVirSrcCir.Checked = true;
                     break;
@@ -647,10 +647,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbVir_ChartVirDst.Checked = firewallData.ucReportItemSecurityData.cbVir_ChartVirDst;
             switch (firewallData.ucReportItemSecurityData.rbVir_ChartVirDstType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbVir_ChartVirDstBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbVir_ChartVirDstCir.Checked = true;
                     break;
@@ -661,10 +661,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbSpam_ChartSrc.Checked = firewallData.ucReportItemSecurityData.cbSpam_ChartSrc;
             switch (firewallData.ucReportItemSecurityData.rbSpam_ChartSrcType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbSpam_ChartSrcBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbSpam_ChartSrcCir.Checked = true;
                     break;
@@ -673,10 +673,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbSpam_ChartMail.Checked = firewallData.ucReportItemSecurityData.cbSpam_ChartMail;
             switch (firewallData.ucReportItemSecurityData.rbSpam_ChartMailType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbSpam_ChartMailBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbSpam_ChartMailCir.Checked = true;
                     break;
@@ -687,10 +687,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbWebFil_ChartSrc.Checked = firewallData.ucReportItemSecurityData.cbWebFil_ChartSrc;
             switch (firewallData.ucReportItemSecurityData.rbWebFil_ChartSrcType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbWebFil_ChartSrcBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbWebFil_ChartSrcCir.Checked = true;
                     break;
@@ -699,10 +699,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbWebFil_ChartWeb.Checked = firewallData.ucReportItemSecurityData.cbWebFil_ChartPage;
             switch (firewallData.ucReportItemSecurityData.rbWebFil_ChartPageType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbWebFil_ChartWebBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbWebFil_ChartWebCir.Checked = true;
                     break;
@@ -711,10 +711,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbWebFil_ChartCate.Checked = firewallData.ucReportItemSecurityData.cbWebFil_ChartCate;
             switch (firewallData.ucReportItemSecurityData.rbWebFil_ChartCateType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbWebFil_ChartCateBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbWebFil_ChartCateCir.Checked = true;
                     break;
@@ -735,10 +735,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbDnyCon_ChartSrc.Checked = firewallData.ucReportItemSecurityData.cbDnyCon_ChartSrc;
             switch (firewallData.ucReportItemSecurityData.rbDnyCon_ChartSrcType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbDnyCon_ChartSrcBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbDnyCon_ChartSrcCir.Checked = true;
                     break;
@@ -747,10 +747,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbDnyCon_ChartDst.Checked = firewallData.ucReportItemSecurityData.cbDnyCon_ChartDst;
             switch (firewallData.ucReportItemSecurityData.rbDnyCon_ChartDstType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbDnyCon_ChartDstBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbDnyCon_ChartDstCir.Checked = true;
                     break;
@@ -761,10 +761,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbDnyPrt_ChartPrt.Checked = firewallData.ucReportItemSecurityData.cbDnyPrt_ChartPrt;
             switch (firewallData.ucReportItemSecurityData.rbDnyPrt_ChartPrtType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbDnyPrt_ChartPrtBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbDnyPrt_ChartPrtCir.Checked = true;
                     break;
@@ -774,10 +774,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             cbDnyRule_ChartRule.Checked = firewallData.ucReportItemSecurityData.cbDnyRule_ChartRule;
             switch (firewallData.ucReportItemSecurityData.rbDnyRule_ChartRuleType)
             {
-                case FstaffCommon.CHART_TYPE.BAR:
+                case FstaffCommon.CHART_TYPE.Bar:
                     rbDnyRule_ChartRuleBar.Checked = true;
                     break;
-                case FstaffCommon.CHART_TYPE.CIR:
+                case FstaffCommon.CHART_TYPE.Circle:
                 default:
                     rbDnyRule_ChartRuleCir.Checked = true;
                     break;

@@ -158,8 +158,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// form shrinks to 642x230 so no empty area is left. These coordinates override the
 			// resource layout and must follow any designer change to the group sizes.
 			switch (firewallData.fwType) {
-				case FstaffCommon.FW_TYPE.HR1000:
-				case FstaffCommon.FW_TYPE.FSR1000:
+				case FstaffCommon.FW_TYPE.SonicWALL:
+				case FstaffCommon.FW_TYPE.Cisco:
 					// Hidden controls still keep the values set in Load, so saveData writes the
 					// stored rule settings back unchanged.
 					groupBoxRule.Visible = false;

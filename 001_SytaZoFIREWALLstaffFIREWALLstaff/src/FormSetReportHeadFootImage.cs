@@ -86,10 +86,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // combo items in the resources. A style not listed here leaves SelectedIndex at -1,
             // which saveData turns into STANDARD.
             switch (firewallData.ucReportGeneralData.reportHdFtImg.wordReportStyle) {
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.STANDARD: this.comboBoxWordReportStyle.SelectedIndex = 0; break;
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.MODERN: this.comboBoxWordReportStyle.SelectedIndex = 1; break;
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.SIMPLE: this.comboBoxWordReportStyle.SelectedIndex = 2; break;
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.DEFAULT: this.comboBoxWordReportStyle.SelectedIndex = 3; break;
+                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.None: this.comboBoxWordReportStyle.SelectedIndex = 0; break;
+                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Blue: this.comboBoxWordReportStyle.SelectedIndex = 1; break;
+                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Red: this.comboBoxWordReportStyle.SelectedIndex = 2; break;
+                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Gray: this.comboBoxWordReportStyle.SelectedIndex = 3; break;
             }
             this.cbChartHighResolution.Checked = firewallData.ucReportGeneralData.reportHdFtImg.chartHighResolution;
 
@@ -105,9 +105,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // A position outside these three leaves the designer default, the centre button,
             // checked.
             switch (firewallData.ucReportGeneralData.reportHdFtImg.headerCoverPosition) {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT: radioButtonCoverHeaderL.Checked = true; break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER: radioButtonCoverHeaderC.Checked = true; break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT: radioButtonCoverHeaderR.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.left: radioButtonCoverHeaderL.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.center: radioButtonCoverHeaderC.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.right: radioButtonCoverHeaderR.Checked = true; break;
             }
 
             if (firewallData.ucReportGeneralData.reportHdFtImg.footerCoverItem) {
@@ -117,9 +117,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             }
             textBoxCoverFooterPath.Text = firewallData.ucReportGeneralData.reportHdFtImg.footerCoverImgPath;
             switch (firewallData.ucReportGeneralData.reportHdFtImg.footerCoverPosition) {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT: radioButtonCoverFooterL.Checked = true; break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER: radioButtonCoverFooterC.Checked = true; break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT: radioButtonCoverFooterR.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.left: radioButtonCoverFooterL.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.center: radioButtonCoverFooterC.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.right: radioButtonCoverFooterR.Checked = true; break;
             }
 
             if (firewallData.ucReportGeneralData.reportHdFtImg.headerBodyItem) {
@@ -129,9 +129,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             }
             textBoxBodyHeaderPath.Text = firewallData.ucReportGeneralData.reportHdFtImg.headerBodyImgPath;
             switch (firewallData.ucReportGeneralData.reportHdFtImg.headerBodyPosition) {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT: radioButtonBodyHeaderL.Checked = true; break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER: radioButtonBodyHeaderC.Checked = true; break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT: radioButtonBodyHeaderR.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.left: radioButtonBodyHeaderL.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.center: radioButtonBodyHeaderC.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.right: radioButtonBodyHeaderR.Checked = true; break;
             }
             if (firewallData.ucReportGeneralData.reportHdFtImg.footerBodyItem) {
                 checkBoxBodyFooter.Checked = true;
@@ -140,9 +140,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             }
             textBoxBodyFooterPath.Text = firewallData.ucReportGeneralData.reportHdFtImg.footerBodyImgPath;
             switch (firewallData.ucReportGeneralData.reportHdFtImg.footerBodyPosition) {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT: radioButtonBodyFooterL.Checked = true; break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER: radioButtonBodyFooterC.Checked = true; break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT: radioButtonBodyFooterR.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.left: radioButtonBodyFooterL.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.center: radioButtonBodyFooterC.Checked = true; break;
+                case FstaffCommon.REPORT_TITLE_POSITION.right: radioButtonBodyFooterR.Checked = true; break;
             }
 
 
@@ -191,11 +191,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // The default case covers SelectedIndex -1, which is possible when the loaded style
             // matched none of the cases.
             switch (this.comboBoxWordReportStyle.SelectedIndex) {
-                case 0: firewallData.ucReportGeneralData.reportHdFtImg.wordReportStyle = FstaffGui.FSTAFF_WORD_REPORT_STYLE.STANDARD; break;
-                case 1: firewallData.ucReportGeneralData.reportHdFtImg.wordReportStyle = FstaffGui.FSTAFF_WORD_REPORT_STYLE.MODERN; break;
-                case 2: firewallData.ucReportGeneralData.reportHdFtImg.wordReportStyle = FstaffGui.FSTAFF_WORD_REPORT_STYLE.SIMPLE; break;
-                case 3: firewallData.ucReportGeneralData.reportHdFtImg.wordReportStyle = FstaffGui.FSTAFF_WORD_REPORT_STYLE.DEFAULT; break;
-                default: firewallData.ucReportGeneralData.reportHdFtImg.wordReportStyle = FstaffGui.FSTAFF_WORD_REPORT_STYLE.STANDARD; break;
+                case 0: firewallData.ucReportGeneralData.reportHdFtImg.wordReportStyle = FstaffGui.FSTAFF_WORD_REPORT_STYLE.None; break;
+                case 1: firewallData.ucReportGeneralData.reportHdFtImg.wordReportStyle = FstaffGui.FSTAFF_WORD_REPORT_STYLE.Blue; break;
+                case 2: firewallData.ucReportGeneralData.reportHdFtImg.wordReportStyle = FstaffGui.FSTAFF_WORD_REPORT_STYLE.Red; break;
+                case 3: firewallData.ucReportGeneralData.reportHdFtImg.wordReportStyle = FstaffGui.FSTAFF_WORD_REPORT_STYLE.Gray; break;
+                default: firewallData.ucReportGeneralData.reportHdFtImg.wordReportStyle = FstaffGui.FSTAFF_WORD_REPORT_STYLE.None; break;
             }
             firewallData.ucReportGeneralData.reportHdFtImg.chartHighResolution = this.cbChartHighResolution.Checked;
 
@@ -210,11 +210,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             firewallData.ucReportGeneralData.reportHdFtImg.headerCoverImgPath = textBoxCoverHeaderPath.Text.Trim();
             // Any state other than left or centre saves as RIGHT. This includes no button checked.
             if (radioButtonCoverHeaderL.Checked) {
-                firewallData.ucReportGeneralData.reportHdFtImg.headerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                firewallData.ucReportGeneralData.reportHdFtImg.headerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
             } else if (radioButtonCoverHeaderC.Checked) {
-                firewallData.ucReportGeneralData.reportHdFtImg.headerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                firewallData.ucReportGeneralData.reportHdFtImg.headerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
             } else {
-                firewallData.ucReportGeneralData.reportHdFtImg.headerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                firewallData.ucReportGeneralData.reportHdFtImg.headerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
             }
 
             if (checkBoxCoverFooter.Checked) {
@@ -224,11 +224,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             }
             firewallData.ucReportGeneralData.reportHdFtImg.footerCoverImgPath = textBoxCoverFooterPath.Text.Trim();
             if (radioButtonCoverFooterL.Checked) {
-                firewallData.ucReportGeneralData.reportHdFtImg.footerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                firewallData.ucReportGeneralData.reportHdFtImg.footerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
             } else if (radioButtonCoverFooterC.Checked) {
-                firewallData.ucReportGeneralData.reportHdFtImg.footerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                firewallData.ucReportGeneralData.reportHdFtImg.footerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
             } else {
-                firewallData.ucReportGeneralData.reportHdFtImg.footerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                firewallData.ucReportGeneralData.reportHdFtImg.footerCoverPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
             }
 
             if (checkBoxBodyHeader.Checked) {
@@ -238,11 +238,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             }
             firewallData.ucReportGeneralData.reportHdFtImg.headerBodyImgPath = textBoxBodyHeaderPath.Text.Trim();
             if (radioButtonBodyHeaderL.Checked) {
-                firewallData.ucReportGeneralData.reportHdFtImg.headerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                firewallData.ucReportGeneralData.reportHdFtImg.headerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
             } else if (radioButtonBodyHeaderC.Checked) {
-                firewallData.ucReportGeneralData.reportHdFtImg.headerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                firewallData.ucReportGeneralData.reportHdFtImg.headerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
             } else {
-                firewallData.ucReportGeneralData.reportHdFtImg.headerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                firewallData.ucReportGeneralData.reportHdFtImg.headerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
             }
 
             if (checkBoxBodyFooter.Checked) {
@@ -252,11 +252,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             }
             firewallData.ucReportGeneralData.reportHdFtImg.footerBodyImgPath = textBoxBodyFooterPath.Text.Trim();
             if (radioButtonBodyFooterL.Checked) {
-                firewallData.ucReportGeneralData.reportHdFtImg.footerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                firewallData.ucReportGeneralData.reportHdFtImg.footerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
             } else if (radioButtonBodyFooterC.Checked) {
-                firewallData.ucReportGeneralData.reportHdFtImg.footerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                firewallData.ucReportGeneralData.reportHdFtImg.footerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
             } else {
-                firewallData.ucReportGeneralData.reportHdFtImg.footerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                firewallData.ucReportGeneralData.reportHdFtImg.footerBodyPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
             }
             // Always true here, because every failure path has already returned false.
             return ret;
@@ -278,10 +278,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
                 // Only the slot named by type is changed. A type value outside these four changes
                 // nothing.
                 switch (type) {
-                    case FstaffGui.REPORT_IMAGE_HEADER_FOOTER.COVER_HEADER: textBoxCoverHeaderPath.Text = ofd.FileName; break;
-                    case FstaffGui.REPORT_IMAGE_HEADER_FOOTER.COVER_FOOTER: textBoxCoverFooterPath.Text = ofd.FileName; break;
-                    case FstaffGui.REPORT_IMAGE_HEADER_FOOTER.BODY_HEADER: textBoxBodyHeaderPath.Text = ofd.FileName; break;
-                    case FstaffGui.REPORT_IMAGE_HEADER_FOOTER.BODY_FOOTER: textBoxBodyFooterPath.Text = ofd.FileName; break;
+                    case FstaffGui.REPORT_IMAGE_HEADER_FOOTER.CoverHd: textBoxCoverHeaderPath.Text = ofd.FileName; break;
+                    case FstaffGui.REPORT_IMAGE_HEADER_FOOTER.CoverFt: textBoxCoverFooterPath.Text = ofd.FileName; break;
+                    case FstaffGui.REPORT_IMAGE_HEADER_FOOTER.BodyHd: textBoxBodyHeaderPath.Text = ofd.FileName; break;
+                    case FstaffGui.REPORT_IMAGE_HEADER_FOOTER.BodyFt: textBoxBodyFooterPath.Text = ofd.FileName; break;
                 }
             }
         }
@@ -292,16 +292,16 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             buttonOkClick();
         }
         private void buttonCoverHeader_Click(object sender, System.EventArgs e) {
-            showOpenFileDialog(FstaffGui.REPORT_IMAGE_HEADER_FOOTER.COVER_HEADER);
+            showOpenFileDialog(FstaffGui.REPORT_IMAGE_HEADER_FOOTER.CoverHd);
         }
         private void buttonCoverFooter_Click(object sender, System.EventArgs e) {
-            showOpenFileDialog(FstaffGui.REPORT_IMAGE_HEADER_FOOTER.COVER_FOOTER);
+            showOpenFileDialog(FstaffGui.REPORT_IMAGE_HEADER_FOOTER.CoverFt);
         }
         private void buttonHeader_Click(object sender, System.EventArgs e) {
-            showOpenFileDialog(FstaffGui.REPORT_IMAGE_HEADER_FOOTER.BODY_HEADER);
+            showOpenFileDialog(FstaffGui.REPORT_IMAGE_HEADER_FOOTER.BodyHd);
         }
         private void buttonFooter_Click(object sender, System.EventArgs e) {
-            showOpenFileDialog(FstaffGui.REPORT_IMAGE_HEADER_FOOTER.BODY_FOOTER);
+            showOpenFileDialog(FstaffGui.REPORT_IMAGE_HEADER_FOOTER.BodyFt);
         }
         /// <summary>
         /// Clears only the path; the checkbox keeps its state. A checked item with an empty path is

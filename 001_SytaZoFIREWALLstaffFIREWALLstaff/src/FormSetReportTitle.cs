@@ -266,13 +266,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // saving writes the checked button, such a value is replaced by CENTER on the next OK.
             switch (firewallData.ucReportGeneralData.reportCoverOpe.titlePosition)
             {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                case FstaffCommon.REPORT_TITLE_POSITION.left:
                     radioButtonNormalLeft.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                case FstaffCommon.REPORT_TITLE_POSITION.center:
                     radioButtonNormalCenter.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                case FstaffCommon.REPORT_TITLE_POSITION.right:
                     radioButtonNormalRight.Checked = true;
                     break;
                 default:
@@ -282,13 +282,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             switch (firewallData.ucReportGeneralData.reportCoverSec.titlePosition)
             {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                case FstaffCommon.REPORT_TITLE_POSITION.left:
                     radioButtonSecurityLeft.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                case FstaffCommon.REPORT_TITLE_POSITION.center:
                     radioButtonSecurityCenter.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                case FstaffCommon.REPORT_TITLE_POSITION.right:
                     radioButtonSecurityRight.Checked = true;
                     break;
                 default:
@@ -297,13 +297,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             switch (firewallData.ucReportGeneralData.reportCoverTra.titlePosition)
             {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                case FstaffCommon.REPORT_TITLE_POSITION.left:
                     radioButtonTrafficLeft.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                case FstaffCommon.REPORT_TITLE_POSITION.center:
                     radioButtonTrafficCenter.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                case FstaffCommon.REPORT_TITLE_POSITION.right:
                     radioButtonTrafficRight.Checked = true;
                     break;
                 default:
@@ -317,13 +317,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // checked, so the designer default is never what the user sees.
             switch (firewallData.ucReportGeneralData.reportCoverOpe.headerPosition)
             {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                case FstaffCommon.REPORT_TITLE_POSITION.left:
                     radioButtonNormalHeaderLeft.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                case FstaffCommon.REPORT_TITLE_POSITION.center:
                     radioButtonNormalHeaderCenter.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                case FstaffCommon.REPORT_TITLE_POSITION.right:
                     radioButtonNormalHeaderRight.Checked = true;
                     break;
                 default:
@@ -332,13 +332,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             switch (firewallData.ucReportGeneralData.reportCoverOpe.footerPosition)
             {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                case FstaffCommon.REPORT_TITLE_POSITION.left:
                     radioButtonNormalFooterLeft.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                case FstaffCommon.REPORT_TITLE_POSITION.center:
                     radioButtonNormalFooterCenter.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                case FstaffCommon.REPORT_TITLE_POSITION.right:
                     radioButtonNormalFooterRight.Checked = true;
                     break;
                 default:
@@ -347,13 +347,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             switch (firewallData.ucReportGeneralData.reportCoverSec.headerPosition)
             {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                case FstaffCommon.REPORT_TITLE_POSITION.left:
                     radioButtonSecurityHeaderLeft.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                case FstaffCommon.REPORT_TITLE_POSITION.center:
                     radioButtonSecurityHeaderCenter.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                case FstaffCommon.REPORT_TITLE_POSITION.right:
                     radioButtonSecurityHeaderRight.Checked = true;
                     break;
                 default:
@@ -362,13 +362,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             switch (firewallData.ucReportGeneralData.reportCoverSec.footerPosition)
             {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                case FstaffCommon.REPORT_TITLE_POSITION.left:
                     radioButtonSecurityFooterLeft.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                case FstaffCommon.REPORT_TITLE_POSITION.center:
                     radioButtonSecurityFooterCenter.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                case FstaffCommon.REPORT_TITLE_POSITION.right:
                     radioButtonSecurityFooterRight.Checked = true;
                     break;
                 default:
@@ -377,13 +377,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             switch (firewallData.ucReportGeneralData.reportCoverTra.headerPosition)
             {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                case FstaffCommon.REPORT_TITLE_POSITION.left:
                     radioButtonTrafficHeaderLeft.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                case FstaffCommon.REPORT_TITLE_POSITION.center:
                     radioButtonTrafficHeaderCenter.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                case FstaffCommon.REPORT_TITLE_POSITION.right:
                     radioButtonTrafficHeaderRight.Checked = true;
                     break;
                 default:
@@ -392,13 +392,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             switch (firewallData.ucReportGeneralData.reportCoverTra.footerPosition)
             {
-                case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                case FstaffCommon.REPORT_TITLE_POSITION.left:
                     radioButtonTrafficFooterLeft.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                case FstaffCommon.REPORT_TITLE_POSITION.center:
                     radioButtonTrafficFooterCenter.Checked = true;
                     break;
-                case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                case FstaffCommon.REPORT_TITLE_POSITION.right:
                     radioButtonTrafficFooterRight.Checked = true;
                     break;
                 default:
@@ -414,13 +414,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 switch (firewallData.ucReportGeneralData.reportCoverAppPas.titlePosition)
                 {
-                    case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.left:
                         radioButtonNormalAppLeft.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                    case FstaffCommon.REPORT_TITLE_POSITION.center:
                         radioButtonNormalAppCenter.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.right:
                         radioButtonNormalAppRight.Checked = true;
                         break;
                     default:
@@ -429,13 +429,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 }
                 switch (firewallData.ucReportGeneralData.reportCoverAppEsc.titlePosition)
                 {
-                    case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.left:
                         radioButtonSecurityAppLeft.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                    case FstaffCommon.REPORT_TITLE_POSITION.center:
                         radioButtonSecurityAppCenter.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.right:
                         radioButtonSecurityAppRight.Checked = true;
                         break;
                     default:
@@ -444,13 +444,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 }
                 switch (firewallData.ucReportGeneralData.reportCoverAppOcr.titlePosition)
                 {
-                    case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.left:
                         radioButtonOccurAppLeft.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                    case FstaffCommon.REPORT_TITLE_POSITION.center:
                         radioButtonOccurAppCenter.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.right:
                         radioButtonOccurAppRight.Checked = true;
                         break;
                     default:
@@ -461,13 +461,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
                 switch (firewallData.ucReportGeneralData.reportCoverAppPas.headerPosition)
                 {
-                    case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.left:
                         radioButtonNormalAppHeaderLeft.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                    case FstaffCommon.REPORT_TITLE_POSITION.center:
                         radioButtonNormalAppHeaderCenter.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.right:
                         radioButtonNormalAppHeaderRight.Checked = true;
                         break;
                     default:
@@ -476,13 +476,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 }
                 switch (firewallData.ucReportGeneralData.reportCoverAppPas.footerPosition)
                 {
-                    case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.left:
                         radioButtonNormalAppFooterLeft.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                    case FstaffCommon.REPORT_TITLE_POSITION.center:
                         radioButtonNormalAppFooterCenter.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.right:
                         radioButtonNormalAppFooterRight.Checked = true;
                         break;
                     default:
@@ -491,13 +491,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 }
                 switch (firewallData.ucReportGeneralData.reportCoverAppEsc.headerPosition)
                 {
-                    case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.left:
                         radioButtonSecurityAppHeaderLeft.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                    case FstaffCommon.REPORT_TITLE_POSITION.center:
                         radioButtonSecurityAppHeaderCenter.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.right:
                         radioButtonSecurityAppHeaderRight.Checked = true;
                         break;
                     default:
@@ -506,13 +506,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 }
                 switch (firewallData.ucReportGeneralData.reportCoverAppEsc.footerPosition)
                 {
-                    case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.left:
                         radioButtonSecurityAppFooterLeft.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                    case FstaffCommon.REPORT_TITLE_POSITION.center:
                         radioButtonSecurityAppFooterCenter.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.right:
                         radioButtonSecurityAppFooterRight.Checked = true;
                         break;
                     default:
@@ -521,13 +521,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 }
                 switch (firewallData.ucReportGeneralData.reportCoverAppOcr.headerPosition)
                 {
-                    case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.left:
                         radioButtonOccurAppHeaderLeft.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                    case FstaffCommon.REPORT_TITLE_POSITION.center:
                         radioButtonOccurAppHeaderCenter.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.right:
                         radioButtonOccurAppHeaderRight.Checked = true;
                         break;
                     default:
@@ -536,13 +536,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 }
                 switch (firewallData.ucReportGeneralData.reportCoverAppOcr.footerPosition)
                 {
-                    case FstaffCommon.REPORT_TITLE_POSITION.LEFT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.left:
                         radioButtonOccurAppFooterLeft.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.CENTER:
+                    case FstaffCommon.REPORT_TITLE_POSITION.center:
                         radioButtonOccurAppFooterCenter.Checked = true;
                         break;
-                    case FstaffCommon.REPORT_TITLE_POSITION.RIGHT:
+                    case FstaffCommon.REPORT_TITLE_POSITION.right:
                         radioButtonOccurAppFooterRight.Checked = true;
                         break;
                     default:
@@ -1159,121 +1159,121 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 // than set.
                 if (radioButtonNormalLeft.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverOpe.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                    firewallData.ucReportGeneralData.reportCoverOpe.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                 }
                 else if (radioButtonNormalCenter.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverOpe.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                    firewallData.ucReportGeneralData.reportCoverOpe.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                 }
                 else if (radioButtonNormalRight.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverOpe.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                    firewallData.ucReportGeneralData.reportCoverOpe.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                 }
 
                 if (radioButtonSecurityLeft.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverSec.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                    firewallData.ucReportGeneralData.reportCoverSec.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                 }
                 else if (radioButtonSecurityCenter.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverSec.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                    firewallData.ucReportGeneralData.reportCoverSec.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                 }
                 else if (radioButtonSecurityRight.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverSec.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                    firewallData.ucReportGeneralData.reportCoverSec.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                 }
 
                 if (radioButtonTrafficLeft.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverTra.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                    firewallData.ucReportGeneralData.reportCoverTra.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                 }
                 else if (radioButtonTrafficCenter.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverTra.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                    firewallData.ucReportGeneralData.reportCoverTra.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                 }
                 else if (radioButtonTrafficRight.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverTra.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                    firewallData.ucReportGeneralData.reportCoverTra.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                 }
 
                 // Header and footer alignment end in a plain else, so anything other than Left or
                 // Center stores RIGHT. Title alignment above has no such fallback.
                 if (radioButtonNormalHeaderLeft.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverOpe.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                    firewallData.ucReportGeneralData.reportCoverOpe.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                 }
                 else if (radioButtonNormalHeaderCenter.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverOpe.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                    firewallData.ucReportGeneralData.reportCoverOpe.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                 }
                 else
                 {
-                    firewallData.ucReportGeneralData.reportCoverOpe.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                    firewallData.ucReportGeneralData.reportCoverOpe.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                 }
 
                 if (radioButtonNormalFooterLeft.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverOpe.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                    firewallData.ucReportGeneralData.reportCoverOpe.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                 }
                 else if (radioButtonNormalFooterCenter.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverOpe.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                    firewallData.ucReportGeneralData.reportCoverOpe.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                 }
                 else
                 {
-                    firewallData.ucReportGeneralData.reportCoverOpe.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                    firewallData.ucReportGeneralData.reportCoverOpe.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                 }
 
                 if (radioButtonSecurityHeaderLeft.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverSec.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                    firewallData.ucReportGeneralData.reportCoverSec.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                 }
                 else if (radioButtonSecurityHeaderCenter.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverSec.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                    firewallData.ucReportGeneralData.reportCoverSec.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                 }
                 else
                 {
-                    firewallData.ucReportGeneralData.reportCoverSec.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                    firewallData.ucReportGeneralData.reportCoverSec.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                 }
 
                 if (radioButtonSecurityFooterLeft.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverSec.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                    firewallData.ucReportGeneralData.reportCoverSec.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                 }
                 else if (radioButtonSecurityFooterCenter.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverSec.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                    firewallData.ucReportGeneralData.reportCoverSec.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                 }
                 else
                 {
-                    firewallData.ucReportGeneralData.reportCoverSec.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                    firewallData.ucReportGeneralData.reportCoverSec.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                 }
 
                 if (radioButtonTrafficHeaderLeft.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverTra.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                    firewallData.ucReportGeneralData.reportCoverTra.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                 }
                 else if (radioButtonTrafficHeaderCenter.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverTra.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                    firewallData.ucReportGeneralData.reportCoverTra.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                 }
                 else
                 {
-                    firewallData.ucReportGeneralData.reportCoverTra.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                    firewallData.ucReportGeneralData.reportCoverTra.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                 }
 
                 if (radioButtonTrafficFooterLeft.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverTra.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                    firewallData.ucReportGeneralData.reportCoverTra.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                 }
                 else if (radioButtonTrafficFooterCenter.Checked)
                 {
-                    firewallData.ucReportGeneralData.reportCoverTra.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                    firewallData.ucReportGeneralData.reportCoverTra.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                 }
                 else
                 {
-                    firewallData.ucReportGeneralData.reportCoverTra.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                    firewallData.ucReportGeneralData.reportCoverTra.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                 }
 
                 // Same gate as validation and the text save above; keep all three in step with the
@@ -1282,112 +1282,112 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 {
                     if (radioButtonNormalAppLeft.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppPas.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                        firewallData.ucReportGeneralData.reportCoverAppPas.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                     }
                     else if (radioButtonNormalAppCenter.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppPas.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                        firewallData.ucReportGeneralData.reportCoverAppPas.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                     }
                     else if (radioButtonNormalAppRight.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppPas.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                        firewallData.ucReportGeneralData.reportCoverAppPas.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                     }
                     if (radioButtonSecurityAppLeft.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppEsc.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                        firewallData.ucReportGeneralData.reportCoverAppEsc.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                     }
                     else if (radioButtonSecurityAppCenter.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppEsc.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                        firewallData.ucReportGeneralData.reportCoverAppEsc.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                     }
                     else if (radioButtonSecurityAppRight.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppEsc.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                        firewallData.ucReportGeneralData.reportCoverAppEsc.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                     }
                     if (radioButtonOccurAppLeft.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppOcr.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                        firewallData.ucReportGeneralData.reportCoverAppOcr.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                     }
                     else if (radioButtonOccurAppCenter.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppOcr.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                        firewallData.ucReportGeneralData.reportCoverAppOcr.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                     }
                     else if (radioButtonOccurAppRight.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppOcr.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                        firewallData.ucReportGeneralData.reportCoverAppOcr.titlePosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                     }
 
                     if (radioButtonNormalAppHeaderLeft.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppPas.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                        firewallData.ucReportGeneralData.reportCoverAppPas.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                     }
                     else if (radioButtonNormalAppHeaderCenter.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppPas.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                        firewallData.ucReportGeneralData.reportCoverAppPas.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                     }
                     else
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppPas.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                        firewallData.ucReportGeneralData.reportCoverAppPas.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                     }
                     if (radioButtonNormalAppFooterLeft.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppPas.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                        firewallData.ucReportGeneralData.reportCoverAppPas.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                     }
                     else if (radioButtonNormalAppFooterCenter.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppPas.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                        firewallData.ucReportGeneralData.reportCoverAppPas.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                     }
                     else
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppPas.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                        firewallData.ucReportGeneralData.reportCoverAppPas.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                     }
                     if (radioButtonSecurityAppHeaderLeft.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppEsc.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                        firewallData.ucReportGeneralData.reportCoverAppEsc.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                     }
                     else if (radioButtonSecurityAppHeaderCenter.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppEsc.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                        firewallData.ucReportGeneralData.reportCoverAppEsc.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                     }
                     else
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppEsc.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                        firewallData.ucReportGeneralData.reportCoverAppEsc.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                     }
                     if (radioButtonSecurityAppFooterLeft.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppEsc.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                        firewallData.ucReportGeneralData.reportCoverAppEsc.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                     }
                     else if (radioButtonSecurityAppFooterCenter.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppEsc.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                        firewallData.ucReportGeneralData.reportCoverAppEsc.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                     }
                     else
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppEsc.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                        firewallData.ucReportGeneralData.reportCoverAppEsc.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                     }
                     if (radioButtonOccurAppHeaderLeft.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppOcr.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                        firewallData.ucReportGeneralData.reportCoverAppOcr.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                     }
                     else if (radioButtonOccurAppHeaderCenter.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppOcr.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                        firewallData.ucReportGeneralData.reportCoverAppOcr.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                     }
                     else
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppOcr.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                        firewallData.ucReportGeneralData.reportCoverAppOcr.headerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                     }
                     if (radioButtonOccurAppFooterLeft.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppOcr.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.LEFT;
+                        firewallData.ucReportGeneralData.reportCoverAppOcr.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.left;
                     }
                     else if (radioButtonOccurAppFooterCenter.Checked)
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppOcr.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.CENTER;
+                        firewallData.ucReportGeneralData.reportCoverAppOcr.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.center;
                     }
                     else
                     {
-                        firewallData.ucReportGeneralData.reportCoverAppOcr.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.RIGHT;
+                        firewallData.ucReportGeneralData.reportCoverAppOcr.footerPosition = FstaffCommon.REPORT_TITLE_POSITION.right;
                     }
                 }
             }

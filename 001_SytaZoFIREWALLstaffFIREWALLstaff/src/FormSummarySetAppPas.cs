@@ -50,16 +50,16 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             // The box is only disabled, not cleared. It still shows the stored value, and OK
             // writes that same value back, so this firewall type can never change it here.
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.FNM_IOS)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.SonicWALL)
             {
                 this.cbCompItemBnd.Enabled = false;
             }
 
             // This type list must match the one in buttonOkClick. Otherwise stored high-level
             // choices would be shown but not saved, or saved from boxes that were never loaded.
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.PA_CONFIG ||
-                firewallData.fwType == FstaffCommon.FW_TYPE.PA_OPERATIONAL_CMD ||
-                firewallData.fwType == FstaffCommon.FW_TYPE.FGT_CONFIG)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.PaloAlto ||
+                firewallData.fwType == FstaffCommon.FW_TYPE.CheckPoint ||
+                firewallData.fwType == FstaffCommon.FW_TYPE.FortiGate)
             {
                 this.cbHighAppPasAll.Checked = firewallData.ucSummaryAppPasData.cbHighAppPasAll;
                 this.cbHighAppPas1.Checked = firewallData.ucSummaryAppPasData.cbHighAppPas1;
@@ -120,9 +120,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             // High-level values are saved only for the types that showed them, so values stored
             // for other types stay untouched.
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.PA_CONFIG ||
-                firewallData.fwType == FstaffCommon.FW_TYPE.PA_OPERATIONAL_CMD ||
-                firewallData.fwType == FstaffCommon.FW_TYPE.FGT_CONFIG)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.PaloAlto ||
+                firewallData.fwType == FstaffCommon.FW_TYPE.CheckPoint ||
+                firewallData.fwType == FstaffCommon.FW_TYPE.FortiGate)
             {
                 firewallData.ucSummaryAppPasData.cbHighAppPasAll = this.cbHighAppPasAll.Checked;
                 firewallData.ucSummaryAppPasData.cbHighAppPas1 = this.cbHighAppPas1.Checked;

@@ -45,7 +45,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             // Visibility is changed before the checked states are loaded. Hiding does not affect
             // Checked, so cbPing and cbConWat still receive and save their stored values.
-            if (NotifyUtil.judgeNotifyType(this.optionData) != NotifyUtil.NOTIFY_TYPE.MAIL)
+            if (NotifyUtil.judgeNotifyType(this.optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify)
             {
                 cbPing.Visible = false;
                 cbConWat.Visible = false;
@@ -131,21 +131,21 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // HA change is hidden when the HA flag is off or the model is NF, SG_310, ASG_300 or
             // SG_500.
             if (!FstaffCommonStatic.isHaFlag
-                || firewallData.fwType == FstaffCommon.FW_TYPE.NF
-                || firewallData.fwType == FstaffCommon.FW_TYPE.SG_310
-                || firewallData.fwType == FstaffCommon.FW_TYPE.ASG_300
-                || firewallData.fwType == FstaffCommon.FW_TYPE.SG_500)
+                || firewallData.fwType == FstaffCommon.FW_TYPE.CheckPoint
+                || firewallData.fwType == FstaffCommon.FW_TYPE.IPCOM
+                || firewallData.fwType == FstaffCommon.FW_TYPE.SonicWALL
+                || firewallData.fwType == FstaffCommon.FW_TYPE.Cisco)
             {
                 cbHaChg.Visible = false;
             }
 
             // HA未対応機種の場合は選択不可
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.SG_210 ||
-                firewallData.fwType == FstaffCommon.FW_TYPE.MG_WF1 ||
-                firewallData.fwType == FstaffCommon.FW_TYPE.MG_WF2 ||
-                firewallData.fwType == FstaffCommon.FW_TYPE.MG)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.NetScreen ||
+                firewallData.fwType == FstaffCommon.FW_TYPE.FortiGate ||
+                firewallData.fwType == FstaffCommon.FW_TYPE.PaloAlto ||
+                firewallData.fwType == FstaffCommon.FW_TYPE.SRX)
             {
-                if (firewallData.fwComposition != FstaffCommon.FW_COMPOSITION.CLUSTER)
+                if (firewallData.fwComposition != FstaffCommon.FW_COMPOSITION.redundant)
                 {
                     cbHaChg.Enabled = false;
                 }
@@ -177,7 +177,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // to follow.
             switch (this.firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.SG_210:
+                case FstaffCommon.FW_TYPE.NetScreen:
                     cbAttackIds.Visible = false;
                     cbAttackIps.Visible = false;
                     cbAttackIdsd.Visible = false;
@@ -212,7 +212,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     Size = new System.Drawing.Size(634, 470);
                     break;
 
-                case FstaffCommon.FW_TYPE.ASG_300:
+                case FstaffCommon.FW_TYPE.SonicWALL:
                     cbAttackScr.Visible = false;
                     cbAttackDep.Visible = false;
                     cbAttackIds.Visible = false;
@@ -263,7 +263,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     Size = new System.Drawing.Size(634, 470);
                     break;
 
-                case FstaffCommon.FW_TYPE.MG_WF1:
+                case FstaffCommon.FW_TYPE.FortiGate:
                     cbAttackScr.Visible = false;
                     cbAttackDep.Visible = false;
                     cbAttack.Visible = false;
@@ -302,7 +302,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     Size = new System.Drawing.Size(634, 470);
                     break;
 
-                case FstaffCommon.FW_TYPE.MG_WF2:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                     cbAttackScr.Visible = false;
                     cbAttackDep.Visible = false;
                     cbAttack.Visible = false;
@@ -349,7 +349,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     Size = new System.Drawing.Size(634, 490);
                     break;
 
-                case FstaffCommon.FW_TYPE.MG:
+                case FstaffCommon.FW_TYPE.SRX:
                     cbAttackScr.Visible = false;
                     cbAttackDep.Visible = false;
                     cbAttack.Visible = false;
@@ -392,7 +392,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     Size = new System.Drawing.Size(634, 490);
                     break;
                 
-                case FstaffCommon.FW_TYPE.NF:
+                case FstaffCommon.FW_TYPE.CheckPoint:
                     cbAttackScr.Visible = false;
                     cbAttackDep.Visible = false;
                     cbAttack.Visible = false;
@@ -442,7 +442,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     Size = new System.Drawing.Size(634, 470);
                     break;
                 
-                case FstaffCommon.FW_TYPE.SG_310:
+                case FstaffCommon.FW_TYPE.IPCOM:
                     cbAttackScr.Visible = false;
                     cbAttackDep.Visible = false;
                     cbAttack.Visible = false;
@@ -486,7 +486,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     Size = new System.Drawing.Size(634, 470);
                     break;
                 
-                case FstaffCommon.FW_TYPE.SG_500:
+                case FstaffCommon.FW_TYPE.Cisco:
                     cbAttackScr.Visible = false;
                     cbAttackDep.Visible = false;
                     cbAttackIds.Visible = false;

@@ -36,7 +36,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 		private void InitializeComponent2()
 		{
 			groupBox2.Visible = false;
-            if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Redundancy)
+            if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
             {
                 groupBoxGW2.Enabled = true;
             }
@@ -185,7 +185,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			
 			// The FW2 address and port are validated only for a redundant pair. For Single they
 			// may hold anything.
-			if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Redundancy)
+			if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
 			{
                 isCheckOk &= dataCheck.checkIpAddrKaraOk(this.textBoxIPAddr2.Text.Trim(), FstaffMLStatic.MW.WORD_FIREWALL + "2 - " + FstaffMLStatic.MW.WORD_IP_ADDR);
                 isCheckOk &= dataCheck.checkIpAddrKaraOk(this.textBoxManageIPAddr2.Text.Trim(), FstaffMLStatic.MW.WORD_FIREWALL + "2 - " + FstaffMLStatic.MW.WORD_LEA_CONNECTION_IP_ADDR);
@@ -215,7 +215,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			this.textBoxManageIPAddr1.Text = dataCheck.reformIpAddrKaraOk(this.textBoxManageIPAddr1.Text.Trim());
 			this.textBoxPortStr1.Text = dataCheck.reformPortKaraOk(this.textBoxPortStr1.Text.Trim()); 
 
-			if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Redundancy)
+			if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
 			{
 				this.textBoxIPAddr2.Text  = dataCheck.reformIpAddrKaraOk(this.textBoxIPAddr2.Text.Trim());
 				this.textBoxManageIPAddr2.Text = dataCheck.reformIpAddrKaraOk(this.textBoxManageIPAddr2.Text.Trim());
@@ -233,7 +233,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             if (radioButtonLocalCPLea.Checked == true)
             {
-                fd.ucBaseData.logtype = FstaffCommon.LOG_TYPE.LocalCPLea;
+                fd.ucBaseData.logtype = FstaffCommon.LOG_TYPE.Local;
             }
             else if (radioButtonLocalCPExport.Checked == true)
             {
@@ -241,7 +241,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             else
             {
-                fd.ucBaseData.logtype = FstaffCommon.LOG_TYPE.LEA;
+                fd.ucBaseData.logtype = FstaffCommon.LOG_TYPE.Syslog;
             }
 			
             fd.ucBaseData.dstFolder = this.textBoxDstFolder.Text;
@@ -249,9 +249,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 			// The FW2 fields are stored only for the NOKIA type. For other types, fd's FW2 values
 			// are left as they were.
-			if (firewallData.fwType == FstaffCommon.FW_TYPE.NOKIA)
+			if (firewallData.fwType == FstaffCommon.FW_TYPE.CheckPoint)
 			{
-				if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Redundancy)
+				if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
 				{
                     fd.ucBaseData.ipAddr2 = textBoxIPAddr2.Text;
 					fd.ucBaseData.manageIPAddr2 = textBoxManageIPAddr2.Text;
@@ -302,11 +302,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             if (this.checkBoxSIWDelete.Checked)
             {
-                fd.ucBaseData.siwFileCtl = FstaffCommon.LOG_FILE_CONTROL.DELETE;
+                fd.ucBaseData.siwFileCtl = FstaffCommon.LOG_FILE_CONTROL.Del;
             }
             else
             {
-                fd.ucBaseData.siwFileCtl = FstaffCommon.LOG_FILE_CONTROL.NOTHING;
+                fd.ucBaseData.siwFileCtl = FstaffCommon.LOG_FILE_CONTROL.Non;
             }
             fd.ucBaseData.siwCompDelDays = (int)this.numericUpDownSIWCompDelDays.Value;
 
@@ -341,7 +341,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 leaConfData.writeToFile(leaConfFilePath);
             }
 
-            if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Redundancy)
+            if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
             {
                 LeaConfData leaConfData2 = new LeaConfData();
                 leaConfData2.host = this.textBoxManageIPAddr2.Text;
@@ -395,7 +395,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 string licenseKeyDel = strArray[1].Trim();
                 // Only term licenses can be removed this way. Product and trial keys entered in
                 // the removal form are rejected with the invalid-key message.
-                if (LicenseUtil.getLicenseType(licenseKeyDel) != LicenseUtil.LICENSE_TYPE.TermLicense)
+                if (LicenseUtil.getLicenseType(licenseKeyDel) != LicenseUtil.LICENSE_TYPE.Subscription)
                 {
                     checker.setErrorMsg(errMsg);
                     FormError fe = new FormError(checker.getErrMsgList());
@@ -410,8 +410,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     // to a pair.
                     if (LicenseUtil.isChangeComp(licenseKeyDel))
                     {
-                        firewallData.fwComposition = FstaffCommon.FW_COMPOSITION.Single;
-                        firewallData.ucWatchStateData.notifyMethodRedundant = FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.NONE;
+                        firewallData.fwComposition = FstaffCommon.FW_COMPOSITION.single;
+                        firewallData.ucWatchStateData.notifyMethodRedundant = FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.either;
                         firewallData.ucWatchStateData.haTrouble = false;
                     }
 
@@ -449,11 +449,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 // 入力キーのライセンス種別取得
                 LicenseUtil.LICENSE_TYPE licenseType = LicenseUtil.getLicenseType(licenseKey);
 
-                if (licenseType == LicenseUtil.LICENSE_TYPE.TermLicense)
+                if (licenseType == LicenseUtil.LICENSE_TYPE.Subscription)
                 {
                 	// 期間ライセンスのチェック
                 	// 製品ライセンス未導入の場合は期間ライセンスの導入不可だが、準冗長化の場合のみ例外
-                	if (firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.NONE && LicenseUtil.isChangeComp(licenseKey) == false)
+                	if (firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.Eternal && LicenseUtil.isChangeComp(licenseKey) == false)
                 	{
                 		errMsg.detail = FstaffMLStatic.MW.WORD_CANT_UPDATE_LICENSE_INTO_PRODUCT;
                 		checker.setErrorMsg(errMsg);
@@ -558,7 +558,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     // is refused when the firewall is already redundant.
                     if (LicenseUtil.isChangeComp(licenseKey))
                     {
-                        if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Redundancy)
+                        if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
                         {
                             errMsg.detail = FstaffMLStatic.MW.WORD_CANT_UPDATE_LICENSE_ALREADY_REDUNDANCY;
                             checker.setErrorMsg(errMsg);
@@ -569,7 +569,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                             return;
                         }
 
-                        this.firewallData.fwComposition = FstaffCommon.FW_COMPOSITION.Redundancy;
+                        this.firewallData.fwComposition = FstaffCommon.FW_COMPOSITION.redundant;
                     }
 
                     // The key is added only after every check above has passed. Any earlier return
@@ -582,7 +582,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     this.textBoxSubscription.Clear();
 
                 }
-                else if(licenseType == LicenseUtil.LICENSE_TYPE.ProductLicense)
+                else if(licenseType == LicenseUtil.LICENSE_TYPE.License)
                 {
                     // 製品ライセンスのチェック
                     bool hasProductLicense = false;
@@ -592,7 +592,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     // A product key is accepted only while some extracted key is a trial license.
                     for (int cnt = 0; cnt < notInitLincenses.Count; cnt++)
                     {
-                        if (LicenseUtil.getLicenseType(notInitLincenses[cnt]) == LicenseUtil.LICENSE_TYPE.TrialLicense)
+                        if (LicenseUtil.getLicenseType(notInitLincenses[cnt]) == LicenseUtil.LICENSE_TYPE.Trial)
                         {
                             hasProductLicense = true;
                             break;
@@ -668,7 +668,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 		private void changeValidity()
 		{
-            if (firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.NONE)
+            if (firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.Eternal)
             {
                 firewallData.ucBaseData.subscriptionStatusMsg = "";
             }
@@ -681,7 +681,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
         private void changeDisplayValidity()
 		{
-            if (firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.NONE)
+            if (firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.Eternal)
             {
                 this.labelsubscriptionStatusMsg.Text = "";
             }
@@ -707,7 +707,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // radioButtonChanged when the value changes.
             switch (logType)
             {
-                case FstaffCommon.LOG_TYPE.LocalCPLea:
+                case FstaffCommon.LOG_TYPE.Local:
                     this.radioButtonLocalCPLea.Checked = true;
 
                     this.panelFtpLocal.Enabled = true;
@@ -734,7 +734,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     this.panelFtpLocal.Enabled = false;
                     this.buttonFolderDialogSaveFolderLocal.Enabled = false;
 
-                    if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Single)
+                    if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.single)
                     {
                         this.labelManageIpAddr2.Enabled = false;
                         this.textBoxManageIPAddr2.Enabled = false;
@@ -752,9 +752,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 			// FW2 values are loaded only for the NOKIA type. Other types keep whatever is in the
 			// boxes.
-			if (firewallData.fwType == FstaffCommon.FW_TYPE.NOKIA)
+			if (firewallData.fwType == FstaffCommon.FW_TYPE.CheckPoint)
 			{
-				if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Redundancy)
+				if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
 				{
 					// FW2
 					this.textBoxIPAddr2.Text = firewallData.ucBaseData.ipAddr2;
@@ -787,7 +787,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			this.checkBoxActDel.Checked = firewallData.ucBaseData.actDel;
             this.numericUpDownDelDays.Value = firewallData.ucBaseData.delDays;
 
-            if (firewallData.ucBaseData.siwFileCtl == FstaffCommon.LOG_FILE_CONTROL.DELETE)
+            if (firewallData.ucBaseData.siwFileCtl == FstaffCommon.LOG_FILE_CONTROL.Del)
             {
                 this.checkBoxSIWDelete.Checked = true;
             }
@@ -800,7 +800,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             // Only product licenses get the status here, with an expiry suffix once the limit has
             // passed. changeDisplayValidity shows the date for any type except NONE.
-            if (firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.PRODUCT)
+            if (firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.Limit)
             {
                 DateTime limit = LicenseUtil.getValidLimitDate(firewallData.licenseKeyList);
 
@@ -859,9 +859,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 		{
 			// Only NOKIA types are affected. Switching to Single empties the FW2 boxes, so a later
 			// save stores empty FW2 values.
-			if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Single)
+			if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.single)
 			{
-				if (firewallData.fwType == FstaffCommon.FW_TYPE.NOKIA)
+				if (firewallData.fwType == FstaffCommon.FW_TYPE.CheckPoint)
 				{
 					groupBoxGW2.Enabled = false;
 
@@ -874,7 +874,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			}
 			else
 			{
-				if (firewallData.fwType == FstaffCommon.FW_TYPE.NOKIA)
+				if (firewallData.fwType == FstaffCommon.FW_TYPE.CheckPoint)
 				{
 					groupBoxGW2.Enabled = true;
 				}
@@ -1008,7 +1008,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
 
             leaCommandProcess = Process.Start(FstaffUtil.getLeaCommandFilePath(),
-                  FstaffUtil.getLeaCommandParameter(FstaffCommon.LEA_MODE.TestConnectMode, leaConfData, testDirName));
+                  FstaffUtil.getLeaCommandParameter(FstaffCommon.LEA_MODE.Test, leaConfData, testDirName));
 
             // The wait is capped at 30000 ms, that is 30 seconds. The process may still be running
             // when the result is examined.
@@ -1193,7 +1193,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 
                 setLeaFw1Disabled();
 
-                if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Redundancy)
+                if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
                 {
                     setLeaFw2Disabled();
                 }
@@ -1206,7 +1206,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 
                 setLeaFw1Enabled();
 
-                if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Redundancy)
+                if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
                 {
                     setLeaFw2Enabled();
                 }

@@ -121,9 +121,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 
             fd.ucBaseData.firewallName = this.textBoxFWName.Text;
             if ( this.radioButtonTcp.Checked ) {
-                fd.ucBaseData.syslogProtocol = FstaffCommon.SYSLOG_PROTOCOL.TCP;
+                fd.ucBaseData.syslogProtocol = FstaffCommon.SYSLOG_PROTOCOL.tcp;
             } else {
-                fd.ucBaseData.syslogProtocol = FstaffCommon.SYSLOG_PROTOCOL.UDP;
+                fd.ucBaseData.syslogProtocol = FstaffCommon.SYSLOG_PROTOCOL.udp;
             }
 
             // The list is rebuilt from scratch, so lines removed in the text box are dropped from
@@ -164,7 +164,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
         private void load () {
             this.textBoxFWName.Text = firewallData.ucBaseData.firewallName;
 
-            if ( firewallData.ucBaseData.syslogProtocol == FstaffCommon.SYSLOG_PROTOCOL.TCP ) {
+            if ( firewallData.ucBaseData.syslogProtocol == FstaffCommon.SYSLOG_PROTOCOL.tcp ) {
                 this.radioButtonTcp.Checked = true;
             } else {
                 this.radioButtonUdp.Checked = true;

@@ -55,25 +55,25 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // OK処理
             if (radioButtonPathRegistry.Checked)
             {
-                od.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.REGISTRY;
+                od.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.JP1;
             }
             else if (radioButtonPathSpecify.Checked)
             {
-                od.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.SPECIFY;
+                od.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.Specify;
             }
             // Saved in both modes, so a path chosen earlier survives a switch to registry.
             od.ucCommandData.commandPath = this.textBoxBasePath.Text;
             od.ucCommandData.jp1CommonEventId = this.textBoxJP1EventId.Text;
             // The severity buttons share one panel, so at most one is checked. If none is, the
             // stored value is kept.
-            if (radioButtonJP1SeverityEmergency.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.EMERGENCY;
-            else if (radioButtonJP1SeverityAlert.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.ALERT;
-            else if (radioButtonJP1SeverityCritical.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.CRITICAL;
-            else if (radioButtonJP1SeverityError.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.ERROR;
-            else if (radioButtonJP1SeverityWarning.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.WARNING;
-            else if (radioButtonJP1SeverityNotice.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.NOTICE;
-            else if (radioButtonJP1SeverityInformation.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.INFORMATION;
-            else if (radioButtonJP1SeverityDebug.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.DEBUG;
+            if (radioButtonJP1SeverityEmergency.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.Emergency;
+            else if (radioButtonJP1SeverityAlert.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.Alert;
+            else if (radioButtonJP1SeverityCritical.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.Critical;
+            else if (radioButtonJP1SeverityError.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.Error;
+            else if (radioButtonJP1SeverityWarning.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.Warning;
+            else if (radioButtonJP1SeverityNotice.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.Notice;
+            else if (radioButtonJP1SeverityInformation.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.Information;
+            else if (radioButtonJP1SeverityDebug.Checked) od.ucCommandData.jp1CommonSeverity = FstaffGui.JP1_SEVERITY.Debug;
             return ret;
         }
 
@@ -118,10 +118,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // An unknown type leaves the designer default, registry.
             switch (ucCommandData.commandPathType)
             {
-                case FstaffGui.COMMAND_PATH_TYPE.REGISTRY:
+                case FstaffGui.COMMAND_PATH_TYPE.JP1:
                     this.radioButtonPathRegistry.Checked = true;
                     break;
-                case FstaffGui.COMMAND_PATH_TYPE.SPECIFY:
+                case FstaffGui.COMMAND_PATH_TYPE.Specify:
                     this.radioButtonPathSpecify.Checked = true;
                     break;
             }
@@ -136,14 +136,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // An unmatched value leaves Warning, the designer default.
             switch (ucCommandData.jp1CommonSeverity)
             {
-                case FstaffGui.JP1_SEVERITY.EMERGENCY: this.radioButtonJP1SeverityEmergency.Checked = true; break;
-                case FstaffGui.JP1_SEVERITY.ALERT: this.radioButtonJP1SeverityAlert.Checked = true; break;
-                case FstaffGui.JP1_SEVERITY.CRITICAL: this.radioButtonJP1SeverityCritical.Checked = true; break;
-                case FstaffGui.JP1_SEVERITY.ERROR: this.radioButtonJP1SeverityError.Checked = true; break;
-                case FstaffGui.JP1_SEVERITY.WARNING: this.radioButtonJP1SeverityWarning.Checked = true; break;
-                case FstaffGui.JP1_SEVERITY.NOTICE: this.radioButtonJP1SeverityNotice.Checked = true; break;
-                case FstaffGui.JP1_SEVERITY.INFORMATION: this.radioButtonJP1SeverityInformation.Checked = true; break;
-                case FstaffGui.JP1_SEVERITY.DEBUG: this.radioButtonJP1SeverityDebug.Checked = true; break;
+                case FstaffGui.JP1_SEVERITY.Emergency: this.radioButtonJP1SeverityEmergency.Checked = true; break;
+                case FstaffGui.JP1_SEVERITY.Alert: this.radioButtonJP1SeverityAlert.Checked = true; break;
+                case FstaffGui.JP1_SEVERITY.Critical: this.radioButtonJP1SeverityCritical.Checked = true; break;
+                case FstaffGui.JP1_SEVERITY.Error: this.radioButtonJP1SeverityError.Checked = true; break;
+                case FstaffGui.JP1_SEVERITY.Warning: this.radioButtonJP1SeverityWarning.Checked = true; break;
+                case FstaffGui.JP1_SEVERITY.Notice: this.radioButtonJP1SeverityNotice.Checked = true; break;
+                case FstaffGui.JP1_SEVERITY.Information: this.radioButtonJP1SeverityInformation.Checked = true; break;
+                case FstaffGui.JP1_SEVERITY.Debug: this.radioButtonJP1SeverityDebug.Checked = true; break;
             }
         }
         #region イベントメソッド

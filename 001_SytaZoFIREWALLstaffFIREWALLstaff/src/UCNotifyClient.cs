@@ -51,85 +51,85 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // first.
             foreach (FstaffCommon.NOTIFY_MAIL_KIND e in Enum.GetValues(typeof(FstaffCommon.NOTIFY_MAIL_KIND))) {
                 // HA is left out for every model unless FstaffCommonStatic.isHaFlag is set.
-                if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.HA) && !FstaffCommonStatic.isHaFlag) {
+                if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ha) && !FstaffCommonStatic.isHaFlag) {
                     continue;
                 }
                 // Drops the kinds a model does not offer; a model with no case here offers every
                 // kind except the ones removed above.
                 switch (fwType) {
-                    case FstaffCommon.FW_TYPE.SL8000:
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.APP)) {
+                    case FstaffCommon.FW_TYPE.NetScreen:
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attackIdp) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.app)) {
                             continue;
                         }
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS)) {
-                            continue;
-                        }
-                        break;
-                    case FstaffCommon.FW_TYPE.SL9000:
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS)) {
-                            continue;
-                        }
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP)) {
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attackIds)) {
                             continue;
                         }
                         break;
-                    case FstaffCommon.FW_TYPE.SL9500:
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP)) {
+                    case FstaffCommon.FW_TYPE.FortiGate:
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attackIds)) {
                             continue;
                         }
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.RESOURCE)) {
-                            continue;
-                        }
-                        break;
-                    case FstaffCommon.FW_TYPE.GEN6:
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.RESOURCE)) {
-                            continue;
-                        }
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK)) {
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attackIdp)) {
                             continue;
                         }
                         break;
-                    case FstaffCommon.FW_TYPE.GEN7:
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.RESOURCE) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.LINK_DOWN) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP)) {
+                    case FstaffCommon.FW_TYPE.PaloAlto:
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attackIds) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attackIdp)) {
                             continue;
                         }
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.HA)) {
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.res)) {
                             continue;
                         }
                         break;
-                    case FstaffCommon.FW_TYPE.GEN8:
+                    case FstaffCommon.FW_TYPE.SRX:
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.res)) {
+                            continue;
+                        }
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attack)) {
+                            continue;
+                        }
+                        break;
+                    case FstaffCommon.FW_TYPE.CheckPoint:
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.res) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.loginFaile) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.linkDown) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attackIds) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attackIdp)) {
+                            continue;
+                        }
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ha)) {
+                            continue;
+                        }
+                        break;
+                    case FstaffCommon.FW_TYPE.IPCOM:
                         // A continue inside this nested switch applies to the foreach, so these
                         // kinds are skipped just as in the if tests.
                         switch (e) {
-                            case FstaffCommon.NOTIFY_MAIL_KIND.RESOURCE: continue;
-                            case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS: continue;
+                            case FstaffCommon.NOTIFY_MAIL_KIND.res: continue;
+                            case FstaffCommon.NOTIFY_MAIL_KIND.attackIds: continue;
                         }
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP)) {
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attackIdp)) {
                             continue;
                         }
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.HA)) {
-                            continue;
-                        }
-                        break;
-                    case FstaffCommon.FW_TYPE.GEN5S:
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.RESOURCE) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP)) {
-                            continue;
-                        }
-                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.HA)) {
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ha)) {
                             continue;
                         }
                         break;
-                    case FstaffCommon.FW_TYPE.GEN5B:
+                    case FstaffCommon.FW_TYPE.SonicWALL:
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.res) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.loginFaile) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attackIds) || e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.attackIdp)) {
+                            continue;
+                        }
+                        if (e.Equals(FstaffCommon.NOTIFY_MAIL_KIND.ha)) {
+                            continue;
+                        }
+                        break;
+                    case FstaffCommon.FW_TYPE.Cisco:
                         switch (e) {
-                            case FstaffCommon.NOTIFY_MAIL_KIND.RESOURCE: continue;
-                            case FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS: continue;
-                            case FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE: continue;
-                            case FstaffCommon.NOTIFY_MAIL_KIND.HA: continue;
-                            case FstaffCommon.NOTIFY_MAIL_KIND.LINK_DOWN: continue;
-                            case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS: continue;
-                            case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP: continue;
-                            case FstaffCommon.NOTIFY_MAIL_KIND.VIRUS: continue;
-                            case FstaffCommon.NOTIFY_MAIL_KIND.APP: continue;
+                            case FstaffCommon.NOTIFY_MAIL_KIND.res: continue;
+                            case FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess: continue;
+                            case FstaffCommon.NOTIFY_MAIL_KIND.loginFaile: continue;
+                            case FstaffCommon.NOTIFY_MAIL_KIND.ha: continue;
+                            case FstaffCommon.NOTIFY_MAIL_KIND.linkDown: continue;
+                            case FstaffCommon.NOTIFY_MAIL_KIND.attackIds: continue;
+                            case FstaffCommon.NOTIFY_MAIL_KIND.attackIdp: continue;
+                            case FstaffCommon.NOTIFY_MAIL_KIND.virus: continue;
+                            case FstaffCommon.NOTIFY_MAIL_KIND.app: continue;
                         }
                         break;
                 }
@@ -138,28 +138,28 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
                 NotifyMessage nmd = new NotifyMessage();
                 // An empty stored list gets the default text for this model and kind.
                 switch (e) {
-                    case FstaffCommon.NOTIFY_MAIL_KIND.RESOURCE:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.res:
                         if (firewallData.ucNotifyClientData.resNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
                             nmd.msg = firewallData.ucNotifyClientData.resNotifyMsg;
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.PING:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.ping:
                         if (firewallData.ucNotifyClientData.pingNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
                             nmd.msg = firewallData.ucNotifyClientData.pingNotifyMsg;
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.loginFaile:
                         if (firewallData.ucNotifyClientData.loginFaileNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
                             nmd.msg = firewallData.ucNotifyClientData.loginFaileNotifyMsg;
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.HA:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.ha:
                         if (FstaffCommonStatic.isHaFlag) {
                             if (firewallData.ucNotifyClientData.haNotifyMsg.Count == 0) {
                                 nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
@@ -168,63 +168,63 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
                             }
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.attack:
                         if (firewallData.ucNotifyClientData.attackNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
                             nmd.msg = firewallData.ucNotifyClientData.attackNotifyMsg;
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.attackIds:
                         if (firewallData.ucNotifyClientData.attackIdsNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
                             nmd.msg = firewallData.ucNotifyClientData.attackIdsNotifyMsg;
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.attackIdp:
                         if (firewallData.ucNotifyClientData.attackIdpNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
                             nmd.msg = firewallData.ucNotifyClientData.attackIdpNotifyMsg;
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.VIRUS:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.virus:
                         if (firewallData.ucNotifyClientData.virusNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
                             nmd.msg = firewallData.ucNotifyClientData.virusNotifyMsg;
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.DENY_CONNECTION:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.denyCon:
                         if (firewallData.ucNotifyClientData.denyConNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
                             nmd.msg = firewallData.ucNotifyClientData.denyConNotifyMsg;
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.APP:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.app:
                         if (firewallData.ucNotifyClientData.appNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
                             nmd.msg = firewallData.ucNotifyClientData.appNotifyMsg;
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess:
                         if (firewallData.ucNotifyClientData.loginSuccessNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
                             nmd.msg = firewallData.ucNotifyClientData.loginSuccessNotifyMsg;
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.LINK_DOWN:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.linkDown:
                         if (firewallData.ucNotifyClientData.linkDownNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
                             nmd.msg = firewallData.ucNotifyClientData.linkDownNotifyMsg;
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.CONNECTION_OBSERVATION:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.conWatch:
                         if (firewallData.ucNotifyClientData.conWatchNotifyMsg.Count == 0) {
                             nmd.msg = NotifyDefaultData.getDefaultMessage(fwType, e);
                         } else {
@@ -282,45 +282,45 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // the next save.
             for (int i = 0; i < this.nmdList.Count(); i++) {
                 switch (this.nmdList[i].type) {
-                    case FstaffCommon.NOTIFY_MAIL_KIND.RESOURCE:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.res:
                         fd.ucNotifyClientData.resNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.PING:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.ping:
                         fd.ucNotifyClientData.pingNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.loginFaile:
                         fd.ucNotifyClientData.loginFaileNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.HA:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.ha:
                         if (FstaffCommonStatic.isHaFlag) {
                             fd.ucNotifyClientData.haNotifyMsg = this.nmdList[i].msg.ToList();
                         }
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.attack:
                         fd.ucNotifyClientData.attackNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.attackIds:
                         fd.ucNotifyClientData.attackIdsNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.attackIdp:
                         fd.ucNotifyClientData.attackIdpNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.VIRUS:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.virus:
                         fd.ucNotifyClientData.virusNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.DENY_CONNECTION:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.denyCon:
                         fd.ucNotifyClientData.denyConNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.APP:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.app:
                         fd.ucNotifyClientData.appNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess:
                         fd.ucNotifyClientData.loginSuccessNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.LINK_DOWN:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.linkDown:
                         fd.ucNotifyClientData.linkDownNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.CONNECTION_OBSERVATION:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.conWatch:
                         fd.ucNotifyClientData.conWatchNotifyMsg = this.nmdList[i].msg.ToList();
                         break;
                 }

@@ -138,19 +138,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			{
 				// The HA kind is only offered when the HA flag is set. This makes the isHaFlag
 				// test further down always true when reached.
-				if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.HADISCONNECT && !FstaffCommonStatic.isHaFlag )
+				if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ha && !FstaffCommonStatic.isHaFlag )
 				{
 					continue;
 				}
 
 				//----------Add JP1 Start---------
-				if ( ( NotifyUtil.judgeNotifyType( optionData ) == NotifyUtil.NOTIFY_TYPE.JP1 ) &&
-					( ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.RESOURCELACK ) ||
-					  ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.PING_RESULT ) ||
-					  ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN ) ||
-					  ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN_SUCCESS ) ||
-					  ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.LINK_DONE ) ||
-					  ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.CONNECTION_WATCH ) ) )
+				if ( ( NotifyUtil.judgeNotifyType( optionData ) == NotifyUtil.NOTIFY_TYPE.NewNotify ) &&
+					( ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.res ) ||
+					  ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ping ) ||
+					  ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.loginFaile ) ||
+					  ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess ) ||
+					  ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.linkDown ) ||
+					  ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.conWatch ) ) )
 				{
 					continue;
 				}
@@ -159,106 +159,106 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				switch ( fwType )
 				{
 					//FireWALL-CENTURY
-					case FstaffCommon.FW_TYPE.CENTURY:
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.APP ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP )
+					case FstaffCommon.FW_TYPE.NetScreen:
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.app ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp )
 						{
 							continue;
 						}
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS )
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIds )
 						{
 							continue;
 						}
 
 						break;
 					//FireWALL-Web
-					case FstaffCommon.FW_TYPE.WEB:
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS )
+					case FstaffCommon.FW_TYPE.FortiGate:
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIds )
 						{
 							continue;
 						}
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP )
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp )
 						{
 							continue;
 						}
 
 						break;
 					//FireWALL-SS/NX
-					case FstaffCommon.FW_TYPE.SSNX:
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP )
+					case FstaffCommon.FW_TYPE.PaloAlto:
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIds ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp )
 						{
 							continue;
 						}
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.RESOURCELACK )/* リソース不足アラーム通知 */
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.res )/* リソース不足アラーム通知 */
 						{
 							continue;
 						}
 
 						break;
-					case FstaffCommon.FW_TYPE.IG:
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.RESOURCELACK )/* リソース不足アラーム通知 */
+					case FstaffCommon.FW_TYPE.SRX:
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.res )/* リソース不足アラーム通知 */
 						{
 							continue;
 						}
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK )
-						{
-							continue;
-						}
-						break;
-					case FstaffCommon.FW_TYPE.FWLITE:
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.RESOURCELACK ||/* リソース不足アラーム通知 */
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN_SUCCESS ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN ||/* 管理者VPNログイン */
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.LINK_DONE ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP )
-						{
-							continue;
-						}
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.HADISCONNECT )/* HA遷移通知・HA構成成立通知 */
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attack )
 						{
 							continue;
 						}
 						break;
-					case FstaffCommon.FW_TYPE.FWLITE30NB:
+					case FstaffCommon.FW_TYPE.CheckPoint:
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.res ||/* リソース不足アラーム通知 */
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.loginFaile ||/* 管理者VPNログイン */
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.linkDown ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIds ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp )
+						{
+							continue;
+						}
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ha )/* HA遷移通知・HA構成成立通知 */
+						{
+							continue;
+						}
+						break;
+					case FstaffCommon.FW_TYPE.IPCOM:
 						switch ( ( FstaffCommon.NOTIFY_MAIL_KIND )i )
 						{/* リソース不足アラーム通知 */
-							case FstaffCommon.NOTIFY_MAIL_KIND.RESOURCELACK:
-							case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS:
-							case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP:
-							case FstaffCommon.NOTIFY_MAIL_KIND.HADISCONNECT:/* HA遷移通知・HA構成成立通知 */
+							case FstaffCommon.NOTIFY_MAIL_KIND.res:
+							case FstaffCommon.NOTIFY_MAIL_KIND.attackIds:
+							case FstaffCommon.NOTIFY_MAIL_KIND.attackIdp:
+							case FstaffCommon.NOTIFY_MAIL_KIND.ha:/* HA遷移通知・HA構成成立通知 */
 								continue;
 							default:
 								break;
 						}
 						break;
-					case FstaffCommon.FW_TYPE.EH:
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.RESOURCELACK ||/* リソース不足アラーム通知 */
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN_SUCCESS ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN ||/* 管理者VPNログイン */
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP )
+					case FstaffCommon.FW_TYPE.SonicWALL:
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.res ||/* リソース不足アラーム通知 */
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.loginFaile ||/* 管理者VPNログイン */
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIds ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp )
 						{
 							continue;
 						}
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.HADISCONNECT )/* HA遷移通知・HA構成成立通知 */
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ha )/* HA遷移通知・HA構成成立通知 */
 						{
 							continue;
 						}
 
 						break;
 					//CentralManager
-					case FstaffCommon.FW_TYPE.CENTRALMANAGER:
-						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.RESOURCELACK ||/* リソース不足アラーム通知 */
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN_SUCCESS ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN ||/* 管理者VPNログイン */
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.HADISCONNECT ||/* HA遷移通知・HA構成成立通知 */
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.LINK_DONE ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.VIRUS ||
-							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.APP )
+					case FstaffCommon.FW_TYPE.Cisco:
+						if ( ( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.res ||/* リソース不足アラーム通知 */
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.loginFaile ||/* 管理者VPNログイン */
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.ha ||/* HA遷移通知・HA構成成立通知 */
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.linkDown ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIds ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.virus ||
+							( FstaffCommon.NOTIFY_MAIL_KIND )i == FstaffCommon.NOTIFY_MAIL_KIND.app )
 						{
 							continue;
 						}
@@ -274,7 +274,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 				switch ( ( FstaffCommon.NOTIFY_MAIL_KIND )i )
 				{
-					case FstaffCommon.NOTIFY_MAIL_KIND.RESOURCELACK:
+					case FstaffCommon.NOTIFY_MAIL_KIND.res:
 						//----------Mod JP1 Start---------
 						//20150806 #2461 チェック追加+-
 						if ( firewallData.ucNotifyCommandData.resData.message.Length == 0 )
@@ -287,7 +287,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 						}
 						//----------Mod JP1 End ---------
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.HADISCONNECT:
+					case FstaffCommon.NOTIFY_MAIL_KIND.ha:
 						if ( FstaffCommonStatic.isHaFlag )
 						{
 							//20150806 #2461 チェック追加+-
@@ -301,7 +301,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 							}
 						}
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN:
+					case FstaffCommon.NOTIFY_MAIL_KIND.loginFaile:
 						//20150806 #2461 チェック追加+-
 						if ( firewallData.ucNotifyCommandData.loginData.message.Length == 0 )
 						{
@@ -312,7 +312,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 							nmd.data = firewallData.ucNotifyCommandData.loginData;
 						}
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK:
+					case FstaffCommon.NOTIFY_MAIL_KIND.attack:
 						//20150806 #2461 チェック追加+-
 						if ( firewallData.ucNotifyCommandData.attackData.message.Length == 0 )
 						{
@@ -323,7 +323,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 							nmd.data = firewallData.ucNotifyCommandData.attackData;
 						}
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS:
+					case FstaffCommon.NOTIFY_MAIL_KIND.attackIds:
 						//20150806 #2461 チェック追加+-
 						if ( firewallData.ucNotifyCommandData.attackIdsData.message.Length == 0 )
 						{
@@ -334,7 +334,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 							nmd.data = firewallData.ucNotifyCommandData.attackIdsData;
 						}
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP:
+					case FstaffCommon.NOTIFY_MAIL_KIND.attackIdp:
 						//20150806 #2461 チェック追加+-
 						if ( firewallData.ucNotifyCommandData.attackIdpData.message.Length == 0 )
 						{
@@ -346,7 +346,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 						}
 						break;
 					//-2016.04.08 Add. ↓
-					case FstaffCommon.NOTIFY_MAIL_KIND.PING_RESULT:
+					case FstaffCommon.NOTIFY_MAIL_KIND.ping:
 						//20150806 #2461 チェック追加+-
 						if ( firewallData.ucNotifyCommandData.pingData.message.Length == 0 )
 						{
@@ -358,7 +358,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 						}
 						break;
 					//-2016.04.08 Add. ↑
-					case FstaffCommon.NOTIFY_MAIL_KIND.VIRUS:
+					case FstaffCommon.NOTIFY_MAIL_KIND.virus:
 						//20150806 #2461 チェック追加+-
 						if ( firewallData.ucNotifyCommandData.virusData.message.Length == 0 )
 						{
@@ -369,7 +369,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 							nmd.data = firewallData.ucNotifyCommandData.virusData;
 						}
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.DENY_CON:
+					case FstaffCommon.NOTIFY_MAIL_KIND.denyCon:
 						//20150806 #2461 チェック追加+-
 						if ( firewallData.ucNotifyCommandData.denyConData.message.Length == 0 )
 						{
@@ -380,7 +380,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 							nmd.data = firewallData.ucNotifyCommandData.denyConData;
 						}
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.APP:
+					case FstaffCommon.NOTIFY_MAIL_KIND.app:
 						// #1826 filtering detection notification mail
 						//20150806 #2461 チェック追加+-
 						if ( firewallData.ucNotifyCommandData.appData.message.Length == 0 )
@@ -392,7 +392,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 							nmd.data = firewallData.ucNotifyCommandData.appData;
 						}
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN_SUCCESS:
+					case FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess:
 						//-2016.04.08 Mod. ↓
 						//20150806 #2461 チェック追加+-
 						if ( firewallData.ucNotifyCommandData.loginSucData.message.Length == 0 )
@@ -404,7 +404,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 							nmd.data = firewallData.ucNotifyCommandData.loginSucData;
 						}
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.LINK_DONE:
+					case FstaffCommon.NOTIFY_MAIL_KIND.linkDown:
 						//-2016.04.08 Mod. ↑
 						// #1931 add.
 						//20150806 #2461 チェック追加+-
@@ -417,7 +417,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 							nmd.data = firewallData.ucNotifyCommandData.linkDownData;
 						}
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.CONNECTION_WATCH:
+					case FstaffCommon.NOTIFY_MAIL_KIND.conWatch:
 						// 接続監視
 						//20150806 #2461 チェック追加+-
 						if ( firewallData.ucNotifyCommandData.conWatchData.message.Length == 0 )
@@ -456,7 +456,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			{
 				radioButtonUseCommandJP1.Checked = true;
 			}
-			else if ( firewallData.ucNotifyCommandData.commandNotifyType == FstaffGui.COMMAND_NOTIFY_TYPE.NORMAL )
+			else if ( firewallData.ucNotifyCommandData.commandNotifyType == FstaffGui.COMMAND_NOTIFY_TYPE.Specify )
 			{
 				radioButtonUseCommandNormal.Checked = true;
 			}
@@ -490,12 +490,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// it keeps its designer state.
 			switch ( firewallData.fwType )
 			{
-				case FstaffCommon.FW_TYPE.EH:
-				case FstaffCommon.FW_TYPE.SSNX:
-				case FstaffCommon.FW_TYPE.WEB:
-				case FstaffCommon.FW_TYPE.FWLITE:
-				case FstaffCommon.FW_TYPE.IG:
-				case FstaffCommon.FW_TYPE.FWLITE30NB:
+				case FstaffCommon.FW_TYPE.SonicWALL:
+				case FstaffCommon.FW_TYPE.PaloAlto:
+				case FstaffCommon.FW_TYPE.FortiGate:
+				case FstaffCommon.FW_TYPE.CheckPoint:
+				case FstaffCommon.FW_TYPE.SRX:
+				case FstaffCommon.FW_TYPE.IPCOM:
 					checkBoxApp.Checked = firewallData.ucWatchData.appJP1;
 					break;
 				default:
@@ -561,7 +561,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			}
 			else if ( radioButtonUseCommandNormal.Checked )
 			{
-				fd.ucNotifyCommandData.commandNotifyType = FstaffGui.COMMAND_NOTIFY_TYPE.NORMAL;
+				fd.ucNotifyCommandData.commandNotifyType = FstaffGui.COMMAND_NOTIFY_TYPE.Specify;
 			}
 
 			// Only the currently shown row is read from the controls here. The other rows were
@@ -574,47 +574,47 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			{
 				switch ( nmdList[i].type )
 				{
-					case FstaffCommon.NOTIFY_MAIL_KIND.RESOURCELACK:
+					case FstaffCommon.NOTIFY_MAIL_KIND.res:
 						fd.ucNotifyCommandData.resData = nmdList[i].data;
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.PING_RESULT:
+					case FstaffCommon.NOTIFY_MAIL_KIND.ping:
 						fd.ucNotifyCommandData.pingData = nmdList[i].data;
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN:
+					case FstaffCommon.NOTIFY_MAIL_KIND.loginFaile:
 						fd.ucNotifyCommandData.loginData = nmdList[i].data;
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.HADISCONNECT:
+					case FstaffCommon.NOTIFY_MAIL_KIND.ha:
 						// Mirrors the load: haData is only written when the HA flag is set.
 						if ( FstaffCommonStatic.isHaFlag )
 						{
 							fd.ucNotifyCommandData.haData = nmdList[i].data;
 						}
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK:
+					case FstaffCommon.NOTIFY_MAIL_KIND.attack:
 						fd.ucNotifyCommandData.attackData = nmdList[i].data;
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS:
+					case FstaffCommon.NOTIFY_MAIL_KIND.attackIds:
 						fd.ucNotifyCommandData.attackIdsData = nmdList[i].data;
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP:
+					case FstaffCommon.NOTIFY_MAIL_KIND.attackIdp:
 						fd.ucNotifyCommandData.attackIdpData = nmdList[i].data;
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.VIRUS:
+					case FstaffCommon.NOTIFY_MAIL_KIND.virus:
 						fd.ucNotifyCommandData.virusData = nmdList[i].data;
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.DENY_CON:
+					case FstaffCommon.NOTIFY_MAIL_KIND.denyCon:
 						fd.ucNotifyCommandData.denyConData = nmdList[i].data;
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.APP:
+					case FstaffCommon.NOTIFY_MAIL_KIND.app:
 						fd.ucNotifyCommandData.appData = nmdList[i].data;
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.ADMIN_LOGIN_SUCCESS:
+					case FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess:
 						fd.ucNotifyCommandData.loginSucData = nmdList[i].data;
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.LINK_DONE:
+					case FstaffCommon.NOTIFY_MAIL_KIND.linkDown:
 						fd.ucNotifyCommandData.linkDownData = nmdList[i].data;
 						break;
-					case FstaffCommon.NOTIFY_MAIL_KIND.CONNECTION_WATCH:
+					case FstaffCommon.NOTIFY_MAIL_KIND.conWatch:
 						fd.ucNotifyCommandData.conWatchData = nmdList[i].data;
 						break;
 					default:
@@ -628,12 +628,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// The firewall type comes from firewallData, not from fd.
 			switch ( firewallData.fwType )
 			{
-				case FstaffCommon.FW_TYPE.EH:
-				case FstaffCommon.FW_TYPE.SSNX:
-				case FstaffCommon.FW_TYPE.WEB:
-				case FstaffCommon.FW_TYPE.FWLITE:
-				case FstaffCommon.FW_TYPE.IG:
-				case FstaffCommon.FW_TYPE.FWLITE30NB:
+				case FstaffCommon.FW_TYPE.SonicWALL:
+				case FstaffCommon.FW_TYPE.PaloAlto:
+				case FstaffCommon.FW_TYPE.FortiGate:
+				case FstaffCommon.FW_TYPE.CheckPoint:
+				case FstaffCommon.FW_TYPE.SRX:
+				case FstaffCommon.FW_TYPE.IPCOM:
 					fd.ucWatchData.appJP1 = checkBoxApp.Checked;
 					break;
 				default:
@@ -652,7 +652,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// filled here.
 			setTempData( firewallData.fwType );
 
-			if ( NotifyUtil.judgeNotifyType( optionData ) == NotifyUtil.NOTIFY_TYPE.JP1 )
+			if ( NotifyUtil.judgeNotifyType( optionData ) == NotifyUtil.NOTIFY_TYPE.NewNotify )
 			{
 				// In JP1 mode the monitoring checkboxes go on top and the other groups shift down.
 				// Otherwise that group is hidden.
@@ -662,10 +662,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 				switch ( firewallData.fwType )
 				{
-					case FstaffCommon.FW_TYPE.CENTURY:
+					case FstaffCommon.FW_TYPE.NetScreen:
 						checkBoxApp.Visible = false;
 						break;
-					case FstaffCommon.FW_TYPE.CENTRALMANAGER:
+					case FstaffCommon.FW_TYPE.Cisco:
 						checkBoxVirus.Visible = false;
 						checkBoxApp.Visible = false;
 						// With the virus and app boxes hidden, the deny box is placed on the same
@@ -696,11 +696,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 			// Likewise, a get type that is neither COMMON nor SPECIFY leaves the earlier choice
 			// shown.
-			if ( ncsd.jp1EventIdGetType == FstaffGui.JP1_EVENT_ID_GET_TYPE.COMMON )
+			if ( ncsd.jp1EventIdGetType == FstaffGui.JP1_EVENT_ID_GET_TYPE.Common )
 			{
 				radioButtonJP1EventIdCommon.Checked = true;
 			}
-			else if ( ncsd.jp1EventIdGetType == FstaffGui.JP1_EVENT_ID_GET_TYPE.SPECIFY )
+			else if ( ncsd.jp1EventIdGetType == FstaffGui.JP1_EVENT_ID_GET_TYPE.Specify )
 			{
 				radioButtonJP1EventIdSpecify.Checked = true;
 			}
@@ -709,37 +709,37 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// set them.
 			switch ( ncsd.jp1SeveritySpecify )
 			{
-				case FstaffGui.JP1_SEVERITY.EMERGENCY:
+				case FstaffGui.JP1_SEVERITY.Emergency:
 					radioButtonJP1SeverityEmergency.Checked = true;
 					break;
-				case FstaffGui.JP1_SEVERITY.ALERT:
+				case FstaffGui.JP1_SEVERITY.Alert:
 					radioButtonJP1SeverityAlert.Checked = true;
 					break;
-				case FstaffGui.JP1_SEVERITY.CRITICAL:
+				case FstaffGui.JP1_SEVERITY.Critical:
 					radioButtonJP1SeverityCritical.Checked = true;
 					break;
-				case FstaffGui.JP1_SEVERITY.ERROR:
+				case FstaffGui.JP1_SEVERITY.Error:
 					radioButtonJP1SeverityError.Checked = true;
 					break;
-				case FstaffGui.JP1_SEVERITY.WARNING:
+				case FstaffGui.JP1_SEVERITY.Warning:
 					radioButtonJP1SeverityWarning.Checked = true;
 					break;
-				case FstaffGui.JP1_SEVERITY.NOTICE:
+				case FstaffGui.JP1_SEVERITY.Notice:
 					radioButtonJP1SeverityNotice.Checked = true;
 					break;
-				case FstaffGui.JP1_SEVERITY.INFORMATION:
+				case FstaffGui.JP1_SEVERITY.Information:
 					radioButtonJP1SeverityInformation.Checked = true;
 					break;
-				case FstaffGui.JP1_SEVERITY.DEBUG:
+				case FstaffGui.JP1_SEVERITY.Debug:
 					radioButtonJP1SeverityDebug.Checked = true;
 					break;
 			}
 
-			if ( ncsd.jp1SeverityGetType == FstaffGui.JP1_SEVERITY_GET_TYPE.COMMON )
+			if ( ncsd.jp1SeverityGetType == FstaffGui.JP1_SEVERITY_GET_TYPE.Common )
 			{
 				radioButtonJP1SeverityCommon.Checked = true;
 			}
-			else if ( ncsd.jp1SeverityGetType == FstaffGui.JP1_SEVERITY_GET_TYPE.SPECIFY )
+			else if ( ncsd.jp1SeverityGetType == FstaffGui.JP1_SEVERITY_GET_TYPE.Specify )
 			{
 				radioButtonJP1SeveritySpecify.Checked = true;
 			}
@@ -763,53 +763,53 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// UCNotifyCommandSubData gives it.
 			if ( radioButtonJP1EventIdCommon.Checked )
 			{
-				ncsd.jp1EventIdGetType = FstaffGui.JP1_EVENT_ID_GET_TYPE.COMMON;
+				ncsd.jp1EventIdGetType = FstaffGui.JP1_EVENT_ID_GET_TYPE.Common;
 			}
 			else if ( radioButtonJP1EventIdSpecify.Checked )
 			{
-				ncsd.jp1EventIdGetType = FstaffGui.JP1_EVENT_ID_GET_TYPE.SPECIFY;
+				ncsd.jp1EventIdGetType = FstaffGui.JP1_EVENT_ID_GET_TYPE.Specify;
 			}
 
 			if ( radioButtonJP1SeverityCommon.Checked )
 			{
-				ncsd.jp1SeverityGetType = FstaffGui.JP1_SEVERITY_GET_TYPE.COMMON;
+				ncsd.jp1SeverityGetType = FstaffGui.JP1_SEVERITY_GET_TYPE.Common;
 			}
 			else if ( radioButtonJP1SeveritySpecify.Checked )
 			{
-				ncsd.jp1SeverityGetType = FstaffGui.JP1_SEVERITY_GET_TYPE.SPECIFY;
+				ncsd.jp1SeverityGetType = FstaffGui.JP1_SEVERITY_GET_TYPE.Specify;
 			}
 
 			if ( radioButtonJP1SeverityEmergency.Checked )
 			{
-				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.EMERGENCY;
+				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.Emergency;
 			}
 			else if ( radioButtonJP1SeverityAlert.Checked )
 			{
-				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.ALERT;
+				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.Alert;
 			}
 			else if ( radioButtonJP1SeverityCritical.Checked )
 			{
-				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.CRITICAL;
+				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.Critical;
 			}
 			else if ( radioButtonJP1SeverityError.Checked )
 			{
-				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.ERROR;
+				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.Error;
 			}
 			else if ( radioButtonJP1SeverityWarning.Checked )
 			{
-				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.WARNING;
+				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.Warning;
 			}
 			else if ( radioButtonJP1SeverityNotice.Checked )
 			{
-				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.NOTICE;
+				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.Notice;
 			}
 			else if ( radioButtonJP1SeverityInformation.Checked )
 			{
-				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.INFORMATION;
+				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.Information;
 			}
 			else if ( radioButtonJP1SeverityDebug.Checked )
 			{
-				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.DEBUG;
+				ncsd.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.Debug;
 			}
 
 			ncsd.jp1AddCommandParam = textBoxJP1AddParam.Text;

@@ -37,7 +37,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// ==============================================
 			// å¤§è¦æ¨¡ã¨æ¨æºã®éç¥ç¨
 			// ============================================== 
-			if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NOTIFY_TYPE_STANDARD)
+			if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NewNotify)
 			{
 				// ç«¯æ«ç¶æç¨ã®ã°ã«ã¼ããéè¡¨ç¤ºã«ããã
 				groupBoxStatus.Visible = false;
@@ -55,12 +55,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
     		    switch ( firewallData.fwType )
 			    {
     		    	// äºæèª­æFW500/2500ã®å ´åã¯ã¢ããªã±ã¼ã·ã§ã³ã®ã°ã«ã¼ãã表示ããã
-					case FstaffCommon.FW_TYPE.FW_TYPE_D500:
-					case FstaffCommon.FW_TYPE.FW_TYPE_D2500:
-					case FstaffCommon.FW_TYPE.FW_TYPE_VFW:
-					case FstaffCommon.FW_TYPE.FW_TYPE_ESPA4G:
-					case FstaffCommon.FW_TYPE.FW_TYPE_FWVA:
-					case FstaffCommon.FW_TYPE.FW_TYPE_MWS:
+					case FstaffCommon.FW_TYPE.FortiGate:
+					case FstaffCommon.FW_TYPE.PaloAlto:
+					case FstaffCommon.FW_TYPE.SonicWALL:
+					case FstaffCommon.FW_TYPE.CheckPoint:
+					case FstaffCommon.FW_TYPE.SRX:
+					case FstaffCommon.FW_TYPE.IPCOM:
 						// è¦ªã®ã°ã«ã¼ããé«ãèª¿æ´ãã
 						groupBoxApp.Visible = true;
 						// Each hidden group takes away one 70-pixel row: 325 with application, 255
@@ -69,7 +69,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 						break;
 
 					// VPNã¯ã¦ã¤ã«ã¹æ¤åºãã¢ããªã±ã¼ã·ã§ã³ã®è¨­å®é ç®ãæãã
-					case FstaffCommon.FW_TYPE.FW_TYPE_VPN:
+					case FstaffCommon.FW_TYPE.Cisco:
 						// ã¦ã¤ã«ã¹æ¤åºãã¢ããªã±ã¼ã·ã§ã³ã®è¨­å®é ç®æç¡ï¼æï¼è¨­å®ãæ»ã
 						groupBoxVirus.Visible = false;
 						groupBoxApp.Visible = false;
@@ -100,12 +100,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			    switch ( firewallData.fwType )
 			    {
 					// äºæèª­æFW500/2500ã®å ´åã¯ã¢ããªã±ã¼ã·ã§ã³ã®ã°ã«ã¼ãã表示ããã
-					case FstaffCommon.FW_TYPE.FW_TYPE_D500:
-					case FstaffCommon.FW_TYPE.FW_TYPE_D2500:
-					case FstaffCommon.FW_TYPE.FW_TYPE_VFW:
-					case FstaffCommon.FW_TYPE.FW_TYPE_ESPA4G:
-					case FstaffCommon.FW_TYPE.FW_TYPE_FWVA:
-					case FstaffCommon.FW_TYPE.FW_TYPE_MWS:
+					case FstaffCommon.FW_TYPE.FortiGate:
+					case FstaffCommon.FW_TYPE.PaloAlto:
+					case FstaffCommon.FW_TYPE.SonicWALL:
+					case FstaffCommon.FW_TYPE.CheckPoint:
+					case FstaffCommon.FW_TYPE.SRX:
+					case FstaffCommon.FW_TYPE.IPCOM:
 						// è¦ªã®ã°ã«ã¼ããé«ãèª¿æ´ãã
 						groupBoxApp.Visible = true;
 						// Each removed row takes about 80 pixels in this layout: 410 with
@@ -114,7 +114,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 						break;
 
 					// VPNã¯ã¦ã¤ã«ã¹æ¤åºãã¢ããªã±ã¼ã·ã§ã³ã®è¨­å®é ç®ãæãã
-					case FstaffCommon.FW_TYPE.FW_TYPE_VPN:
+					case FstaffCommon.FW_TYPE.Cisco:
 						// ã¦ã¤ã«ã¹æ¤åºãã¢ããªã±ã¼ã·ã§ã³ã®è¨­å®é ç®æç¡ï¼æï¼è¨­å®ãæ»ã
 						groupBoxVirus.Visible = false;
 						groupBoxApp.Visible = false;
@@ -149,13 +149,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// éç¥é »åº¦ï¼å±éè¨å®ï¼
 			if (rbCommonAll.Checked == true)
 			{
-				fd.ucNotifyGeneralData.ntfyFreqCommon = FstaffGui.NOTIFY_FREQUENCY_COMMON.NOTIFY_FREQUENCY_COMMON_ON;
+				fd.ucNotifyGeneralData.ntfyFreqCommon = FstaffGui.NOTIFY_FREQUENCY_COMMON.allNotify;
 			}
 			else
 			{
 				// Anything but rbCommonAll saves as OFF. The traffic count taken next is bounded
 				// to 1–1000 by the designer, and the int cast drops any fraction.
-				fd.ucNotifyGeneralData.ntfyFreqCommon = FstaffGui.NOTIFY_FREQUENCY_COMMON.NOTIFY_FREQUENCY_COMMON_OFF;
+				fd.ucNotifyGeneralData.ntfyFreqCommon = FstaffGui.NOTIFY_FREQUENCY_COMMON.setTimeTraffic;
 			}
 			
 			// ãé¢é£éå¸¯åºæå ±ã®éç¥æéï¼åæ°æå®ï¼
@@ -164,79 +164,79 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// ãããã¯ã¹ãã¼ã¿ã®éå¸¯åºéç¥é »åº¦è¨­å®
 			if (rbStateAll.Checked == true)
 			{
-				fd.ucNotifyGeneralData.ntfyFreqState = FstaffGui.NOTIFY_FREQUENCY_STATE.NOTIFY_FREQUENCY_STATE_ALL;
+				fd.ucNotifyGeneralData.ntfyFreqState = FstaffGui.NOTIFY_FREQUENCY_STATE.allNotify;
 			}
 			else
 			{
-				fd.ucNotifyGeneralData.ntfyFreqState = FstaffGui.NOTIFY_FREQUENCY_STATE.NOTIFY_FREQUENCY_STATE_TIME;
+				fd.ucNotifyGeneralData.ntfyFreqState = FstaffGui.NOTIFY_FREQUENCY_STATE.setTime;
 			}
 
 			// æ»æååºæ
 			if (rbAttackAll.Checked == true)
 			{
-				fd.ucNotifyGeneralData.ntfyFreqAttack = FstaffGui.NOTIFY_FREQUENCY_ATTACK.NOTIFY_FREQUENCY_ATTACK_ALL;
+				fd.ucNotifyGeneralData.ntfyFreqAttack = FstaffGui.NOTIFY_FREQUENCY_ATTACK.allNotify;
 			}
 			else if (rbAttackSrcAndName.Checked == true)
 			{
-				fd.ucNotifyGeneralData.ntfyFreqAttack = FstaffGui.NOTIFY_FREQUENCY_ATTACK.NOTIFY_FREQUENCY_ATTACK_SRC_AND_NAME;
+				fd.ucNotifyGeneralData.ntfyFreqAttack = FstaffGui.NOTIFY_FREQUENCY_ATTACK.sameSrcAndName;
 			}
 			else
 			{
 				// Anything other than All or SrcAndName saves as SRC, including when no button in
 				// the group is checked.
-				fd.ucNotifyGeneralData.ntfyFreqAttack = FstaffGui.NOTIFY_FREQUENCY_ATTACK.NOTIFY_FREQUENCY_ATTACK_SRC;
+				fd.ucNotifyGeneralData.ntfyFreqAttack = FstaffGui.NOTIFY_FREQUENCY_ATTACK.sameSrc;
 			}
 			
 			// ã¦ã¤ã«ã¹æ¤åº
 			if (rbVirusAll.Checked == true)
 			{
-				fd.ucNotifyGeneralData.ntfyFreqVirus = FstaffGui.NOTIFY_FREQUENCY_VIRUS.NOTIFY_FREQUENCY_VIRUS_ALL;
+				fd.ucNotifyGeneralData.ntfyFreqVirus = FstaffGui.NOTIFY_FREQUENCY_VIRUS.allNotify;
 			}
 			else if (rbVirusSrcAndName.Checked == true)
 			{
-				fd.ucNotifyGeneralData.ntfyFreqVirus = FstaffGui.NOTIFY_FREQUENCY_VIRUS.NOTIFY_FREQUENCY_VIRUS_SRC_AND_NAME;
+				fd.ucNotifyGeneralData.ntfyFreqVirus = FstaffGui.NOTIFY_FREQUENCY_VIRUS.sameSrcAndName;
 			}
 			else
 			{
-				fd.ucNotifyGeneralData.ntfyFreqVirus = FstaffGui.NOTIFY_FREQUENCY_VIRUS.NOTIFY_FREQUENCY_VIRUS_SRC;
+				fd.ucNotifyGeneralData.ntfyFreqVirus = FstaffGui.NOTIFY_FREQUENCY_VIRUS.sameSrc;
 			}
 			
 			// æ¥ç¶æå¦èª
 			if (rbDenyConAll.Checked == true)
 			{
-				fd.ucNotifyGeneralData.ntfyFreqDenyCon = FstaffGui.NOTIFY_FREQUENCY_DENY_CON.NOTIFY_FREQUENCY_DENY_CON_ALL;
+				fd.ucNotifyGeneralData.ntfyFreqDenyCon = FstaffGui.NOTIFY_FREQUENCY_DENY_CON.allNotify;
 			}
 			else if (rbDenyConSrcAndName.Checked == true)
 			{
-				fd.ucNotifyGeneralData.ntfyFreqDenyCon = FstaffGui.NOTIFY_FREQUENCY_DENY_CON.NOTIFY_FREQUENCY_DENY_CON_SRC_AND_NAME;
+				fd.ucNotifyGeneralData.ntfyFreqDenyCon = FstaffGui.NOTIFY_FREQUENCY_DENY_CON.sameSrcAndName;
 			}
 			else
 			{
-				fd.ucNotifyGeneralData.ntfyFreqDenyCon = FstaffGui.NOTIFY_FREQUENCY_DENY_CON.NOTIFY_FREQUENCY_DENY_CON_SRC;
+				fd.ucNotifyGeneralData.ntfyFreqDenyCon = FstaffGui.NOTIFY_FREQUENCY_DENY_CON.sameSrc;
 			}
 			
 			// ã¢ããªã±ã¼ã·ã§ã³
 		    switch ( firewallData.fwType )
 		    {
 				// äºæèª­æFW500/2500ãVPNãESP-A4Gï¼FWVAï¼ãMWSã®å ´åã¯éç¥ç»é¢ã«ã¢ããªé ç®ãæãã
-				case FstaffCommon.FW_TYPE.FW_TYPE_D500:
+				case FstaffCommon.FW_TYPE.FortiGate:
 				// For any other type, ntfyFreqApp in fd keeps its previous value.
-				case FstaffCommon.FW_TYPE.FW_TYPE_D2500:
-				case FstaffCommon.FW_TYPE.FW_TYPE_VFW:
-				case FstaffCommon.FW_TYPE.FW_TYPE_ESPA4G:
-				case FstaffCommon.FW_TYPE.FW_TYPE_FWVA:
-				case FstaffCommon.FW_TYPE.FW_TYPE_MWS:
+				case FstaffCommon.FW_TYPE.PaloAlto:
+				case FstaffCommon.FW_TYPE.SonicWALL:
+				case FstaffCommon.FW_TYPE.CheckPoint:
+				case FstaffCommon.FW_TYPE.SRX:
+				case FstaffCommon.FW_TYPE.IPCOM:
 					if (rbAppAll.Checked == true)
 		            {
-		                fd.ucNotifyGeneralData.ntfyFreqApp = FstaffGui.NOTIFY_FREQUENCY_APPLICATION.NOTIFY_FREQUENCY_APPLICATION_ALL;
+		                fd.ucNotifyGeneralData.ntfyFreqApp = FstaffGui.NOTIFY_FREQUENCY_APPLICATION.allNotify;
 		            }
 		            else if (rbAppSrcAndName.Checked == true)
 		            {
-		                fd.ucNotifyGeneralData.ntfyFreqApp = FstaffGui.NOTIFY_FREQUENCY_APPLICATION.NOTIFY_FREQUENCY_APPLICATION_SRC_AND_NAME;
+		                fd.ucNotifyGeneralData.ntfyFreqApp = FstaffGui.NOTIFY_FREQUENCY_APPLICATION.sameSrcAndName;
 		            }
 		            else
 		            {
-		                fd.ucNotifyGeneralData.ntfyFreqApp = FstaffGui.NOTIFY_FREQUENCY_APPLICATION.NOTIFY_FREQUENCY_APPLICATION_SRC;
+		                fd.ucNotifyGeneralData.ntfyFreqApp = FstaffGui.NOTIFY_FREQUENCY_APPLICATION.sameSrc;
 		            }
 					break;
 			}
@@ -252,11 +252,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 		private void UCNoticeFrequencyLoad()
 		{
 			// éç¥é »åº¦ï¼å±éè¨å®ï¼
-			if (firewallData.ucNotifyGeneralData.ntfyFreqCommon == FstaffGui.NOTIFY_FREQUENCY_COMMON.NOTIFY_FREQUENCY_COMMON_ON)
+			if (firewallData.ucNotifyGeneralData.ntfyFreqCommon == FstaffGui.NOTIFY_FREQUENCY_COMMON.allNotify)
 			{
 				rbCommonAll.Checked = true;
 			}
-			else if (firewallData.ucNotifyGeneralData.ntfyFreqCommon == FstaffGui.NOTIFY_FREQUENCY_COMMON.NOTIFY_FREQUENCY_COMMON_OFF)
+			else if (firewallData.ucNotifyGeneralData.ntfyFreqCommon == FstaffGui.NOTIFY_FREQUENCY_COMMON.setTimeTraffic)
 			{
 				// Any other stored value leaves the designer default checked. The traffic value
 				// assigned next must lie in 1–1000, the designer's Minimum and Maximum, or
@@ -268,56 +268,56 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			numericUpDownTraffic.Value = (decimal)firewallData.ucNotifyGeneralData.traffic;
 			
 			// ãããã¯ã¹ãã¼ã¿ã®éå¸¯åºéç¥é »åº¦è¨­å®
-			if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.NOTIFY_FREQUENCY_STATE_ALL)
+			if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.allNotify)
 			{
 				rbStateAll.Checked = true;
 			}
-			else if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.NOTIFY_FREQUENCY_STATE_TIME)
+			else if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.setTime)
 			{
 				rbStateSetTime.Checked = true;
 			}
 			
 			// æ»æååºæ
-			if (firewallData.ucNotifyGeneralData.ntfyFreqAttack == FstaffGui.NOTIFY_FREQUENCY_ATTACK.NOTIFY_FREQUENCY_ATTACK_ALL)
+			if (firewallData.ucNotifyGeneralData.ntfyFreqAttack == FstaffGui.NOTIFY_FREQUENCY_ATTACK.allNotify)
 			{
 				// If the stored value matches none of these, nothing is checked here and the
 				// designer default rbAttackSrcAndName stays. The virus, denied-connection and
 				// state groups behave the same way.
 				rbAttackAll.Checked = true;
 			}
-			else if (firewallData.ucNotifyGeneralData.ntfyFreqAttack == FstaffGui.NOTIFY_FREQUENCY_ATTACK.NOTIFY_FREQUENCY_ATTACK_SRC_AND_NAME)
+			else if (firewallData.ucNotifyGeneralData.ntfyFreqAttack == FstaffGui.NOTIFY_FREQUENCY_ATTACK.sameSrcAndName)
 			{
 				rbAttackSrcAndName.Checked = true;
 			}
-			else if (firewallData.ucNotifyGeneralData.ntfyFreqAttack == FstaffGui.NOTIFY_FREQUENCY_ATTACK.NOTIFY_FREQUENCY_ATTACK_SRC)
+			else if (firewallData.ucNotifyGeneralData.ntfyFreqAttack == FstaffGui.NOTIFY_FREQUENCY_ATTACK.sameSrc)
 			{
 				rbAttackSrc.Checked = true;
 			}
 			
 			// ã¦ã¤ã«ã¹æ¤åº
-			if (firewallData.ucNotifyGeneralData.ntfyFreqVirus == FstaffGui.NOTIFY_FREQUENCY_VIRUS.NOTIFY_FREQUENCY_VIRUS_ALL)
+			if (firewallData.ucNotifyGeneralData.ntfyFreqVirus == FstaffGui.NOTIFY_FREQUENCY_VIRUS.allNotify)
 			{
 				rbVirusAll.Checked = true;
 			}
-			else if (firewallData.ucNotifyGeneralData.ntfyFreqVirus == FstaffGui.NOTIFY_FREQUENCY_VIRUS.NOTIFY_FREQUENCY_VIRUS_SRC_AND_NAME)
+			else if (firewallData.ucNotifyGeneralData.ntfyFreqVirus == FstaffGui.NOTIFY_FREQUENCY_VIRUS.sameSrcAndName)
 			{
 				rbVirusSrcAndName.Checked = true;
 			}
-			else if (firewallData.ucNotifyGeneralData.ntfyFreqVirus == FstaffGui.NOTIFY_FREQUENCY_VIRUS.NOTIFY_FREQUENCY_VIRUS_SRC)
+			else if (firewallData.ucNotifyGeneralData.ntfyFreqVirus == FstaffGui.NOTIFY_FREQUENCY_VIRUS.sameSrc)
 			{
 				rbVirusSrc.Checked = true;
 			}
 
 			// æ¥ç¶æå¦èª
-			if (firewallData.ucNotifyGeneralData.ntfyFreqDenyCon == FstaffGui.NOTIFY_FREQUENCY_DENY_CON.NOTIFY_FREQUENCY_DENY_CON_ALL)
+			if (firewallData.ucNotifyGeneralData.ntfyFreqDenyCon == FstaffGui.NOTIFY_FREQUENCY_DENY_CON.allNotify)
 			{
 				rbDenyConAll.Checked = true;
 			}
-			else if (firewallData.ucNotifyGeneralData.ntfyFreqDenyCon == FstaffGui.NOTIFY_FREQUENCY_DENY_CON.NOTIFY_FREQUENCY_DENY_CON_SRC_AND_NAME)
+			else if (firewallData.ucNotifyGeneralData.ntfyFreqDenyCon == FstaffGui.NOTIFY_FREQUENCY_DENY_CON.sameSrcAndName)
 			{
 				rbDenyConSrcAndName.Checked = true;
 			}
-			else if (firewallData.ucNotifyGeneralData.ntfyFreqDenyCon == FstaffGui.NOTIFY_FREQUENCY_DENY_CON.NOTIFY_FREQUENCY_DENY_CON_SRC)
+			else if (firewallData.ucNotifyGeneralData.ntfyFreqDenyCon == FstaffGui.NOTIFY_FREQUENCY_DENY_CON.sameSrc)
 			{
 				rbDenyConSrc.Checked = true;
 			}
@@ -326,23 +326,23 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 		    switch ( firewallData.fwType )
 		    {
 				// äºæèª­æFW500/2500ãVPNãESP-A4Gï¼FWVAï¼ãMWSã®å ´åã¯éç¥ç»é¢ã«ã¢ããªé ç®ãæãã
-				case FstaffCommon.FW_TYPE.FW_TYPE_D500:
-				case FstaffCommon.FW_TYPE.FW_TYPE_D2500:
-				case FstaffCommon.FW_TYPE.FW_TYPE_VFW:
-				case FstaffCommon.FW_TYPE.FW_TYPE_ESPA4G:
-				case FstaffCommon.FW_TYPE.FW_TYPE_FWVA:
-				case FstaffCommon.FW_TYPE.FW_TYPE_MWS:
+				case FstaffCommon.FW_TYPE.FortiGate:
+				case FstaffCommon.FW_TYPE.PaloAlto:
+				case FstaffCommon.FW_TYPE.SonicWALL:
+				case FstaffCommon.FW_TYPE.CheckPoint:
+				case FstaffCommon.FW_TYPE.SRX:
+				case FstaffCommon.FW_TYPE.IPCOM:
 		            // The application group is read only for the six types that show it. A value
 		            // matching none leaves rbAppSrcAndName, the designer default, checked.
-		            if (firewallData.ucNotifyGeneralData.ntfyFreqApp == FstaffGui.NOTIFY_FREQUENCY_APPLICATION.NOTIFY_FREQUENCY_APPLICATION_ALL)
+		            if (firewallData.ucNotifyGeneralData.ntfyFreqApp == FstaffGui.NOTIFY_FREQUENCY_APPLICATION.allNotify)
 		            {
 		                rbAppAll.Checked = true;
 		            }
-		            else if (firewallData.ucNotifyGeneralData.ntfyFreqApp == FstaffGui.NOTIFY_FREQUENCY_APPLICATION.NOTIFY_FREQUENCY_APPLICATION_SRC_AND_NAME)
+		            else if (firewallData.ucNotifyGeneralData.ntfyFreqApp == FstaffGui.NOTIFY_FREQUENCY_APPLICATION.sameSrcAndName)
 		            {
 		                rbAppSrcAndName.Checked = true;
 		            }
-		            else if (firewallData.ucNotifyGeneralData.ntfyFreqApp == FstaffGui.NOTIFY_FREQUENCY_APPLICATION.NOTIFY_FREQUENCY_APPLICATION_SRC)
+		            else if (firewallData.ucNotifyGeneralData.ntfyFreqApp == FstaffGui.NOTIFY_FREQUENCY_APPLICATION.sameSrc)
 		            {
 		                rbAppSrc.Checked = true;
 		            }

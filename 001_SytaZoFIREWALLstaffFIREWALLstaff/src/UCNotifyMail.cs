@@ -104,21 +104,21 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // type keep whatever values fd already had.
             for (int i = 0; i < nmdList.Count(); i++) {
                 switch (nmdList[i].type) {
-                case FstaffCommon.NOTIFY_MAIL_KIND.RES:
+                case FstaffCommon.NOTIFY_MAIL_KIND.res:
                     fd.ucNotifyMailData.resNotifyMailSubject = nmdList[i].subject;
                     // ToList gives fd its own copy, so later edits made in this control do not
                     // reach the saved lists.
                     fd.ucNotifyMailData.resNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.PING:
+                case FstaffCommon.NOTIFY_MAIL_KIND.ping:
                     fd.ucNotifyMailData.pingNotifyMailSubject = nmdList[i].subject;
                     fd.ucNotifyMailData.pingNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE:
+                case FstaffCommon.NOTIFY_MAIL_KIND.loginFaile:
                     fd.ucNotifyMailData.loginFaileNotifyMailSubject = nmdList[i].subject;
                     fd.ucNotifyMailData.loginFaileNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.HA:
+                case FstaffCommon.NOTIFY_MAIL_KIND.ha:
                     // HA is only saved while isHaFlag is set. Otherwise fd's HA fields are left as
                     // they were.
                     if (FstaffCommonStatic.isHaFlag) {
@@ -126,39 +126,39 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
                         fd.ucNotifyMailData.haNotifyMailBody = nmdList[i].mailBody.ToList();
                     }
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK:
+                case FstaffCommon.NOTIFY_MAIL_KIND.attack:
                     fd.ucNotifyMailData.attackNotifyMailSubject = nmdList[i].subject;
                     fd.ucNotifyMailData.attackNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS:
+                case FstaffCommon.NOTIFY_MAIL_KIND.attackIds:
                     fd.ucNotifyMailData.attackIdsNotifyMailSubject = nmdList[i].subject;
                     fd.ucNotifyMailData.attackIdsNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP:
+                case FstaffCommon.NOTIFY_MAIL_KIND.attackIdp:
                     fd.ucNotifyMailData.attackIdpNotifyMailSubject = nmdList[i].subject;
                     fd.ucNotifyMailData.attackIdpNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.VIRUS:
+                case FstaffCommon.NOTIFY_MAIL_KIND.virus:
                     fd.ucNotifyMailData.virusNotifyMailSubject = nmdList[i].subject;
                     fd.ucNotifyMailData.virusNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.DENY_CON:
+                case FstaffCommon.NOTIFY_MAIL_KIND.denyCon:
                     fd.ucNotifyMailData.denyConNotifyMailSubject = nmdList[i].subject;
                     fd.ucNotifyMailData.denyConNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.APP:
+                case FstaffCommon.NOTIFY_MAIL_KIND.app:
                     fd.ucNotifyMailData.appNotifyMailSubject = nmdList[i].subject;
                     fd.ucNotifyMailData.appNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS:
+                case FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess:
                     fd.ucNotifyMailData.loginSuccessNotifyMailSubject = nmdList[i].subject;
                     fd.ucNotifyMailData.loginSuccessNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.LINK_DOWN:
+                case FstaffCommon.NOTIFY_MAIL_KIND.linkDown:
                     fd.ucNotifyMailData.linkDownNotifyMailSubject = nmdList[i].subject;
                     fd.ucNotifyMailData.linkDownNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.CON_WATCH:
+                case FstaffCommon.NOTIFY_MAIL_KIND.conWatch:
                     fd.ucNotifyMailData.conWatchNotifyMailSubject = nmdList[i].subject;
                     fd.ucNotifyMailData.conWatchNotifyMailBody = nmdList[i].mailBody.ToList();
                     break;
@@ -177,95 +177,95 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // the order of the list box.
             foreach (FstaffCommon.NOTIFY_MAIL_KIND n in Enum.GetValues(typeof(FstaffCommon.NOTIFY_MAIL_KIND))) {
                 // HA通知メール
-                if ((n == FstaffCommon.NOTIFY_MAIL_KIND.HA) && (!FstaffCommonStatic.isHaFlag)) {
+                if ((n == FstaffCommon.NOTIFY_MAIL_KIND.ha) && (!FstaffCommonStatic.isHaFlag)) {
                     continue;
                 }
                 // Drops the kinds the device type does not support. A type without a case shows
                 // every kind, apart from HA when isHaFlag is off.
                 switch (fwType) {
-                case FstaffCommon.FW_TYPE.M5000:
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.APP || n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP) {
+                case FstaffCommon.FW_TYPE.NetScreen:
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.app || n == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp) {
                         continue;
                     }
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS) {
-                        continue;
-                    }
-                    break;
-                case FstaffCommon.FW_TYPE.FX1:
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS) {
-                        continue;
-                    }
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP) {
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.attackIds) {
                         continue;
                     }
                     break;
-                case FstaffCommon.FW_TYPE.FX1_ASSIGNED_FORTILINK:
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS || n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP) {
+                case FstaffCommon.FW_TYPE.FortiGate:
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.attackIds) {
                         continue;
                     }
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.RES) {
-                        continue;
-                    }
-                    break;
-                case FstaffCommon.FW_TYPE.FX2:
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.RES) {
-                        continue;
-                    }
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK) {
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp) {
                         continue;
                     }
                     break;
-                case FstaffCommon.FW_TYPE.FX1_ASSIGNED_GATEWAY:
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.RES ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.LINK_DOWN ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP) {
+                case FstaffCommon.FW_TYPE.PaloAlto:
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.attackIds || n == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp) {
                         continue;
                     }
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.HA) {
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.res) {
                         continue;
                     }
                     break;
-                case FstaffCommon.FW_TYPE.VSR:
+                case FstaffCommon.FW_TYPE.SRX:
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.res) {
+                        continue;
+                    }
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.attack) {
+                        continue;
+                    }
+                    break;
+                case FstaffCommon.FW_TYPE.CheckPoint:
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.res ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.loginFaile ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.linkDown ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.attackIds ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp) {
+                        continue;
+                    }
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.ha) {
+                        continue;
+                    }
+                    break;
+                case FstaffCommon.FW_TYPE.IPCOM:
                     // Inside the foreach, continue in this nested switch skips the rest of the
                     // loop body for this kind, the same as the if checks below it.
                     switch (n) {
-                    case FstaffCommon.NOTIFY_MAIL_KIND.RES:
+                    case FstaffCommon.NOTIFY_MAIL_KIND.res:
                         continue;
-                    case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS:
-                        continue;
-                    }
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP) {
+                    case FstaffCommon.NOTIFY_MAIL_KIND.attackIds:
                         continue;
                     }
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.HA) {
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp) {
                         continue;
                     }
-                    break;
-                case FstaffCommon.FW_TYPE.FX1_ASSIGNED_ROUTER:
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.RES ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP) {
-                        continue;
-                    }
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.HA) {
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.ha) {
                         continue;
                     }
                     break;
-                case FstaffCommon.FW_TYPE.FX2_ASSIGNED_ROUTER:
-                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.RES ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.HA ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.LINK_DOWN ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.VIRUS ||
-                        n == FstaffCommon.NOTIFY_MAIL_KIND.APP) {
+                case FstaffCommon.FW_TYPE.SonicWALL:
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.res ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.loginFaile ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.attackIds ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp) {
+                        continue;
+                    }
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.ha) {
+                        continue;
+                    }
+                    break;
+                case FstaffCommon.FW_TYPE.Cisco:
+                    if (n == FstaffCommon.NOTIFY_MAIL_KIND.res ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.loginFaile ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.ha ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.linkDown ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.attackIds ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.attackIdp ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.virus ||
+                        n == FstaffCommon.NOTIFY_MAIL_KIND.app) {
                         continue;
                     }
                     break;
@@ -278,28 +278,28 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
                 // kind. A non-empty one is taken as the same list object, not a copy, so clearing
                 // and refilling nmdList entries also changes the list held in firewallData.
                 switch (n) {
-                case FstaffCommon.NOTIFY_MAIL_KIND.RES:
+                case FstaffCommon.NOTIFY_MAIL_KIND.res:
                     nmd.subject = this.firewallData.ucNotifyMailData.resNotifyMailSubject;
                     if (firewallData.ucNotifyMailData.resNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);
                     else
                         nmd.mailBody = this.firewallData.ucNotifyMailData.resNotifyMailBody;
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.PING:
+                case FstaffCommon.NOTIFY_MAIL_KIND.ping:
                     nmd.subject = this.firewallData.ucNotifyMailData.pingNotifyMailSubject;
                     if(firewallData.ucNotifyMailData.pingNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);
                     else
                         nmd.mailBody = this.firewallData.ucNotifyMailData.pingNotifyMailBody;
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_FAILE:
+                case FstaffCommon.NOTIFY_MAIL_KIND.loginFaile:
                     nmd.subject = this.firewallData.ucNotifyMailData.loginFaileNotifyMailSubject;
                     if (firewallData.ucNotifyMailData.loginFaileNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);
                     else
                         nmd.mailBody = this.firewallData.ucNotifyMailData.loginFaileNotifyMailBody;
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.HA:
+                case FstaffCommon.NOTIFY_MAIL_KIND.ha:
                     if (FstaffCommonStatic.isHaFlag) {
                         nmd.subject = this.firewallData.ucNotifyMailData.haNotifyMailSubject;
                         if (firewallData.ucNotifyMailData.haNotifyMailBody.Count == 0)
@@ -308,63 +308,63 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
                             nmd.mailBody = this.firewallData.ucNotifyMailData.haNotifyMailBody;
                     }
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK:
+                case FstaffCommon.NOTIFY_MAIL_KIND.attack:
                     nmd.subject = this.firewallData.ucNotifyMailData.attackNotifyMailSubject;
                     if (firewallData.ucNotifyMailData.attackNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);
                     else
                         nmd.mailBody = this.firewallData.ucNotifyMailData.attackNotifyMailBody;
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDS:
+                case FstaffCommon.NOTIFY_MAIL_KIND.attackIds:
                     nmd.subject = this.firewallData.ucNotifyMailData.attackIdsNotifyMailSubject;
                     if (firewallData.ucNotifyMailData.attackIdsNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);
                     else
                         nmd.mailBody = this.firewallData.ucNotifyMailData.attackIdsNotifyMailBody;
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.ATTACK_IDP:
+                case FstaffCommon.NOTIFY_MAIL_KIND.attackIdp:
                     nmd.subject = this.firewallData.ucNotifyMailData.attackIdpNotifyMailSubject;
                     if (firewallData.ucNotifyMailData.attackIdpNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);
                     else
                         nmd.mailBody = this.firewallData.ucNotifyMailData.attackIdpNotifyMailBody;
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.VIRUS:
+                case FstaffCommon.NOTIFY_MAIL_KIND.virus:
                     nmd.subject = this.firewallData.ucNotifyMailData.virusNotifyMailSubject;
                     if (firewallData.ucNotifyMailData.virusNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);
                     else
                         nmd.mailBody = this.firewallData.ucNotifyMailData.virusNotifyMailBody;
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.DENY_CON:
+                case FstaffCommon.NOTIFY_MAIL_KIND.denyCon:
                     nmd.subject = this.firewallData.ucNotifyMailData.denyConNotifyMailSubject;
                     if (firewallData.ucNotifyMailData.denyConNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);
                     else
                         nmd.mailBody = this.firewallData.ucNotifyMailData.denyConNotifyMailBody;
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.APP:
+                case FstaffCommon.NOTIFY_MAIL_KIND.app:
                     nmd.subject = this.firewallData.ucNotifyMailData.appNotifyMailSubject;
                     if (firewallData.ucNotifyMailData.appNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);
                     else
                         nmd.mailBody = this.firewallData.ucNotifyMailData.appNotifyMailBody;
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.LOGIN_SUCCESS:
+                case FstaffCommon.NOTIFY_MAIL_KIND.loginSuccess:
                     nmd.subject = this.firewallData.ucNotifyMailData.loginSuccessNotifyMailSubject;
                     if (firewallData.ucNotifyMailData.loginSuccessNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);
                     else
                         nmd.mailBody = this.firewallData.ucNotifyMailData.loginSuccessNotifyMailBody;
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.LINK_DOWN:
+                case FstaffCommon.NOTIFY_MAIL_KIND.linkDown:
                     nmd.subject = this.firewallData.ucNotifyMailData.linkDownNotifyMailSubject;
                     if (firewallData.ucNotifyMailData.linkDownNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);
                     else
                         nmd.mailBody = this.firewallData.ucNotifyMailData.linkDownNotifyMailBody;
                     break;
-                case FstaffCommon.NOTIFY_MAIL_KIND.CON_WATCH:
+                case FstaffCommon.NOTIFY_MAIL_KIND.conWatch:
                     nmd.subject = this.firewallData.ucNotifyMailData.conWatchNotifyMailSubject;
                     if (firewallData.ucNotifyMailData.conWatchNotifyMailBody.Count == 0)
                         nmd.mailBody = NotifyDefaultData.getDefaultMessage(fwType, n);

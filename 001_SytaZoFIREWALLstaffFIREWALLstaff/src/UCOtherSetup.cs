@@ -23,7 +23,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         private void InitializeComponent2()
         {
             //祝日判別
-            if (false == FstaffUtil.isJapan() || NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.TYPE_MYLOGO)
+            if (false == FstaffUtil.isJapan() || NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NoNotify)
             {
                 this.checkBoxHoliday.Visible = false;
             }

@@ -20,15 +20,15 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             switch (data.proxyMode)
             {
-                case FstaffCommon.PROXY_MODE.DEFAULT:
+                case FstaffCommon.PROXY_MODE.None:
                     radioButtonProxyNone.Checked = true;
                     break;
 
-                case FstaffCommon.PROXY_MODE.USE:
+                case FstaffCommon.PROXY_MODE.Use:
                     radioButtonProxyUse.Checked = true;
                     break;
 
-                case FstaffCommon.PROXY_MODE.NOT_USE:
+                case FstaffCommon.PROXY_MODE.NotUse:
                     radioButtonProxyNotUse.Checked = true;
                     break;
             }
@@ -99,17 +99,17 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             if (radioButtonProxyUse.Checked)
             {
-                od.ucProxyData.proxyMode = FstaffCommon.PROXY_MODE.USE;
+                od.ucProxyData.proxyMode = FstaffCommon.PROXY_MODE.Use;
             }
             else if (radioButtonProxyNotUse.Checked)
             {
-                od.ucProxyData.proxyMode = FstaffCommon.PROXY_MODE.NOT_USE;
+                od.ucProxyData.proxyMode = FstaffCommon.PROXY_MODE.NotUse;
             }
             else
             {
                 // The system-default radio button is saved as DEFAULT, which matches the mapping
                 // in setDefault.
-                od.ucProxyData.proxyMode = FstaffCommon.PROXY_MODE.DEFAULT;
+                od.ucProxyData.proxyMode = FstaffCommon.PROXY_MODE.None;
             }
 
             od.ucProxyData.host = textBoxProxyServer.Text;

@@ -59,19 +59,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			//具体的な記述として記載
 			switch(pattern)
 			{
-				case FstaffGui.ATTACK_PATTERN.INTERNET:
+				case FstaffGui.ATTACK_PATTERN.P1:
 					ucdata = firewallData.ucReportFilterDataLst[0];
 					break;
-				case FstaffGui.ATTACK_PATTERN.YOUSA:
+				case FstaffGui.ATTACK_PATTERN.P2:
 					ucdata = firewallData.ucReportFilterDataLst[1];
 					break;
-				case FstaffGui.ATTACK_PATTERN.KANSAKU:
+				case FstaffGui.ATTACK_PATTERN.P3:
 					ucdata = firewallData.ucReportFilterDataLst[2];
 					break;
-				case FstaffGui.ATTACK_PATTERN.TOUKYOKU:
+				case FstaffGui.ATTACK_PATTERN.P4:
 					ucdata = firewallData.ucReportFilterDataLst[3];
 					break;
-				case FstaffGui.ATTACK_PATTERN.DDOS:
+				case FstaffGui.ATTACK_PATTERN.P5:
 					ucdata = firewallData.ucReportFilterDataLst[4];
 					break;
 			}
@@ -175,19 +175,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				{
 					// A pattern outside these five stores nothing, and the method still returns
 					// true.
-					case FstaffGui.ATTACK_PATTERN.INTERNET:
+					case FstaffGui.ATTACK_PATTERN.P1:
 						fd.ucReportFilterDataLst[0] = data;
 						break;
-					case FstaffGui.ATTACK_PATTERN.YOUSA:
+					case FstaffGui.ATTACK_PATTERN.P2:
 						fd.ucReportFilterDataLst[1] = data;
 						break;
-					case FstaffGui.ATTACK_PATTERN.KANSAKU:
+					case FstaffGui.ATTACK_PATTERN.P3:
 						fd.ucReportFilterDataLst[2] = data;
 						break;
-					case FstaffGui.ATTACK_PATTERN.TOUKYOKU:
+					case FstaffGui.ATTACK_PATTERN.P4:
 						fd.ucReportFilterDataLst[3] = data;
 						break;
-					case FstaffGui.ATTACK_PATTERN.DDOS:
+					case FstaffGui.ATTACK_PATTERN.P5:
 						fd.ucReportFilterDataLst[4] = data;
 						break;
 				}

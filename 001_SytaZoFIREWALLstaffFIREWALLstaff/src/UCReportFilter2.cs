@@ -40,19 +40,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             UCReportFilterData ucReportFilterData = null;
             switch (pattern)
             {
-                case FstaffGui.ATTACK_PATTERN.PATTERN_1:
+                case FstaffGui.ATTACK_PATTERN.P1:
                     ucReportFilterData = firewallData.ucReportFilterDataLst[0];
                     break;
-                case FstaffGui.ATTACK_PATTERN.PATTERN_2:
+                case FstaffGui.ATTACK_PATTERN.P2:
                     ucReportFilterData = firewallData.ucReportFilterDataLst[1];
                     break;
-                case FstaffGui.ATTACK_PATTERN.PATTERN_3:
+                case FstaffGui.ATTACK_PATTERN.P3:
                     ucReportFilterData = firewallData.ucReportFilterDataLst[2];
                     break;
-                case FstaffGui.ATTACK_PATTERN.PATTERN_4:
+                case FstaffGui.ATTACK_PATTERN.P4:
                     ucReportFilterData = firewallData.ucReportFilterDataLst[3];
                     break;
-                case FstaffGui.ATTACK_PATTERN.PATTERN_5:
+                case FstaffGui.ATTACK_PATTERN.P5:
                     ucReportFilterData = firewallData.ucReportFilterDataLst[4];
                     break;
             }
@@ -169,19 +169,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 // but still returns true.
                 switch (pattern)
                 {
-                    case FstaffGui.ATTACK_PATTERN.PATTERN_1:
+                    case FstaffGui.ATTACK_PATTERN.P1:
                         fd.ucReportFilterDataLst[0] = ucReportFilterData;
                         break;
-                    case FstaffGui.ATTACK_PATTERN.PATTERN_2:
+                    case FstaffGui.ATTACK_PATTERN.P2:
                         fd.ucReportFilterDataLst[1] = ucReportFilterData;
                         break;
-                    case FstaffGui.ATTACK_PATTERN.PATTERN_3:
+                    case FstaffGui.ATTACK_PATTERN.P3:
                         fd.ucReportFilterDataLst[2] = ucReportFilterData;
                         break;
-                    case FstaffGui.ATTACK_PATTERN.PATTERN_4:
+                    case FstaffGui.ATTACK_PATTERN.P4:
                         fd.ucReportFilterDataLst[3] = ucReportFilterData;
                         break;
-                    case FstaffGui.ATTACK_PATTERN.PATTERN_5:
+                    case FstaffGui.ATTACK_PATTERN.P5:
                         fd.ucReportFilterDataLst[4] = ucReportFilterData;
                         break;
                     default:
@@ -299,7 +299,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // The text of a disabled field is still copied, but the condition no longer refers to
             // it.
             LogBaseData logBaseData = new LogBaseData();
-            logBaseData.securityType = LogBaseData.SECURITY.FIREWALL;
+            logBaseData.securityType = LogBaseData.SECURITY.Normal;
             logBaseData.src = textBoxTestSrc.Text;
             logBaseData.dst = textBoxTestDst.Text;
             logBaseData.protocol = textBoxTestProto.Text;

@@ -78,10 +78,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 			fd.ucReportGeneralData.nextWeeklyTime = this.comboBoxNWTime.SelectedIndex.ToString();
 			// If neither radio button is checked, startWeekly keeps its previous value.
 			if(this.radioButtonStartMon.Checked) {
-				fd.ucReportGeneralData.startWeekly = FstaffCommon.AUTO_SAVE_START_WEEKLY.MON;
+				fd.ucReportGeneralData.startWeekly = FstaffCommon.AUTO_SAVE_START_WEEKLY.startMonday;
 			}
 			else if(this.radioButtonStartSun.Checked) {
-				fd.ucReportGeneralData.startWeekly = FstaffCommon.AUTO_SAVE_START_WEEKLY.SUN;
+				fd.ucReportGeneralData.startWeekly = FstaffCommon.AUTO_SAVE_START_WEEKLY.startSunday;
 			}
 			fd.ucReportGeneralData.monthly = this.checkBoxMonthly.Checked;
 			fd.ucReportGeneralData.monthlyWord = this.checkBoxMonthlyWord.Checked;
@@ -112,10 +112,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 			// Any state other than "both", including neither radio checked, is saved as
 			// FILTER_ONLY.
 			if(this.radioButtonFilterReportBoth.Checked) {
-				fd.ucReportGeneralData.filterReportGenerateType = FstaffGui.FILTER_REPORT_GENERATE_TYPE.BOTH;
+				fd.ucReportGeneralData.filterReportGenerateType = FstaffGui.FILTER_REPORT_GENERATE_TYPE.Both;
 			}
 			else {
-				fd.ucReportGeneralData.filterReportGenerateType = FstaffGui.FILTER_REPORT_GENERATE_TYPE.FILTER_ONLY;
+				fd.ucReportGeneralData.filterReportGenerateType = FstaffGui.FILTER_REPORT_GENERATE_TYPE.FilterOnly;
 			}
 			return flag;
 		}
@@ -165,10 +165,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 			this.comboBoxNWWeek.SelectedIndex = (int)this.firewallData.ucReportGeneralData.nextWeeklyWeek;
 			this.comboBoxNWTime.SelectedIndex = int.Parse(this.firewallData.ucReportGeneralData.nextWeeklyTime);
 			switch(this.firewallData.ucReportGeneralData.startWeekly) {
-				case FstaffCommon.AUTO_SAVE_START_WEEKLY.MON:
+				case FstaffCommon.AUTO_SAVE_START_WEEKLY.startMonday:
 					this.radioButtonStartMon.Checked = true;
 					break;
-				case FstaffCommon.AUTO_SAVE_START_WEEKLY.SUN:
+				case FstaffCommon.AUTO_SAVE_START_WEEKLY.startSunday:
 					this.radioButtonStartSun.Checked = true;
 					break;
 			}
@@ -234,7 +234,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 			// Set directly for the same reason as the keyword button: the handler does not run
 			// when Checked is unchanged.
 			this.panel4.Enabled = this.checkBoxFilterReport.Checked;
-			if(this.firewallData.ucReportGeneralData.filterReportGenerateType == FstaffGui.FILTER_REPORT_GENERATE_TYPE.BOTH) {
+			if(this.firewallData.ucReportGeneralData.filterReportGenerateType == FstaffGui.FILTER_REPORT_GENERATE_TYPE.Both) {
 				this.radioButtonFilterReportBoth.Checked = true;
 				// This is the last step, so returning here only skips selecting FilterOnly.
 				return;

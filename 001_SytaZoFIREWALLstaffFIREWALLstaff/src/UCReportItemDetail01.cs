@@ -24,7 +24,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         /// </summary>
         private void setDefault()
         {
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.JUNIPER)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.NetScreen)
             {
                 textBoxInternal.Text = FstaffUtil.listToString(firewallData.ucReportItemDetail01Data.intIpAddr, "\r\n");
                 textBoxDMZ.Text = FstaffUtil.listToString(firewallData.ucReportItemDetail01Data.dmzIpAddr, "\r\n");
@@ -48,7 +48,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 return false;
             }
             // OK処理
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.JUNIPER)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.NetScreen)
             {
                 // The list is cleared and rebuilt, so saving replaces earlier entries rather than
                 // appending to them.

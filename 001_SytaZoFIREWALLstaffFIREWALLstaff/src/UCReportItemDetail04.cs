@@ -30,7 +30,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         {
             // With the virus group hidden, the next two groups are moved up and groupBox1 is
             // shrunk so no empty gap is left. These are pixel positions inside groupBox1.
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.VFW_HARD)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.Cisco)
             {
                 //<R7.3/> No.45対応
                 this.groupBoxVirus.Visible = false;
@@ -59,7 +59,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // 4 or 5.
             this.numericUpDownAttack.Value = firewallData.ucReportItemDetail04Data.attackHigher;
             //ウィルス <R7.3/> No.45対応
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.VFW_HARD)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.Cisco)
             {
                 // The box is disabled as well as hidden, but its check boxes are still filled from
                 // the stored data, and saveData writes those same values back.
@@ -84,10 +84,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 // Only these four types load the stored VPN setting. Any other type gets the box
                 // forced off and disabled.
-                case FstaffCommon.FW_TYPE.VFW_HARD:
-                case FstaffCommon.FW_TYPE.IGS:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_MONO:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_MULTI:
+                case FstaffCommon.FW_TYPE.Cisco:
+                case FstaffCommon.FW_TYPE.SRX:
+                case FstaffCommon.FW_TYPE.PaloAlto:
+                case FstaffCommon.FW_TYPE.IPCOM:
                     this.cbDnyConVpn.Checked = firewallData.ucReportItemDetail04Data.dnyConVpn;
                     break;
                 default:
@@ -103,11 +103,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 // Only these five types offer the administrator login option. Other types get the
                 // box unchecked and disabled.
-                case FstaffCommon.FW_TYPE.IGS:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_MONO:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_MULTI:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_SAAS_MONO:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_SAAS_MULTI:
+                case FstaffCommon.FW_TYPE.SRX:
+                case FstaffCommon.FW_TYPE.PaloAlto:
+                case FstaffCommon.FW_TYPE.IPCOM:
+                case FstaffCommon.FW_TYPE.FortiGate:
+                case FstaffCommon.FW_TYPE.NetScreen:
                     this.cbOtherLogin.Checked = firewallData.ucReportItemDetail04Data.otherLogin;
                     break;
                 default:
@@ -123,11 +123,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 // but unchecked and disabled.
                 switch (firewallData.fwType)
                 {
-                    case FstaffCommon.FW_TYPE.VFW_SOFT_MONO:
-                    case FstaffCommon.FW_TYPE.VFW_SOFT_MULTI:
-                    case FstaffCommon.FW_TYPE.VFW_SOFT_SAAS_MONO:
-                    case FstaffCommon.FW_TYPE.VFW_SOFT_SAAS_MULTI:
-                        if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.HA)
+                    case FstaffCommon.FW_TYPE.PaloAlto:
+                    case FstaffCommon.FW_TYPE.IPCOM:
+                    case FstaffCommon.FW_TYPE.FortiGate:
+                    case FstaffCommon.FW_TYPE.NetScreen:
+                        if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
                         {
                             this.cbOtherHa.Checked = firewallData.ucReportItemDetail04Data.otherHa;
                         }
@@ -192,10 +192,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 // Same type list as in setDefault. For the other types the stored VPN value is
                 // left as it was, rather than overwritten by the forced-off box.
-                case FstaffCommon.FW_TYPE.VFW_HARD:
-                case FstaffCommon.FW_TYPE.IGS:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_MONO:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_MULTI:
+                case FstaffCommon.FW_TYPE.Cisco:
+                case FstaffCommon.FW_TYPE.SRX:
+                case FstaffCommon.FW_TYPE.PaloAlto:
+                case FstaffCommon.FW_TYPE.IPCOM:
                     firewallData.ucReportItemDetail04Data.dnyConVpn = this.cbDnyConVpn.Checked;
                     break;
                 default:
@@ -209,11 +209,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 // Same type list as in setDefault, so the stored login value is kept for types
                 // whose box was forced off.
-                case FstaffCommon.FW_TYPE.IGS:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_MONO:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_MULTI:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_SAAS_MONO:
-                case FstaffCommon.FW_TYPE.VFW_SOFT_SAAS_MULTI:
+                case FstaffCommon.FW_TYPE.SRX:
+                case FstaffCommon.FW_TYPE.PaloAlto:
+                case FstaffCommon.FW_TYPE.IPCOM:
+                case FstaffCommon.FW_TYPE.FortiGate:
+                case FstaffCommon.FW_TYPE.NetScreen:
                     firewallData.ucReportItemDetail04Data.otherLogin = this.cbOtherLogin.Checked;
                     break;
                 default:
@@ -225,14 +225,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 // The HA value is written only under the same flag, composition and type as the
                 // enabled box in setDefault. Otherwise the stored value stays unchanged.
-                if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.HA)
+                if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
                 {
                     switch (fd.fwType)
                     {
-                        case FstaffCommon.FW_TYPE.VFW_SOFT_MONO:
-                        case FstaffCommon.FW_TYPE.VFW_SOFT_MULTI:
-                        case FstaffCommon.FW_TYPE.VFW_SOFT_SAAS_MONO:
-                        case FstaffCommon.FW_TYPE.VFW_SOFT_SAAS_MULTI:
+                        case FstaffCommon.FW_TYPE.PaloAlto:
+                        case FstaffCommon.FW_TYPE.IPCOM:
+                        case FstaffCommon.FW_TYPE.FortiGate:
+                        case FstaffCommon.FW_TYPE.NetScreen:
                             firewallData.ucReportItemDetail04Data.otherHa = this.cbOtherHa.Checked;
                             break;
                         default:

@@ -38,9 +38,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         {
             switch (firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.CISCO_ASA:
+                case FstaffCommon.FW_TYPE.Cisco:
                     //ルールセットは表示しない
-                case FstaffCommon.FW_TYPE.CISCO_PIX:
+                case FstaffCommon.FW_TYPE.SonicWALL:
                     groupBoxRule.Visible = false;
                     break;
                 default:
@@ -198,7 +198,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 firewallData.ucReportItemData.makeReportItemDict(firewallData.fwType);
                 // データ取得。
-                var list = firewallData.ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.DAILY);   //リストビューのデータとしては、日報だけが存在している
+                var list = firewallData.ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.DailyOperation);   //リストビューのデータとしては、日報だけが存在している
 
                 // ゾーン間通信対象外（ZoneBetの初期値ON）のデータの場合は表示しない。
                 var bFlag = FstaffCommon.getSysZoneBetFlag();
@@ -302,7 +302,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             ucRID.makeReportItemDict(firewallData.fwType);
             ucRID.setReportItemList(firewallData);
 
-            var list = ucRID.getReportItemList(FstaffGui.REPORT_TYPE.DAILY); //リストビューのデータとしては、日報だけ
+            var list = ucRID.getReportItemList(FstaffGui.REPORT_TYPE.DailyOperation); //リストビューのデータとしては、日報だけ
 
             for (var i = 0; i < list.Count; i++)
             {
@@ -322,7 +322,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         {
             //ここではFormOptionなのでtypeをOptionに変更
 
-            var foc = new FormOtherConnection(firewallData, FstaffGui.OTHER_CONNECTION_TYPE.OPTION, optionData);
+            var foc = new FormOtherConnection(firewallData, FstaffGui.OTHER_CONNECTION_TYPE.NorCon, optionData);
             foc.ShowDialog();
         }
 

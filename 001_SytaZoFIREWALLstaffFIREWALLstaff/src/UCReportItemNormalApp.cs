@@ -43,8 +43,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // every type.
             switch (firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.A10:
-                case FstaffCommon.FW_TYPE.A30:
+                case FstaffCommon.FW_TYPE.PaloAlto:
+                case FstaffCommon.FW_TYPE.FortiGate:
                 case FstaffCommon.FW_TYPE.SRX:
                     {
                         this.panelRisk.Visible = true;
@@ -89,7 +89,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             comboBoxApp_AppSrcNum.Items.Add(FstaffMLStatic.MW.WORD_CntAll);
             // MACHINETYPE has no blocked-count options, which is why saveData maps its combo index
             // by hand.
-            if (firewallData.fwType != FstaffCommon.FW_TYPE.MACHINETYPE)
+            if (firewallData.fwType != FstaffCommon.FW_TYPE.SonicWALL)
             {
                 //遮断数上位
                 comboBoxApp_AppSrcNum.Items.Add(FstaffMLStatic.MW.WORD_BndTop);
@@ -100,7 +100,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             comboBoxApp_AppSrcNum.Items.Add(FstaffMLStatic.MW.WORD_AbcAll);
             // MERCURY gets no category ABC option, in line with the category checkboxes disabled
             // below.
-            if (firewallData.fwType != FstaffCommon.FW_TYPE.MERCURY)
+            if (firewallData.fwType != FstaffCommon.FW_TYPE.SRX)
             {
                 //カテゴリ内2次元ABC分析 全て
                 comboBoxApp_AppSrcNum.Items.Add(FstaffMLStatic.MW.WORD_AbcAllCate);
@@ -112,7 +112,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             comboBoxApp_AppPort.Items.Add(FstaffMLStatic.MW.WORD_CntTop);
             //全て
             comboBoxApp_AppPort.Items.Add(FstaffMLStatic.MW.WORD_CntAll);
-            if (firewallData.fwType != FstaffCommon.FW_TYPE.MACHINETYPE)
+            if (firewallData.fwType != FstaffCommon.FW_TYPE.SonicWALL)
             {
                 //遮断数上位
                 comboBoxApp_AppPort.Items.Add(FstaffMLStatic.MW.WORD_BndTop);
@@ -121,7 +121,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             //2次元ABC分析 全て  
             comboBoxApp_AppPort.Items.Add(FstaffMLStatic.MW.WORD_AbcAll);
-            if (firewallData.fwType != FstaffCommon.FW_TYPE.MERCURY)
+            if (firewallData.fwType != FstaffCommon.FW_TYPE.SRX)
             {
                 //カテゴリ内2次元ABC分析 全て
                 comboBoxApp_AppPort.Items.Add(FstaffMLStatic.MW.WORD_AbcAllCate);
@@ -129,7 +129,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 
             //MACHINETYPEの時
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.MACHINETYPE)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.SonicWALL)
             {
                 // Every blocked-count checkbox is disabled on MACHINETYPE, in step with the
                 // blocked-count combo items left out above.
@@ -148,7 +148,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             }
             //MERCURYの時
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.MERCURY)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.SRX)
             {
                 // These stay disabled on MERCURY. buttonDefaultClick also clears their stored
                 // flags, so the defaults agree with the disabled boxes.
@@ -213,7 +213,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // MACHINETYPE lists leave out the two blocked-count items, so their indices are
             // shifted and mapped by hand. Index 2 is ABC and 3 is CATE_ABC, not the enum values at
             // 2 and 3. Anything else, including -1 for no selection, saves ABC.
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.MACHINETYPE)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.SonicWALL)
             {
                 int si = comboBoxApp_AppSrcNum.SelectedIndex;
                 switch (si)
@@ -221,31 +221,31 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     //最上位
                     case 0:
                         {
-                            fd.ucReportItemAppDataPas.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.CNT;
+                            fd.ucReportItemAppDataPas.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.CntTop;
                             break;
                         }
                     //全て
                     case 1:
                         {
-                            fd.ucReportItemAppDataPas.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.ALL_CNT;
+                            fd.ucReportItemAppDataPas.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.CntAll;
                             break;
                         }
                     //2次元ABC分析 ()はCNTで
                     case 2:
                         {
-                            fd.ucReportItemAppDataPas.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.ABC;
+                            fd.ucReportItemAppDataPas.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.AbcAll;
                             break;
                         }
                     //カテゴリ内2次元ABC分析 ()はCNTで
                     case 3:
                         {
-                            fd.ucReportItemAppDataPas.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.CATE_ABC;
+                            fd.ucReportItemAppDataPas.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.AbcAllCate;
                             break;
                         }
                     //デフォルト
                     default:
                         {
-                            fd.ucReportItemAppDataPas.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.ABC;
+                            fd.ucReportItemAppDataPas.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.AbcAll;
                             break;
                         }
                 }
@@ -257,31 +257,31 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     //最上位
                     case 0:
                         {
-                            fd.ucReportItemAppDataPas.appPortType = FstaffGui.APP_SRC_NUM_TYPE.CNT;
+                            fd.ucReportItemAppDataPas.appPortType = FstaffGui.APP_SRC_NUM_TYPE.CntTop;
                             break;
                         }
                     //全て
                     case 1:
                         {
-                            fd.ucReportItemAppDataPas.appPortType = FstaffGui.APP_SRC_NUM_TYPE.ALL_CNT;
+                            fd.ucReportItemAppDataPas.appPortType = FstaffGui.APP_SRC_NUM_TYPE.CntAll;
                             break;
                         }
                     //2次元ABC分析 ()はCNTで
                     case 2:
                         {
-                            fd.ucReportItemAppDataPas.appPortType = FstaffGui.APP_SRC_NUM_TYPE.ABC;
+                            fd.ucReportItemAppDataPas.appPortType = FstaffGui.APP_SRC_NUM_TYPE.AbcAll;
                             break;
                         }
                     //カテゴリ内2次元ABC分析 ()はCNTで
                     case 3:
                         {
-                            fd.ucReportItemAppDataPas.appPortType = FstaffGui.APP_SRC_NUM_TYPE.CATE_ABC;
+                            fd.ucReportItemAppDataPas.appPortType = FstaffGui.APP_SRC_NUM_TYPE.AbcAllCate;
                             break;
                         }
                     //デフォルト
                     default:
                         {
-                            fd.ucReportItemAppDataPas.appPortType = FstaffGui.APP_SRC_NUM_TYPE.ABC;
+                            fd.ucReportItemAppDataPas.appPortType = FstaffGui.APP_SRC_NUM_TYPE.AbcAll;
                             break;
                         }
                 }
@@ -421,30 +421,30 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.cbApp_AppPort.Checked = firewallData.ucReportItemAppDataPas.cbApp_AppPort;
             // This is the inverse of the mapping in saveData. A stored type with no MACHINETYPE
             // item, such as a blocked-count type, selects index 2, the ABC item.
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.MACHINETYPE)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.SonicWALL)
             {
                 switch (firewallData.ucReportItemAppDataPas.appSrcNumType)
                 {
                     //最上位
-                    case FstaffGui.APP_SRC_NUM_TYPE.CNT:
+                    case FstaffGui.APP_SRC_NUM_TYPE.CntTop:
                         {
                             this.comboBoxApp_AppSrcNum.SelectedIndex = 0;
                             break;
                         }
                     //全て
-                    case FstaffGui.APP_SRC_NUM_TYPE.ALL_CNT:
+                    case FstaffGui.APP_SRC_NUM_TYPE.CntAll:
                         {
                             this.comboBoxApp_AppSrcNum.SelectedIndex = 1;
                             break;
                         }
                     //2次元ABC分析 ()はCNTで
-                    case FstaffGui.APP_SRC_NUM_TYPE.ABC:
+                    case FstaffGui.APP_SRC_NUM_TYPE.AbcAll:
                         {
                             this.comboBoxApp_AppSrcNum.SelectedIndex = 2;
                             break;
                         }
                     //カテゴリ内2次元ABC分析 ()はCNTで
-                    case FstaffGui.APP_SRC_NUM_TYPE.CATE_ABC:
+                    case FstaffGui.APP_SRC_NUM_TYPE.AbcAllCate:
                         {
                             this.comboBoxApp_AppSrcNum.SelectedIndex = 3;
                             break;
@@ -461,25 +461,25 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 switch (firewallData.ucReportItemAppDataPas.appPortType)
                 {
                     //最上位
-                    case FstaffGui.APP_SRC_NUM_TYPE.CNT:
+                    case FstaffGui.APP_SRC_NUM_TYPE.CntTop:
                         {
                             this.comboBoxApp_AppPort.SelectedIndex = 0;
                             break;
                         }
                     //全て
-                    case FstaffGui.APP_SRC_NUM_TYPE.ALL_CNT:
+                    case FstaffGui.APP_SRC_NUM_TYPE.CntAll:
                         {
                             this.comboBoxApp_AppPort.SelectedIndex = 1;
                             break;
                         }
                     //2次元ABC分析 ()はCNTで
-                    case FstaffGui.APP_SRC_NUM_TYPE.ABC:
+                    case FstaffGui.APP_SRC_NUM_TYPE.AbcAll:
                         {
                             this.comboBoxApp_AppPort.SelectedIndex = 2;
                             break;
                         }
                     //カテゴリ内2次元ABC分析 ()はCNTで
-                    case FstaffGui.APP_SRC_NUM_TYPE.CATE_ABC:
+                    case FstaffGui.APP_SRC_NUM_TYPE.AbcAllCate:
                         {
                             this.comboBoxApp_AppPort.SelectedIndex = 3;
                             break;
@@ -536,7 +536,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 
             firewallData.ucReportItemData.makeReportItemDict(firewallData.fwType);
-            List<ReportStateData> rsdList = firewallData.ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.APP);
+            List<ReportStateData> rsdList = firewallData.ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.DoForAppPasGui);
             for (int i = 0; i < rsdList.Count; i++)
             {
                 ReportStateData rsd = rsdList[i];
@@ -662,7 +662,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             tmp.setDefaultReportItemList(firewallData.fwType);
             tmp.makeReportItemDict(firewallData.fwType);
             tmp.setReportItemList(firewallData);
-            List<ReportStateData> rsdList = tmp.getReportItemList(FstaffGui.REPORT_TYPE.APP);
+            List<ReportStateData> rsdList = tmp.getReportItemList(FstaffGui.REPORT_TYPE.DoForAppPasGui);
             for (int i = 0; i < rsdList.Count; i++)
             {
                 ReportStateData rsd = rsdList[i];
@@ -675,7 +675,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             firewallData.ucReportItemAppDataPas.setDefaultApp(firewallData.fwType);
 
             //アプリケーションアニロがOFFの場合はチャートのみ
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.MERCURY)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.SRX)
             {
                 firewallData.ucReportItemAppDataPas.cbApp_ChartCate = false;
 
@@ -695,7 +695,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         }
         private void buttonOtherConnectionClick()
         {
-            FormOtherConnectionApp f = new FormOtherConnectionApp(firewallData, FstaffGui.OTHER_CONNECTION_TYPE.DAILY_2);
+            FormOtherConnectionApp f = new FormOtherConnectionApp(firewallData, FstaffGui.OTHER_CONNECTION_TYPE.AppPas);
             f.ShowDialog();
         }
         private void buttonSumSetClick()
@@ -705,7 +705,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         }
         private void buttonGraphSetClick()
         {
-            FormSetReportChartTypeAppPas f2 = new FormSetReportChartTypeAppPas(firewallData, FstaffCommon.APP_REPORT_TYPE.NORMAL);
+            FormSetReportChartTypeAppPas f2 = new FormSetReportChartTypeAppPas(firewallData, FstaffCommon.APP_REPORT_TYPE.AppPass);
             f2.ShowDialog();
         }
 

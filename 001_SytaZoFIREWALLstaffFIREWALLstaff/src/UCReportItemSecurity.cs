@@ -131,7 +131,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// Because && binds tighter than ||, the condition button shows in two cases: for
 			// fg_pol with isExtResource, or for any firewall type when isExtAnalyze is set. The
 			// list gives up 29 pixels of height (462 to 433) to leave room for the button.
-			if (firewallData.fwType == FstaffCommon.FW_TYPE.fg_pol && optionData.isExtResource || optionData.isExtAnalyze)
+			if (firewallData.fwType == FstaffCommon.FW_TYPE.FortiGate && optionData.isExtResource || optionData.isExtAnalyze)
 			{
 				buttonReportItemCondition.Visible = true;
 				listViewDailySecurity.Size = new Size(269, 433);
@@ -149,11 +149,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// must list the same ones.
 			switch (firewallData.fwType)
 			{
-				case FstaffCommon.FW_TYPE.fg_pol:
-				case FstaffCommon.FW_TYPE.pa_fw:
-				case FstaffCommon.FW_TYPE.ns_pol:
-				case FstaffCommon.FW_TYPE.cp_fw:
-				case FstaffCommon.FW_TYPE.srx_fw:
+				case FstaffCommon.FW_TYPE.FortiGate:
+				case FstaffCommon.FW_TYPE.PaloAlto:
+				case FstaffCommon.FW_TYPE.NetScreen:
+				case FstaffCommon.FW_TYPE.CheckPoint:
+				case FstaffCommon.FW_TYPE.SRX:
 					labelSev.Visible = true;
 					comboBoxSeverity.Visible = true;
 					labelOver.Visible = true;
@@ -171,24 +171,24 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// moved up to fixed locations.
 			switch (firewallData.fwType)
 			{
-				case FstaffCommon.FW_TYPE.pa_fw:
+				case FstaffCommon.FW_TYPE.PaloAlto:
 					groupBoxSpam.Visible = false;
 					groupBoxWebFil.Location = new System.Drawing.Point(3, 207);
 					groupBoxDnyCon.Location = new System.Drawing.Point(3, 259);
 					groupBoxPrt.Location = new System.Drawing.Point(3, 331);
 					groupBoxRule.Location = new System.Drawing.Point(3, 383);
 					break;
-				case FstaffCommon.FW_TYPE.waf:
+				case FstaffCommon.FW_TYPE.IPCOM:
 					// Appends to the title rather than replacing it; this runs once per instance,
 					// from the constructor.
 					groupBoxAtk.Text = groupBoxAtk.Text + "/WAF";
 					break;
-				case FstaffCommon.FW_TYPE.asa:
+				case FstaffCommon.FW_TYPE.SonicWALL:
 					groupBoxRule.Visible = false;
 					cbSpam_Mail.Enabled = false;
 					cbSpam_SrcMail.Enabled = false;
 					break;
-				case FstaffCommon.FW_TYPE.wg:
+				case FstaffCommon.FW_TYPE.Cisco:
 					groupBoxVir.Visible = false;
 					groupBoxSpam.Visible = false;
 					groupBoxWebFil.Visible = false;
@@ -213,35 +213,35 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// not listed here add nothing, so their combo stays empty.
 			switch (fwType)
 			{
-				case FstaffCommon.FW_TYPE.ns_pol:
+				case FstaffCommon.FW_TYPE.NetScreen:
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_NS_GUI_CRITICAL);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_NS_GUI_HIGH);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_NS_GUI_MEDIUM);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_NS_GUI_LOW);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_NS_GUI_INFO);
 					break;
-				case FstaffCommon.FW_TYPE.fg_pol:
+				case FstaffCommon.FW_TYPE.FortiGate:
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_FG_GUI_CRITICAL);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_FG_GUI_HIGH);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_FG_GUI_MEDIUM);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_FG_GUI_LOW);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_FG_GUI_INFO);
 					break;
-				case FstaffCommon.FW_TYPE.pa_fw:
+				case FstaffCommon.FW_TYPE.PaloAlto:
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_PA_GUI_CRITICAL);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_PA_GUI_HIGH);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_PA_GUI_MEDIUM);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_PA_GUI_LOW);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_PA_GUI_INFO);
 					break;
-				case FstaffCommon.FW_TYPE.srx_fw:
+				case FstaffCommon.FW_TYPE.SRX:
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_SRX_GUI_CRITICAL);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_SRX_GUI_HIGH);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_SRX_GUI_MEDIUM);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_SRX_GUI_LOW);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_SRX_GUI_INFO);
 					break;
-				case FstaffCommon.FW_TYPE.cp_fw:
+				case FstaffCommon.FW_TYPE.CheckPoint:
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_CP_GUI_CRITICAL);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_CP_GUI_HIGH);
 					comboBoxSeverity.Items.Add(FstaffMLStatic.MW.WORD_SEVERITY_CP_GUI_MEDIUM);
@@ -269,16 +269,16 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			FstaffCommon.FW_TYPE eFwType = firewallData.fwType;
 			switch (eFwType)
 			{
-				case FstaffCommon.FW_TYPE.fg_pol:
-				case FstaffCommon.FW_TYPE.pa_fw:
-				case FstaffCommon.FW_TYPE.ns_pol:
-				case FstaffCommon.FW_TYPE.cp_fw:
-				case FstaffCommon.FW_TYPE.srx_fw:
+				case FstaffCommon.FW_TYPE.FortiGate:
+				case FstaffCommon.FW_TYPE.PaloAlto:
+				case FstaffCommon.FW_TYPE.NetScreen:
+				case FstaffCommon.FW_TYPE.CheckPoint:
+				case FstaffCommon.FW_TYPE.SRX:
 					fd.ucReportItemSecurityData.cmbAtkSev = cmbAtkSev2CmbBoxToObj(firewallData.fwType, comboBoxSeverity.SelectedIndex);
 					break;
 				default:
 					// Types without the severity combo always store Informational.
-					fd.ucReportItemSecurityData.cmbAtkSev = FstaffCommon.SEVERITY_FOR_REPORT.Informational;
+					fd.ucReportItemSecurityData.cmbAtkSev = FstaffCommon.SEVERITY_FOR_REPORT.val_10;
 					break;
 			}
 
@@ -349,15 +349,15 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 		private FstaffCommon.SEVERITY_FOR_REPORT cmbAtkSev2CmbBoxToObj(FstaffCommon.FW_TYPE fW_TYPE, int idx)
 		{
-			FstaffCommon.SEVERITY_FOR_REPORT s = FstaffCommon.SEVERITY_FOR_REPORT.Informational ;
+			FstaffCommon.SEVERITY_FOR_REPORT s = FstaffCommon.SEVERITY_FOR_REPORT.val_10 ;
 			// Maps the combo index to a severity in item order: 0 Critical, 1 High, 2 Medium, 3
 			// Low, 4 Informational. With no selection SelectedIndex is -1, which also gives
 			// Critical. An index above 4 keeps Informational.
-			if (idx <= 0) { s = FstaffCommon.SEVERITY_FOR_REPORT.Critical; }
-			else if (idx <= 1) { s = FstaffCommon.SEVERITY_FOR_REPORT.High; }
-			else if (idx <= 2) { s = FstaffCommon.SEVERITY_FOR_REPORT.Medium; }
-			else if (idx <= 3) { s = FstaffCommon.SEVERITY_FOR_REPORT.Low; }
-			else if (idx <= 4) { s = FstaffCommon.SEVERITY_FOR_REPORT.Informational ; }
+			if (idx <= 0) { s = FstaffCommon.SEVERITY_FOR_REPORT.val_50; }
+			else if (idx <= 1) { s = FstaffCommon.SEVERITY_FOR_REPORT.val_40; }
+			else if (idx <= 2) { s = FstaffCommon.SEVERITY_FOR_REPORT.val_30; }
+			else if (idx <= 3) { s = FstaffCommon.SEVERITY_FOR_REPORT.val_20; }
+			else if (idx <= 4) { s = FstaffCommon.SEVERITY_FOR_REPORT.val_10 ; }
 
 			return (s);
 		}
@@ -376,11 +376,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			FstaffCommon.FW_TYPE eFwType = firewallData.fwType;
 			switch (eFwType)
 			{
-				case FstaffCommon.FW_TYPE.fg_pol:
-				case FstaffCommon.FW_TYPE.pa_fw:
-				case FstaffCommon.FW_TYPE.ns_pol:
-				case FstaffCommon.FW_TYPE.cp_fw:
-				case FstaffCommon.FW_TYPE.srx_fw:
+				case FstaffCommon.FW_TYPE.FortiGate:
+				case FstaffCommon.FW_TYPE.PaloAlto:
+				case FstaffCommon.FW_TYPE.NetScreen:
+				case FstaffCommon.FW_TYPE.CheckPoint:
+				case FstaffCommon.FW_TYPE.SRX:
 					// Only the five types that filled the combo set its index. On an empty combo,
 					// any index other than -1 throws ArgumentOutOfRangeException.
 					comboBoxSeverity.SelectedIndex = cmbAtkSev2ComboBoxIdx(firewallData.fwType, firewallData.ucReportItemSecurityData.cmbAtkSev);
@@ -429,7 +429,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// is read from it.
 			firewallData.ucReportItemData.makeReportItemDict(firewallData.fwType);
 			bool sysFlag = FstaffCommon.getSysZoneBetFlag();
-			List<ReportStateData> viewList = firewallData.ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.TEXT);
+			List<ReportStateData> viewList = firewallData.ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.DailySecurity);
 			// Each continue below drops a title from both the view and dailySecurityIndexList,
 			// which keeps their positions aligned.
 			for (int i = 0; i < viewList.Count; i++)
@@ -437,29 +437,29 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				ReportStateData rsd = viewList[i];
 				// RIREKIIKOU_REP is listed only in Japan, and only when isExtAnalyze is also set,
 				// as checked further down.
-				if (FstaffUtil.isJapan() == false && rsd.title == FstaffGui.REPORT_TITLE_OMIT.RIREKIIKOU_REP)
+				if (FstaffUtil.isJapan() == false && rsd.title == FstaffGui.REPORT_TITLE_OMIT.DS_SumSecCmt)
 				{
 					continue;
 				}
 				// SUSPICIOUS_ACCESS needs both isHaFlag and a CLUSTER composition.
-				if (FstaffCommonStatic.isHaFlag == false && rsd.title == FstaffGui.REPORT_TITLE_OMIT.SUSPICIOUS_ACCESS)
+				if (FstaffCommonStatic.isHaFlag == false && rsd.title == FstaffGui.REPORT_TITLE_OMIT.DS_HaChg)
 				{
 					continue;
 				}
 
-				if ((firewallData.fwComposition != FstaffCommon.FW_COMPOSITION.CLUSTER) && rsd.title == FstaffGui.REPORT_TITLE_OMIT.SUSPICIOUS_ACCESS)
+				if ((firewallData.fwComposition != FstaffCommon.FW_COMPOSITION.redundant) && rsd.title == FstaffGui.REPORT_TITLE_OMIT.DS_HaChg)
 				{
 					continue;
 				}
 
-				if (rsd.title == FstaffGui.REPORT_TITLE_OMIT.RIREKIIKOU_REP && optionData.isExtAnalyze == false)
+				if (rsd.title == FstaffGui.REPORT_TITLE_OMIT.DS_SumSecCmt && optionData.isExtAnalyze == false)
 				{
 					continue;
 				}
 
 				// These two titles appear only when the notify type is ALL.
-				if ((rsd.title == FstaffGui.REPORT_TITLE_OMIT.RECKINSETU_REP || rsd.title == FstaffGui.REPORT_TITLE_OMIT.KOBETSUSETU_REP) &&
-						NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.ALL)
+				if ((rsd.title == FstaffGui.REPORT_TITLE_OMIT.DS_Ping || rsd.title == FstaffGui.REPORT_TITLE_OMIT.DS_ConWat) &&
+						NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify)
 				{
 					continue;
 				}
@@ -473,17 +473,17 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 					continue;
 				}
 
-				if (rsd.title == FstaffGui.REPORT_TITLE_OMIT.RESOURCE_USE && optionData.isExtResource == false)
+				if (rsd.title == FstaffGui.REPORT_TITLE_OMIT.DS_ResSts && optionData.isExtResource == false)
 				{
 					continue;
 				}
 
-				if (rsd.title == FstaffGui.REPORT_TITLE_OMIT.LINKDOWN_HISTORY && optionData.isExtLinkDown == false)
+				if (rsd.title == FstaffGui.REPORT_TITLE_OMIT.DS_LinkDown && optionData.isExtLinkDown == false)
 				{
 					continue;
 				}
 
-				if (rsd.title == FstaffGui.REPORT_TITLE_OMIT.LOGIN_FAIL_COUNT && optionData.isExtLoginFail == false)
+				if (rsd.title == FstaffGui.REPORT_TITLE_OMIT.DS_LogFai && optionData.isExtLoginFail == false)
 				{
 					continue;
 				}
@@ -617,7 +617,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			ru.makeReportItemDict(firewallData.fwType);
 			ru.setReportItemList(firewallData);
 
-			List<ReportStateData> viewList = ru.getReportItemList(FstaffGui.REPORT_TYPE.TEXT);
+			List<ReportStateData> viewList = ru.getReportItemList(FstaffGui.REPORT_TYPE.DailySecurity);
 			for (int i = 0; i < viewList.Count; i++)
 			{
 				ReportStateData rsd = viewList[i];
@@ -625,7 +625,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			}
 			// For ns_pol these items are switched off after the defaults have been copied, so they
 			// end up off.
-			if (firewallData.fwType == FstaffCommon.FW_TYPE.ns_pol)
+			if (firewallData.fwType == FstaffCommon.FW_TYPE.NetScreen)
 			{
 				FstaffGui.REPORT_TITLE_OMIT[] list = { FstaffGui.REPORT_TITLE_OMIT.IPS_SOUNDNESS, FstaffGui.REPORT_TITLE_OMIT.FW_SOUNDNESS, FstaffGui.REPORT_TITLE_OMIT.FW_LOAD,
 				FstaffGui.REPORT_TITLE_OMIT.IPS_LOAD,FstaffGui.REPORT_TITLE_OMIT.VPN_LOAD};
@@ -645,7 +645,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			{
 				// For asa the spam mail options are forced off, matching the mail checkboxes that
 				// InitializeComponent2 disables for asa.
-				case FstaffCommon.FW_TYPE.asa:
+				case FstaffCommon.FW_TYPE.SonicWALL:
 					firewallData.ucReportItemSecurityData.cbSpam_ChartMail = false;
 					firewallData.ucReportItemSecurityData.cbSpam_Mail = false;
 					firewallData.ucReportItemSecurityData.cbSpam_SrcMail = false;
@@ -658,7 +658,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 		private void buttonOtherConnectionClick()
 		{
-			FormOtherConnection frmConnection = new FormOtherConnection(firewallData, FstaffGui.OTHER_CONNECTION_TYPE.SECURITY, optionData);
+			FormOtherConnection frmConnection = new FormOtherConnection(firewallData, FstaffGui.OTHER_CONNECTION_TYPE.DnyCon, optionData);
 			frmConnection.ShowDialog();
 		}
 

@@ -45,10 +45,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // whatever value the hidden control holds.
             switch (firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.FIREWALL_PASS4:
-                case FstaffCommon.FW_TYPE.FIREWALL_PASS3:
+                case FstaffCommon.FW_TYPE.PaloAlto:
+                case FstaffCommon.FW_TYPE.FortiGate:
 
-                case FstaffCommon.FW_TYPE.FIREWALL_ESC4:
+                case FstaffCommon.FW_TYPE.CheckPoint:
                     panelRisk.Visible = true;
                     break;
 
@@ -58,7 +58,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
 
             //ドロプの時、0未満はエラー!
-            if (FstaffCommon.FW_TYPE.FIREWALL_ESC4 == firewallData.fwType)
+            if (FstaffCommon.FW_TYPE.CheckPoint == firewallData.fwType)
             {
                 // The designer sets the minimum to 1 and the maximum to 5. Only ESC4 lowers the
                 // minimum to 0.
@@ -88,7 +88,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             comboBoxApp_AppSrcNum.Items.Add(FstaffMLStatic.MW.WORD_CntTop);
             comboBoxApp_AppSrcNum.Items.Add(FstaffMLStatic.MW.WORD_CntAll);
             comboBoxApp_AppSrcNum.Items.Add(FstaffMLStatic.MW.WORD_AbcAll);
-            if (!FstaffCommon.FW_TYPE.STATIC_DATA_MODE_ESCv5.Equals(firewallData.fwType))
+            if (!FstaffCommon.FW_TYPE.SRX.Equals(firewallData.fwType))
             {
                 comboBoxApp_AppSrcNum.Items.Add(FstaffMLStatic.MW.WORD_AbcAllCate);
             }
@@ -96,7 +96,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             comboBoxApp_AppPort.Items.Add(FstaffMLStatic.MW.WORD_CntTop);
             comboBoxApp_AppPort.Items.Add(FstaffMLStatic.MW.WORD_CntAll);
             comboBoxApp_AppPort.Items.Add(FstaffMLStatic.MW.WORD_AbcAll);
-            if (!FstaffCommon.FW_TYPE.STATIC_DATA_MODE_ESCv5.Equals(firewallData.fwType))
+            if (!FstaffCommon.FW_TYPE.SRX.Equals(firewallData.fwType))
             {
                 comboBoxApp_AppPort.Items.Add(FstaffMLStatic.MW.WORD_AbcAllCate);
             }
@@ -104,7 +104,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             // ESCv5 has no category items, so their checkboxes are disabled. The reset path also
             // forces the matching stored flags to false.
-            if (FstaffCommon.FW_TYPE.STATIC_DATA_MODE_ESCv5.Equals(firewallData.fwType))
+            if (FstaffCommon.FW_TYPE.SRX.Equals(firewallData.fwType))
             {
                 cbApp_Cate.Enabled = false;
                 cbApp_CateApp.Enabled = false;
@@ -166,19 +166,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 switch (comboBoxApp_AppSrcNum.SelectedIndex)
 				{
                 	case 0:
-                		fd.ucReportItemAppDataEsc.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.APP_COUNT;
+                		fd.ucReportItemAppDataEsc.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.CntTop;
                 		break;
                		case 1:
-                		fd.ucReportItemAppDataEsc.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.SRC_COUNT;
+                		fd.ucReportItemAppDataEsc.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.CntAll;
                 		break;
                		case 2:
-                		fd.ucReportItemAppDataEsc.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.APP_SRC_NAI;
+                		fd.ucReportItemAppDataEsc.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.AbcAll;
                 		break;
                 	case 3:
-                		fd.ucReportItemAppDataEsc.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.APP_SRC_CATE;
+                		fd.ucReportItemAppDataEsc.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.AbcAllCate;
                 		break;
                 	default:
-                		fd.ucReportItemAppDataEsc.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.APP_SRC_NAI;
+                		fd.ucReportItemAppDataEsc.appSrcNumType = FstaffGui.APP_SRC_NUM_TYPE.AbcAll;
                 		break;
 				}
                 fd.ucReportItemAppDataEsc.cbApp_AppSrc = cbApp_AppSrc.Checked;
@@ -190,19 +190,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 switch (comboBoxApp_AppPort.SelectedIndex)
 				{
                 	case 0:
-                		fd.ucReportItemAppDataEsc.appPortType = FstaffGui.APP_SRC_NUM_TYPE.APP_COUNT;
+                		fd.ucReportItemAppDataEsc.appPortType = FstaffGui.APP_SRC_NUM_TYPE.CntTop;
                 		break;
                		case 1:
-                		fd.ucReportItemAppDataEsc.appPortType = FstaffGui.APP_SRC_NUM_TYPE.SRC_COUNT;
+                		fd.ucReportItemAppDataEsc.appPortType = FstaffGui.APP_SRC_NUM_TYPE.CntAll;
                 		break;
                		case 2:
-                		fd.ucReportItemAppDataEsc.appPortType = FstaffGui.APP_SRC_NUM_TYPE.APP_SRC_NAI;
+                		fd.ucReportItemAppDataEsc.appPortType = FstaffGui.APP_SRC_NUM_TYPE.AbcAll;
                 		break;
                 	case 3:
-                		fd.ucReportItemAppDataEsc.appPortType = FstaffGui.APP_SRC_NUM_TYPE.APP_SRC_CATE;
+                		fd.ucReportItemAppDataEsc.appPortType = FstaffGui.APP_SRC_NUM_TYPE.AbcAllCate;
                 		break;
                 	default:
-                		fd.ucReportItemAppDataEsc.appPortType = FstaffGui.APP_SRC_NUM_TYPE.APP_SRC_NAI;
+                		fd.ucReportItemAppDataEsc.appPortType = FstaffGui.APP_SRC_NUM_TYPE.AbcAll;
                 		break;
 				}
 
@@ -375,16 +375,16 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// index 2.
 			switch (firewallData.ucReportItemAppDataEsc.appSrcNumType)
 			{
-            case FstaffGui.APP_SRC_NUM_TYPE.APP_COUNT:
+            case FstaffGui.APP_SRC_NUM_TYPE.CntTop:
 				comboBoxApp_AppSrcNum.SelectedIndex = 0;
 				break;
-            case FstaffGui.APP_SRC_NUM_TYPE.SRC_COUNT:
+            case FstaffGui.APP_SRC_NUM_TYPE.CntAll:
 				comboBoxApp_AppSrcNum.SelectedIndex = 1;
 				break;
-            case FstaffGui.APP_SRC_NUM_TYPE.APP_SRC_NAI:
+            case FstaffGui.APP_SRC_NUM_TYPE.AbcAll:
 				comboBoxApp_AppSrcNum.SelectedIndex = 2;
 				break;
-            case FstaffGui.APP_SRC_NUM_TYPE.APP_SRC_CATE:
+            case FstaffGui.APP_SRC_NUM_TYPE.AbcAllCate:
 				comboBoxApp_AppSrcNum.SelectedIndex = 3;
 				break;
             default:
@@ -402,16 +402,16 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 			switch (firewallData.ucReportItemAppDataEsc.appPortType)
 			{
-            case FstaffGui.APP_SRC_NUM_TYPE.APP_COUNT:
+            case FstaffGui.APP_SRC_NUM_TYPE.CntTop:
 				comboBoxApp_AppPort.SelectedIndex = 0;
 				break;
-            case FstaffGui.APP_SRC_NUM_TYPE.SRC_COUNT:
+            case FstaffGui.APP_SRC_NUM_TYPE.CntAll:
 				comboBoxApp_AppPort.SelectedIndex = 1;
 				break;
-            case FstaffGui.APP_SRC_NUM_TYPE.APP_SRC_NAI:
+            case FstaffGui.APP_SRC_NUM_TYPE.AbcAll:
 				comboBoxApp_AppPort.SelectedIndex = 2;
 				break;
-            case FstaffGui.APP_SRC_NUM_TYPE.APP_SRC_CATE:
+            case FstaffGui.APP_SRC_NUM_TYPE.AbcAllCate:
 				comboBoxApp_AppPort.SelectedIndex = 3;
 				break;
             default:
@@ -460,7 +460,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // it.
             firewallData.ucReportItemData.makeReportItemDict(firewallData.fwType);
 
-            List<ReportStateData> lrsd = firewallData.ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.APP);
+            List<ReportStateData> lrsd = firewallData.ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.DoForAppEscGui);
             for (int i = 0; i < lrsd.Count; i++)
             {
                 ReportStateData rsd = lrsd[i];
@@ -630,7 +630,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             ucReportItemData.setReportItemList(firewallData);
 
 
-            List<ReportStateData> lrsd2 = ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.APP);
+            List<ReportStateData> lrsd2 = ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.DoForAppEscGui);
 
             for (int i = 0; i < lrsd2.Count; i++)
             {
@@ -650,7 +650,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // overwritten.
             firewallData.ucReportItemAppDataEsc.setDefaultApp(firewallData.fwType);
 
-            if (FstaffCommon.FW_TYPE.STATIC_DATA_MODE_ESCv5.Equals(firewallData.fwType))
+            if (FstaffCommon.FW_TYPE.SRX.Equals(firewallData.fwType))
             {
                 firewallData.ucReportItemAppDataEsc.cbApp_ChartCate = false;
 
@@ -675,7 +675,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         {
 
             FormOtherConnectionApp f2 = new FormOtherConnectionApp(firewallData,
-                FstaffGui.OTHER_CONNECTION_TYPE.DAILY_SECURITY_APP);
+                FstaffGui.OTHER_CONNECTION_TYPE.AppEsc);
             f2.ShowDialog();
 
         }
@@ -691,7 +691,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         private void buttonGraphSetClick()
         {
             FormSetReportChartTypeAppPas f2 = new FormSetReportChartTypeAppPas(
-                firewallData, FstaffCommon.APP_REPORT_TYPE.DAILY_APP);
+                firewallData, FstaffCommon.APP_REPORT_TYPE.AppBlock);
             f2.ShowDialog();
         }
 

@@ -53,14 +53,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         {
             switch (firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.IPADDR_ONLY:
-                case FstaffCommon.FW_TYPE.WATCH_BLOCK:
+                case FstaffCommon.FW_TYPE.SonicWALL:
+                case FstaffCommon.FW_TYPE.Cisco:
                     groupBoxRule.Visible = false;
                     // Without the rule box the item box is shrunk to 467 by 172; BUILT_IN keeps
                     // the designer layout.
                     groupBoxDispItem.Size = new Size(467, 172);
                     break;
-                case FstaffCommon.FW_TYPE.BUILT_IN:
+                case FstaffCommon.FW_TYPE.FortiGate:
                     break;
             }
             // The designer sets minimum 1 and value 10; a count below 10 pulls the value down to
@@ -130,7 +130,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // Rebuilt before the list is read, since the list is read from the dictionary.
             firewallData.ucReportItemData.makeReportItemDict(firewallData.fwType);
             bool isSysZoneBetFlag = FstaffCommon.getSysZoneBetFlag();
-            List<ReportStateData> reportItemList = firewallData.ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.TRANSITION_REPORT);
+            List<ReportStateData> reportItemList = firewallData.ucReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.DailyTraffic);
             for (int i = 0; i < reportItemList.Count; i++)
             {
                 ReportStateData reportStateData = reportItemList[i];
@@ -214,7 +214,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             uCReportItemData.setDefaultReportItemList(firewallData.fwType);
             uCReportItemData.makeReportItemDict(firewallData.fwType);
             uCReportItemData.setReportItemList(firewallData);
-            List<ReportStateData> reportItemList = uCReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.TRANSITION_REPORT);
+            List<ReportStateData> reportItemList = uCReportItemData.getReportItemList(FstaffGui.REPORT_TYPE.DailyTraffic);
             for (int i = 0; i < reportItemList.Count; i++)
             {
                 ReportStateData reportStateData = reportItemList[i];

@@ -71,16 +71,16 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // The same six models are tested again in saveData and UCWatch_Load, and all three
             // lists must match. Otherwise application-log settings would be shown but not saved,
             // or saved but not loaded.
-            if (fwType == FstaffCommon.FW_TYPE.CK2000 ||
-                fwType == FstaffCommon.FW_TYPE.CK2000_3000 ||
-                fwType == FstaffCommon.FW_TYPE.ES ||
-                fwType == FstaffCommon.FW_TYPE.ES_M8 ||
-                fwType == FstaffCommon.FW_TYPE.HYPER_SCAN ||
-                fwType == FstaffCommon.FW_TYPE.HYPER_SCAN_2) {
+            if (fwType == FstaffCommon.FW_TYPE.FortiGate ||
+                fwType == FstaffCommon.FW_TYPE.PaloAlto ||
+                fwType == FstaffCommon.FW_TYPE.SonicWALL ||
+                fwType == FstaffCommon.FW_TYPE.CheckPoint ||
+                fwType == FstaffCommon.FW_TYPE.SRX ||
+                fwType == FstaffCommon.FW_TYPE.IPCOM) {
                 // This is set explicitly so the result does not depend on the visibility the group
                 // gets from the resources.
                 this.groupBoxApp.Visible = true;
-            } else if (fwType == FstaffCommon.FW_TYPE.PROTECT_FC) {
+            } else if (fwType == FstaffCommon.FW_TYPE.Cisco) {
                 // The virus group is hidden for this model, but saveData still writes the virus
                 // checkbox values.
                 this.groupBoxVirus.Visible = false;
@@ -127,12 +127,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             FstaffCommon.FW_TYPE fwType = firewallData.fwType;
             // The model is read from this control's firewallData, not from fd. For other models
             // the application fields in fd.ucWatchData keep their earlier values.
-            if (fwType == FstaffCommon.FW_TYPE.CK2000 ||
-                fwType == FstaffCommon.FW_TYPE.CK2000_3000 ||
-                fwType == FstaffCommon.FW_TYPE.ES ||
-                fwType == FstaffCommon.FW_TYPE.ES_M8 ||
-                fwType == FstaffCommon.FW_TYPE.HYPER_SCAN ||
-                fwType == FstaffCommon.FW_TYPE.HYPER_SCAN_2
+            if (fwType == FstaffCommon.FW_TYPE.FortiGate ||
+                fwType == FstaffCommon.FW_TYPE.PaloAlto ||
+                fwType == FstaffCommon.FW_TYPE.SonicWALL ||
+                fwType == FstaffCommon.FW_TYPE.CheckPoint ||
+                fwType == FstaffCommon.FW_TYPE.SRX ||
+                fwType == FstaffCommon.FW_TYPE.IPCOM
                 ) {
 
                 fd.ucWatchData.appMail = this.checkBoxAppMail.Checked;
@@ -180,12 +180,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             FstaffCommon.FW_TYPE fwType = firewallData.fwType;
             // For other models the application checkboxes keep their designer state, and their
             // group is hidden by InitializeComponent2.
-            if (fwType == FstaffCommon.FW_TYPE.CK2000 ||
-                fwType == FstaffCommon.FW_TYPE.CK2000_3000 ||
-                fwType == FstaffCommon.FW_TYPE.ES ||
-                fwType == FstaffCommon.FW_TYPE.ES_M8 ||
-                fwType == FstaffCommon.FW_TYPE.HYPER_SCAN ||
-                fwType == FstaffCommon.FW_TYPE.HYPER_SCAN_2
+            if (fwType == FstaffCommon.FW_TYPE.FortiGate ||
+                fwType == FstaffCommon.FW_TYPE.PaloAlto ||
+                fwType == FstaffCommon.FW_TYPE.SonicWALL ||
+                fwType == FstaffCommon.FW_TYPE.CheckPoint ||
+                fwType == FstaffCommon.FW_TYPE.SRX ||
+                fwType == FstaffCommon.FW_TYPE.IPCOM
                 ) {
 
                 this.checkBoxAppMail.Checked = firewallData.ucWatchData.appMail;

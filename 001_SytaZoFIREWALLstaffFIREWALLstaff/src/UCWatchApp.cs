@@ -560,13 +560,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 // Connection source
                 case 0:
                     // Check for wildcards and CIDR notation
-                    flg &= dc.checkWildCidrIpAddr(e.FormattedValue.ToString(), FstaffGui.CONNECTION_SRC);
+                    flg &= dc.checkWildCidrIpAddr(e.FormattedValue.ToString(), FstaffMLStatic.MW.WORD_CONNE_SRC);
                     break;
 
                 // Destination
                 case 1:
                     // Check for wildcards and CIDR notation
-                    flg &= dc.checkWildCidrIpAddr(e.FormattedValue.ToString(), FstaffGui.CONNECTION_DST);
+                    flg &= dc.checkWildCidrIpAddr(e.FormattedValue.ToString(), FstaffMLStatic.MW.WORD_CONNE_DST);
                     break;
 
                 // Application

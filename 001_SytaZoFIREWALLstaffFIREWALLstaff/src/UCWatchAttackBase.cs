@@ -338,63 +338,63 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // fwType not listed here falls to the default and gets UCWatchAttackNS.
             switch (this.firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.TYPE_FORTIGATE:
-                    this.panel1.Controls.Add(new UCWatchAttackFG(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_1));
-                    this.panel2.Controls.Add(new UCWatchAttackFG(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_2));
-                    this.panel3.Controls.Add(new UCWatchAttackFG(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_3));
-                    this.panel4.Controls.Add(new UCWatchAttackFG(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_4));
-                    this.panel5.Controls.Add(new UCWatchAttackFG(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_5));
+                case FstaffCommon.FW_TYPE.FortiGate:
+                    this.panel1.Controls.Add(new UCWatchAttackFG(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P1));
+                    this.panel2.Controls.Add(new UCWatchAttackFG(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P2));
+                    this.panel3.Controls.Add(new UCWatchAttackFG(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P3));
+                    this.panel4.Controls.Add(new UCWatchAttackFG(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P4));
+                    this.panel5.Controls.Add(new UCWatchAttackFG(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P5));
                     break;
-                case FstaffCommon.FW_TYPE.TYPE_PALOALTO:
-                    this.panel1.Controls.Add(new UCWatchAttackPA(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_1));
-                    this.panel2.Controls.Add(new UCWatchAttackPA(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_2));
-                    this.panel3.Controls.Add(new UCWatchAttackPA(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_3));
-                    this.panel4.Controls.Add(new UCWatchAttackPA(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_4));
-                    this.panel5.Controls.Add(new UCWatchAttackPA(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_5));
+                case FstaffCommon.FW_TYPE.PaloAlto:
+                    this.panel1.Controls.Add(new UCWatchAttackPA(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P1));
+                    this.panel2.Controls.Add(new UCWatchAttackPA(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P2));
+                    this.panel3.Controls.Add(new UCWatchAttackPA(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P3));
+                    this.panel4.Controls.Add(new UCWatchAttackPA(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P4));
+                    this.panel5.Controls.Add(new UCWatchAttackPA(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P5));
                     break;
-                case FstaffCommon.FW_TYPE.TYPE_SRX:
-                    this.panel1.Controls.Add(new UCWatchAttackSRX(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_1));
-                    this.panel2.Controls.Add(new UCWatchAttackSRX(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_2));
-                    this.panel3.Controls.Add(new UCWatchAttackSRX(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_3));
-                    this.panel4.Controls.Add(new UCWatchAttackSRX(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_4));
-                    this.panel5.Controls.Add(new UCWatchAttackSRX(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_5));
+                case FstaffCommon.FW_TYPE.SRX:
+                    this.panel1.Controls.Add(new UCWatchAttackSRX(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P1));
+                    this.panel2.Controls.Add(new UCWatchAttackSRX(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P2));
+                    this.panel3.Controls.Add(new UCWatchAttackSRX(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P3));
+                    this.panel4.Controls.Add(new UCWatchAttackSRX(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P4));
+                    this.panel5.Controls.Add(new UCWatchAttackSRX(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P5));
                     break;
-                case FstaffCommon.FW_TYPE.TYPE_CHECKPOINT:
-                    this.panel1.Controls.Add(new UCWatchAttackCP(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_1));
-                    this.panel2.Controls.Add(new UCWatchAttackCP(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_2));
-                    this.panel3.Controls.Add(new UCWatchAttackCP(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_3));
-                    this.panel4.Controls.Add(new UCWatchAttackCP(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_4));
-                    this.panel5.Controls.Add(new UCWatchAttackCP(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_5));
+                case FstaffCommon.FW_TYPE.CheckPoint:
+                    this.panel1.Controls.Add(new UCWatchAttackCP(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P1));
+                    this.panel2.Controls.Add(new UCWatchAttackCP(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P2));
+                    this.panel3.Controls.Add(new UCWatchAttackCP(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P3));
+                    this.panel4.Controls.Add(new UCWatchAttackCP(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P4));
+                    this.panel5.Controls.Add(new UCWatchAttackCP(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P5));
                     break;
-                case FstaffCommon.FW_TYPE.TYPE_IPCOM:
-                    this.panel1.Controls.Add(new UCWatchAttackIPCOM(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_1));
-                    this.panel2.Controls.Add(new UCWatchAttackIPCOM(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_2));
-                    this.panel3.Controls.Add(new UCWatchAttackIPCOM(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_3));
-                    this.panel4.Controls.Add(new UCWatchAttackIPCOM(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_4));
-                    this.panel5.Controls.Add(new UCWatchAttackIPCOM(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_5));
+                case FstaffCommon.FW_TYPE.IPCOM:
+                    this.panel1.Controls.Add(new UCWatchAttackIPCOM(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P1));
+                    this.panel2.Controls.Add(new UCWatchAttackIPCOM(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P2));
+                    this.panel3.Controls.Add(new UCWatchAttackIPCOM(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P3));
+                    this.panel4.Controls.Add(new UCWatchAttackIPCOM(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P4));
+                    this.panel5.Controls.Add(new UCWatchAttackIPCOM(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P5));
                     break;
-                case FstaffCommon.FW_TYPE.TYPE_AF:
-                    this.panel1.Controls.Add(new UCWatchAttackSW(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_1));
-                    this.panel2.Controls.Add(new UCWatchAttackSW(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_2));
-                    this.panel3.Controls.Add(new UCWatchAttackSW(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_3));
-                    this.panel4.Controls.Add(new UCWatchAttackSW(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_4));
-                    this.panel5.Controls.Add(new UCWatchAttackSW(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_5));
+                case FstaffCommon.FW_TYPE.SonicWALL:
+                    this.panel1.Controls.Add(new UCWatchAttackSW(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P1));
+                    this.panel2.Controls.Add(new UCWatchAttackSW(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P2));
+                    this.panel3.Controls.Add(new UCWatchAttackSW(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P3));
+                    this.panel4.Controls.Add(new UCWatchAttackSW(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P4));
+                    this.panel5.Controls.Add(new UCWatchAttackSW(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P5));
                     break;
                 // UCWatchAttackCisco is built without optionData, unlike the other sub-panels.
-                case FstaffCommon.FW_TYPE.TYPE_CISCO:
-                    this.panel1.Controls.Add(new UCWatchAttackCisco(this.firewallData, FstaffGui.ATTACK_PATTERN.PATTERN_1));
-                    this.panel2.Controls.Add(new UCWatchAttackCisco(this.firewallData, FstaffGui.ATTACK_PATTERN.PATTERN_2));
-                    this.panel3.Controls.Add(new UCWatchAttackCisco(this.firewallData, FstaffGui.ATTACK_PATTERN.PATTERN_3));
-                    this.panel4.Controls.Add(new UCWatchAttackCisco(this.firewallData, FstaffGui.ATTACK_PATTERN.PATTERN_4));
-                    this.panel5.Controls.Add(new UCWatchAttackCisco(this.firewallData, FstaffGui.ATTACK_PATTERN.PATTERN_5));
+                case FstaffCommon.FW_TYPE.Cisco:
+                    this.panel1.Controls.Add(new UCWatchAttackCisco(this.firewallData, FstaffGui.ATTACK_PATTERN.P1));
+                    this.panel2.Controls.Add(new UCWatchAttackCisco(this.firewallData, FstaffGui.ATTACK_PATTERN.P2));
+                    this.panel3.Controls.Add(new UCWatchAttackCisco(this.firewallData, FstaffGui.ATTACK_PATTERN.P3));
+                    this.panel4.Controls.Add(new UCWatchAttackCisco(this.firewallData, FstaffGui.ATTACK_PATTERN.P4));
+                    this.panel5.Controls.Add(new UCWatchAttackCisco(this.firewallData, FstaffGui.ATTACK_PATTERN.P5));
                     break;
 
                 default:
-                    this.panel1.Controls.Add(new UCWatchAttackNS(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_1));
-                    this.panel2.Controls.Add(new UCWatchAttackNS(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_2));
-                    this.panel3.Controls.Add(new UCWatchAttackNS(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_3));
-                    this.panel4.Controls.Add(new UCWatchAttackNS(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_4));
-                    this.panel5.Controls.Add(new UCWatchAttackNS(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.PATTERN_5));
+                    this.panel1.Controls.Add(new UCWatchAttackNS(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P1));
+                    this.panel2.Controls.Add(new UCWatchAttackNS(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P2));
+                    this.panel3.Controls.Add(new UCWatchAttackNS(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P3));
+                    this.panel4.Controls.Add(new UCWatchAttackNS(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P4));
+                    this.panel5.Controls.Add(new UCWatchAttackNS(this.firewallData, this.optionData, FstaffGui.ATTACK_PATTERN.P5));
                     break;
             }
         }

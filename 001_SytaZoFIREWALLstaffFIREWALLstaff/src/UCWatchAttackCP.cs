@@ -104,7 +104,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             // Under the Terera notify type the IDS and IPS severity boxes are hidden, yet their
             // values are still read and saved.
-            if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.Terera)
+            if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NewNotify)
             {
                 this.groupBox3.Visible = false;
 
@@ -233,19 +233,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // unchanged but still returns true.
             switch (pattern)
             {
-                case FstaffGui.ATTACK_PATTERN.AttackPattern1:
+                case FstaffGui.ATTACK_PATTERN.P1:
                     fd.ucWatchAttackDataCPLst[0] = ucWatchAttackDataCP;
                     break;
-                case FstaffGui.ATTACK_PATTERN.AttackPattern2:
+                case FstaffGui.ATTACK_PATTERN.P2:
                     fd.ucWatchAttackDataCPLst[1] = ucWatchAttackDataCP;
                     break;
-                case FstaffGui.ATTACK_PATTERN.AttackPattern3:
+                case FstaffGui.ATTACK_PATTERN.P3:
                     fd.ucWatchAttackDataCPLst[2] = ucWatchAttackDataCP;
                     break;
-                case FstaffGui.ATTACK_PATTERN.AttackPattern4:
+                case FstaffGui.ATTACK_PATTERN.P4:
                     fd.ucWatchAttackDataCPLst[3] = ucWatchAttackDataCP;
                     break;
-                case FstaffGui.ATTACK_PATTERN.AttackPattern5:
+                case FstaffGui.ATTACK_PATTERN.P5:
                     fd.ucWatchAttackDataCPLst[4] = ucWatchAttackDataCP;
                     break;
             }
@@ -263,19 +263,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             UCWatchAttackDataCP data = null;
             switch (pattern)
             {
-                case FstaffGui.ATTACK_PATTERN.AttackPattern1:
+                case FstaffGui.ATTACK_PATTERN.P1:
                     data = firewallData.ucWatchAttackDataCPLst[0];
                     break;
-                case FstaffGui.ATTACK_PATTERN.AttackPattern2:
+                case FstaffGui.ATTACK_PATTERN.P2:
                     data = firewallData.ucWatchAttackDataCPLst[1];
                     break;
-                case FstaffGui.ATTACK_PATTERN.AttackPattern3:
+                case FstaffGui.ATTACK_PATTERN.P3:
                     data = firewallData.ucWatchAttackDataCPLst[2];
                     break;
-                case FstaffGui.ATTACK_PATTERN.AttackPattern4:
+                case FstaffGui.ATTACK_PATTERN.P4:
                     data = firewallData.ucWatchAttackDataCPLst[3];
                     break;
-                case FstaffGui.ATTACK_PATTERN.AttackPattern5:
+                case FstaffGui.ATTACK_PATTERN.P5:
                     data = firewallData.ucWatchAttackDataCPLst[4];
                     break;
             }

@@ -153,23 +153,23 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // slots keep what they held. A pattern outside 1 to 5 writes nothing.
             switch (this.pattern)
             {
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_1:
+                case FstaffGui.ATTACK_PATTERN.P1:
                     fd.ucWatchAttackDataCiscoLst[0] = ucWatchAttackDataCisco;
                     break;
 
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_2:
+                case FstaffGui.ATTACK_PATTERN.P2:
                     fd.ucWatchAttackDataCiscoLst[1] = ucWatchAttackDataCisco;
                     break;
 
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_3:
+                case FstaffGui.ATTACK_PATTERN.P3:
                     fd.ucWatchAttackDataCiscoLst[2] = ucWatchAttackDataCisco;
                     break;
 
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_4:
+                case FstaffGui.ATTACK_PATTERN.P4:
                     fd.ucWatchAttackDataCiscoLst[3] = ucWatchAttackDataCisco;
                     break;
 
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_5:
+                case FstaffGui.ATTACK_PATTERN.P5:
                     fd.ucWatchAttackDataCiscoLst[4] = ucWatchAttackDataCisco;
                     break;
             }
@@ -190,23 +190,23 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             UCWatchAttackDataCisco ucWatchAttackDataCisco = null;
             switch (pattern)
             {
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_1:
+                case FstaffGui.ATTACK_PATTERN.P1:
                     ucWatchAttackDataCisco = firewallData.ucWatchAttackDataCiscoLst[0];
                     break;
 
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_2:
+                case FstaffGui.ATTACK_PATTERN.P2:
                     ucWatchAttackDataCisco = firewallData.ucWatchAttackDataCiscoLst[1];
                     break;
 
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_3:
+                case FstaffGui.ATTACK_PATTERN.P3:
                     ucWatchAttackDataCisco = firewallData.ucWatchAttackDataCiscoLst[2];
                     break;
 
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_4:
+                case FstaffGui.ATTACK_PATTERN.P4:
                     ucWatchAttackDataCisco = firewallData.ucWatchAttackDataCiscoLst[3];
                     break;
 
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_5:
+                case FstaffGui.ATTACK_PATTERN.P5:
                     ucWatchAttackDataCisco = firewallData.ucWatchAttackDataCiscoLst[4];
                     break;
             }

@@ -43,7 +43,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			this.buttonCSV.Visible = false;
 
 			// ランサムウェアアクセス防御で通知タイプがランサムウェアの場合
-			if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.RANSOMWARE)
+			if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NewNotify)
 			{
 				// Hiding the box does not exclude its checkboxes from saving; saveData still
 				// writes their state, as loaded, for this pattern.
@@ -165,19 +165,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// entries. Any other pattern saves nothing, yet true is still returned.
 			switch (pattern)
 			{
-				case FstaffGui.ATTACK_PATTERN.PATTERN1:
+				case FstaffGui.ATTACK_PATTERN.P1:
 					fd.ucWatchAttackDataFGLst[0] = data;
 					break;
-				case FstaffGui.ATTACK_PATTERN.PATTERN2:
+				case FstaffGui.ATTACK_PATTERN.P2:
 					fd.ucWatchAttackDataFGLst[1] = data;
 					break;
-				case FstaffGui.ATTACK_PATTERN.PATTERN3:
+				case FstaffGui.ATTACK_PATTERN.P3:
 					fd.ucWatchAttackDataFGLst[2] = data;
 					break;
-				case FstaffGui.ATTACK_PATTERN.PATTERN4:
+				case FstaffGui.ATTACK_PATTERN.P4:
 					fd.ucWatchAttackDataFGLst[3] = data;
 					break;
-				case FstaffGui.ATTACK_PATTERN.PATTERN5:
+				case FstaffGui.ATTACK_PATTERN.P5:
 					fd.ucWatchAttackDataFGLst[4] = data;
 					break;
 			}
@@ -191,19 +191,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			UCWatchAttackDataFG ucWatchAttackDataFG = null;
 			switch (pattern)
 			{
-				case FstaffGui.ATTACK_PATTERN.PATTERN1:
+				case FstaffGui.ATTACK_PATTERN.P1:
 					ucWatchAttackDataFG = firewallData.ucWatchAttackDataFGLst[0];
 					break;
-				case FstaffGui.ATTACK_PATTERN.PATTERN2:
+				case FstaffGui.ATTACK_PATTERN.P2:
 					ucWatchAttackDataFG = firewallData.ucWatchAttackDataFGLst[1];
 					break;
-				case FstaffGui.ATTACK_PATTERN.PATTERN3:
+				case FstaffGui.ATTACK_PATTERN.P3:
 					ucWatchAttackDataFG = firewallData.ucWatchAttackDataFGLst[2];
 					break;
-				case FstaffGui.ATTACK_PATTERN.PATTERN4:
+				case FstaffGui.ATTACK_PATTERN.P4:
 					ucWatchAttackDataFG = firewallData.ucWatchAttackDataFGLst[3];
 					break;
-				case FstaffGui.ATTACK_PATTERN.PATTERN5:
+				case FstaffGui.ATTACK_PATTERN.P5:
 					ucWatchAttackDataFG = firewallData.ucWatchAttackDataFGLst[4];
 					break;
 			}

@@ -61,7 +61,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         private void InitializeComponent2()
         {
             // 実行形態が ファイアウォール操作 の場合は、「通知」項目を表示しない。
-            if(NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.FIREWALL)
+            if(NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NewNotify)
             {
                 // groupBox6 holds both the anomaly and the signature check boxes. Hiding it does
                 // not stop them from being loaded and saved.
@@ -224,19 +224,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 // Patterns ONE to FIVE map to slots 0 to 4. Any other pattern value stores
                 // nothing, and the method still returns true.
-                case ATTACK_PATTERN.ONE:
+                case ATTACK_PATTERN.P1:
                     fd.ucWatchAttackDataIPCOMLst[0] = ucWatchAttackDataIPCOM;
                     break;
-                case ATTACK_PATTERN.TWO:
+                case ATTACK_PATTERN.P2:
                     fd.ucWatchAttackDataIPCOMLst[1] = ucWatchAttackDataIPCOM;
                     break;
-                case ATTACK_PATTERN.THREE:
+                case ATTACK_PATTERN.P3:
                     fd.ucWatchAttackDataIPCOMLst[2] = ucWatchAttackDataIPCOM;
                     break;
-                case ATTACK_PATTERN.FOUR:
+                case ATTACK_PATTERN.P4:
                     fd.ucWatchAttackDataIPCOMLst[3] = ucWatchAttackDataIPCOM;
                     break;
-                case ATTACK_PATTERN.FIVE:
+                case ATTACK_PATTERN.P5:
                     fd.ucWatchAttackDataIPCOMLst[4] = ucWatchAttackDataIPCOM;
                     break;
             }
@@ -251,19 +251,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             UCWatchAttackDataIPCOM ucWatchAttackDataIPCOM = null;
             switch (pattern)
             {
-                case ATTACK_PATTERN.ONE:
+                case ATTACK_PATTERN.P1:
                     ucWatchAttackDataIPCOM = this.firewallData.ucWatchAttackDataIPCOMLst[0];
                     break;
-                case ATTACK_PATTERN.TWO:
+                case ATTACK_PATTERN.P2:
                     ucWatchAttackDataIPCOM = this.firewallData.ucWatchAttackDataIPCOMLst[1];
                     break;
-                case ATTACK_PATTERN.THREE:
+                case ATTACK_PATTERN.P3:
                     ucWatchAttackDataIPCOM = this.firewallData.ucWatchAttackDataIPCOMLst[2];
                     break;
-                case ATTACK_PATTERN.FOUR:
+                case ATTACK_PATTERN.P4:
                     ucWatchAttackDataIPCOM = this.firewallData.ucWatchAttackDataIPCOMLst[3];
                     break;
-                case ATTACK_PATTERN.FIVE:
+                case ATTACK_PATTERN.P5:
                     ucWatchAttackDataIPCOM = this.firewallData.ucWatchAttackDataIPCOMLst[4];
                     break;
             }

@@ -49,7 +49,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             // When notification is mail only, the whole IDS/IPS severity area is hidden. Its check
             // boxes are still loaded and saved.
-            if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.MAIL_ONLY)
+            if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NewNotify)
             {
                 groupBox3.Visible = false;
             }
@@ -162,19 +162,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // Any other pattern value leaves fd unchanged.
             switch (pattern)
             {
-                case FstaffGui.ATTACK_PATTERN.ONE:
+                case FstaffGui.ATTACK_PATTERN.P1:
                     fd.ucWatchAttackDataPALst[0] = uCWatchAttackDataPA;
                     break;
-                case FstaffGui.ATTACK_PATTERN.TWO:
+                case FstaffGui.ATTACK_PATTERN.P2:
                     fd.ucWatchAttackDataPALst[1] = uCWatchAttackDataPA;
                     break;
-                case FstaffGui.ATTACK_PATTERN.THREE:
+                case FstaffGui.ATTACK_PATTERN.P3:
                     fd.ucWatchAttackDataPALst[2] = uCWatchAttackDataPA;
                     break;
-                case FstaffGui.ATTACK_PATTERN.FOUR:
+                case FstaffGui.ATTACK_PATTERN.P4:
                     fd.ucWatchAttackDataPALst[3] = uCWatchAttackDataPA;
                     break;
-                case FstaffGui.ATTACK_PATTERN.FIVE:
+                case FstaffGui.ATTACK_PATTERN.P5:
                     fd.ucWatchAttackDataPALst[4] = uCWatchAttackDataPA;
                     break;
             }
@@ -188,19 +188,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             switch (pattern)
             {
-                case FstaffGui.ATTACK_PATTERN.ONE:
+                case FstaffGui.ATTACK_PATTERN.P1:
                     filter = firewallData.ucWatchAttackDataPALst[0];
                     break;
-                case FstaffGui.ATTACK_PATTERN.TWO:
+                case FstaffGui.ATTACK_PATTERN.P2:
                     filter = firewallData.ucWatchAttackDataPALst[1];
                     break;
-                case FstaffGui.ATTACK_PATTERN.THREE:
+                case FstaffGui.ATTACK_PATTERN.P3:
                     filter = firewallData.ucWatchAttackDataPALst[2];
                     break;
-                case FstaffGui.ATTACK_PATTERN.FOUR:
+                case FstaffGui.ATTACK_PATTERN.P4:
                     filter = firewallData.ucWatchAttackDataPALst[3];
                     break;
-                case FstaffGui.ATTACK_PATTERN.FIVE:
+                case FstaffGui.ATTACK_PATTERN.P5:
                     filter = firewallData.ucWatchAttackDataPALst[4];
                     break;
             }

@@ -110,7 +110,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 			// コンポーネントの値を設定や、イベント処理の紐付けを行う。
 			//------------------------------
 			
-			if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NOTIFICATION) {
+			if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.NewNotify) {
 				// グループボックスを消す
 				groupBox6.Visible = false;
 			}
@@ -236,19 +236,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 			// PATTERN1 to PATTERN5 map to slots 0 to 4 of fd.ucWatchAttackDataSWLst, and any other
 			// value stores nothing. The data goes to fd, not to this control's firewallData.
 			switch (pattern) {
-			case FstaffGui.ATTACK_PATTERN.PATTERN1:
+			case FstaffGui.ATTACK_PATTERN.P1:
 				fd.ucWatchAttackDataSWLst[0] = uCWatchAttackDataSW;
 				break;
-			case FstaffGui.ATTACK_PATTERN.PATTERN2:
+			case FstaffGui.ATTACK_PATTERN.P2:
 				fd.ucWatchAttackDataSWLst[1] = uCWatchAttackDataSW;
 				break;
-			case FstaffGui.ATTACK_PATTERN.PATTERN3:
+			case FstaffGui.ATTACK_PATTERN.P3:
 				fd.ucWatchAttackDataSWLst[2] = uCWatchAttackDataSW;
 				break;
-			case FstaffGui.ATTACK_PATTERN.PATTERN4:
+			case FstaffGui.ATTACK_PATTERN.P4:
 				fd.ucWatchAttackDataSWLst[3] = uCWatchAttackDataSW;
 				break;
-			case FstaffGui.ATTACK_PATTERN.PATTERN5:
+			case FstaffGui.ATTACK_PATTERN.P5:
 				fd.ucWatchAttackDataSWLst[4] = uCWatchAttackDataSW;
 				break;
 			}
@@ -263,19 +263,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 		private void UCAttackWatchSWLoad() {
 			UCWatchAttackDataSW watchAttackSW = null;
 			switch (pattern) {
-			case FstaffGui.ATTACK_PATTERN.PATTERN1: 
+			case FstaffGui.ATTACK_PATTERN.P1: 
 				watchAttackSW = firewallData.ucWatchAttackDataSWLst[0];
 				break;
-			case FstaffGui.ATTACK_PATTERN.PATTERN2: 
+			case FstaffGui.ATTACK_PATTERN.P2: 
 				watchAttackSW = firewallData.ucWatchAttackDataSWLst[1];
 				break;
-			case FstaffGui.ATTACK_PATTERN.PATTERN3: 
+			case FstaffGui.ATTACK_PATTERN.P3: 
 				watchAttackSW = firewallData.ucWatchAttackDataSWLst[2];
 				break;
-			case FstaffGui.ATTACK_PATTERN.PATTERN4: 
+			case FstaffGui.ATTACK_PATTERN.P4: 
 				watchAttackSW = firewallData.ucWatchAttackDataSWLst[3];
 				break;
-			case FstaffGui.ATTACK_PATTERN.PATTERN5: 
+			case FstaffGui.ATTACK_PATTERN.P5: 
 				watchAttackSW = firewallData.ucWatchAttackDataSWLst[4];
 				break;
 			}

@@ -455,11 +455,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 case 0:
                     success &= dataCheck.checkWildCidrIpAddr(
-                        e.FormattedValue.ToString(), FstaffGui.CONNECTION_SRC);
+                        e.FormattedValue.ToString(), FstaffMLStatic.MW.WORD_CONNE_SRC);
                     break;
                 case 1:
                     success &= dataCheck.checkWildCidrIpAddr(
-                        e.FormattedValue.ToString(), FstaffGui.CONNECTION_DST);
+                        e.FormattedValue.ToString(), FstaffMLStatic.MW.WORD_CONNE_DST);
                     break;
                 case 2:
                     success &= dataCheck.checkMaxStrings(

@@ -29,10 +29,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // Hidden when the HA flag is off or for the four listed models, regardless of the
             // device's composition.
             if (!fstaff_util.FstaffCommonStatic.isHaFlag
-             || firewallData.fwType==fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_45
-             || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_55
-             || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_72
-             || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_72v
+             || firewallData.fwType==fstaff_util.FstaffCommon.FW_TYPE.CheckPoint
+             || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.IPCOM
+             || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.SonicWALL
+             || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.Cisco
              )
             {
                 //スタンドアロン･監視レベル最小は非表示
@@ -53,7 +53,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             fd.ucWatchStateData.memFlag = checkBoxMemory.Checked;
             fd.ucWatchStateData.sesFlag = checkBoxSession.Checked;
 
-            if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_JUNIPER)
+            if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.FortiGate)
             {
                 fd.ucWatchStateData.cpuThresholdForNotify = (int)numericUpDownCpu.Value;
                 fd.ucWatchStateData.memThresholdForNotify = (int)numericUpDownMem.Value;
@@ -68,7 +68,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             fd.ucWatchStateData.vpnDown = checkBoxVpnSessionDown.Checked;
             // Only FGT_40 rebuilds the tunnel list. For other models the previously stored list is
             // left as it was.
-            if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_40 )
+            if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.NetScreen )
             {
                 fd.ucWatchStateData.vpnTunnel.Clear();
                 for (int i = 0; i < textBoxTunnel.Lines.Length; i++)
@@ -86,7 +86,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             // Outside HA_SANDBY the flag is always saved as false, whatever state the hidden or
             // disabled checkbox holds.
-            if(firewallData.fwComposition== fstaff_util.FstaffCommon.FW_COMPOSITION.HA_SANDBY) 
+            if(firewallData.fwComposition== fstaff_util.FstaffCommon.FW_COMPOSITION.redundant) 
             {
                 fd.ucWatchStateData.haTrouble = checkBoxHaDown.Checked;
             }
@@ -119,21 +119,21 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         {
             switch (firewallData.fwType)
             {
-                case fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_40:
-                case fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_52:
-                case fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_45:
-                case fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_55:
-                case fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_55_Azure:
-                case fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_72:
-                case fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_72v:
+                case fstaff_util.FstaffCommon.FW_TYPE.NetScreen:
+                case fstaff_util.FstaffCommon.FW_TYPE.PaloAlto:
+                case fstaff_util.FstaffCommon.FW_TYPE.CheckPoint:
+                case fstaff_util.FstaffCommon.FW_TYPE.IPCOM:
+                case fstaff_util.FstaffCommon.FW_TYPE.SRX:
+                case fstaff_util.FstaffCommon.FW_TYPE.SonicWALL:
+                case fstaff_util.FstaffCommon.FW_TYPE.Cisco:
 
                 // FGT_40 disables only the threshold inputs, so its resource checkboxes stay
                 // usable. The other FGT models disable the whole resource group.
-                if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_40)
+                if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.NetScreen)
                 {
                     panelThreshold.Enabled = false;
                 }
-                else if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_55_Azure)
+                else if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.SRX)
                 {
                     checkBoxCpu.Checked = false;
                     groupBoxResource.Enabled = false;
@@ -143,14 +143,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     groupBoxResource.Enabled = false;
                 }
 
-                if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_45 
-                    || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_72
-                    || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_72v
+                if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.CheckPoint 
+                    || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.SonicWALL
+                    || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.Cisco
                     )
                 {
                     groupBoxLogin.Enabled = false;
                 }
-                if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_45 || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_72v)
+                if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.CheckPoint || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.Cisco)
                 {
                     groupBoxLinkDown.Enabled = false;
                 }
@@ -173,7 +173,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
                 break;
 
-                case fstaff_util.FstaffCommon.FW_TYPE.MODE_JUNIPER:
+                case fstaff_util.FstaffCommon.FW_TYPE.FortiGate:
 
                 // NumericUpDown throws ArgumentOutOfRangeException if a stored threshold lies
                 // outside the control's Minimum and Maximum.
@@ -208,15 +208,15 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             checkBoxLoginFaile.Checked = firewallData.ucWatchStateData.fwLoginFaile;
             checkBoxVpnSessionDown.Checked = firewallData.ucWatchStateData.vpnDown;
 
-            if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_40
-                || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_55_Azure
-                || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_JUNIPER
-                || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.MODE_FGT_52
+            if (firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.NetScreen
+                || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.SRX
+                || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.FortiGate
+                || firewallData.fwType == fstaff_util.FstaffCommon.FW_TYPE.PaloAlto
                 )
             {
                 // For these models the checkbox is disabled only outside HA_SANDBY, but it still
                 // shows the stored value below.
-                if(firewallData.fwComposition != fstaff_util.FstaffCommon.FW_COMPOSITION.HA_SANDBY) 
+                if(firewallData.fwComposition != fstaff_util.FstaffCommon.FW_COMPOSITION.redundant) 
                 {
                     checkBoxHaDown.Enabled = false;
                 }

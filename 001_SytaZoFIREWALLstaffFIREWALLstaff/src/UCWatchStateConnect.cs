@@ -95,11 +95,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         private int getCMBProtoIndex(FstaffCommon.SYSLOG_PROTOCOL proto)
         {
             int index = 0;
-            if (proto == FstaffCommon.SYSLOG_PROTOCOL.TCP)
+            if (proto == FstaffCommon.SYSLOG_PROTOCOL.tcp)
             {
                 index = 1;
             }
-            else if (proto == FstaffCommon.SYSLOG_PROTOCOL.UDP)
+            else if (proto == FstaffCommon.SYSLOG_PROTOCOL.udp)
             {
                 index = 0;
             }
@@ -112,14 +112,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         /// </summary>
         private FstaffCommon.SYSLOG_PROTOCOL getSyslogProtocol(int index)
         {
-            FstaffCommon.SYSLOG_PROTOCOL udp = FstaffCommon.SYSLOG_PROTOCOL.UDP;
+            FstaffCommon.SYSLOG_PROTOCOL udp = FstaffCommon.SYSLOG_PROTOCOL.udp;
             switch (index)
             {
                 case 0:
-                    return FstaffCommon.SYSLOG_PROTOCOL.UDP;
+                    return FstaffCommon.SYSLOG_PROTOCOL.udp;
 
                 case 1:
-                    return FstaffCommon.SYSLOG_PROTOCOL.TCP;
+                    return FstaffCommon.SYSLOG_PROTOCOL.tcp;
             }
             return udp;
         }
@@ -193,17 +193,17 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // not from fd. A MASTER_ONLY pair always saves EITHER, matching the load path that
             // forces the Either button. If neither radio button is checked, the stored value is
             // left unchanged.
-            if (this.firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.MASTER_ONLY)
+            if (this.firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.single)
             {
-                fd.ucWatchStateData.notifyMethodRedundant = FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.EITHER;
+                fd.ucWatchStateData.notifyMethodRedundant = FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.either;
             }
             else if (this.radioButtonRedundantEither.Checked)
             {
-                fd.ucWatchStateData.notifyMethodRedundant = FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.EITHER;
+                fd.ucWatchStateData.notifyMethodRedundant = FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.either;
             }
             else if (this.radioButtonRedundantBoth.Checked)
             {
-                fd.ucWatchStateData.notifyMethodRedundant = FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.BOTH;
+                fd.ucWatchStateData.notifyMethodRedundant = FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.both;
             }
             fd.ucWatchStateData.conNotReply = this.checkBoxConNotReply.Checked;
             fd.ucWatchStateData.conTraffic = (int) this.numericUpDownCon.Value;
@@ -265,15 +265,15 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // Only a redundant pair can choose how failures are reported. Every other composition
             // forces Either and greys out the choice, which saveData mirrors. An unexpected stored
             // value leaves the designer default, Either, selected.
-            if (this.firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.REDUNDANT)
+            if (this.firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant)
             {
                 switch (this.firewallData.ucWatchStateData.notifyMethodRedundant)
                 {
-                    case FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.EITHER:
+                    case FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.either:
                         this.radioButtonRedundantEither.Checked = true;
                         break;
 
-                    case FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.BOTH:
+                    case FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.both:
                         this.radioButtonRedundantBoth.Checked = true;
                         break;
                 }
@@ -666,14 +666,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             resources.ApplyResources(this.comboBoxG3Prt3, "comboBoxG3Prt3");
             this.comboBoxG3Prt3.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxG3Prt3.FormattingEnabled = true;
-            this.comboBoxG3Prt3.Items.AddRange(new object[] { resources.GetString("comboBoxG3Prt3.Items") });
+            this.comboBoxG3Prt3.Items.AddRange(new object[] { resources.GetString("comboBoxG3Prt3.Items"), resources.GetString("comboBoxG3Prt3.Items1") });
             this.comboBoxG3Prt3.Name = "comboBoxG3Prt3";
             resources.ApplyResources(this.textBoxG3Port2, "textBoxG3Port2");
             this.textBoxG3Port2.Name = "textBoxG3Port2";
             resources.ApplyResources(this.comboBoxG3Prt2, "comboBoxG3Prt2");
             this.comboBoxG3Prt2.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxG3Prt2.FormattingEnabled = true;
-            this.comboBoxG3Prt2.Items.AddRange(new object[] { resources.GetString("comboBoxG3Prt2.Items") });
+            this.comboBoxG3Prt2.Items.AddRange(new object[] { resources.GetString("comboBoxG3Prt2.Items"), resources.GetString("comboBoxG3Prt2.Items1") });
             this.comboBoxG3Prt2.Name = "comboBoxG3Prt2";
             resources.ApplyResources(this.textBoxG3Ip2, "textBoxG3Ip2");
             this.textBoxG3Ip2.Name = "textBoxG3Ip2";
@@ -682,7 +682,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             resources.ApplyResources(this.comboBoxG3Prt1, "comboBoxG3Prt1");
             this.comboBoxG3Prt1.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxG3Prt1.FormattingEnabled = true;
-            this.comboBoxG3Prt1.Items.AddRange(new object[] { resources.GetString("comboBoxG3Prt1.Items") });
+            this.comboBoxG3Prt1.Items.AddRange(new object[] { resources.GetString("comboBoxG3Prt1.Items"), resources.GetString("comboBoxG3Prt1.Items1") });
             this.comboBoxG3Prt1.Name = "comboBoxG3Prt1";
             resources.ApplyResources(this.textBoxG3Ip1, "textBoxG3Ip1");
             this.textBoxG3Ip1.Name = "textBoxG3Ip1";
@@ -730,14 +730,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             resources.ApplyResources(this.comboBoxG2Prt3, "comboBoxG2Prt3");
             this.comboBoxG2Prt3.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxG2Prt3.FormattingEnabled = true;
-            this.comboBoxG2Prt3.Items.AddRange(new object[] { resources.GetString("comboBoxG2Prt3.Items") });
+            this.comboBoxG2Prt3.Items.AddRange(new object[] { resources.GetString("comboBoxG2Prt3.Items"), resources.GetString("comboBoxG2Prt3.Items1") });
             this.comboBoxG2Prt3.Name = "comboBoxG2Prt3";
             resources.ApplyResources(this.textBoxG2Port2, "textBoxG2Port2");
             this.textBoxG2Port2.Name = "textBoxG2Port2";
             resources.ApplyResources(this.comboBoxG2Prt2, "comboBoxG2Prt2");
             this.comboBoxG2Prt2.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxG2Prt2.FormattingEnabled = true;
-            this.comboBoxG2Prt2.Items.AddRange(new object[] { resources.GetString("comboBoxG2Prt2.Items") });
+            this.comboBoxG2Prt2.Items.AddRange(new object[] { resources.GetString("comboBoxG2Prt2.Items"), resources.GetString("comboBoxG2Prt2.Items1") });
             this.comboBoxG2Prt2.Name = "comboBoxG2Prt2";
             resources.ApplyResources(this.textBoxG2Ip2, "textBoxG2Ip2");
             this.textBoxG2Ip2.Name = "textBoxG2Ip2";
@@ -746,7 +746,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             resources.ApplyResources(this.comboBoxG2Prt1, "comboBoxG2Prt1");
             this.comboBoxG2Prt1.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxG2Prt1.FormattingEnabled = true;
-            this.comboBoxG2Prt1.Items.AddRange(new object[] { resources.GetString("comboBoxG2Prt1.Items") });
+            this.comboBoxG2Prt1.Items.AddRange(new object[] { resources.GetString("comboBoxG2Prt1.Items"), resources.GetString("comboBoxG2Prt1.Items1") });
             this.comboBoxG2Prt1.Name = "comboBoxG2Prt1";
             resources.ApplyResources(this.textBoxG2Ip1, "textBoxG2Ip1");
             this.textBoxG2Ip1.Name = "textBoxG2Ip1";
@@ -797,14 +797,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             resources.ApplyResources(this.comboBoxG1Prt3, "comboBoxG1Prt3");
             this.comboBoxG1Prt3.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxG1Prt3.FormattingEnabled = true;
-            this.comboBoxG1Prt3.Items.AddRange(new object[] { resources.GetString("comboBoxG1Prt3.Items") });
+            this.comboBoxG1Prt3.Items.AddRange(new object[] { resources.GetString("comboBoxG1Prt3.Items"), resources.GetString("comboBoxG1Prt3.Items1") });
             this.comboBoxG1Prt3.Name = "comboBoxG1Prt3";
             resources.ApplyResources(this.textBoxG1Port2, "textBoxG1Port2");
             this.textBoxG1Port2.Name = "textBoxG1Port2";
             resources.ApplyResources(this.comboBoxG1Prt2, "comboBoxG1Prt2");
             this.comboBoxG1Prt2.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxG1Prt2.FormattingEnabled = true;
-            this.comboBoxG1Prt2.Items.AddRange(new object[] { resources.GetString("comboBoxG1Prt2.Items") });
+            this.comboBoxG1Prt2.Items.AddRange(new object[] { resources.GetString("comboBoxG1Prt2.Items"), resources.GetString("comboBoxG1Prt2.Items1") });
             this.comboBoxG1Prt2.Name = "comboBoxG1Prt2";
             resources.ApplyResources(this.textBoxG1Ip2, "textBoxG1Ip2");
             this.textBoxG1Ip2.Name = "textBoxG1Ip2";
@@ -813,7 +813,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             resources.ApplyResources(this.comboBoxG1Prt1, "comboBoxG1Prt1");
             this.comboBoxG1Prt1.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxG1Prt1.FormattingEnabled = true;
-            this.comboBoxG1Prt1.Items.AddRange(new object[] { resources.GetString("comboBoxG1Prt1.Items") });
+            this.comboBoxG1Prt1.Items.AddRange(new object[] { resources.GetString("comboBoxG1Prt1.Items"), resources.GetString("comboBoxG1Prt1.Items1") });
             this.comboBoxG1Prt1.Name = "comboBoxG1Prt1";
             resources.ApplyResources(this.textBoxG1Ip1, "textBoxG1Ip1");
             this.textBoxG1Ip1.Name = "textBoxG1Ip1";

@@ -76,7 +76,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             // With TYPE1 both option groups stay hidden whatever the device type, but saveData
             // still copies their checkbox states.
-            if (NotifyUtil.judgeNotifyType(this.optionData) == NotifyUtil.NOTIFY_TYPE.TYPE1)
+            if (NotifyUtil.judgeNotifyType(this.optionData) == NotifyUtil.NOTIFY_TYPE.NewNotify)
             {
                 this.groupBoxImportant.Visible = false;
                 this.groupBoxDetPre.Visible = false;
@@ -85,12 +85,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             switch (firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.SlotIV:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                     this.groupBoxImportant.Visible = true;
                     this.groupBoxDetPre.Visible = false;
                     break;
-                case FstaffCommon.FW_TYPE.NxG:
-                case FstaffCommon.FW_TYPE.NxFV:
+                case FstaffCommon.FW_TYPE.CheckPoint:
+                case FstaffCommon.FW_TYPE.IPCOM:
                     this.groupBoxImportant.Visible = false;
                     this.groupBoxDetPre.Visible = true;
                     this.groupBoxDetPre.Location = new Point(0, 182);
@@ -188,7 +188,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // defaults.
             switch (firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.SlotIV:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                     data.idsCritical = checkBoxIdsCritical.Checked;
                     data.idsHigh = checkBoxIdsHigh.Checked;
                     data.idsMedium = checkBoxIdsMedium.Checked;
@@ -200,8 +200,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     data.ipsLow = checkBoxIpsLow.Checked;
                     data.ipsInfo = checkBoxIpsInfo.Checked;
                     break;
-                case FstaffCommon.FW_TYPE.NxG:
-                case FstaffCommon.FW_TYPE.NxFV:
+                case FstaffCommon.FW_TYPE.CheckPoint:
+                case FstaffCommon.FW_TYPE.IPCOM:
                     data.isDetection = checkBoxDetection.Checked;
                     data.isPrevention = checkBoxPrevention.Checked;
                     break;
@@ -211,19 +211,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // entries. Any other pattern value discards the collected data.
             switch (pattern)
             {
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_1:
+                case FstaffGui.ATTACK_PATTERN.P1:
                     fd.ucWatchVirusDataLst[0] = data;
                     break;
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_2:
+                case FstaffGui.ATTACK_PATTERN.P2:
                     fd.ucWatchVirusDataLst[1] = data;
                     break;
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_3:
+                case FstaffGui.ATTACK_PATTERN.P3:
                     fd.ucWatchVirusDataLst[2] = data;
                     break;
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_4:
+                case FstaffGui.ATTACK_PATTERN.P4:
                     fd.ucWatchVirusDataLst[3] = data;
                     break;
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_5:
+                case FstaffGui.ATTACK_PATTERN.P5:
                     fd.ucWatchVirusDataLst[4] = data;
                     break;
             }
@@ -239,19 +239,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             UCWatchVirusData data = null;
             switch (pattern)
             {
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_1:
+                case FstaffGui.ATTACK_PATTERN.P1:
                     data = firewallData.ucWatchVirusDataLst[0];
                     break;
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_2:
+                case FstaffGui.ATTACK_PATTERN.P2:
                     data = firewallData.ucWatchVirusDataLst[1];
                     break;
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_3:
+                case FstaffGui.ATTACK_PATTERN.P3:
                     data = firewallData.ucWatchVirusDataLst[2];
                     break;
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_4:
+                case FstaffGui.ATTACK_PATTERN.P4:
                     data = firewallData.ucWatchVirusDataLst[3];
                     break;
-                case FstaffGui.ATTACK_PATTERN.ATTACK_PATTERN_5:
+                case FstaffGui.ATTACK_PATTERN.P5:
                     data = firewallData.ucWatchVirusDataLst[4];
                     break;
             }
@@ -296,7 +296,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             switch (firewallData.fwType)
             {
-                case FstaffCommon.FW_TYPE.SlotIV:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                     checkBoxIdsCritical.Checked = data.idsCritical;
                     checkBoxIdsHigh.Checked = data.idsHigh;
                     checkBoxIdsMedium.Checked = data.idsMedium;
@@ -308,8 +308,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     checkBoxIpsLow.Checked = data.ipsLow;
                     checkBoxIpsInfo.Checked = data.ipsInfo;
                     break;
-                case FstaffCommon.FW_TYPE.NxG:
-                case FstaffCommon.FW_TYPE.NxFV:
+                case FstaffCommon.FW_TYPE.CheckPoint:
+                case FstaffCommon.FW_TYPE.IPCOM:
                     checkBoxDetection.Checked = data.isDetection;
                     checkBoxPrevention.Checked = data.isPrevention;
                     break;
@@ -611,11 +611,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 case 0:
                     validateResult &= dataCheck.checkWildCidrIpAddr(e.FormattedValue.ToString(),
-                                                                    FstaffGui.CONNECTION_SRC);
+                                                                    FstaffMLStatic.MW.WORD_CONNE_SRC);
                     break;
                 case 1:
                     validateResult &= dataCheck.checkWildCidrIpAddr(e.FormattedValue.ToString(),
-                                                                    FstaffGui.CONNECTION_DST);
+                                                                    FstaffMLStatic.MW.WORD_CONNE_DST);
                     break;
                 case 2:
                     validateResult &= dataCheck.checkMaxStrings(e.FormattedValue.ToString(),

@@ -24,13 +24,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
                     // ライセンスチェック
                     firewallData.setLicenseJudgeData(SytaZo.FIREWALLstaff.fstaff_util.LicenseUtil.isLicenseValid(firewallData, fstaffDataMain.getFstaffData()));
                     // ping監視が有効でない場合は処理を実行しない
-                    if (firewallData.getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.FW_MONITOR_PING) == false || firewallData.ucWatchStateData.pingNotReply == false) {
+                    if (firewallData.getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.MonitorMain) == false || firewallData.ucWatchStateData.pingNotReply == false) {
                         continue;
                     } else {
                         // 無しの場合
-                        if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Single) {
+                        if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.single) {
                             checkPingForSingle(firewallData, fstaffDataMain.optionData);
-                        } else if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.Redundant) {
+                        } else if (firewallData.fwComposition == FstaffCommon.FW_COMPOSITION.redundant) {
                             checkPingForRedundant(firewallData, fstaffDataMain.optionData);
                         }
                     }
@@ -73,12 +73,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
                 fwSubData.pingIps = string.Format("{0}", ip1);
                 firewallData.setFirewallSubData(fwSubData);
                 // システムログを出力
-                SystemLogMonitor.log.writeLog(SystemLog.STATUS.MONITOR, firewallData, "30-1001", new Object[] { "Fail", ip1});
+                SystemLogMonitor.log.writeLog(SystemLog.STATUS.Other, firewallData, "30-1001", new Object[] { "Fail", ip1});
                 // 通知を実行
                 execPingNotify(firewallData, optionData);
             } else {
                 // システムログを出力
-                SystemLogMonitor.log.writeLog(SystemLog.STATUS.MONITOR, firewallData, "30-1001", new Object[] { "Success", ip1 });
+                SystemLogMonitor.log.writeLog(SystemLog.STATUS.Other, firewallData, "30-1001", new Object[] { "Success", ip1 });
             }
         }
         /// <summary>
@@ -136,32 +136,32 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
             }
             firewallData.setFirewallSubData(fwSubData);
             // どちらか片方の失敗で通知する設定の場合
-            if (firewallData.ucWatchStateData.notifyMethodRedundant == FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.OneDead) {
+            if (firewallData.ucWatchStateData.notifyMethodRedundant == FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.either) {
                 // どちらかが失敗の場合
                 if (!isOk1 || !isOk2) {
                     writeSyslogByPing(firewallData, ip1, isOk1, ip2, isOk2);
-                    SystemLogMonitor.log.writeLog(SystemLog.STATUS.MONITOR, firewallData, "30-1002", new Object[] { "Fail", Enum.GetName(typeof(FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY), firewallData.ucWatchStateData.notifyMethodRedundant), ip1, isOk1, ip2, isOk2 });
+                    SystemLogMonitor.log.writeLog(SystemLog.STATUS.Other, firewallData, "30-1002", new Object[] { "Fail", Enum.GetName(typeof(FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY), firewallData.ucWatchStateData.notifyMethodRedundant), ip1, isOk1, ip2, isOk2 });
                     execPingNotify(firewallData, optionData);
                     // 失敗状態
                 } else {
                     // 成功状態
-                    SystemLogMonitor.log.writeLog(SystemLog.STATUS.MONITOR, firewallData, "30-1002", new Object[] { "Success", Enum.GetName(typeof(FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY), firewallData.ucWatchStateData.notifyMethodRedundant), ip1, isOk1, ip2, isOk2 });
+                    SystemLogMonitor.log.writeLog(SystemLog.STATUS.Other, firewallData, "30-1002", new Object[] { "Success", Enum.GetName(typeof(FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY), firewallData.ucWatchStateData.notifyMethodRedundant), ip1, isOk1, ip2, isOk2 });
                 }
                 // 両方の失敗で通知する設定の場合
-            } else if (firewallData.ucWatchStateData.notifyMethodRedundant == FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.BothDead) {
+            } else if (firewallData.ucWatchStateData.notifyMethodRedundant == FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY.both) {
                 // 両方とも失敗の場合場合
                 if (!isOk1 && !isOk2) {
                     writeSyslogByPing(firewallData, ip1, isOk1, ip2, isOk2);
-                    SystemLogMonitor.log.writeLog(SystemLog.STATUS.MONITOR, firewallData, "30-1002", new Object[] { "Fail", Enum.GetName(typeof(FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY), firewallData.ucWatchStateData.notifyMethodRedundant), ip1, isOk1, ip2, isOk2 });
+                    SystemLogMonitor.log.writeLog(SystemLog.STATUS.Other, firewallData, "30-1002", new Object[] { "Fail", Enum.GetName(typeof(FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY), firewallData.ucWatchStateData.notifyMethodRedundant), ip1, isOk1, ip2, isOk2 });
                     execPingNotify(firewallData, optionData);
                     // 失敗状態
                 } else {
                     // 成功状態
-                    SystemLogMonitor.log.writeLog(SystemLog.STATUS.MONITOR, firewallData, "30-1002", new Object[] { "Success", Enum.GetName(typeof(FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY), firewallData.ucWatchStateData.notifyMethodRedundant), ip1, isOk1, ip2, isOk2 });
+                    SystemLogMonitor.log.writeLog(SystemLog.STATUS.Other, firewallData, "30-1002", new Object[] { "Success", Enum.GetName(typeof(FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY), firewallData.ucWatchStateData.notifyMethodRedundant), ip1, isOk1, ip2, isOk2 });
                 }
             } else {
                 // 成功状態
-                SystemLogMonitor.log.writeLog(SystemLog.STATUS.MONITOR, firewallData, "30-1002", new Object[] { "Success", Enum.GetName(typeof(FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY), firewallData.ucWatchStateData.notifyMethodRedundant), ip1, isOk1, ip2, isOk2 });
+                SystemLogMonitor.log.writeLog(SystemLog.STATUS.Other, firewallData, "30-1002", new Object[] { "Success", Enum.GetName(typeof(FstaffCommon.LIFE_DEATH_REDUNDANT_NOTIFY), firewallData.ucWatchStateData.notifyMethodRedundant), ip1, isOk1, ip2, isOk2 });
             }
         }
         /// <summary>
@@ -187,10 +187,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
             // reading, so they always match.
             pingData.dateStr = FstaffUtil.getCommonDateTime(dateTimeNow, "yyyy/MM/dd HH:mm:ss");
             switch (firewallData.fwType) {
-                case FstaffCommon.FW_TYPE.VpnGate:
+                case FstaffCommon.FW_TYPE.NetScreen:
                     pingData.message = @"NetScreen device_id=0000000000000000 [Root]system-critical-00000: FIREWALLstaff_ping. ip1=""" + ip1 + @""" ip1_result=""" + isOk1.ToString() + @""" ip2=""" + ip2 + @""" ip2_result=""" + isOk2.ToString() + @""" composition=""" + Enum.GetName(typeof(FstaffCommon.FW_COMPOSITION), firewallData.fwComposition) + @""" (" + dateTimeNow.ToString("yyyy-MM-dd HH:mm:ss") + @")";
                     break;
-                case FstaffCommon.FW_TYPE.Palo_Alto:
+                case FstaffCommon.FW_TYPE.FortiGate:
                     // For Palo Alto, device_id is taken from ipAddr2. It falls back to
                     // manageIPAddr2 only when ipAddr2 is an empty string. A null value stays null.
                     string serialNo = firewallData.ucBaseData.ipAddr2;
@@ -200,26 +200,26 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
                     // This Palo Alto line carries only the first address and its result.
                     pingData.message = "date=" + dateTimeNow.ToString("yyyy-MM-dd") + " time=" + dateTimeNow.ToString("HH:mm:ss") + " device_id=" + serialNo + " type=FIREWALLstaff_ping ip1=" + ip1 + " ip1_result=" + isOk1.ToString() + " composition=" + Enum.GetName(typeof(FstaffCommon.FW_COMPOSITION), firewallData.fwComposition);
                     break;
-                case FstaffCommon.FW_TYPE.Fortigate:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                     // The Fortigate line is a comma-separated record of fixed fields and holds no
                     // address or result.
                     pingData.message = "1," + FstaffUtil.getCommonDateTime(dateTimeNow, "yyyy/MM/dd HH:mm:ss") + ",3,FIREWALLstaff_ping,5,";
                     break;
-                case FstaffCommon.FW_TYPE.FortiOS:
+                case FstaffCommon.FW_TYPE.SRX:
                     // The en-US culture keeps the month abbreviation in English whatever the
                     // server locale is.
                     pingData.message = dateTimeNow.ToString("MMM d HH:mm:ss", new CultureInfo("en-US")) + " FIREWALLstaff_ping: ip1=\"" + ip1 + @""" ip1_result=""" + isOk1.ToString() + @""" ip2=""" + ip2 + @""" ip2_result=""" + isOk2.ToString() + @""" composition=""" + Enum.GetName(typeof(FstaffCommon.FW_COMPOSITION), firewallData.fwComposition) + @"""";
                     break;
-                case FstaffCommon.FW_TYPE.SRX_JUNOS:
+                case FstaffCommon.FW_TYPE.CheckPoint:
                     pingData.message = "datetime=\"" + dateTimeNow.ToString("dMMMyyyy H:mm:ss", new CultureInfo("en-US")) + @""" product=FIREWALLstaff_ping ip1=" + ip1 + " ip1_result=" + isOk1.ToString() + " ip2=" + ip2 + " ip2_result=" + isOk2.ToString() + " composition=" + Enum.GetName(typeof(FstaffCommon.FW_COMPOSITION), firewallData.fwComposition);
                     break;
-                case FstaffCommon.FW_TYPE.IP_COM:
+                case FstaffCommon.FW_TYPE.IPCOM:
                     pingData.message = dateTimeNow.ToString("MMM d HH:mm:ss", new CultureInfo("en-US")) + " ipcom IPCOMxxxxxx: firewall: ALERT[00000000]: FIREWALLstaff_ping: ip1=\"" + ip1 + @""" ip1_result=""" + isOk1.ToString() + @""" ip2=""" + ip2 + @""" ip2_result=""" + isOk2.ToString() + @""" composition=""" + Enum.GetName(typeof(FstaffCommon.FW_COMPOSITION), firewallData.fwComposition) + @"""";
                     break;
-                case FstaffCommon.FW_TYPE.PRISMA:
+                case FstaffCommon.FW_TYPE.SonicWALL:
                     pingData.message = "time=\"" + FstaffUtil.getCommonDateTime(dateTimeNow, "yyyy-MM-dd HH:mm:ss") + "\" m=FIREWALLstaff_ping ip1=\"" + ip1 + "\" ip1_result=\"" + isOk1.ToString() + "\" ip2=\"" + ip2 + "\" ip2_result=\"" + isOk2.ToString() + "\" composition=\"" + Enum.GetName(typeof(FstaffCommon.FW_COMPOSITION), firewallData.fwComposition) + "\" ";
                     break;
-                case FstaffCommon.FW_TYPE.CISCO_ASA:
+                case FstaffCommon.FW_TYPE.Cisco:
                     pingData.message = dateTimeNow.ToString("MMM d yyyy H:mm:ss", new CultureInfo("en-US")) + " %ASA-6-000000: FIREWALLstaff_ping ip1=\"" + ip1 + "\" ip1_result=\"" + isOk1.ToString() + "\" ip2=\"" + ip2 + "\" ip2_result=\"" + isOk2.ToString() + "\" composition=\"" + Enum.GetName(typeof(FstaffCommon.FW_COMPOSITION), firewallData.fwComposition) + "\" ";
                     break;
                 // An unlisted firewall type still sends a syslog entry, with an empty message.
@@ -244,32 +244,32 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
             pingData.ipAddr = firewallData.ucBaseData.manageIPAddr1;
             pingData.dateStr = FstaffUtil.getCommonDateTime(dateTimeNow, "yyyy/MM/dd HH:mm:ss");
             switch (firewallData.fwType) {
-                case FstaffCommon.FW_TYPE.VpnGate:
+                case FstaffCommon.FW_TYPE.NetScreen:
                     pingData.message = @"NetScreen device_id=0000000000000000 [Root]system-critical-00000: FIREWALLstaff_connection. Fstaff_conGroupIdx=""" + groupIdx.ToString() + @""" Fstaff_conGroupName=""" + conWatchData.groupName + @""" Fstaff_conDetail=""" + conWatchData.getListValue() + @""" (" + dateTimeNow.ToString("yyyy-MM-dd HH:mm:ss") + @")";
                     break;
-                case FstaffCommon.FW_TYPE.Palo_Alto:
+                case FstaffCommon.FW_TYPE.FortiGate:
                     string serialNo = firewallData.ucBaseData.ipAddr2;
                     if (serialNo != null && serialNo.Length == 0) {
                         serialNo = firewallData.ucBaseData.manageIPAddr2;
                     }
                     pingData.message = "date=" + dateTimeNow.ToString("yyyy-MM-dd") + " time=" + dateTimeNow.ToString("HH:mm:ss") + " device_id=" + serialNo + " type=FIREWALLstaff_connection Fstaff_conGroupIdx=\"" + groupIdx.ToString() + "\" Fstaff_conGroupName=\"" + conWatchData.groupName + "\" Fstaff_conDetail=\"" + conWatchData.getListValue() + "\" ";
                     break;
-                case FstaffCommon.FW_TYPE.Fortigate:
+                case FstaffCommon.FW_TYPE.PaloAlto:
                     pingData.message = "1," + FstaffUtil.getCommonDateTime(dateTimeNow, "yyyy/MM/dd HH:mm:ss") + ",3,FIREWALLstaff_connection," + groupIdx.ToString() + "," + conWatchData.groupName + "," + conWatchData.getListValue();
                     break;
-                case FstaffCommon.FW_TYPE.FortiOS:
+                case FstaffCommon.FW_TYPE.SRX:
                     pingData.message = dateTimeNow.ToString("MMM d HH:mm:ss", new CultureInfo("en-US")) + " FIREWALLstaff_connection: Fstaff_conGroupIdx=\"" + groupIdx.ToString() + "\" Fstaff_conGroupName=\"" + conWatchData.groupName + "\" Fstaff_conDetail=\"" + conWatchData.getListValue() + "\" ";
                     break;
-                case FstaffCommon.FW_TYPE.SRX_JUNOS:
+                case FstaffCommon.FW_TYPE.CheckPoint:
                     pingData.message = "datetime=\"" + dateTimeNow.ToString("dMMMyyyy H:mm:ss", new CultureInfo("en-US")) + "\" product=FIREWALLstaff_connection Fstaff_conGroupIdx=\"" + groupIdx.ToString() + "\" Fstaff_conGroupName=\"" + conWatchData.groupName + "\" Fstaff_conDetail=\"" + conWatchData.getListValue() + "\" ";
                     break;
-                case FstaffCommon.FW_TYPE.IP_COM:
+                case FstaffCommon.FW_TYPE.IPCOM:
                     pingData.message = dateTimeNow.ToString("MMM d HH:mm:ss", new CultureInfo("en-US")) + " ipcom IPCOMxxxxxx: firewall: ALERT[00000000]: FIREWALLstaff_connection: Fstaff_conGroupIdx=\"" + groupIdx.ToString() + "\" Fstaff_conGroupName=\"" + conWatchData.groupName + "\" Fstaff_conDetail=\"" + conWatchData.getListValue() + "\" ";
                     break;
-                case FstaffCommon.FW_TYPE.PRISMA:
+                case FstaffCommon.FW_TYPE.SonicWALL:
                     pingData.message = "time=\"" + FstaffUtil.getCommonDateTime(dateTimeNow, "yyyy-MM-dd HH:mm:ss") + "\" m=FIREWALLstaff_connection Fstaff_conGroupIdx=\"" + groupIdx.ToString() + "\" Fstaff_conGroupName=\"" + conWatchData.groupName + "\" Fstaff_conDetail=\"" + conWatchData.getListValue() + "\" ";
                     break;
-                case FstaffCommon.FW_TYPE.CISCO_ASA:
+                case FstaffCommon.FW_TYPE.Cisco:
                     pingData.message = dateTimeNow.ToString("MMM d yyyy H:mm:ss", new CultureInfo("en-US")) + " %ASA-6-000000: FIREWALLstaff_connection Fstaff_conGroupIdx=\"" + groupIdx.ToString() + "\" Fstaff_conGroupName=\"" + conWatchData.groupName + "\" Fstaff_conDetail=\"" + conWatchData.getListValue() + "\" ";
                     break;
                 default:
@@ -285,11 +285,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
         /// <param name="optionData">オプション設定情報</param>
         private static void execPingNotify(FirewallData firewallData, OptionData optionData) {
             // 通知対象チェック
-            if (firewallData == null || optionData == null || NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.Null) {
+            if (firewallData == null || optionData == null || NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify) {
                 return;
             }
             NotifyInfo notifyInfo = new NotifyInfo();
-            notifyInfo.notifyType = NotifyInfo.NOTIFY_TYPE.AtLeast;
+            notifyInfo.notifyType = NotifyInfo.NOTIFY_TYPE.Monitor;
             notifyInfo.fwId = firewallData.fwId;
             notifyInfo.isNotify = true;
             notifyInfo.isStateDeadOrAlive = true;
@@ -309,14 +309,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
                 // 通知対象でない場合
                 if (lstNotifyExec.Count == 0) {
                     // 通知なし
-                    FstaffUtil.writeExtractLog(new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.Ping) {
-                        result = NotifyExec.NOTIFY_RESULT.NotNotified
+                    FstaffUtil.writeExtractLog(new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.DeadOrAlive) {
+                        result = NotifyExec.NOTIFY_RESULT.doNotByLimit
                     });
                 }
             } else {
                 // 通知対象外
-                FstaffUtil.writeExtractLog(new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.Ping) {
-                    result = NotifyExec.NOTIFY_RESULT.TargetExcluded
+                FstaffUtil.writeExtractLog(new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.DeadOrAlive) {
+                    result = NotifyExec.NOTIFY_RESULT.doNotByGui
                 });
             }
         }
@@ -396,7 +396,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
                     // ライセンスチェック
                     firewallData.setLicenseJudgeData(SytaZo.FIREWALLstaff.fstaff_util.LicenseUtil.isLicenseValid(firewallData, fstaffDataMain.getFstaffData()));
                     // 最終結果を確認し、ping監視が有効でない場合は処理を実行しない
-                    if (firewallData.getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.FW_MONITOR_PING) == false || firewallData.ucWatchStateData.conNotReply == false) {
+                    if (firewallData.getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.MonitorMain) == false || firewallData.ucWatchStateData.conNotReply == false) {
                         continue;
                     } else {
                         checkConnection(firewallData, fstaffDataMain.optionData);
@@ -441,12 +441,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
                             bool isTCPSuccess = false;
 
                             // TCPの場合
-                            if (conWatDstInfoData.protocol == FstaffCommon.SYSLOG_PROTOCOL.TCP)
+                            if (conWatDstInfoData.protocol == FstaffCommon.SYSLOG_PROTOCOL.tcp)
                             {
                                 isTCPSuccess = MonitorUtil.isTCPConnectSuccess(conWatDstInfoData.ipAddr, port);
                             }
                             // UDPの場合
-                            else if (conWatDstInfoData.protocol == FstaffCommon.SYSLOG_PROTOCOL.UDP)
+                            else if (conWatDstInfoData.protocol == FstaffCommon.SYSLOG_PROTOCOL.udp)
                             {
                                 UDPConnect objUDP = new UDPConnect();
                                 isTCPSuccess = objUDP.isUDPConnectSuccess(conWatDstInfoData.ipAddr, port);
@@ -481,7 +481,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
                             // only the last failing group remains for the parent interface.
                             firewallData.setFirewallSubData(fwSubData);
                             // システムログを出力
-                            SystemLogMonitor.log.writeLog(SystemLog.STATUS.MONITOR, firewallData, "30-2001", new Object[] { "Fail", connwatchData.groupName, connwatchData.getListValue()});
+                            SystemLogMonitor.log.writeLog(SystemLog.STATUS.Other, firewallData, "30-2001", new Object[] { "Fail", connwatchData.groupName, connwatchData.getListValue()});
                             // 通知を実行
                             execConnectionNotify(firewallData, optionData, connwatchData);
                             // 成功状態
@@ -489,7 +489,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
                         else
                         {
                             // システムログを出力
-                            SystemLogMonitor.log.writeLog(SystemLog.STATUS.MONITOR, firewallData, "30-2001", new Object[] { "Success", connwatchData.groupName, connwatchData.getListValue() });
+                            SystemLogMonitor.log.writeLog(SystemLog.STATUS.Other, firewallData, "30-2001", new Object[] { "Success", connwatchData.groupName, connwatchData.getListValue() });
                         }
                     }
                 }
@@ -503,11 +503,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
         /// <param name="conWatchData">コネクション監視情報</param>
         private static void execConnectionNotify(FirewallData firewallData, OptionData optionData, ConWatchData conWatchData) {
             // 通知対象チェック
-            if (firewallData == null || optionData == null || NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.Null) {
+            if (firewallData == null || optionData == null || NotifyUtil.judgeNotifyType(optionData) != NotifyUtil.NOTIFY_TYPE.OldNotify) {
                 return;
             }
             NotifyInfo notifyInfo = new NotifyInfo();
-            notifyInfo.notifyType = NotifyInfo.NOTIFY_TYPE.AtLeast;
+            notifyInfo.notifyType = NotifyInfo.NOTIFY_TYPE.Monitor;
             notifyInfo.fwId = firewallData.fwId;
             notifyInfo.isNotify = true;
             notifyInfo.isStateConnection = true;
@@ -530,16 +530,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
                 // 通知対象でない場合
                 if (lstNotifyExec.Count == 0) {
                     // 通知なし
-                    FstaffUtil.writeExtractLog(new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.Connection) {
+                    FstaffUtil.writeExtractLog(new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.ConWatch) {
                         conWatchData = conWatchData, 
-                        result = NotifyExec.NOTIFY_RESULT.NotNotified
+                        result = NotifyExec.NOTIFY_RESULT.doNotByLimit
                     });
                 }
             } else {
                 // 通知対象外
-                FstaffUtil.writeExtractLog(new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.Connection) {
+                FstaffUtil.writeExtractLog(new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.ConWatch) {
                     conWatchData = conWatchData,
-                    result = NotifyExec.NOTIFY_RESULT.TargetExcluded
+                    result = NotifyExec.NOTIFY_RESULT.doNotByGui
                 });
             }
         }

@@ -38,6 +38,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor
                 // Send an empty message to the remote socket
                 EndPoint remoteEndPoint = new IPEndPoint(IPAddress.Parse(IP), port);
                 byte[] sendBuffer = new byte[0];
+                // Connected, so that Linux too reports an unreachable port (ICMP) to the receive.
+                sendSocket.Connect(remoteEndPoint);
                 // An empty payload is enough to provoke an unreachable reply from a closed port.
                 sendSocket.SendTo(sendBuffer, sendBuffer.Length, SocketFlags.None, remoteEndPoint);
 
@@ -98,8 +100,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor
             {
                 errorCode = ex.ErrorCode;
 
-                // SocketError.ConnectionReset
-                if(ex.ErrorCode == (long)10054)
+                // SocketError.ConnectionReset (Windows) or ConnectionRefused (Linux)
+                if(ex.ErrorCode == (long)10054 || ex.SocketErrorCode == SocketError.ConnectionRefused)
                     isSuccess = false;
 
             } 

@@ -90,9 +90,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 LicenseJudgeData licJudgeData = firewallData.getLicenseJudgeData();
                 // A firewall that passes the INCLUDE_TIME check is what turns mail notification
                 // on. One valid firewall is enough.
-                if( !licJudgeData.isValidByFunction( LicenseJudgeData.FUNCTION_TYPE.INCLUDE_TIME ) )
+                if( !licJudgeData.isValidByFunction( LicenseJudgeData.FUNCTION_TYPE.SchedulerSystem ) )
                 {
-                    if( licJudgeData.errorType == LicenseJudgeData.ERROR_TYPE.LIMIT )
+                    if( licJudgeData.errorType == LicenseJudgeData.ERROR_TYPE.Limit )
                     {
                         invalidFwList.Add( firewallData );
                     }
@@ -106,7 +106,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             // empty, nothing is logged.
             if( invalidFwList.Count != 0 )
             {
-                SystemLogScheduler.log.writeLog( SystemLog.STATUS.ERROR, "12-0002", FstaffUtil.getInvalidLicenseFwString( invalidFwList ) );
+                SystemLogScheduler.log.writeLog( SystemLog.STATUS.Error, "12-0002", FstaffUtil.getInvalidLicenseFwString( invalidFwList ) );
             }
 
             // Returns false when the dictionary is empty or when no firewall passes the check.
@@ -137,7 +137,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                     {
                         // メール送信の処理
                         NotifyInfo notifyInfo = new NotifyInfo();
-                        notifyInfo.notifyType = NotifyInfo.NOTIFY_TYPE.ERROR;
+                        notifyInfo.notifyType = NotifyInfo.NOTIFY_TYPE.Scheduler;
                         notifyInfo.isNotify = true;
                         notifyInfo.isHdd = true;
 
@@ -191,12 +191,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                     // A firewall missing from fwDataDict, or one that is not PRODUCT-licensed,
                     // still goes on to the end of the loop. Its support list is then replaced by
                     // the empty list.
-                    if( fwDataDict[kvp.Key].fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.PRODUCT )
+                    if( fwDataDict[kvp.Key].fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.Eternal )
                     {
                         FirewallData firewallData = fwDataDict[kvp.Key];
                         // A firewall without the MAILSUPPORT function is skipped by the continue
                         // below. It is not added to the returned dictionary at all.
-                        if( firewallData.getLicenseJudgeData().isValidByFunction( LicenseJudgeData.FUNCTION_TYPE.MAILSUPPORT ) )
+                        if( firewallData.getLicenseJudgeData().isValidByFunction( LicenseJudgeData.FUNCTION_TYPE.SchedulerSupport ) )
                         {
                             for( int i=0; i<supportLimitDataList.Count; i++ )
                             {
@@ -204,11 +204,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                                 // Each limit kind is paired with its own notify flag, following
                                 // the names as they stand. && binds tighter than ||, so each pair
                                 // is tested as one unit.
-                                if( checkData.limitKind == SupportLimitData.LIMIT_KIND.NEXT_1MONTH_AGO
+                                if( checkData.limitKind == SupportLimitData.LIMIT_KIND.OneMonth
                                     && ucSubscriptionData.notify1MonthAgo
-                                    || checkData.limitKind == SupportLimitData.LIMIT_KIND.NEXT_2WEEKS_AGO
+                                    || checkData.limitKind == SupportLimitData.LIMIT_KIND.TwoMonth
                                     && ucSubscriptionData.notify2MonthAgo
-                                    || checkData.limitKind == SupportLimitData.LIMIT_KIND.TODAY
+                                    || checkData.limitKind == SupportLimitData.LIMIT_KIND.ThreeMonth
                                     && ucSubscriptionData.notify3MonthAgo )
                                 {
                                     DateTime nextDateTime = checkData.nextDate;
@@ -261,7 +261,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
         {
             // メール送信の処理
             NotifyInfo notifyInfo = new NotifyInfo();
-            notifyInfo.notifyType = NotifyInfo.NOTIFY_TYPE.ERROR;
+            notifyInfo.notifyType = NotifyInfo.NOTIFY_TYPE.Scheduler;
             notifyInfo.fwId = firewallData.fwId;
             notifyInfo.isNotify = true;
             notifyInfo.isSupport = true;
@@ -272,7 +272,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
 
             notifyExec.exec();
             // Any other result, including a failed send, counts as not notified.
-            if( notifyExec.result == NotifyExec.NOTIFY_RESULT.OK ) { return true; }
+            if( notifyExec.result == NotifyExec.NOTIFY_RESULT.doSuccess ) { return true; }
             return false;
         }
 
@@ -330,11 +330,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 // delete pass then removes the new zip.
                 if( isCompress )
                 {
-                    compDelSyslogMonitor( FstaffCommon.LOG_FILE_CONTROL.COMPRESSION, fPath, firewallData, now );
+                    compDelSyslogMonitor( FstaffCommon.LOG_FILE_CONTROL.Comp, fPath, firewallData, now );
                 }
                 if( isDelete )
                 {
-                    compDelSyslogMonitor( FstaffCommon.LOG_FILE_CONTROL.DELETE, fPath, firewallData, now );
+                    compDelSyslogMonitor( FstaffCommon.LOG_FILE_CONTROL.Del, fPath, firewallData, now );
                 }
             }
 
@@ -345,11 +345,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             {
                 if( isCompress )
                 {
-                    compDelExt( FstaffCommon.LOG_FILE_CONTROL.COMPRESSION, fPath_ext, firewallData, now );
+                    compDelExt( FstaffCommon.LOG_FILE_CONTROL.Comp, fPath_ext, firewallData, now );
                 }
                 if( isDelete )
                 {
-                    compDelExt( FstaffCommon.LOG_FILE_CONTROL.DELETE, fPath_ext, firewallData, now );
+                    compDelExt( FstaffCommon.LOG_FILE_CONTROL.Del, fPath_ext, firewallData, now );
                 }
                 // The size cap on ext logs applies whatever the compress and delete settings are.
                 delExtLimit( fPath_ext, firewallData, now );
@@ -362,11 +362,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             {
                 if( isCompress )
                 {
-                    compDelSyslogMonitor( FstaffCommon.LOG_FILE_CONTROL.COMPRESSION, fPath_monitor, firewallData, now );
+                    compDelSyslogMonitor( FstaffCommon.LOG_FILE_CONTROL.Comp, fPath_monitor, firewallData, now );
                 }
                 if( isDelete )
                 {
-                    compDelSyslogMonitor( FstaffCommon.LOG_FILE_CONTROL.DELETE, fPath_monitor, firewallData, now );
+                    compDelSyslogMonitor( FstaffCommon.LOG_FILE_CONTROL.Del, fPath_monitor, firewallData, now );
                 }
             }
 
@@ -375,7 +375,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             fPath_siw = fPath_log + Path.DirectorySeparatorChar + "siw";
             // siw files are only ever deleted here, never compressed, and only when the siw
             // control is set to DELETE.
-            if( firewallData.ucBaseData.siwFileCtl == FstaffCommon.LOG_FILE_CONTROL.DELETE
+            if( firewallData.ucBaseData.siwFileCtl == FstaffCommon.LOG_FILE_CONTROL.Del
                 && Directory.Exists( fPath_siw ) )
             {
                 string[] filesPath = Directory.GetFiles( fPath_siw, "*", SearchOption.TopDirectoryOnly );
@@ -413,9 +413,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                             // A part that fails to parse leaves its value at 0 (TryParse's out
                             // value), not -1. The date test below then rejects it, because it
                             // cannot form a valid date.
-                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.YYYY ), out y );
-                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.MM ), out m );
-                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.DD ), out d );
+                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.YEAR ), out y );
+                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.MONTH ), out m );
+                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.DAY ), out d );
 
                             DateTime fileDate;
                             if( y >= 0 && m >= 0 && d >= 0
@@ -429,7 +429,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                                     File.Delete( filePath );
 
                                     // ログ
-                                    SystemLogScheduler.log.writeLog( SystemLog.STATUS.INFO, firewallData, "15-0002", filePath );
+                                    SystemLogScheduler.log.writeLog( SystemLog.STATUS.Other, firewallData, "15-0002", filePath );
                                 }
                                 else
                                 {
@@ -467,9 +467,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         int y = -1;
                         int m = -1;
                         int d = -1;
-                        int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.YYYY ), out y );
-                        int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.MM ), out m );
-                        int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.DD ), out d );
+                        int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.YEAR ), out y );
+                        int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.MONTH ), out m );
+                        int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.DAY ), out d );
 
                         if( y >= 0 && m >= 0 && d >= 0 )
                         {
@@ -477,14 +477,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                             if( DateTime.TryParse( y + "/" + m + "/" + d, out fileDate ) )
                             {
                                 // 圧縮・削除日数分足す
-                                if( currentControl == FstaffCommon.LOG_FILE_CONTROL.COMPRESSION)
+                                if( currentControl == FstaffCommon.LOG_FILE_CONTROL.Comp)
                                 {
                                     // The age threshold depends on the pass. A file dated
                                     // 2020_01_01 with compDays 7 is zipped once now is later than
                                     // 2020-01-08 00:00.
                                     fileDate = fileDate.AddDays( firewallData.ucBaseData.compDays );
                                 }
-                                else if( currentControl == FstaffCommon.LOG_FILE_CONTROL.DELETE )
+                                else if( currentControl == FstaffCommon.LOG_FILE_CONTROL.Del )
                                 {
                                     fileDate = fileDate.AddDays( firewallData.ucBaseData.delDays );
                                 }
@@ -501,7 +501,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                                     string zipFilePath = fileDir + Path.DirectorySeparatorChar + fileName + ".zip";
                                     // Zips are never recompressed. If a zip with that name already
                                     // exists, the log is left as it is.
-                                    if( currentControl == FstaffCommon.LOG_FILE_CONTROL.COMPRESSION
+                                    if( currentControl == FstaffCommon.LOG_FILE_CONTROL.Comp
                                         && String.Compare( ext, ".zip", true) != 0
                                         && !File.Exists( zipFilePath ) )
                                     {
@@ -517,19 +517,19 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                                                     File.Delete( filePath );
 
                                                     // ログ
-                                                    SystemLogScheduler.log.writeLog( SystemLog.STATUS.INFO, firewallData, "15-0001", zipFilePath );
+                                                    SystemLogScheduler.log.writeLog( SystemLog.STATUS.Other, firewallData, "15-0001", zipFilePath );
                                                 }
                                             }
                                         }
                                     }
-                                    else if( currentControl == FstaffCommon.LOG_FILE_CONTROL.DELETE )
+                                    else if( currentControl == FstaffCommon.LOG_FILE_CONTROL.Del )
                                     {
                                         // In the delete pass both .log and .zip files past delDays
                                         // are removed.
                                         File.Delete( filePath );
 
                                         // ログ
-                                        SystemLogScheduler.log.writeLog( SystemLog.STATUS.INFO, firewallData, "15-0002", filePath );
+                                        SystemLogScheduler.log.writeLog( SystemLog.STATUS.Other, firewallData, "15-0002", filePath );
                                     }
                                 }
                             }
@@ -570,9 +570,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         int d = -1;
                         if( fileName.StartsWith( "ext_" ) )
                         {
-                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.YYYY, "ext_" ), out y );
-                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.MM, "ext_" ), out m );
-                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.DD, "ext_" ), out d );
+                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.YEAR, "ext_" ), out y );
+                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.MONTH, "ext_" ), out m );
+                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.DAY, "ext_" ), out d );
 
                             if( y >= 0 && m >= 0 && d >= 0 )
                             {
@@ -580,11 +580,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                                 if( DateTime.TryParse( y + "/" + m + "/" + d, out fileDate ) )
                                 {
                                     // 圧縮・削除日数分足す
-                                    if( currentControl == FstaffCommon.LOG_FILE_CONTROL.COMPRESSION )
+                                    if( currentControl == FstaffCommon.LOG_FILE_CONTROL.Comp )
                                     {
                                         fileDate = fileDate.AddDays( firewallData.ucBaseData.compDays );
                                     }
-                                    else if( currentControl == FstaffCommon.LOG_FILE_CONTROL.DELETE )
+                                    else if( currentControl == FstaffCommon.LOG_FILE_CONTROL.Del )
                                     {
                                         fileDate = fileDate.AddDays( firewallData.ucBaseData.delDays );
                                     }
@@ -599,7 +599,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                                         // "ext_2020_01_01.log" is zipped to "ext_2020_01_01.zip"
                                         // in the same folder.
                                         string zipFilePath = fileDir + Path.DirectorySeparatorChar + fileName + ".zip";
-                                        if( currentControl == FstaffCommon.LOG_FILE_CONTROL.COMPRESSION
+                                        if( currentControl == FstaffCommon.LOG_FILE_CONTROL.Comp
                                             && String.Compare( ext, ".zip", true ) != 0
                                             && !File.Exists( zipFilePath )
                                           )
@@ -613,17 +613,17 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                                                         File.Delete( filePath );
 
                                                         // ログ
-                                                        SystemLogScheduler.log.writeLog( SystemLog.STATUS.INFO, firewallData, "15-0001", zipFilePath );
+                                                        SystemLogScheduler.log.writeLog( SystemLog.STATUS.Other, firewallData, "15-0001", zipFilePath );
                                                     }
                                                 }
                                             }
                                         }
-                                        else if( currentControl == FstaffCommon.LOG_FILE_CONTROL.DELETE )
+                                        else if( currentControl == FstaffCommon.LOG_FILE_CONTROL.Del )
                                         {
                                             File.Delete( filePath );
 
                                             // ログ
-                                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INFO, firewallData, "15-0002", filePath );
+                                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Other, firewallData, "15-0002", filePath );
                                         }
                                     }
                                 }
@@ -669,9 +669,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         int d = -1;
                         if( !fileName.StartsWith( "ext_" ) )
                         {
-                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.YYYY ), out y );
-                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.MM ), out m );
-                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.DD ), out d );
+                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.YEAR ), out y );
+                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.MONTH ), out m );
+                            int.TryParse( FstaffUtil.getDateStrByLog( fileName, FstaffCommon.DATE_TYPE.DAY ), out d );
 
                             DateTime fileDate;
                             if( y >= 0 && m >= 0 && d >= 0 && DateTime.TryParse( y + "/" + m + "/" + d, out fileDate ) )
@@ -710,7 +710,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             string currentInfo = FstaffUtil.getReportFormatStr( schedulerReportData, firewallData );
 
             // ログ出力
-            SystemLogScheduler.log.writeLog( SystemLog.STATUS.START,
+            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Start,
                                         firewallData,
                                         "11-0002",
                                         System.Enum.GetName( typeof( FstaffCommon.SCHEDULER_REPORT_TYPE ), schedulerReportData.generateType ),
@@ -729,16 +729,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                     firewallData.ucReportGeneralData.reportFilterExKeyword
                 );
 
-                SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData, "10-0000", s );
+                SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData, "10-0000", s );
             }
 
-            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData, "10-0000", "DNS="+(firewallData.ucReportGeneralData.isDoDns?"ON":"OFF"));
+            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData, "10-0000", "DNS="+(firewallData.ucReportGeneralData.isDoDns?"ON":"OFF"));
 
             try
             {
                 // One option object is shared by every report built below. Each step sets the
                 // fields it needs and relies on the values left by the steps before it.
-                LogAnalyzeOption laOption = new LogAnalyzeOption( LogAnalyzeOption.AnalyzeType.REPORT );
+                LogAnalyzeOption laOption = new LogAnalyzeOption( LogAnalyzeOption.AnalyzeType.forReport );
                 laOption.rangeStart = schedulerReportData.reportRangeData.rangeStartDate;
                 laOption.rangeStop = schedulerReportData.reportRangeData.rangeStopDate;
                 laOption.logJudgeWords = logJudgeWords;
@@ -772,32 +772,32 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 // reportInterval at its default.
                 switch( schedulerReportData.reportKind )
                 {
-                    case FstaffCommon.SCHEDULER_REPORT_KIND.DAILY:
+                    case FstaffCommon.SCHEDULER_REPORT_KIND.Daily:
                     {
-                        laOption.reportInterval = LogAnalyzeOption.ReportInterval.DAILY;
+                        laOption.reportInterval = LogAnalyzeOption.ReportInterval.daily;
                         break;
                     }
-                    case FstaffCommon.SCHEDULER_REPORT_KIND.WEEKLY_WEEKEND:
-                    case FstaffCommon.SCHEDULER_REPORT_KIND.WEEKLY_SET:
+                    case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklySun:
+                    case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklyMon:
                     {
-                        laOption.reportInterval = LogAnalyzeOption.ReportInterval.WEEKLY;
+                        laOption.reportInterval = LogAnalyzeOption.ReportInterval.weekly;
                         break;
                     }
-                    case FstaffCommon.SCHEDULER_REPORT_KIND.MONTHLY:
+                    case FstaffCommon.SCHEDULER_REPORT_KIND.Monthly:
                     {
-                        laOption.reportInterval = LogAnalyzeOption.ReportInterval.MONTHLY;
+                        laOption.reportInterval = LogAnalyzeOption.ReportInterval.monthly;
                         break;
                     }
-                    case FstaffCommon.SCHEDULER_REPORT_KIND.YEARLY:
+                    case FstaffCommon.SCHEDULER_REPORT_KIND.Yearly:
                     {
-                        laOption.reportInterval = LogAnalyzeOption.ReportInterval.YEARLY;
+                        laOption.reportInterval = LogAnalyzeOption.ReportInterval.yearly;
                         break;
                     }
-                    case FstaffCommon.SCHEDULER_REPORT_KIND.PERIOD:
+                    case FstaffCommon.SCHEDULER_REPORT_KIND.Period:
                     {
-                        laOption.reportInterval = LogAnalyzeOption.ReportInterval.PERIOD;
+                        laOption.reportInterval = LogAnalyzeOption.ReportInterval.period;
                         laOption.periodType = FstaffUtil.getPeriodType( schedulerReportData.reportRangeData );
-                        if( laOption.periodType == LogAnalyzeOption.PeriodType.PERIOD )
+                        if( laOption.periodType == LogAnalyzeOption.PeriodType.Middle )
                         {
                             laOption.periodMiddleDict = FstaffUtil.getPeriodMiddeleDict(schedulerReportData.reportRangeData, firewallData);
                         }
@@ -814,10 +814,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 // The standard report is built when filtering is off, or when it is on with
                 // STANDARD type. Otherwise only the filtered reports are built.
                 if( !isGenerateFilterReport
-                    || (isGenerateFilterReport && filterReportGenerateType == FstaffGui.FILTER_REPORT_GENERATE_TYPE.STANDARD) )
+                    || (isGenerateFilterReport && filterReportGenerateType == FstaffGui.FILTER_REPORT_GENERATE_TYPE.Both) )
                 {
                     // 通常レポート出力モード
-                    laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.GENTYPE_STANDARD;
+                    laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.DefaultReport;
                     createReportImpl( analyzeUtil, createReport, schedulerReportData, firewallData, optionData, laOption );
                 }
 
@@ -832,35 +832,35 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                     if( firewallData.ucReportFilterBase2Data.isUse1 )
                     {
                         // フィルター設定1
-                        laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_1;
+                        laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.FilterReport1;
                         laOption.ucReportFilterData = firewallData.ucReportFilterDataLst[0];
                         createReportImpl( analyzeUtil, createReport, schedulerReportData, firewallData, optionData, laOption );
                     }
                     if( firewallData.ucReportFilterBase2Data.isUse2 )
                     {
                         // フィルター設定2
-                        laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_2;
+                        laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.FilterReport2;
                         laOption.ucReportFilterData = firewallData.ucReportFilterDataLst[1];
                         createReportImpl( analyzeUtil, createReport, schedulerReportData, firewallData, optionData, laOption );
                     }
                     if( firewallData.ucReportFilterBase2Data.isUse3 )
                     {
                         // フィルター設定3
-                        laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_3;
+                        laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.FilterReport3;
                         laOption.ucReportFilterData = firewallData.ucReportFilterDataLst[2];
                         createReportImpl( analyzeUtil, createReport, schedulerReportData, firewallData, optionData, laOption );
                     }
                     if( firewallData.ucReportFilterBase2Data.isUse4 )
                     {
                         // フィルター設定4
-                        laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_4;
+                        laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.FilterReport4;
                         laOption.ucReportFilterData = firewallData.ucReportFilterDataLst[3];
                         createReportImpl( analyzeUtil, createReport, schedulerReportData, firewallData, optionData, laOption );
                     }
                     if( firewallData.ucReportFilterBase2Data.isUse5 )
                     {
                         // フィルター設定5
-                        laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_5;
+                        laOption.reportGenType = GraphData2.REPORT_GEN_TYPE.FilterReport5;
                         laOption.ucReportFilterData = firewallData.ucReportFilterDataLst[4];
                         createReportImpl( analyzeUtil, createReport, schedulerReportData, firewallData, optionData, laOption );
                     }
@@ -875,16 +875,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 if( laOption.analyzedSiwFileCount == 0 )
                 {
                     // ログ出力
-                    SystemLogScheduler.log.writeLog( SystemLog.STATUS.SUCCESS, firewallData,
+                    SystemLogScheduler.log.writeLog( SystemLog.STATUS.Complete, firewallData,
                                                         "11-0003", "Success(No Data)" );
-                    return FstaffCommon.SCHEDULER_REPORT_STATUS.OK_NODATA;
+                    return FstaffCommon.SCHEDULER_REPORT_STATUS.Nodata;
                 }
                 else
                 {
                     // ログ出力
-                    SystemLogScheduler.log.writeLog( SystemLog.STATUS.SUCCESS, firewallData,
+                    SystemLogScheduler.log.writeLog( SystemLog.STATUS.Complete, firewallData,
                                                         "11-0003", "Success" );
-                    return FstaffCommon.SCHEDULER_REPORT_STATUS.OK;
+                    return FstaffCommon.SCHEDULER_REPORT_STATUS.Success;
                 }
             }
             catch( Exception e )
@@ -894,9 +894,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 SystemLogScheduler.etc.writeLog( e );
 
                 // ログ出力
-                SystemLogScheduler.log.writeLog( SystemLog.STATUS.ERROR, firewallData,
+                SystemLogScheduler.log.writeLog( SystemLog.STATUS.Error, firewallData,
                                                         "11-0003", "Fail" );
-                return FstaffCommon.SCHEDULER_REPORT_STATUS.NG;
+                return FstaffCommon.SCHEDULER_REPORT_STATUS.Fail;
             }
             finally
             {
@@ -919,52 +919,52 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             Dictionary<GraphData2.REPORT_GEN_TYPE, RepFilterData> dict = new Dictionary<GraphData2.REPORT_GEN_TYPE, RepFilterData>();
             if( firewallData.ucReportFilterBase2Data.isUse1 )
             {
-                dict.Add( GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_1, 
+                dict.Add( GraphData2.REPORT_GEN_TYPE.FilterReport1, 
                         new RepFilterData( firewallData.ucReportFilterDataLst[0] ) );
             }
             else
             {
-                dict.Add( GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_1, null );
+                dict.Add( GraphData2.REPORT_GEN_TYPE.FilterReport1, null );
             }
 
             if( firewallData.ucReportFilterBase2Data.isUse2 )
             {
-                dict.Add( GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_2, 
+                dict.Add( GraphData2.REPORT_GEN_TYPE.FilterReport2, 
                         new RepFilterData( firewallData.ucReportFilterDataLst[1] ) );
             }
             else
             {
-                dict.Add( GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_2, null );
+                dict.Add( GraphData2.REPORT_GEN_TYPE.FilterReport2, null );
             }
 
             if( firewallData.ucReportFilterBase2Data.isUse3 )
             {
-                dict.Add( GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_3, 
+                dict.Add( GraphData2.REPORT_GEN_TYPE.FilterReport3, 
                         new RepFilterData( firewallData.ucReportFilterDataLst[2] ) );
             }
             else
             {
-                dict.Add( GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_3, null );
+                dict.Add( GraphData2.REPORT_GEN_TYPE.FilterReport3, null );
             }
 
             if( firewallData.ucReportFilterBase2Data.isUse4 )
             {
-                dict.Add( GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_4, 
+                dict.Add( GraphData2.REPORT_GEN_TYPE.FilterReport4, 
                         new RepFilterData( firewallData.ucReportFilterDataLst[3] ) );
             }
             else
             {
-                dict.Add( GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_4, null );
+                dict.Add( GraphData2.REPORT_GEN_TYPE.FilterReport4, null );
             }
 
             if( firewallData.ucReportFilterBase2Data.isUse5 )
             {
-                dict.Add( GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_5, 
+                dict.Add( GraphData2.REPORT_GEN_TYPE.FilterReport5, 
                         new RepFilterData( firewallData.ucReportFilterDataLst[4] ) );
             }
             else
             {
-                dict.Add( GraphData2.REPORT_GEN_TYPE.GENTYPE_KEYWORD_FILTER_5, null );
+                dict.Add( GraphData2.REPORT_GEN_TYPE.FilterReport5, null );
             }
 
             return dict;
@@ -983,7 +983,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
         {
             {
                 // 管理者用試行
-                logOption.reportKind = LogAnalyzeOption.ReportKind.ADMIN;
+                logOption.reportKind = LogAnalyzeOption.ReportKind.preAnalyze;
 
                 // 集計結果ファイル生成      
                 if( logAnalyzeUtil.analyzeLog( logOption, firewallData, optionData ) )
@@ -993,7 +993,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                     {
                         // Delegate analysis runs once and serves both the usage and the security
                         // report. createReportLocal decides which of the two to write.
-                        logOption.reportKind = LogAnalyzeOption.ReportKind.DELEGATE;
+                        logOption.reportKind = LogAnalyzeOption.ReportKind.mainAnalyze;
 
                         // 集計結果ファイル生成    
                         if( logAnalyzeUtil.analyzeLog( logOption, firewallData, optionData ) )
@@ -1010,7 +1010,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         // isTraffic selects traffic analysis and is reset afterwards. The
                         // application passes below expect it to be false.
                         logOption.isTraffic = true;
-                        logOption.reportKind = LogAnalyzeOption.ReportKind.DELEGATE;
+                        logOption.reportKind = LogAnalyzeOption.ReportKind.mainAnalyze;
 
                         // 集計結果ファイル生成    
                         if( logAnalyzeUtil.analyzeLog( logOption, firewallData, optionData ) )
@@ -1032,7 +1032,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                             // The APPLY pass with isTraffic false builds the pass and escape
                             // application reports. The isTraffic true pass below builds the
                             // occurrence report.
-                            logOption.reportKind = LogAnalyzeOption.ReportKind.APPLY;
+                            logOption.reportKind = LogAnalyzeOption.ReportKind.mainAppAnalyze;
 
                             // 集計結果ファイル生成
                             if( logAnalyzeUtil.analyzeLog( logOption, firewallData, optionData ) )
@@ -1051,7 +1051,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         // Has to run after the pass/escape block. Both share logOption, and
                         // isTraffic must be false there.
                         logOption.isTraffic = true;
-                        logOption.reportKind = LogAnalyzeOption.ReportKind.APPLY;
+                        logOption.reportKind = LogAnalyzeOption.ReportKind.mainAppAnalyze;
 
                         // 集計結果ファイル生成
                         if( logAnalyzeUtil.analyzeLog( logOption, firewallData, optionData ) )
@@ -1075,7 +1075,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                                                     FirewallData firewallData,
                                                     LogAnalyzeOption logOption )
         {
-            if( schedulerReportData.generateType != FstaffCommon.SCHEDULER_REPORT_TYPE.AUTO )
+            if( schedulerReportData.generateType != FstaffCommon.SCHEDULER_REPORT_TYPE.Auto )
             {
                 return;
             }
@@ -1083,7 +1083,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             bool doSendMail = false;
             switch( schedulerReportData.reportKind )
             {
-                case FstaffCommon.SCHEDULER_REPORT_KIND.DAILY:
+                case FstaffCommon.SCHEDULER_REPORT_KIND.Daily:
                 {
                     if( firewallData.ucReportGeneralData.dailyWord || firewallData.ucReportGeneralData.dailyHtml )
                     {
@@ -1091,8 +1091,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                     }
                     break;
                 }
-                case FstaffCommon.SCHEDULER_REPORT_KIND.WEEKLY_WEEKEND:
-                case FstaffCommon.SCHEDULER_REPORT_KIND.WEEKLY_SET:
+                case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklySun:
+                case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklyMon:
                 {
                     if( firewallData.ucReportGeneralData.weeklyWord || firewallData.ucReportGeneralData.weeklyHtml )
                     {
@@ -1100,7 +1100,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                     }
                     break;
                 }
-                case FstaffCommon.SCHEDULER_REPORT_KIND.MONTHLY:
+                case FstaffCommon.SCHEDULER_REPORT_KIND.Monthly:
                 {
                     if( firewallData.ucReportGeneralData.monthlyWord || firewallData.ucReportGeneralData.monthlyHtml )
                     {
@@ -1108,7 +1108,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                     }
                     break;
                 }
-                case FstaffCommon.SCHEDULER_REPORT_KIND.YEARLY:
+                case FstaffCommon.SCHEDULER_REPORT_KIND.Yearly:
                 {
                     if( firewallData.ucReportGeneralData.yearlyWord || firewallData.ucReportGeneralData.yearlyHtml )
                     {
@@ -1161,7 +1161,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 saveFolderWord = saveFolderWord + Path.DirectorySeparatorChar;
                 string base_saveFolderWord = saveFolderWord;
 
-                FstaffCommon.SCHEDULER_REPORT_FORMAT reportFormat = FstaffCommon.SCHEDULER_REPORT_FORMAT.WORD;
+                FstaffCommon.SCHEDULER_REPORT_FORMAT reportFormat = FstaffCommon.SCHEDULER_REPORT_FORMAT.Word;
 
                 if( !isApp )
                 {
@@ -1177,17 +1177,17 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         {
                             // Word形式 - 委任者用情報
                             saveFolderWord = saveFolderWord + logOption.optionData.ucReportFileData.wordNorFolder + Path.DirectorySeparatorChar;
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0201", saveFolderWord + FstaffUtil.getOperationReportFileName( logOption ) );
                             createReport.logOption.preSummaryFilePath = summaryFilePath_nor;
-                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.WORD, ReportUtil.CREATE_REPORT_TYPE.OPERATION_DAILY );
-                            createReport.createReportTocOperationDaily( ReportUtil.CREATE_REPORT_TYPE.OPERATION_DAILY );
+                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.OperationDaily );
+                            createReport.createReportTocOperationDaily( ReportUtil.CREATE_REPORT_TYPE.OperationDaily );
                             
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0202", saveFolderWord + FstaffUtil.getOperationReportFileName( logOption ) );
                             // The path is recorded under the current gen type and format. Filtered
                             // and standard runs keep separate names.
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.OPE]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.Nor]
                                 = saveFolderWord + FstaffUtil.getOperationReportFileName( logOption );
                             GC.Collect();
                         }
@@ -1201,15 +1201,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                             // Word形式 - セキュリティ報告書
                             saveFolderWord = saveFolderWord + logOption.optionData.ucReportFileData.wordSecFolder + Path.DirectorySeparatorChar;
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0203", saveFolderWord + FstaffUtil.getSecurityReportFileName( logOption ) );
                             createReport.logOption.preSummaryFilePath = summaryFilePath_sec;
-                            createReport.createReportSecurityDaily( ReportUtil.FILE_TYPE.WORD, ReportUtil.CREATE_REPORT_TYPE.SECURITY );
-                            createReport.createReportTocSecurityDaily( ReportUtil.CREATE_REPORT_TYPE.SECURITY );
+                            createReport.createReportSecurityDaily( ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.SecurityDaily );
+                            createReport.createReportTocSecurityDaily( ReportUtil.CREATE_REPORT_TYPE.SecurityDaily );
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0204", saveFolderWord + FstaffUtil.getSecurityReportFileName( logOption ) );
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.SEC]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.Sec]
                                 = saveFolderWord + FstaffUtil.getSecurityReportFileName( logOption );
                             GC.Collect();
                         }
@@ -1223,15 +1223,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                             // Word形式 - トラフィック
                             saveFolderWord = saveFolderWord + logOption.optionData.ucReportFileData.wordTraFolder + Path.DirectorySeparatorChar;
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0209", saveFolderWord + FstaffUtil.getTrafficReportFileName( logOption ) );
                             createReport.logOption.preSummaryFilePath = summaryFilePath_tra;
-                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.WORD, ReportUtil.CREATE_REPORT_TYPE.TRAFFIC );
-                            createReport.createReportTocOperationDaily( ReportUtil.CREATE_REPORT_TYPE.TRAFFIC );
+                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.TrafficDaily );
+                            createReport.createReportTocOperationDaily( ReportUtil.CREATE_REPORT_TYPE.TrafficDaily );
                             
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0210", saveFolderWord + FstaffUtil.getTrafficReportFileName( logOption ) );
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.TRA]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.Tra]
                                 = saveFolderWord + FstaffUtil.getTrafficReportFileName( logOption );
                             GC.Collect();
                         }
@@ -1247,15 +1247,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                             // Word形式 - アプリ通過報告書
                             saveFolderWord = saveFolderWord + logOption.optionData.ucReportFileData.wordAppPasFolder + Path.DirectorySeparatorChar;
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0205", saveFolderWord + FstaffUtil.getAppPasReportFileName( logOption ) ); // '05' はAppPass
                             createReport.logOption.preSummaryFilePath = summaryFilePath_appPass;
-                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.WORD, ReportUtil.CREATE_REPORT_TYPE.APP_PAS );
-                            createReport.createReportTocOperationDaily( ReportUtil.CREATE_REPORT_TYPE.APP_PAS );
+                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.ApplicationPass );
+                            createReport.createReportTocOperationDaily( ReportUtil.CREATE_REPORT_TYPE.ApplicationPass );
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0206", saveFolderWord + FstaffUtil.getAppPasReportFileName( logOption ) );
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.APP_PAS]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.AppPas]
                                 = saveFolderWord + FstaffUtil.getAppPasReportFileName( logOption );
                             GC.Collect();
                         }
@@ -1268,15 +1268,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                             // Word形式 - アプリ不許可報告書
                             saveFolderWord = saveFolderWord + logOption.optionData.ucReportFileData.wordAppEscFolder + Path.DirectorySeparatorChar;
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0207", saveFolderWord + FstaffUtil.getAppEscReportFileName( logOption ) );
                             createReport.logOption.preSummaryFilePath = summaryFilePath_appBlock;
-                            createReport.createReportSecurityDaily( ReportUtil.FILE_TYPE.WORD, ReportUtil.CREATE_REPORT_TYPE.APP_ESC );
-                            createReport.createReportTocSecurityDaily( ReportUtil.CREATE_REPORT_TYPE.APP_ESC );
+                            createReport.createReportSecurityDaily( ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.ApplicationEscape );
+                            createReport.createReportTocSecurityDaily( ReportUtil.CREATE_REPORT_TYPE.ApplicationEscape );
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0208", saveFolderWord + FstaffUtil.getAppEscReportFileName( logOption ) );
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.APP_ESC]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.AppEsc]
                                 = saveFolderWord + FstaffUtil.getAppEscReportFileName( logOption );
                             GC.Collect();
                         }
@@ -1289,14 +1289,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                             // Word形式 - アプリ発生報告書
                             saveFolderWord = saveFolderWord + logOption.optionData.ucReportFileData.wordAppOcrFolder + Path.DirectorySeparatorChar;
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0211", saveFolderWord + FstaffUtil.getAppOcrReportFileName( logOption ) ); // '11' はApplicationOccur
                             createReport.logOption.preSummaryFilePath = summaryFilePath_appOccur;
-                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.WORD, ReportUtil.CREATE_REPORT_TYPE.APP_OCR );
-                            createReport.createReportTocOperationDaily( ReportUtil.CREATE_REPORT_TYPE.APP_OCR );
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.ApplicationOccur );
+                            createReport.createReportTocOperationDaily( ReportUtil.CREATE_REPORT_TYPE.ApplicationOccur );
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0212", saveFolderWord + FstaffUtil.getAppOcrReportFileName( logOption ) );
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.APP_OCR]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.AppOcr]
                                 = saveFolderWord + FstaffUtil.getAppOcrReportFileName( logOption );
                             GC.Collect();
                         }
@@ -1316,7 +1316,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 saveFolderWord = saveFolderWord + Path.DirectorySeparatorChar;
                 string base_saveFolderWord = saveFolderWord;
 
-                FstaffCommon.SCHEDULER_REPORT_FORMAT reportFormat = FstaffCommon.SCHEDULER_REPORT_FORMAT.HTML;
+                FstaffCommon.SCHEDULER_REPORT_FORMAT reportFormat = FstaffCommon.SCHEDULER_REPORT_FORMAT.Html;
 
                 if( !isApp )
                 {
@@ -1325,17 +1325,17 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         if( !logOption.isTraffic )
                         {
                             saveFolderWord = base_saveFolderWord + FstaffUtil.getHtmlOperationReportFolderName( logOption );
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0201", saveFolderWord + "\\index.html" );
                             createReport.logOption.preSummaryFilePath = summaryFilePath_nor;
-                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.HTML, ReportUtil.CREATE_REPORT_TYPE.OPERATION_DAILY );
+                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.OperationDaily );
                             // Style files are copied after the HTML is written, because
                             // copyHtmlStyleFiles does nothing without an index.html in place.
-                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.OPERATION_DAILY );
+                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.OperationDaily );
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0202", saveFolderWord + "\\index.html" );
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.OPE]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.Nor]
                                 = saveFolderWord + "\\index.html";
                             GC.Collect();
                         }
@@ -1346,15 +1346,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         if( !logOption.isTraffic )
                         {
                             saveFolderWord = base_saveFolderWord + FstaffUtil.getHtmlSecurityReportFolderName( logOption );
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0203", saveFolderWord + "\\index.html" );
                             createReport.logOption.preSummaryFilePath = summaryFilePath_sec;
-                            createReport.createReportSecurityDaily( ReportUtil.FILE_TYPE.HTML, ReportUtil.CREATE_REPORT_TYPE.SECURITY );
-                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.SECURITY );
+                            createReport.createReportSecurityDaily( ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.SecurityDaily );
+                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.SecurityDaily );
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0204", saveFolderWord + "\\index.html" );
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.SEC]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.Sec]
                                 = saveFolderWord + "\\index.html";
                             GC.Collect();
                         }
@@ -1366,15 +1366,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         {
                             // HTML形式 - トラフィック
                             saveFolderWord = base_saveFolderWord + FstaffUtil.getHtmlTrafficReportFolderName( logOption );
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0209", saveFolderWord + "\\index.html" );
                             createReport.logOption.preSummaryFilePath = summaryFilePath_tra;
-                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.HTML, ReportUtil.CREATE_REPORT_TYPE.TRAFFIC );
-                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.TRAFFIC );
+                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.TrafficDaily );
+                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.TrafficDaily );
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0210", saveFolderWord + "\\index.html" );
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.TRA]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.Tra]
                                 = saveFolderWord + "\\index.html";
                             GC.Collect();
                         }
@@ -1389,15 +1389,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         if( !logOption.isTraffic )
                         {
                             saveFolderWord = base_saveFolderWord + FstaffUtil.getHtmlApplicationPassReportFolderName( logOption );
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0205", saveFolderWord + "\\index.html" );
                             createReport.logOption.preSummaryFilePath = summaryFilePath_appPass;
-                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.HTML, ReportUtil.CREATE_REPORT_TYPE.APP_PAS );
-                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.APP_PAS );
+                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.ApplicationPass );
+                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.ApplicationPass );
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0206", saveFolderWord + "\\index.html" );
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.APP_PAS]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.AppPas]
                                 = saveFolderWord + "\\index.html";
                             GC.Collect();
                         }
@@ -1407,15 +1407,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         if( !logOption.isTraffic )
                         {
                             saveFolderWord = base_saveFolderWord + FstaffUtil.getHtmlApplicationEscapeReportFolderName( logOption );
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0207", saveFolderWord + "\\index.html" );
                             createReport.logOption.preSummaryFilePath = summaryFilePath_appBlock;
-                            createReport.createReportSecurityDaily( ReportUtil.FILE_TYPE.HTML, ReportUtil.CREATE_REPORT_TYPE.APP_ESC );
-                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.APP_ESC );
+                            createReport.createReportSecurityDaily( ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.ApplicationEscape );
+                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.ApplicationEscape );
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0208", saveFolderWord + "\\index.html" );
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.APP_ESC]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.AppEsc]
                                 = saveFolderWord + "\\index.html";
                             GC.Collect();
                         }
@@ -1425,15 +1425,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         if( logOption.isTraffic )
                         {
                             saveFolderWord = base_saveFolderWord + FstaffUtil.getHtmlApplicationOccurReportFolderName( logOption );
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0211", saveFolderWord + "\\index.html" );
                             createReport.logOption.preSummaryFilePath = summaryFilePath_appOccur;
-                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.HTML, ReportUtil.CREATE_REPORT_TYPE.APP_OCR );
-                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.APP_OCR );
+                            createReport.createReportOperationDaily( ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.ApplicationOccur );
+                            copyHtmlStyleFiles( saveFolderWord, firewallData, logOption, isApp, ReportUtil.CREATE_REPORT_TYPE.ApplicationOccur );
 
-                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.INPUT, firewallData,
+                            SystemLogScheduler.log.writeLog( SystemLog.STATUS.Progress, firewallData,
                                                             "11-0212", saveFolderWord + "\\index.html" );
-                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.APP_OCR]
+                            logOption.reportFNameData.mainDict[logOption.reportGenType].formatDict[reportFormat].fNameDict[FstaffCommon.REPORT_IDENTIFY_TYPE.AppOcr]
                                 = saveFolderWord + "\\index.html";
                             GC.Collect();
                         }
@@ -1472,7 +1472,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
 
             // The OLD style only gets style.css. All other styles also get the frame pages, a
             // fitting stylesheet and, for some styles, images.
-            if( firewallData.ucReportGeneralData.htmlReportStyle == FstaffGui.HTML_REPORT_STYLE.OLD )
+            if( firewallData.ucReportGeneralData.htmlReportStyle == FstaffGui.HTML_REPORT_STYLE.None )
             {
                 fromFilePath = fromFolder + "style.css";
                 toFilePath = path + repFolderName + "style.css";
@@ -1495,12 +1495,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 // header.html( 全HTMLをまとめるページの上部を設置 )
                 switch( firewallData.ucReportGeneralData.htmlReportStyle )
                 {
-                    case FstaffGui.HTML_REPORT_STYLE.STYLE1:
-                    case FstaffGui.HTML_REPORT_STYLE.STYLE3:
+                    case FstaffGui.HTML_REPORT_STYLE.Blue1:
+                    case FstaffGui.HTML_REPORT_STYLE.Red1:
                         fromFilePath = fromFolder + "header1.html";
                         break;
-                    case FstaffGui.HTML_REPORT_STYLE.STYLE2:
-                    case FstaffGui.HTML_REPORT_STYLE.STYLE4:
+                    case FstaffGui.HTML_REPORT_STYLE.Blue2:
+                    case FstaffGui.HTML_REPORT_STYLE.Red2:
                         fromFilePath = fromFolder + "header2.html";
                         break;
                     // An unknown style leaves the source empty. File.Exists is false for an empty
@@ -1584,25 +1584,25 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
 
                 switch( firewallData.ucReportGeneralData.htmlReportStyle )
                 {
-                    case FstaffGui.HTML_REPORT_STYLE.STYLE1:
+                    case FstaffGui.HTML_REPORT_STYLE.Blue1:
                     {
                         // cssファイル
                         fromFilePath = fromFolder + "style_blue1.css";
                         break;
                     }
-                    case FstaffGui.HTML_REPORT_STYLE.STYLE2:
+                    case FstaffGui.HTML_REPORT_STYLE.Blue2:
                     {
                         // cssファイル
                         fromFilePath = fromFolder + "style_blue2.css";
                         break;
                     }
-                    case FstaffGui.HTML_REPORT_STYLE.STYLE3:
+                    case FstaffGui.HTML_REPORT_STYLE.Red1:
                     {
                         // cssファイル
                         fromFilePath = fromFolder + "style_red1.css";
                         break;
                     }
-                    case FstaffGui.HTML_REPORT_STYLE.STYLE4:
+                    case FstaffGui.HTML_REPORT_STYLE.Red2:
                     {
                         // cssファイル
                         fromFilePath = fromFolder + "style_red2.css";
@@ -1621,8 +1621,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
 
                 FstaffGui.HTML_REPORT_STYLE htmlReportStyle = firewallData.ucReportGeneralData.htmlReportStyle;
                 // STYLE1 and STYLE3 also need every PNG in the template folder copied into img.
-                if( htmlReportStyle == FstaffGui.HTML_REPORT_STYLE.STYLE1
-                    || htmlReportStyle == FstaffGui.HTML_REPORT_STYLE.STYLE3 )
+                if( htmlReportStyle == FstaffGui.HTML_REPORT_STYLE.Blue1
+                    || htmlReportStyle == FstaffGui.HTML_REPORT_STYLE.Red1 )
                 {
                     // Style1 と Style3(Red1) はリード画像を使用 本家から取得
                     if( Directory.Exists( fromFolder ) )
@@ -1663,7 +1663,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 || logOption == null
                 || logOption.schedulerReportData == null
                 || logOption.optionData == null
-                || logOption.schedulerReportData.generateType == FstaffCommon.SCHEDULER_REPORT_TYPE.USER
+                || logOption.schedulerReportData.generateType == FstaffCommon.SCHEDULER_REPORT_TYPE.Manual
                 || !firewallData.ucReportGeneralData.reportNotify
                 || !firewallData.ucReportGeneralData.reportNotify2 )
             {
@@ -1671,7 +1671,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             }
             
             NotifyInfo notifyInfo = new NotifyInfo();
-            notifyInfo.notifyType = NotifyInfo.NOTIFY_TYPE.ERROR;
+            notifyInfo.notifyType = NotifyInfo.NOTIFY_TYPE.Scheduler;
             notifyInfo.fwId = firewallData.fwId;
             notifyInfo.isNotify = true;
             notifyInfo.isReport = true;
@@ -1685,7 +1685,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
 
             // True only when the notifier reports OK. A failed send and a skipped send both return
             // false.
-            if( notifyExec.result == NotifyExec.NOTIFY_RESULT.OK )
+            if( notifyExec.result == NotifyExec.NOTIFY_RESULT.doSuccess )
             {
                 return true;
             }

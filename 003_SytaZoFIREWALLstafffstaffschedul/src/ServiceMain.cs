@@ -347,12 +347,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         // INIT reports are always generated. isGeneratingReport is set first and
                         // cleared inside generateReportLocal once SchedulerUtil.generateReport
                         // returns.
-                        if (immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.INIT)
+                        if (immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.Wait)
                         {
                             isGeneratingReport = true;
                             generateReportLocal(immediateSchedulerReportData, pair.Key);
                         }
-                        else if (immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.START)
+                        else if (immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.Running)
                         {
                             // A report already in START state is generated again only while
                             // isGeneratingReport is false.
@@ -362,7 +362,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                                 generateReportLocal(immediateSchedulerReportData, pair.Key);
                             }
                         }
-                        else if (immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.ERROR)
+                        else if (immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.Fail)
                         {
                             // リトライ回数が0回ならレポート生成しない
                             if (immediateSchedulerReportData.nextDate == FstaffCommon.REMOTE_FUTURE)
@@ -389,19 +389,19 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                                 DateTime nowTime = DateTime.Now;
                                 if (nowTime.CompareTo(immediateSchedulerReportData.endDate.AddDays(1)) > 0) 
                                 {
-                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.IMMEDIATE_DEL, pair.Key, immediateSchedulerReportData));
+                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.immediateReportDataDelete, pair.Key, immediateSchedulerReportData));
                                 }
                             }
                         }
-                        else if (immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.ALREADY_SUBMITTED ||
-                                 immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.DIFFERENT_VERSIONS) 
+                        else if (immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.Success ||
+                                 immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.Nodata) 
                         {
                             // 即時作成の終了日が設定されていて、終了日がすぎていたら、削除する。
                             if (immediateSchedulerReportData.endDate != DateTime.MinValue) {
                                 DateTime nowTime = DateTime.Now;
                                 if (nowTime.CompareTo(immediateSchedulerReportData.endDate.AddDays(1)) > 0) 
                                 {
-                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.IMMEDIATE_DEL, pair.Key, immediateSchedulerReportData));
+                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.immediateReportDataDelete, pair.Key, immediateSchedulerReportData));
                                 }
                             } 
                         }
@@ -450,26 +450,26 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             }
             
             switch (schedulerReportData.reportKind) {
-                case FstaffCommon.SCHEDULER_REPORT_KIND.UC_DAILY:    // UC日報 PCI DSS
+                case FstaffCommon.SCHEDULER_REPORT_KIND.Daily:    // UC日報 PCI DSS
                     //この機能がoffだったら生成しない
                     if (!fwData.ucReportGeneralData.daily){
                         return ret;
                     }
                     break;
-                case FstaffCommon.SCHEDULER_REPORT_KIND.UC_WEEKLY:   // UC週報 PCI DSS
-                case FstaffCommon.SCHEDULER_REPORT_KIND.UC_MONTHLY:  // UC月報1,2 Monthly
+                case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklyMon:   // UC週報 PCI DSS
+                case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklySun:  // UC月報1,2 Monthly
                     //この機能がoffだったら生成しない
                     if (!fwData.ucReportGeneralData.weekly){
                         return ret;
                     }
                     break;
-                case FstaffCommon.SCHEDULER_REPORT_KIND.UC_ERROR:    // UC月報3 Error
+                case FstaffCommon.SCHEDULER_REPORT_KIND.Monthly:    // UC月報3 Error
                     //この機能がoffだったら生成しない
                     if (!fwData.ucReportGeneralData.monthly){
                         return ret;
                     }
                     break;
-                case FstaffCommon.SCHEDULER_REPORT_KIND.UC_YEARLY:   // UC月報4
+                case FstaffCommon.SCHEDULER_REPORT_KIND.Yearly:   // UC月報4
                     //この機能がoffだったら生成しない
                     if (!fwData.ucReportGeneralData.yearly){
                         return ret;
@@ -520,28 +520,28 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                             // (DATA_ONLY) and ret stays false. No report is generated on this
                             // path. UC_WEEKLY and UC_MONTHLY share the week type.
                             switch (schedulerReportData.reportKind) {
-                                case FstaffCommon.SCHEDULER_REPORT_KIND.UC_DAILY:    // UC日報 PCI DSS
+                                case FstaffCommon.SCHEDULER_REPORT_KIND.Daily:    // UC日報 PCI DSS
                                     // 回数が隣合わせ以外を変更したら更新する。
-                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_DAY_REPORT_DATA_ONLY, fwId, fwData));
+                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.dailyReportRangeUpdate, fwId, fwData));
                                     break;
 
-                                case FstaffCommon.SCHEDULER_REPORT_KIND.UC_WEEKLY:   // UC週報 PCI DSS
-                                case FstaffCommon.SCHEDULER_REPORT_KIND.UC_MONTHLY:  // UC月報1,2 Monthly
+                                case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklyMon:   // UC週報 PCI DSS
+                                case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklySun:  // UC月報1,2 Monthly
                                     // 回数以上を変更したら更新する。
                                     // ただし、回数から日付を取得する場合のとき、取得できる日付は連日にならないので、
                                     // 通常はここに来ない
-                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_WEEK_REPORT_DATA_ONLY, fwId, fwData));
+                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.weeklyReportRangeUpdate, fwId, fwData));
                                     break;
 
-                                case FstaffCommon.SCHEDULER_REPORT_KIND.UC_ERROR:    // UC月報3 Error
+                                case FstaffCommon.SCHEDULER_REPORT_KIND.Monthly:    // UC月報3 Error
                                     // 回数以上を変更したら更新する。
                                     // ただし、回数から日付を取得する場合のとき、取得できる日付は連日にならないので、
                                     // 通常はここに来ない
-                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_MONTH_REPORT_DATA_ONLY, fwId, fwData));
+                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.monthlyReportRangeUpdate, fwId, fwData));
                                     break;
                                     
-                                case FstaffCommon.SCHEDULER_REPORT_KIND.UC_YEARLY:   // UC年報 
-                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_YEAR_REPORT_DATA_ONLY, fwId, fwData));
+                                case FstaffCommon.SCHEDULER_REPORT_KIND.Yearly:   // UC年報 
+                                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.yearlyReportRangeUpdate, fwId, fwData));
                                     break;
                             }
                         }
@@ -580,32 +580,32 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             // When the firewall is missing or SCHEDULED_REPORTING is not licensed for this range,
             // the method returns before any status is written. The report keeps its current
             // status, and isGeneratingReport is not cleared.
-            if (!fwData.getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.SCHEDULED_REPORTING, schedulerReportData.reportRangeData)){
+            if (!fwData.getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.SchedulerReport, schedulerReportData.reportRangeData)){
                 return ;
             }
             
             // The RUNNING status is written before generation starts. Immediate reports are keyed
             // by their report data. Scheduled ones are keyed by firewall data, with the same
             // kind-to-type mapping as below: UC_WEEKLY and UC_MONTHLY share the week type.
-            if (schedulerReportData.generateType == FstaffCommon.SCHEDULER_REPORT_TYPE.IMMEDIATE){
-                SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.IMMEDIATE_REPORT_RUNNING, fwId, schedulerReportData));
+            if (schedulerReportData.generateType == FstaffCommon.SCHEDULER_REPORT_TYPE.Manual){
+                SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.immediateStartDateUpdate, fwId, schedulerReportData));
             } else {
                 switch (schedulerReportData.reportKind) {
-                    case FstaffCommon.SCHEDULER_REPORT_KIND.UC_DAILY:    // UC日報 PCI DSS
-                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_DAY_REPORT_RUNNING, fwId, fwData));
+                    case FstaffCommon.SCHEDULER_REPORT_KIND.Daily:    // UC日報 PCI DSS
+                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.dailyReportStartDateUpdate, fwId, fwData));
                         break;
 
-                    case FstaffCommon.SCHEDULER_REPORT_KIND.UC_WEEKLY:   // UC週報 PCI DSS
-                    case FstaffCommon.SCHEDULER_REPORT_KIND.UC_MONTHLY:  // UC月報1,2
-                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_WEEK_REPORT_RUNNING, fwId, fwData));
+                    case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklyMon:   // UC週報 PCI DSS
+                    case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklySun:  // UC月報1,2
+                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.weeklyReportStartDateUpdate, fwId, fwData));
                         break;
 
-                    case FstaffCommon.SCHEDULER_REPORT_KIND.UC_ERROR:    // UC月報3 Error
-                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_MONTH_REPORT_RUNNING, fwId, fwData));
+                    case FstaffCommon.SCHEDULER_REPORT_KIND.Monthly:    // UC月報3 Error
+                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.monthlyReportStartDateUpdate, fwId, fwData));
                         break;
                         
-                    case FstaffCommon.SCHEDULER_REPORT_KIND.UC_YEARLY:   // UC年報 
-                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_YEAR_REPORT_RUNNING, fwId, fwData));
+                    case FstaffCommon.SCHEDULER_REPORT_KIND.Yearly:   // UC年報 
+                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.yearlyReportStartDateUpdate, fwId, fwData));
                         break;
                 }
             }
@@ -629,53 +629,53 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 return;
             }
             // レポート結果取得
-            if (ret == FstaffCommon.SCHEDULER_REPORT_STATUS.ALREADY_SUBMITTED ||
-                ret == FstaffCommon.SCHEDULER_REPORT_STATUS.DIFFERENT_VERSIONS ) {
+            if (ret == FstaffCommon.SCHEDULER_REPORT_STATUS.Success ||
+                ret == FstaffCommon.SCHEDULER_REPORT_STATUS.Nodata ) {
                 
-                // 生成失敗
-                if (schedulerReportData.generateType == FstaffCommon.SCHEDULER_REPORT_TYPE.IMMEDIATE){
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.IMMEDIATE_REPORT_RE_GEN, fwId, schedulerReportData, ret));
+                // 正常終了（成功・ログなし）
+                if (schedulerReportData.generateType == FstaffCommon.SCHEDULER_REPORT_TYPE.Manual){
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.immediateEndNextDateSuccessUpdate, fwId, schedulerReportData, ret));
                 } else {
                     switch (schedulerReportData.reportKind) {
-                        case FstaffCommon.SCHEDULER_REPORT_KIND.UC_DAILY:    // UC日報 PCI DSS
-                            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_DAY_REPORT_RE_GEN, fwId, fwData, ret));
+                        case FstaffCommon.SCHEDULER_REPORT_KIND.Daily:    // UC日報 PCI DSS
+                            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.dailyReportEndNextDateSuccessUpdate, fwId, fwData, ret));
                             break;
 
-                        case FstaffCommon.SCHEDULER_REPORT_KIND.UC_WEEKLY:   // UC週報 PCI DSS
-                        case FstaffCommon.SCHEDULER_REPORT_KIND.UC_MONTHLY:  // UC月報1, 
-                                SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_WEEK_REPORT_RE_GEN, fwId, fwData, ret));
+                        case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklyMon:   // UC週報 PCI DSS
+                        case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklySun:  // UC月報1, 
+                                SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.weeklyReportEndNextDateSuccessUpdate, fwId, fwData, ret));
                                 break;
 
-                        case FstaffCommon.SCHEDULER_REPORT_KIND.UC_ERROR:    // UC月報3 Error
-                            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_MONTH_REPORT_RE_GEN, fwId, fwData, ret));
+                        case FstaffCommon.SCHEDULER_REPORT_KIND.Monthly:    // UC月報3 Error
+                            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.monthlyReportEndNextDateSuccessUpdate, fwId, fwData, ret));
                             break;
                             
-                        case FstaffCommon.SCHEDULER_REPORT_KIND.UC_YEARLY:   // UC年報 
-                            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_YEAR_REPORT_RE_GEN, fwId, fwData, ret));
+                        case FstaffCommon.SCHEDULER_REPORT_KIND.Yearly:   // UC年報 
+                            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.yearlyReportEndNextDateSuccessUpdate, fwId, fwData, ret));
                             break;
                     }
                 }
             } else {
-                // 正常終了
-                if (schedulerReportData.generateType == FstaffCommon.SCHEDULER_REPORT_TYPE.IMMEDIATE){
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.IMMEDIATE_REPORT, fwId, schedulerReportData));
+                // 生成失敗
+                if (schedulerReportData.generateType == FstaffCommon.SCHEDULER_REPORT_TYPE.Manual){
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.immediateEndNextDateFailUpdate, fwId, schedulerReportData));
                 } else {
                     switch (schedulerReportData.reportKind) {
-                        case FstaffCommon.SCHEDULER_REPORT_KIND.UC_DAILY:    // UC日報 PCI DSS
-                                SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_DAY_REPORT, fwId, fwData));
+                        case FstaffCommon.SCHEDULER_REPORT_KIND.Daily:    // UC日報 PCI DSS
+                                SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.dailyReportEndNextDateFailUpdate, fwId, fwData));
                                 break;
 
-                        case FstaffCommon.SCHEDULER_REPORT_KIND.UC_WEEKLY:   // UC週報 PCI DSS
-                        case FstaffCommon.SCHEDULER_REPORT_KIND.UC_MONTHLY:  // UC月報1, 
-                                SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_WEEK_REPORT, fwId, fwData));
+                        case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklyMon:   // UC週報 PCI DSS
+                        case FstaffCommon.SCHEDULER_REPORT_KIND.WeeklySun:  // UC月報1, 
+                                SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.weeklyReportEndNextDateFailUpdate, fwId, fwData));
                                 break;
 
-                        case FstaffCommon.SCHEDULER_REPORT_KIND.UC_ERROR:    // UC月報3 Error
-                            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_MONTH_REPORT, fwId, fwData));
+                        case FstaffCommon.SCHEDULER_REPORT_KIND.Monthly:    // UC月報3 Error
+                            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.monthlyReportEndNextDateFailUpdate, fwId, fwData));
                             break;
 
-                        case FstaffCommon.SCHEDULER_REPORT_KIND.UC_YEARLY:   // UC年報 
-                            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.UC_YEAR_REPORT, fwId, fwData));
+                        case FstaffCommon.SCHEDULER_REPORT_KIND.Yearly:   // UC年報 
+                            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.yearlyReportEndNextDateFailUpdate, fwId, fwData));
                             break;
                     }
                 }
@@ -718,7 +718,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         SchedulerUtil.checkHddRemain(optionData);
                     }
                     // 処理日を更新する。
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.HDD_CHECK_TIME));
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.hddRemainExecutedDateUpdate));
                 }
 
             } catch (ThreadAbortException) {
@@ -741,7 +741,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
 
                     //ライセンスで保守サポート契約の期限切れ状態になっていないかを確認
                     //切れていたら、期限切れをメールする
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.SUPPORT_LIMIT_CHECK_TIME));
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.supportLimitExecutedDateUpdate));
 
                     System.Collections.Generic.Dictionary<string, SchedulerFWData> schedulerFWDataDictOld = schedulerServiceData.getSchedulerFWDataDict();
                     // 機種毎にライセンス取得関数を変更
@@ -751,7 +751,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                     // true.
                     bool result = SchedulerUtil.checkSupportLimit(ref schedulerFWDataDictOld, optionDataOld, fwDataDict);
                     if(result == true){
-                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.SUPPORT_LIMIT_MAIL_TIME, schedulerFWDataDictOld));
+                        SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.supportLimitUpdate, schedulerFWDataDictOld));
                     }
 
                 }
@@ -775,7 +775,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 // method returns without writing a date, so this loop runs again on every tick.
                 bool isFunctionAvailable = false;
                 foreach (KeyValuePair<string, FirewallData> pair in fwDataDict) {
-                    if (pair.Value.getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.ROTATE_LOG)){
+                    if (pair.Value.getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.SchedulerDaily)){
                         isFunctionAvailable = true;
                         break;
                     }
@@ -787,7 +787,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 
                 if (FstaffUtil.isEqualDateYMD(schedulerManagementDataMain.dailyExecNextData.executedDate) == false) {
                     // ログ管理のログローテート処理
-                    string logFilePath = SystemLogScheduler.log.getLogFilePath(SystemLog.FUNCTION.MANEGEMENT);
+                    string logFilePath = SystemLogScheduler.log.getLogFilePath(SystemLog.FUNCTION.Scheduler);
                     // writeLog is called only when the management log file does not exist. The
                     // EXEC_DAILY date is written either way.
                     if (! File.Exists(logFilePath)) {
@@ -795,7 +795,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                     }
 
                     // 処理日を更新する。
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.EXEC_DAILY));
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.dailyExecExecutedDateUpdate));
                 }
 
             } catch (ThreadAbortException) {
@@ -832,7 +832,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         // ContainsKey skips scheduler entries whose firewall is no longer in the
                         // user data. Those entries are still copied into the new dictionary.
                         if (fwDataDict.ContainsKey(pair.Key) 
-                            && fwDataDict[pair.Key].getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.BACKUP)) {
+                            && fwDataDict[pair.Key].getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.SchedulerSyslogBackup)) {
                             // 実施このタイミングで機能ありにしている場合、バックアップ実施
                             
                             schedulerFWData = SchedulerUtil.backupSyslog(schedulerFWData, fwDataDict[pair.Key] );
@@ -845,7 +845,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 
                 // When every entry has already been handled today, nothing is written.
                 if (isUpdate) {
-                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.SYSLOG_BACKUP, schedulerFWDataDictNew));
+                    SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.syslogBackupNextDateUpdate, schedulerFWDataDictNew));
                 }
 
 

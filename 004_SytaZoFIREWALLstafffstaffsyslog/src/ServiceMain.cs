@@ -234,7 +234,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 				if (hitNum == 0)
 				{
 					//繰り返して終了しない場合は警告レベルのログを吐く
-					FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.WARNING,
+					FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.Warning,
 						 "20-0000", "The process of fstaff_lea_com.exe was not able to be stopped. Please let me stop from a task manager.");
 				}
 				processNotify.Close();
@@ -261,7 +261,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 				if (hitNum == 0)
 				{
 					//繰り返し終了しない場合は警告レベルのログを吐く
-					FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.WARNING,
+					FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.Warning,
 						 "20-0000", "The process of fstaff_lea_com.exe was not able to be stopped. Please let me stop from a task manager.");
 				}
 				processReport.Close();
@@ -297,7 +297,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 					}
 					else if (noListeningCount == 12)//１分待っても目覚めない時は警告
 					{
-						FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.WARNING,
+						FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.Warning,
 							"20-0000", "Can't listening UDP(" + udpPort + ") more than 1 min.");
 						noListeningCount++;
 					}
@@ -314,7 +314,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 					}
 					else if (noListeningCountForTcp == 12)//１分待っても目覚めない時は警告
 					{
-						FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.WARNING,
+						FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.Warning,
 							"20-0000", "Can't listening TCP(" + tcpPort + ") more than 1 min.");
 						noListeningCountForTcp++;
 					}
@@ -355,7 +355,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 					System.Collections.Generic.SortedDictionary<string, FstaffUtil.FirewallData> dict = syslogServiceData.getFwDataDict();
 					System.Collections.Generic.SortedDictionary<string, FstaffUtil.FirewallData> dictUdp = syslogServiceData.getFwDataDictUdp();
 					System.Collections.Generic.SortedDictionary<string, FstaffUtil.FirewallData> dictTcp = syslogServiceData.getFwDataDictTcp();
-					FstaffUtil.LogAnalyzeOption logAnalyzeOption = new FstaffUtil.LogAnalyzeOption(FstaffUtil.LogAnalyzeOption.AnalyzeType.APP);
+					FstaffUtil.LogAnalyzeOption logAnalyzeOption = new FstaffUtil.LogAnalyzeOption(FstaffUtil.LogAnalyzeOption.AnalyzeType.forNotify);
 					logAnalyzeOption.logJudgeWords = syslogServiceData.getLogJudgeWords();
 					logAnalyzeOption.checkPointDataMain = syslogServiceData.getCheckPointDataMain();
 					FstaffUtil.OptionData optionData = syslogServiceData.getOptionData();
@@ -399,12 +399,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 			}
 			catch (System.Net.Sockets.SocketException exception)
 			{
-				FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.WARNING, "21-0003",udpPort);
+				FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.Warning, "21-0003",udpPort);
 				FstaffUtil.SystemLogSyslog.etc.writeLog(exception);
 			}
             catch (System.Exception exception)
             {
-                FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.WARNING, "21-0003", udpPort);
+                FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.Warning, "21-0003", udpPort);
                 FstaffUtil.SystemLogSyslog.etc.writeLog(exception);
                 throw;
             }
@@ -430,12 +430,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 			}
 			catch (System.Net.Sockets.SocketException exception)
 			{
-				FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.WARNING, "21-0006",tcpPort);
+				FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.Warning, "21-0006",tcpPort);
 				FstaffUtil.SystemLogSyslog.etc.writeLog(exception);
 			}
             catch (System.Exception exception)
             {
-                FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.WARNING, "21-0006", tcpPort);
+                FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.Warning, "21-0006", tcpPort);
                 FstaffUtil.SystemLogSyslog.etc.writeLog(exception);
 				throw;
             }
@@ -630,7 +630,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                 FstaffUtil.FirewallData firewallData = kvp.Value;
                 // Firewalls of the CHECKPOINT type never count toward UDP or TCP, whatever their
                 // syslogProtocol. Protocol values other than UDP and TCP set no flag.
-                if (firewallData.fwType == FstaffUtil.FstaffCommon.FW_TYPE.CHECKPOINT)
+                if (firewallData.fwType == FstaffUtil.FstaffCommon.FW_TYPE.CheckPoint)
                 {
                     isFoundCheckPoint = true;
                 }
@@ -638,10 +638,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                 {
                     switch (firewallData.ucBaseData.syslogProtocol)
                     {
-                        case FstaffUtil.FstaffCommon.SYSLOG_PROTOCOL.UDP:
+                        case FstaffUtil.FstaffCommon.SYSLOG_PROTOCOL.udp:
                             isFoundSyslogUDP = true;
                             break;
-                        case FstaffUtil.FstaffCommon.SYSLOG_PROTOCOL.TCP:
+                        case FstaffUtil.FstaffCommon.SYSLOG_PROTOCOL.tcp:
                             isFoundSyslogTCP = true;
                             break;
                     }
@@ -668,7 +668,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 				// existing file is read as it is.
 				if (FstaffUtil.FstaffCommonStatic.isLeaDebug && !isWriteLeaDebugLog)
 				{
-					FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.WARNING, "20-0000", "Lea Debug Mode : Can't get notify log.");
+					FstaffUtil.SystemLogSyslog.log.writeLog(FstaffUtil.SystemLog.STATUS.Warning, "20-0000", "Lea Debug Mode : Can't get notify log.");
 					isWriteLeaDebugLog = true;//複数回書かないように
 				}
 				if (!isLea)
@@ -691,19 +691,19 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 						}
 						string manageIPAddr = kvp.Key;
 						FstaffUtil.FirewallData firewallData = kvp.Value;
-                        if (firewallData.fwType != FstaffUtil.FstaffCommon.FW_TYPE.CHECKPOINT)
+                        if (firewallData.fwType != FstaffUtil.FstaffCommon.FW_TYPE.CheckPoint)
 						{
 							continue;
 						}
 						//ライセンスチェック
-						if (!firewallData.getLicenseJudgeData().isValidByFunction(FstaffUtil.LicenseJudgeData.FUNCTION_TYPE.LEA))
+						if (!firewallData.getLicenseJudgeData().isValidByFunction(FstaffUtil.LicenseJudgeData.FUNCTION_TYPE.SyslogOutputLog))
 						{
 							continue;
 						}
 						//対象エージェントかチェック
-						if(!firewallData.ucWatchData.isNotifyMail(FstaffUtil.UCWatchData.NOTIFY_TYPE.LEA) 
-							&& !firewallData.ucWatchData.isNotifyClient(FstaffUtil.UCWatchData.NOTIFY_TYPE.LEA) 
-							&& !firewallData.ucWatchData.isNotifyJP1(FstaffUtil.UCWatchData.NOTIFY_TYPE.LEA)
+						if(!firewallData.ucWatchData.isNotifyMail(FstaffUtil.UCWatchData.NOTIFY_TYPE.All) 
+							&& !firewallData.ucWatchData.isNotifyClient(FstaffUtil.UCWatchData.NOTIFY_TYPE.All) 
+							&& !firewallData.ucWatchData.isNotifyJP1(FstaffUtil.UCWatchData.NOTIFY_TYPE.All)
 						)
 						{
 							continue;
@@ -761,16 +761,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 						{
 							if (FstaffUtil.FstaffCommonStatic.isDebug)
 							{
-								FstaffUtil.SystemLogSyslog.log.writeLog("20-0000", "notify command start:" + FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.NOTIFY, leaConfData, confPath));
+								FstaffUtil.SystemLogSyslog.log.writeLog("20-0000", "notify command start:" + FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.Notify, leaConfData, confPath));
 							}
 							//起動
-							processNotify = System.Diagnostics.Process.Start(FstaffUtil.FstaffUtil.getLeaCommandFilePath(), FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.NOTIFY, leaConfData, confPath));
+							processNotify = System.Diagnostics.Process.Start(FstaffUtil.FstaffUtil.getLeaCommandFilePath(), FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.Notify, leaConfData, confPath));
 							// Blocks with no timeout. killProcess in serviceStop ends a helper
 							// that does not exit.
 							processNotify.WaitForExit();
 							if (FstaffUtil.FstaffCommonStatic.isDebug)
 							{
-								FstaffUtil.SystemLogSyslog.log.writeLog("20-0000", "notify command end  :" + FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.NOTIFY, leaConfData, confPath));
+								FstaffUtil.SystemLogSyslog.log.writeLog("20-0000", "notify command end  :" + FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.Notify, leaConfData, confPath));
 							}
 						}
 						//ログファイル読込み、ディスク書込み
@@ -804,7 +804,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 				return;
 			}
 
-            FstaffUtil.LogAnalyzeOption logAnalyzeOption = new FstaffUtil.LogAnalyzeOption(FstaffUtil.LogAnalyzeOption.AnalyzeType.APP);
+            FstaffUtil.LogAnalyzeOption logAnalyzeOption = new FstaffUtil.LogAnalyzeOption(FstaffUtil.LogAnalyzeOption.AnalyzeType.forNotify);
             logAnalyzeOption.logJudgeWords = syslogServiceData.getLogJudgeWords();
             logAnalyzeOption.checkPointDataMain = syslogServiceData.getCheckPointDataMain();
             FstaffUtil.OptionData optionData = syslogServiceData.getOptionData();
@@ -914,12 +914,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 						}
 						string manageIPAddr = kvp.Key;
 						FstaffUtil.FirewallData firewallData = kvp.Value;
-						if (firewallData.fwType != FstaffUtil.FstaffCommon.FW_TYPE.CHECKPOINT)
+						if (firewallData.fwType != FstaffUtil.FstaffCommon.FW_TYPE.CheckPoint)
 						{
 							continue;
 						}
 						//ライセンスチェック
-						if (!firewallData.getLicenseJudgeData().isValidByFunction(FstaffUtil.LicenseJudgeData.FUNCTION_TYPE.LEA))
+						if (!firewallData.getLicenseJudgeData().isValidByFunction(FstaffUtil.LicenseJudgeData.FUNCTION_TYPE.SyslogOutputLog))
 						{
 							continue;
 						}
@@ -970,14 +970,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 
 						if (FstaffUtil.FstaffCommonStatic.isDebug)
 						{
-							FstaffUtil.SystemLogSyslog.log.writeLog("20-0000", "report command start:" + FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.REPORT, leaConfData, confPath, optionData));
+							FstaffUtil.SystemLogSyslog.log.writeLog("20-0000", "report command start:" + FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.Report, leaConfData, confPath, optionData));
 						}
 						//起動
-						processReport = System.Diagnostics.Process.Start(FstaffUtil.FstaffUtil.getLeaCommandFilePath(), FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.REPORT, leaConfData, confPath, optionData));
+						processReport = System.Diagnostics.Process.Start(FstaffUtil.FstaffUtil.getLeaCommandFilePath(), FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.Report, leaConfData, confPath, optionData));
 						processReport.WaitForExit();
 						if (FstaffUtil.FstaffCommonStatic.isDebug)
 						{
-							FstaffUtil.SystemLogSyslog.log.writeLog("20-0000", "report command end  :" + FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.REPORT, leaConfData, confPath, optionData));
+							FstaffUtil.SystemLogSyslog.log.writeLog("20-0000", "report command end  :" + FstaffUtil.FstaffUtil.getLeaCommandParameter(FstaffUtil.FstaffCommon.LEA_MODE.Report, leaConfData, confPath, optionData));
 						}
 
 						//ログファイル読込み、ディスク書込み

@@ -68,11 +68,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                 //FstaffDataファイルから、設定情報を取得する
                 FstaffData fstaffDataTemp1 = FstaffDataReaderWriter.readFstaffData(FstaffUtil.getFstaffDataFilePath());
                 //syslog(UDPとTCP)の両方
-                FstaffDataMain fstaffDataTemp2 = new FstaffDataMain(fstaffDataTemp1, FstaffDataMain.KEY_TYPE.KEY_NOMAL);
+                FstaffDataMain fstaffDataTemp2 = new FstaffDataMain(fstaffDataTemp1, FstaffDataMain.KEY_TYPE.Syslog);
                 //syslog(UDPだけ)
-                FstaffDataMain fstaffDataTemp3 = new FstaffDataMain(fstaffDataTemp1, FstaffDataMain.KEY_TYPE.KEY_NOMAL, FstaffCommon.SYSLOG_PROTOCOL.SYSLOG_UDP);
+                FstaffDataMain fstaffDataTemp3 = new FstaffDataMain(fstaffDataTemp1, FstaffDataMain.KEY_TYPE.Syslog, FstaffCommon.SYSLOG_PROTOCOL.udp);
                 //syslog(TCPだけ)
-                FstaffDataMain fstaffDataTemp4 = new FstaffDataMain(fstaffDataTemp1, FstaffDataMain.KEY_TYPE.KEY_NOMAL, FstaffCommon.SYSLOG_PROTOCOL.SYSLOG_TCP);
+                FstaffDataMain fstaffDataTemp4 = new FstaffDataMain(fstaffDataTemp1, FstaffDataMain.KEY_TYPE.Syslog, FstaffCommon.SYSLOG_PROTOCOL.tcp);
 
                 //ライセンスの有効性を判定する
                 bool isCheckPointExist = false;
@@ -81,7 +81,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                     // Licence results are set separately on each of the three dictionaries, so
                     // whichever dictionary a caller gets, its devices carry a licence result.
                     kvp.Value.setLicenseJudgeData(LicenseUtil.isLicenseValid(kvp.Value, fstaffDataTemp1));
-                    if (kvp.Value.fwType == FstaffCommon.FW_TYPE.CHECK_POINT)
+                    if (kvp.Value.fwType == FstaffCommon.FW_TYPE.CheckPoint)
                     {
                         isCheckPointExist = true;
                     }

@@ -290,14 +290,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog {
                 Dictionary<string, bool> ipdict = new Dictionary<string, bool>();
                 foreach (KeyValuePair<String, FirewallData> kvp in fwDataDict) {
                     FirewallData data = kvp.Value;
-                    if (data.fwType != FstaffCommon.FW_TYPE.OTHER
-                                && data.ucBaseData.syslogProtocol == FstaffCommon.SYSLOG_PROTOCOL.TCP) {
+                    if (data.fwType != FstaffCommon.FW_TYPE.Other
+                                && data.ucBaseData.syslogProtocol == FstaffCommon.SYSLOG_PROTOCOL.tcp) {
                         if (data.ucBaseData.manageIPAddr1 != null && data.ucBaseData.manageIPAddr1.Length > 0
                                     && !ipdict.ContainsKey(data.ucBaseData.manageIPAddr1)) {
                             ipdict.Add(data.ucBaseData.manageIPAddr1, true);
                         }
 
-                        if (data.fwType != FstaffCommon.FW_TYPE.FIREWALL_1 && data.ucBaseData.manageIPAddr2 != null
+                        if (data.fwType != FstaffCommon.FW_TYPE.CheckPoint && data.ucBaseData.manageIPAddr2 != null
                                     && data.ucBaseData.manageIPAddr2.Length > 0 && !ipdict.ContainsKey(data.ucBaseData.manageIPAddr2)) {
                             ipdict.Add(data.ucBaseData.manageIPAddr2, true);
                         }

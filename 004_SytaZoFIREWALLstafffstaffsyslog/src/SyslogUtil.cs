@@ -119,7 +119,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                 FirewallData fwData = fwDataDict[ipAddr];
 
                 //ライセンス判定
-                if (!fwData.getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.LOG_NOTIFY))
+                if (!fwData.getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.SyslogNotify))
                 {
                     return;
                 }
@@ -146,10 +146,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                 //通知判定(ログ抽出,リソース)
                 switch (NotifyUtil.judgeNotifyType(optionData))
                 {
-                    case NotifyUtil.NOTIFY_TYPE.TYPE_ALL:
+                    case NotifyUtil.NOTIFY_TYPE.OldNotify:
                         newNotifyInfo = NotifyUtil.judgeNotifyByLog(logBaseData, logOption.logJudgeWords, fwData);
                         break;
-                    case NotifyUtil.NOTIFY_TYPE.TYPE_NEW:
+                    case NotifyUtil.NOTIFY_TYPE.NewNotify:
                         newNotifyInfo = NotifyUtil.judgeNewNotifyByLog(logBaseData, logOption.logJudgeWords, fwData);
                         break;
                 }
@@ -161,17 +161,17 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                     //受信メッセージは、通知不要の場合でも、無条件で残す
                     switch (NotifyUtil.judgeNotifyType(optionData))
                     {
-                        case NotifyUtil.NOTIFY_TYPE.TYPE_ALL:
+                        case NotifyUtil.NOTIFY_TYPE.OldNotify:
                             List<NotifyExec> notifyExecListNoExec = NotifyUtil.makeNoExecNotifyByLog(
-                                    newNotifyInfo, fwData, NotifyExec.NOTIFY_RESULT.RSLT_RESOURCE_NOTIFY_NOT);
+                                    newNotifyInfo, fwData, NotifyExec.NOTIFY_RESULT.doNotByGui);
                             for (int i = 0; notifyExecListNoExec != null && i < notifyExecListNoExec.Count; i++)
                             {
                                 FstaffUtil.writeExtractLog(notifyExecListNoExec[i], new SyslogData(ipAddr, dateStr, message));
                             }
                             break;
-                        case NotifyUtil.NOTIFY_TYPE.TYPE_NEW:
+                        case NotifyUtil.NOTIFY_TYPE.NewNotify:
                             List<NotifyExec> notifyExecListNoExecNew = NotifyUtil.makeNoExecNewNotifyByLog(
-                                    newNotifyInfo, fwData, NotifyExec.NOTIFY_RESULT.RSLT_RESOURCE_NOTIFY_NOT);
+                                    newNotifyInfo, fwData, NotifyExec.NOTIFY_RESULT.doNotByGui);
                             for (int i = 0; notifyExecListNoExecNew != null && i < notifyExecListNoExecNew.Count; i++)
                             {
                                 FstaffUtil.writeExtractLog(notifyExecListNoExecNew[i], new SyslogData(ipAddr, dateStr, message));
@@ -181,14 +181,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                     // A standby-on record is not notified, but for TYPE_ALL it is still written to
                     // the notification management file as a login-fail state. This happens after
                     // the extraction log has been written.
-                    if (logBaseData.securityType == LogBaseData.SECURITY.INFO_STANDBY_ON && NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.TYPE_ALL)
+                    if (logBaseData.securityType == LogBaseData.SECURITY.LoginFail && NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify)
                     {
                         //ファイヤウォール再起動を受信した場合は
                         //FWstaffの以下データに書き込む
                         //機器一覧:ログイン失敗情報:ログイン失敗回数
                         //機器一覧:ログイン失敗情報:ログイン失敗回数記録時刻
                         NotifyInfo newNotifyInfoLogin = new NotifyInfo();
-                        newNotifyInfoLogin.notifyType = NotifyInfo.NOTIFY_TYPE.LOG_NOTIFY_HA;
+                        newNotifyInfoLogin.notifyType = NotifyInfo.NOTIFY_TYPE.Syslog;
                         newNotifyInfoLogin.fwId = fwData.fwId;
                         newNotifyInfoLogin.logBaseData = logBaseData;
                         newNotifyInfoLogin.isStateLoginFail = true;
@@ -234,11 +234,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                     //通知有効設定で、全ての通知が無効の場合、リソース通知たけでなく、ログ抽出も通知しない、と扱う
                     switch (NotifyUtil.judgeNotifyType(optionData))
                     {
-                        case NotifyUtil.NOTIFY_TYPE.TYPE_ALL:
-                            notifyExecList = NotifyUtil.makeNoExecNotifyByLog(newNotifyInfo, fwData, NotifyExec.NOTIFY_RESULT.RSLT_NOTIFY_INVALID);
+                        case NotifyUtil.NOTIFY_TYPE.OldNotify:
+                            notifyExecList = NotifyUtil.makeNoExecNotifyByLog(newNotifyInfo, fwData, NotifyExec.NOTIFY_RESULT.doNotByGui);
                             break;
-                        case NotifyUtil.NOTIFY_TYPE.TYPE_NEW:
-                            notifyExecList = NotifyUtil.makeNoExecNewNotifyByLog(newNotifyInfo, fwData, NotifyExec.NOTIFY_RESULT.RSLT_NOTIFY_INVALID);
+                        case NotifyUtil.NOTIFY_TYPE.NewNotify:
+                            notifyExecList = NotifyUtil.makeNoExecNewNotifyByLog(newNotifyInfo, fwData, NotifyExec.NOTIFY_RESULT.doNotByGui);
                             break;
                     }
                     for (int i = 0; notifyExecList != null && i < notifyExecList.Count; i++)
@@ -248,28 +248,28 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                     }
                     return;
                 }
-                else if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.TYPE_ALL)
+                else if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify)
                 {
                     //リソース通知が有効の場合は、有効なリソース通知を行わないリソース通知結果もつくる
                     //リソース通知を行っていない項目が対象
-                    if (logBaseData.securityType == LogBaseData.SECURITY.INFO_RESOURCE_OVER)
+                    if (logBaseData.securityType == LogBaseData.SECURITY.Resource)
                     {
                         // For resource-over records, each resource kind that was not actually
                         // notified is also logged as not notified. Kinds whose state flag is set
                         // were already logged by the send loop and are skipped.
-                        notifyExecList = NotifyUtil.makeNoExecNotifyByLog(newNotifyInfo, fwData, NotifyExec.NOTIFY_RESULT.RSLT_RESOURCE_NOTIFY_NOT);
+                        notifyExecList = NotifyUtil.makeNoExecNotifyByLog(newNotifyInfo, fwData, NotifyExec.NOTIFY_RESULT.doNotByGui);
                         for (int i = 0; notifyExecList != null && i < notifyExecList.Count; i++)
                         {
                             NotifyExec notifyExec = notifyExecList[i];
-                            if (notifyExec.kind == NotifyExec.NOTIFY_KIND.KND_RESOURCE_CPU && newNotifyInfo.isStateResourceCpu)
+                            if (notifyExec.kind == NotifyExec.NOTIFY_KIND.ResourceCpu && newNotifyInfo.isStateResourceCpu)
                             {
                                 continue;
                             }
-                            if (notifyExec.kind == NotifyExec.NOTIFY_KIND.KND_RESOURCE_MEM && newNotifyInfo.isStateResourceMem)
+                            if (notifyExec.kind == NotifyExec.NOTIFY_KIND.ResourceMem && newNotifyInfo.isStateResourceMem)
                             {
                                 continue;
                             }
-                            if (notifyExec.kind == NotifyExec.NOTIFY_KIND.KND_RESOURCE_SES && newNotifyInfo.isStateResourceSes)
+                            if (notifyExec.kind == NotifyExec.NOTIFY_KIND.ResourceSes && newNotifyInfo.isStateResourceSes)
                             {
                                 continue;
                             }
@@ -293,15 +293,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
             // changed. For any other device type the message is left as it was and is written
             // unchanged.
             List<SyslogData> syslogDataList = new List<SyslogData>();
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.NETSCREEN)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.NetScreen)
             {
                 syslogData.message = "NetScreen device_id=0000000000000000 [Root]system-critical-00000: FIREWALLstaff_HAFail (" + logBaseData.date.ToString("yyyy-MM-dd HH:mm:ss") + ")";
             }
-            else if (firewallData.fwType == FstaffCommon.FW_TYPE.CISCO_ASA)
+            else if (firewallData.fwType == FstaffCommon.FW_TYPE.FortiGate)
             {
                 syslogData.message = "date=" + logBaseData.date.ToString("yyyy-MM-dd") + " time=" + logBaseData.date.ToString("HH:mm:ss") + " device_id=" + firewallData.ucBaseData.ipAddr2 + " type=FIREWALLstaff_HAFail";
             }
-            else if (firewallData.fwType == FstaffCommon.FW_TYPE.OTHER)
+            else if (firewallData.fwType == FstaffCommon.FW_TYPE.SRX)
             {
                 // The en-US culture keeps the month abbreviation in English whatever the machine's
                 // locale is.
@@ -320,10 +320,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
         /// <param name="logBaseData">ログ解析結果</param>
         private static void writeSyslogByResource(SyslogData syslogData, FirewallData firewallData, LogBaseData logBaseData, SortedDictionary<string, FirewallData> fwDataDict)
         {
-            // Only CISCO_ASA produces entries; for every other type an empty array is passed on.
+            // Only FortiGate produces entries; for every other type an empty array is passed on.
             // Each resource that is over its limit adds one line with the same base text.
             List<SyslogData> syslogDataList = new List<SyslogData>();
-            if (firewallData.fwType == FstaffCommon.FW_TYPE.CISCO_ASA)
+            if (firewallData.fwType == FstaffCommon.FW_TYPE.FortiGate)
             {
                 string syslogBaseText = "date=" + logBaseData.date.ToString("yyyy-MM-dd") + " time=" + logBaseData.date.ToString("HH:mm:ss") + " device_id=" + firewallData.ucBaseData.ipAddr2 + " ";
                 string syslogTextTemp = "";

@@ -499,7 +499,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         {
             // With no report interval and without the old analysis type, neither graph buckets nor
             // line-graph totals are kept.
-            if (logOption.reportInterval == FstaffCommon.REPORT_INTERVAL.NONE
+            if (logOption.reportInterval == LogAnalyzeOption.ReportInterval.daily
                 && optionData.isAnalyzeOldType == false)
             {
                 return;

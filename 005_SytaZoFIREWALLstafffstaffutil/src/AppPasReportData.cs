@@ -248,7 +248,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // FortiGate, Normal records count only when appName is not empty. Normal
                     // records from any other firewall type are not counted here at all.
                     UCReportItemData ucReportItemData = firewallData.ucReportItemData;
-                    ComboBox cbAppGraph = firewallData.ucReportItemAppDataOcr.cbApp_Chart;
+                    bool cbAppGraph = firewallData.ucReportItemAppDataOcr.cbApp_Chart;
                     UCReportItemAppData ucReportItemAppData = firewallData.ucReportItemAppDataOcr;
 
                     // 危険であるか計算
@@ -632,7 +632,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     )
                     {
                         UCReportItemData ucReportItemData = firewallData.ucReportItemData;
-                        ComboBox cbAppGraph = firewallData.ucReportItemAppDataPas.cbApp_Chart;
+                        bool cbAppGraph = firewallData.ucReportItemAppDataPas.cbApp_Chart;
                         // Log records feed the Pas item data, not the Ocr item data used for
                         // traffic.
                         UCReportItemAppData ucReportItemAppData = firewallData.ucReportItemAppDataPas;
@@ -1003,7 +1003,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 LogBaseData logData, LogAnalyzeOption logOption, OptionData optionData)
         {
             // 1時間（デフォルト値）かつ旧バージョンの場合はグラフ情報は保持しない
-            if ((logOption.reportInterval == FstaffCommon.TIME_INTERVAL_TYPE.OneHour) &&
+            if ((logOption.reportInterval == LogAnalyzeOption.ReportInterval.daily) &&
                                     (!(optionData.isAnalyzeOldType)))
             {
                 return;

@@ -26,6 +26,24 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// GB).
         /// </summary>
         public ulong conBnd { get; set; }       // トラフィック量
+        /// <summary>
+        /// 送信元IPアドレス数（AppCatSrcNum・CatSrcNum の行は送信元の列に数を持つ。それ以外は 0）
+        /// </summary>
+        public uint conNum
+        {
+            get
+            {
+                uint num = 0;
+                UInt32.TryParse(this.src, out num);
+                return num;
+            }
+        }
+        /// <summary>
+        /// 集計用（long）のセッション数・トラフィック量・送信元IPアドレス数
+        /// </summary>
+        public long cntCnt { get { return this.conCnt; } }
+        public long cntBnd { get { return (long)this.conBnd; } }
+        public long cntNum { get { return this.conNum; } }
         
         public ApplicationReportCD()
         {

@@ -80,7 +80,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             string key = "";
 
-            if (field == ReportDataUtil.FIELD.Src)
+            if (field == ReportDataUtil.FIELD.src)
             {
                 key = logData.src;
 
@@ -128,10 +128,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 // For these combination and mix directions, a destination key always uses the
                 // external limit.
-                if (hikakuDirection == LogBaseData.DIRECTION.Src_Dst_Combination
-                    || hikakuDirection == LogBaseData.DIRECTION.Mix_Src_Dst_Combination
-                    || hikakuDirection == LogBaseData.DIRECTION.Mix_All
-                    || hikakuDirection == LogBaseData.DIRECTION.Mix_Src_Dst)
+                if (hikakuDirection == LogBaseData.DIRECTION.FromExt
+                    || hikakuDirection == LogBaseData.DIRECTION.FromDmz
+                    || hikakuDirection == LogBaseData.DIRECTION.All
+                    || hikakuDirection == LogBaseData.DIRECTION.FromInt)
                 {
                     limit = optionData.extIPLimit;
                 }
@@ -161,7 +161,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             string key = "";
 
-            if (field == ReportDataUtil.FIELD.Src)
+            if (field == ReportDataUtil.FIELD.src)
             {
                 key = logData.src;
 
@@ -206,10 +206,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         break;
                 }
 
-                if (hikakuDirection == LogBaseData.DIRECTION.Src_Dst_Combination
-                    || hikakuDirection == LogBaseData.DIRECTION.Mix_Src_Dst_Combination
-                    || hikakuDirection == LogBaseData.DIRECTION.Mix_All
-                    || hikakuDirection == LogBaseData.DIRECTION.Mix_Src_Dst)
+                if (hikakuDirection == LogBaseData.DIRECTION.FromExt
+                    || hikakuDirection == LogBaseData.DIRECTION.FromDmz
+                    || hikakuDirection == LogBaseData.DIRECTION.All
+                    || hikakuDirection == LogBaseData.DIRECTION.FromInt)
                 {
                     limit = optionData.extIPLimit;
                 }

@@ -430,7 +430,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 // Only NetScreen deep-inspection attacks are filtered by severity. Every other
                 // attack log is counted regardless of its level.
-                if( logOption.firewallData.fwType == LogAnalyzeOption.FW_TYPE.NetScreen &&
+                if( logOption.firewallData.fwType == FstaffCommon.FW_TYPE.NetScreen &&
                      logData.netScreenAttackType == LogBaseData.NETSCREEN_ATTACK_TYPE.DeepInspection )
                 {
                     // 警報レベルを確認

@@ -1055,7 +1055,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             // firewalls, screen and DEP titles switch to their own lists, and any
                             // other title keeps the general one.
                             List<SecurityAtkVirReportCD> atkList_tmp = atkLst;
-                            if (firewallData.fwType == ReportUtil.FIREWALL_TYPE.DEP)
+                            if (firewallData.fwType == FstaffCommon.FW_TYPE.NetScreen)
                             {
                                 if (ReportCollectData.isTypeAtkScr(rlt))
                                 {

@@ -109,9 +109,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             try
             {
                 p = Process.Start(startInfo);
-                // Waits for the process to end with no time limit. The exit code is valid only
-                // after this.
-                p.WaitForExit();
+                // Waits up to PROCESS_TIME_OUT. A process still running then makes ExitCode throw,
+                // and the finally block kills it.
+                p.WaitForExit(PROCESS_TIME_OUT);
                 commandResultData.exitCode = p.ExitCode.ToString();
                 if (p.StandardOutput != null)
                 {
@@ -186,7 +186,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 string severity = "";
                 // An event ID is taken from the shared option data or from the per-notification
                 // setting. Any other type leaves it empty and then the -i option is left out.
-                if (commandData.jp1EventIdGetType == FstaffGui.JP1_EVENT_ID_GET_TYPE.OptionData)
+                if (commandData.jp1EventIdGetType == FstaffGui.JP1_EVENT_ID_GET_TYPE.Common)
                 {
                     eventIDStr = optionData.ucCommandData.jp1CommonEventId;
                 }
@@ -196,7 +196,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     eventIDStr = commandData.jp1EventId;
                 }
 
-                if (commandData.jp1SeverityGetType == FstaffGui.JP1_SEVERITY_GET_TYPE.OptionData)
+                if (commandData.jp1SeverityGetType == FstaffGui.JP1_SEVERITY_GET_TYPE.Common)
                 {
                     severity = FstaffGui.getJP1SeverityStr(optionData.ucCommandData.jp1CommonSeverity);
                 }

@@ -247,7 +247,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         }
 
         /// <summary>
-        /// Keyed by management IP address, for licensed firewalls whose logtype is FWWatch. Each
+        /// Keyed by management IP address, for licensed firewalls whose logtype is Syslog. Each
         /// firewall's ucReportItemData is cleared on the shared FirewallData objects, so the
         /// caller's list is changed too.
         /// </summary>
@@ -261,13 +261,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 FirewallData fd = fstaffData.fwDataList[i];
                 fd.ucReportItemData = null;
                 // ライセンスが有効かつFW監視対象のとき
-                if (LicenseUtil.isLicenseValid(fd, fstaffData).isValid && (int)fd.ucBaseData.logtype == (int)FstaffCommon.LOGTYPE.FWWatch)
+                if (LicenseUtil.isLicenseValid(fd, fstaffData).isValid && (int)fd.ucBaseData.logtype == (int)FstaffCommon.LOG_TYPE.Syslog)
                 {
                     // key=管理対象ipアドレスとする
                     string ipStr = "";
                     // A single unit registers only address 1. Any other composition registers both
                     // address 1 and address 2, so one FirewallData can appear under two keys.
-                    if ((int)fd.fwComposition == (int)FirewallData.FW_COMPOSITION.SINGLE)
+                    if ((int)fd.fwComposition == (int)FstaffCommon.FW_COMPOSITION.single)
                     {
                         ipStr = fd.ucBaseData.manageIPAddr1;
                         // Empty addresses are skipped. If two firewalls share an address, the
@@ -310,11 +310,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 if (fd.fwType != FstaffCommon.FW_TYPE.CheckPoint) {
                     if (fd.ucBaseData.syslogProtocol == syslogProtocol)
                     {
-                        if (LicenseUtil.isLicenseValid(fd, fstaffData).isValid && (int) fd.ucBaseData.logtype == (int) FstaffCommon.LOGTYPE.FWWatch)
+                        if (LicenseUtil.isLicenseValid(fd, fstaffData).isValid && (int) fd.ucBaseData.logtype == (int) FstaffCommon.LOG_TYPE.Syslog)
                         {
                             // key=管理対象ipアドレスとする
                             string ipStr = "";
-                            if ((int) fd.fwComposition == (int) FirewallData.FW_COMPOSITION.SINGLE)
+                            if ((int) fd.fwComposition == (int) FstaffCommon.FW_COMPOSITION.single)
                             {
                                 ipStr = fd.ucBaseData.manageIPAddr1;
                                 if (ipStr != "" && !fwDataDict.ContainsKey(ipStr))

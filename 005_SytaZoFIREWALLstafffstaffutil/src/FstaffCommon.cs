@@ -675,6 +675,17 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         public const char CHAR_SPACE = ' ';
         public const char CHAR_DQUOT = '\"';
         public const char CHAR_BRACKET_END = '>';
+
+        // HTMLレポート表の「その他」行・空セルの字下げ
+        public const string otherPrefixSpace = "&nbsp;&nbsp;&nbsp;&nbsp;";
+
+        /// <summary>
+        /// isMatchMultiの判定開始位置
+        /// </summary>
+        public static class CHECK_MOD
+        {
+            public const int PART_FORE_MATCH = 0;   // 先頭から部分一致
+        }
         /// <summary>
         /// These are four visible characters: backslash, 'r', backslash, 'n'. CRLF is two control
         /// characters.

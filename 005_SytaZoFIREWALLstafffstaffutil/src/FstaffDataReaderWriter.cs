@@ -364,7 +364,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 NotifyManagementDataMain nmDataMain = new NotifyManagementDataMain(nmd);
                 List<NotifyExec> notifyExecList = null;
-                if (notifyInfo.notifyType == NotifyInfo.NOTIFY_TYPE.NotifyEnv
+                if (notifyInfo.notifyType == NotifyInfo.NOTIFY_TYPE.Syslog
                     || notifyInfo.notifyType == NotifyInfo.NOTIFY_TYPE.Monitor)
                 {
                     notifyExecList = NotifyUtil.makeNotifyExecList(notifyInfo, firewallData, ref nmDataMain);

@@ -94,6 +94,57 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             return ret;
         }
 
+        /// <summary>
+        /// アプリケーション(その他)の帳票項目。getOtherConNumで番号が取れる項目。
+        /// </summary>
+        public static REPORT_TITLE_OMIT[] OTHER_APPLICATION_PASS_REPORT_ITEMS { get { return getOtherConReportItems(OTHER_CONNECTION_TYPE.AppPas); } }
+        public static REPORT_TITLE_OMIT[] OTHER_APPLICATION_ESCAPE_REPORT_ITEMS { get { return getOtherConReportItems(OTHER_CONNECTION_TYPE.AppEsc); } }
+        public static REPORT_TITLE_OMIT[] OTHER_APPLICATION_OCCUR_REPORT_ITEMS { get { return getOtherConReportItems(OTHER_CONNECTION_TYPE.AppOcr); } }
+
+        private static REPORT_TITLE_OMIT[] getOtherConReportItems(OTHER_CONNECTION_TYPE type)
+        {
+            List<REPORT_TITLE_OMIT> ret = new List<REPORT_TITLE_OMIT>();
+            foreach (REPORT_TITLE_OMIT omit in Enum.GetValues(typeof(REPORT_TITLE_OMIT)))
+            {
+                if (getOtherConNum(omit, type) != 0)
+                {
+                    ret.Add(omit);
+                }
+            }
+            return ret.ToArray();
+        }
+
+        /// <summary>
+        /// 機種別の帳票項目（既定の帳票項目リストの順）。
+        /// </summary>
+        public static REPORT_TITLE_OMIT[] NETSCREEN_REPORT_ITEMS { get { return getDefaultReportItems(FW_TYPE.NetScreen); } }
+        public static REPORT_TITLE_OMIT[] FORTIGATE_REPORT_ITEMS { get { return getDefaultReportItems(FW_TYPE.FortiGate); } }
+        public static REPORT_TITLE_OMIT[] PALOALTO_NEW_REPORT_ITEMS { get { return getDefaultReportItems(FW_TYPE.PaloAlto); } }
+        public static REPORT_TITLE_OMIT[] SRX_REPORT_ITEMS { get { return getDefaultReportItems(FW_TYPE.SRX); } }
+        public static REPORT_TITLE_OMIT[] CHECKPOINT_REPORT_ITEMS { get { return getDefaultReportItems(FW_TYPE.CheckPoint); } }
+        public static REPORT_TITLE_OMIT[] IPCOM_REPORT_ITEMS { get { return getDefaultReportItems(FW_TYPE.IPCOM); } }
+        public static REPORT_TITLE_OMIT[] SONICWALL_REPORT_ITEMS { get { return getDefaultReportItems(FW_TYPE.SonicWALL); } }
+        public static REPORT_TITLE_OMIT[] CISCO_REPORT_ITEMS { get { return getDefaultReportItems(FW_TYPE.Cisco); } }
+
+        private static REPORT_TITLE_OMIT[] getDefaultReportItems(FW_TYPE fwType)
+        {
+            List<ReportStateData> lst = getDefaultReportItemList(fwType);
+            REPORT_TITLE_OMIT[] ret = new REPORT_TITLE_OMIT[lst.Count];
+            for (int i = 0; i < lst.Count; i++)
+            {
+                ret[i] = lst[i].title;
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// 送信元と送信先の組の見出し（ウイルス：接続元と接続先、攻撃：攻撃元と攻撃先）。
+        /// </summary>
+        public static string CONNECTION_SRC_AND_DST { get { return MW.WORD_CONNE_SRC + MW.JP_TO + MW.WORD_CONNE_DST; } }
+        public static string CONNECTION_DST_AND_SRC { get { return MW.WORD_CONNE_DST + MW.JP_TO + MW.WORD_CONNE_SRC; } }
+        public static string ATTACK_SRC_AND_DST { get { return MW.WORD_ATTACK_SRC + MW.JP_TO + MW.WORD_ATTACK_DST; } }
+        public static string ATTACK_DST_AND_SRC { get { return MW.WORD_ATTACK_DST + MW.JP_TO + MW.WORD_ATTACK_SRC; } }
+
         //各種other追加によりとりまとめ修正
         public static int getAppConNum(REPORT_TITLE_OMIT omit, OTHER_CONNECTION_TYPE type)
         {
@@ -777,7 +828,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // PaloAlto counts, so a new member placed in that range is included as well. The
             // optionData argument is not read.
             if( (int)FW_TYPE.FortiGate <= (int)fwType && (int)fwType <= (int)FW_TYPE.PaloAlto 
-                || fwType == FW_TYPE.FortiGateV5 || fwType == FW_TYPE.FortiGateV5Old )
+                || fwType == FW_TYPE.SRX || fwType == FW_TYPE.IPCOM )
             {
                 result = true;
             }
@@ -806,7 +857,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         {
             bool result = false;
 
-            if(fwType == FW_TYPE.PaloAlto || fwType == FW_TYPE.FortiGateV5 || fwType == FW_TYPE.FortiGateV5Old)
+            if(fwType == FW_TYPE.PaloAlto || fwType == FW_TYPE.SRX || fwType == FW_TYPE.IPCOM)
             {
                 result = true;
             }

@@ -1355,10 +1355,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             OC_AppRisk_8_IntDmz,
             OC_AppRisk_8_IntInt,
             /// <summary>
-            /// This is the highest value in the enum. A new member added after it is the only
-            /// change that leaves every existing number as it is.
+            /// This is the highest value of the report sections. A new member added after it is
+            /// the only change that leaves every existing number as it is.
             /// </summary>
             OC_AppRisk_8_Vpn,
+
+            // 既定でOFFにする項目の指定に使われる名前（レポートの項目リストには含まれない）
+            OPE_IPADDR, TRA_IPADDR, SEC_IPADDR, OPE_USER, SEC_USERIP,
+            IPS_SOUNDNESS, FW_SOUNDNESS, FW_LOAD, IPS_LOAD, VPN_LOAD,
         }
         #endregion
     }

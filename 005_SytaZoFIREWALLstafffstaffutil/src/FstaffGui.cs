@@ -126,6 +126,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         public const String DEFAULT_IF_SRX_EXTERNAL = "Internet";
 
         /// <summary>
+        /// 機種共通のinternalインターフェースのデフォルト値（各機種のinternalのデフォルト値）。
+        /// </summary>
+        public static readonly String[] DEFAULT_IF_COMMON_INTERNAL = new String[] {
+            DEFAULT_IF_NS_INTERNAL, DEFAULT_IF_FG_INTERNAL, DEFAULT_IF_PA_INTERNAL,
+            DEFAULT_IF_CP_INTERNAL, DEFAULT_IF_CISCO_INTERNAL, DEFAULT_IF_SRX_INTERNAL };
+
+        /// <summary>
         /// 通信量単位キロバイトを規定します。
         /// </summary>
         public const string CONNECTION_KILO_BYTE = "KB";
@@ -144,6 +151,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// FQDNを表します。
         /// </summary>
         public const string STR_FQDN = "FQDN";
+
+        /// <summary>
+        /// アプリケーションリスク項目の列挙名に含まれる文字列を表します。
+        /// </summary>
+        public const string STR_APP_RISK = "AppRisk";
 
         /// <summary>
         /// (本文に利用する)イメージファイルの最大幅

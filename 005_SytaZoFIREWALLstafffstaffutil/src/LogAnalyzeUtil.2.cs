@@ -48,7 +48,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			}
 			// Normal traffic is checked first and sets securityType to Normal, which keeps every
 			// later security branch from running, since each of them requires Other.
-			if (LogAnalyzeUtil.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_NORMAL_PRODUCT_ICMP_REG))
+			if (this.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_NORMAL_PRODUCT_ICMP_REG))
 			{
 				logCheckPointData.action = action;
 				logCheckPointData.rule = this.getValueForFortigate("rule", line, indexDict);
@@ -77,7 +77,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				logCheckPointData.directionPure = logCheckPointData.direction;
 				// An action that matches none of the accept, deny or VPN patterns leaves isDeny at
 				// its default and the line is still kept.
-				if (LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_NORMAL_ACTION_ICMP_REG))
+				if (this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_NORMAL_ACTION_ICMP_REG))
 				{
 					// With the CP bytes option on, accepted or VPN traffic without a bytes field
 					// is dropped; denied traffic is kept either way.
@@ -87,11 +87,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					}
 					logCheckPointData.isDeny = false;
 				}
-				else if (LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_DENY_ACTION_ICMP_REG))
+				else if (this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_DENY_ACTION_ICMP_REG))
 				{
 					logCheckPointData.isDeny = true;
 				}
-				else if (LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VPN_ACTION_ICMP_REG))
+				else if (this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VPN_ACTION_ICMP_REG))
 				{
 					if (bytes.Length == 0 && logOption.optionData.isCPBytesField)
 					{
@@ -104,7 +104,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				string service = this.getValueForFortigate("service", line, indexDict);
 				// For protocols matching the normal pattern the service name becomes the protocol
 				// label and is required; any other protocol is used as is and is classed Other.
-				if (LogAnalyzeUtil.isMatchIcmp(proto, 0, logCheckPointData.judge.CP.CHECKPOINT_NORMAL_PROTO_ICMP_REG))
+				if (this.isMatchIcmp(proto, 0, logCheckPointData.judge.CP.CHECKPOINT_NORMAL_PROTO_ICMP_REG))
 				{
 					if (service.Length != 0)
 					{
@@ -176,9 +176,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			// The security branches are tried in order and the first match sets securityType away
 			// from Other, so a product matching several patterns is classified by the earliest
 			// one.
-			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && LogAnalyzeUtil.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_ATTACK_PRODUCT_ICMP_REG))
+			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && this.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_ATTACK_PRODUCT_ICMP_REG))
 			{
-				if (!LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_ATTACK_ACTION_ICMP_REG))
+				if (!this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_ATTACK_ACTION_ICMP_REG))
 				{
 					return null;
 				}
@@ -220,11 +220,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				logCheckPointData.times = 1u;
 				// An action matching neither the IDS nor the IPS pattern leaves attackStatus at
 				// Other, as set at the top.
-				if (LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_ATTACK_ACTION_IDS_ICMP_REG))
+				if (this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_ATTACK_ACTION_IDS_ICMP_REG))
 				{
 					logCheckPointData.attackStatus = LogBaseData.ATTACK_STATUS.Detection;
 				}
-				else if (LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_ATTACK_ACTION_IPS_ICMP_REG))
+				else if (this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_ATTACK_ACTION_IPS_ICMP_REG))
 				{
 					logCheckPointData.attackStatus = LogBaseData.ATTACK_STATUS.Prevention;
 				}
@@ -234,9 +234,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					logCheckPointData.action = FstaffMLStatic.MW.WORD_UNKNOWN;
 				}
 			}
-			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && LogAnalyzeUtil.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_PRODUCT_ICMP_REG))
+			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && this.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_PRODUCT_ICMP_REG))
 			{
-				if (!LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION_ICMP_REG))
+				if (!this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION_ICMP_REG))
 				{
 					return null;
 				}
@@ -270,11 +270,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				}
 				logCheckPointData.setDirection(LogBaseData.DIRECTION_TYPE.FOR_ATTACK, firewallData, true);
 				logCheckPointData.times = 1u;
-				if (LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION_IDS_ICMP_REG))
+				if (this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION_IDS_ICMP_REG))
 				{
 					logCheckPointData.attackStatus = LogBaseData.ATTACK_STATUS.Detection;
 				}
-				else if (LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION_IPS_ICMP_REG))
+				else if (this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION_IPS_ICMP_REG))
 				{
 					logCheckPointData.attackStatus = LogBaseData.ATTACK_STATUS.Prevention;
 				}
@@ -287,9 +287,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			// A second virus product takes its name from "protection name". Detection uses the
 			// same IDS pattern as the first virus product, but prevention uses the ACTION2 IPS
 			// pattern.
-			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && LogAnalyzeUtil.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_PRODUCT2_ICMP_REG))
+			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && this.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_PRODUCT2_ICMP_REG))
 			{
-				if (!LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION2_ICMP_REG))
+				if (!this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION2_ICMP_REG))
 				{
 					return null;
 				}
@@ -317,11 +317,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				}
 				logCheckPointData.setDirection(LogBaseData.DIRECTION_TYPE.FOR_ATTACK, firewallData, true);
 				logCheckPointData.times = 1u;
-				if (LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION_IDS_ICMP_REG))
+				if (this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION_IDS_ICMP_REG))
 				{
 					logCheckPointData.attackStatus = LogBaseData.ATTACK_STATUS.Detection;
 				}
-				else if (LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION2_IPS_ICMP_REG))
+				else if (this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_VIRUS_ACTION2_IPS_ICMP_REG))
 				{
 					logCheckPointData.attackStatus = LogBaseData.ATTACK_STATUS.Prevention;
 				}
@@ -331,12 +331,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					logCheckPointData.action = FstaffMLStatic.MW.WORD_UNKNOWN;
 				}
 			}
-			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && LogAnalyzeUtil.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_SPAM_PRODUCT_ICMP_REG))
+			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && this.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_SPAM_PRODUCT_ICMP_REG))
 			{
 				// Spam is chosen by the email spam category, not by action; a line whose category
 				// does not match is dropped.
 				string spamCategory = this.getValueForFortigate("email_spam_category", line, indexDict);
-				if (!LogAnalyzeUtil.isMatchIcmp(spamCategory, 0, logCheckPointData.judge.CP.CHECKPOINT_SPAM_CATEGORY_ICMP_REG))
+				if (!this.isMatchIcmp(spamCategory, 0, logCheckPointData.judge.CP.CHECKPOINT_SPAM_CATEGORY_ICMP_REG))
 				{
 					return null;
 				}
@@ -345,11 +345,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				// The service picks whether the source or the destination address is the spam
 				// sender. If neither pattern matches, spamFrom stays unset and the line is dropped
 				// below.
-				if (LogAnalyzeUtil.isMatchIcmp(spamService, 0, logCheckPointData.judge.CP.CHECKPOINT_SPAM_SUBTYPE_SRC_ICMP_REG))
+				if (this.isMatchIcmp(spamService, 0, logCheckPointData.judge.CP.CHECKPOINT_SPAM_SUBTYPE_SRC_ICMP_REG))
 				{
 					logCheckPointData.spamFrom = this.getValueForFortigate("src", line, indexDict);
 				}
-				else if (LogAnalyzeUtil.isMatchIcmp(spamService, 0, logCheckPointData.judge.CP.CHECKPOINT_SPAM_SUBTYPE_DST_ICMP_REG))
+				else if (this.isMatchIcmp(spamService, 0, logCheckPointData.judge.CP.CHECKPOINT_SPAM_SUBTYPE_DST_ICMP_REG))
 				{
 					logCheckPointData.spamFrom = this.getValueForFortigate("dst", line, indexDict);
 				}
@@ -367,9 +367,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					logCheckPointData.spamMail = FstaffMLStatic.MW.WORD_UNKNOWN;
 				}
 			}
-			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && LogAnalyzeUtil.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_WEBF_PRODUCT_ICMP_REG))
+			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && this.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_WEBF_PRODUCT_ICMP_REG))
 			{
-				if (!LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_WEBF_ACTION_ICMP_REG))
+				if (!this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_WEBF_ACTION_ICMP_REG))
 				{
 					return null;
 				}
@@ -398,7 +398,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				}
 				// The port is stripped after the path is cut, so "a.com:8080/x" becomes
 				// "a.com:8080" and then the host alone.
-				logCheckPointData.webDomain = LogAnalyzeUtil.removePort(logCheckPointData.webDomain).Trim();
+				logCheckPointData.webDomain = this.removePort(logCheckPointData.webDomain).Trim();
 				if (logCheckPointData.webDomain == null || logCheckPointData.webDomain.Length == 0)
 				{
 					logCheckPointData.webDomain = FstaffMLStatic.MW.WORD_UNKNOWN;
@@ -422,9 +422,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			}
 			// The second web filter product reads the domain from the application name and the
 			// category from "matched_category".
-			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && LogAnalyzeUtil.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_WEBF_PRODUCT2_ICMP_REG))
+			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && this.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_WEBF_PRODUCT2_ICMP_REG))
 			{
-				if (!LogAnalyzeUtil.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_WEBF_ACTION2_ICMP_REG))
+				if (!this.isMatchIcmp(action, 0, logCheckPointData.judge.CP.CHECKPOINT_WEBF_ACTION2_ICMP_REG))
 				{
 					return null;
 				}
@@ -435,7 +435,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				{
 					logCheckPointData.webDomain = logCheckPointData.webDomain.Substring(0, slashIndex2);
 				}
-				logCheckPointData.webDomain = LogAnalyzeUtil.removePort(logCheckPointData.webDomain).Trim();
+				logCheckPointData.webDomain = this.removePort(logCheckPointData.webDomain).Trim();
 				if (logCheckPointData.webDomain == null || logCheckPointData.webDomain.Length == 0)
 				{
 					logCheckPointData.webDomain = FstaffMLStatic.MW.WORD_UNKNOWN;
@@ -457,11 +457,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			}
 			// Ping and connection failures are marked by a product name matched as a literal, not
 			// by a configured pattern, and they need no other fields.
-			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && LogAnalyzeUtil.isMatch(product, 0, "FIREWALLstaff_ping"))
+			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && this.isMatch(product, 0, "FIREWALLstaff_ping"))
 			{
 				logCheckPointData.securityType = LogBaseData.SECURITY.PingFail;
 			}
-			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && LogAnalyzeUtil.isMatch(product, 0, "FIREWALLstaff_connection"))
+			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && this.isMatch(product, 0, "FIREWALLstaff_connection"))
 			{
 				logCheckPointData.securityType = LogBaseData.SECURITY.ConnectionFail;
 				// The watch group name comes from the "Fstaff_conGroupName" field and falls back
@@ -472,16 +472,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					logCheckPointData.conWatchGroup = FstaffMLStatic.MW.WORD_UNKNOWN;
 				}
 			}
-			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && LogAnalyzeUtil.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_APP_PRODUCT_ICMP_REG))
+			if (logCheckPointData.securityType == LogBaseData.SECURITY.Other && this.isMatchIcmp(product, 0, logCheckPointData.judge.CP.CHECKPOINT_APP_PRODUCT_ICMP_REG))
 			{
 				// Application control reads the action again rather than reusing the one read at
 				// the top; an action that is neither allow nor block drops the line.
 				logCheckPointData.action = this.getValueForFortigate("action", line, indexDict);
-				if (LogAnalyzeUtil.isMatchIcmp(logCheckPointData.action, 0, logCheckPointData.judge.CP.CHECKPOINT_APP_ACTION_ALLOW_ICMP_REG))
+				if (this.isMatchIcmp(logCheckPointData.action, 0, logCheckPointData.judge.CP.CHECKPOINT_APP_ACTION_ALLOW_ICMP_REG))
 				{
 					logCheckPointData.isDeny = false;
 				}
-				else if (LogAnalyzeUtil.isMatchIcmp(logCheckPointData.action, 0, logCheckPointData.judge.CP.CHECKPOINT_APP_ACTION_BLOCK_ICMP_REG))
+				else if (this.isMatchIcmp(logCheckPointData.action, 0, logCheckPointData.judge.CP.CHECKPOINT_APP_ACTION_BLOCK_ICMP_REG))
 				{
 					logCheckPointData.isDeny = true;
 				}
@@ -511,7 +511,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				string appService = this.getValueForFortigate("service", line, indexDict);
 				// Protocol, service and port handling below follows the same rules as the normal
 				// traffic branch.
-				if (LogAnalyzeUtil.isMatchIcmp(appProto, 0, logCheckPointData.judge.CP.CHECKPOINT_NORMAL_PROTO_ICMP_REG))
+				if (this.isMatchIcmp(appProto, 0, logCheckPointData.judge.CP.CHECKPOINT_NORMAL_PROTO_ICMP_REG))
 				{
 					if (appService.Length != 0)
 					{

@@ -91,7 +91,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // A vpn field that is present and not equal to the configured N/A value
                         // marks the traffic as VPN for fortigateImpl. An empty or absent field
                         // leaves it as normal traffic.
-                        if (vpn.Length > 0 && (this.isEqualIcmp(vpn, 0, logOption.logJudgeWords.FG.FORTIGATE_VPN_NA_ICMP_OR) == false))
+                        if (vpn.Length > 0 && (isEqualIcmp(vpn, 0, logOption.logJudgeWords.FG.FORTIGATE_VPN_NA_ICMP_OR) == false))
                         {
                             vpnflag = true;
                         }
@@ -143,7 +143,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                     // VPN使用時から通常に処理した
                     string vpn = this.getValueForFortigate("vpn", line, indexDict);
-                    if (vpn.Length > 0 && (this.isEqualIcmp(vpn, 0, logOption.logJudgeWords.FG.FORTIGATE_VPN_NA_ICMP_OR) == false))
+                    if (vpn.Length > 0 && (isEqualIcmp(vpn, 0, logOption.logJudgeWords.FG.FORTIGATE_VPN_NA_ICMP_OR) == false))
                     {
                         vpnflag = true;
                     }
@@ -959,20 +959,20 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     if ((Regex.IsMatch(nowRecord.action, nowRecord.judge.FG.FORTIGATE_STATUS_ACCEPT_REG, RegexOptions.IgnoreCase))
                     && (this.isMatchIcmp(fgSubtype, 0, nowRecord.judge.FG.FORTIGATE_NORMAL_SUBTYPE_ICMP_REG))
                     && ((vpnIdx < 0)
-                        || (this.isEqualIcmp(vpnValue, 0, nowRecord.judge.FG.FORTIGATE_VPN_NA_ICMP_OR))))
+                        || (isEqualIcmp(vpnValue, 0, nowRecord.judge.FG.FORTIGATE_VPN_NA_ICMP_OR))))
                     {
                         nowRecord.isDeny = false;       // 標準は必ず許可
                     }
                     else if ((this.isMatchIcmp(fgSubtype, 0, nowRecord.judge.FG.FORTIGATE_DENY_SUBTYPE_ICMP_REG))
                     && (Regex.IsMatch(nowRecord.action, nowRecord.judge.FG.FORTIGATE_STATUS_DENY_REG, RegexOptions.IgnoreCase))
                     && ((vpnIdx < 0)
-                        || (this.isEqualIcmp(vpnValue, 0, nowRecord.judge.FG.FORTIGATE_VPN_NA_ICMP_OR))))
+                        || (isEqualIcmp(vpnValue, 0, nowRecord.judge.FG.FORTIGATE_VPN_NA_ICMP_OR))))
                     {
                         nowRecord.isDeny = true;        // 遮断のため必ず拒否になる
                     }
                     else if ((Regex.IsMatch(nowRecord.action, nowRecord.judge.FG.FORTIGATE_STATUS_ACCEPT_REG, RegexOptions.IgnoreCase))
                     && (this.isMatchIcmp(fgSubtype, 0, nowRecord.judge.FG.FORTIGATE_NORMAL_SUBTYPE_ICMP_REG))
-                    && (vpnIdx >= 0) && (this.isEqualIcmp(vpnValue, 0, nowRecord.judge.FG.FORTIGATE_VPN_NA_ICMP_OR) == false))
+                    && (vpnIdx >= 0) && (isEqualIcmp(vpnValue, 0, nowRecord.judge.FG.FORTIGATE_VPN_NA_ICMP_OR) == false))
                     {
                         // vpn
                         nowRecord.isDeny = false;       // 標準は必ず許可
@@ -1128,7 +1128,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // virus-type line that fails these tests is not passed on to later blocks.
                     if ((this.isMatchIcmp(subtype, 0, nowRecord.judge.FG.FORTIGATE_VIRUS_SUBTYPE_REG) == false)
                     || (virusIdx < 0)
-                    || (this.isEqualIcmp(virus, 0, nowRecord.judge.FG.FORTIGATE_VIRUS_VALUE_ICMP_OR)))
+                    || (isEqualIcmp(virus, 0, nowRecord.judge.FG.FORTIGATE_VIRUS_VALUE_ICMP_OR)))
                     {
                         return null;
                     }

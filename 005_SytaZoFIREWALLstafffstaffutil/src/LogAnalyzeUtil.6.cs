@@ -112,7 +112,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// Method to compare a string with multiple values split by |
         /// (Ignore case version)
         /// </summary>
-        private bool isEqualIcmp(string baseStr,int startIdx,string iCmpStr){
+        internal static bool isEqualIcmp(string baseStr,int startIdx,string iCmpStr){
             if (baseStr == null || baseStr.Length == 0 ||
                 baseStr.Length < startIdx ||
                 iCmpStr == null || iCmpStr.Length == 0

@@ -43,15 +43,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             bool isNormalTraffic = false;
             bool isWebNormalTraffic = false;
             bool isDeny = false;
-            if (this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_NORMAL_OTHER_OR))
+            if (isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_NORMAL_OTHER_OR))
             {
                 isNormalTraffic = true;
             }
-            else if (this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_NORMAL_HTTP_OR))
+            else if (isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_NORMAL_HTTP_OR))
             {
                 isWebNormalTraffic = true;
             }
-            else if (this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_DENY_OR))
+            else if (isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_DENY_OR))
             {
                 isDeny = true;
             }
@@ -191,9 +191,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // These three checks test the same m value against different word lists; if a
                 // value appeared in more than one list, the if/else order below decides the
                 // result: non-attack first, then detection, then prevention.
-                bool isNonAttack = this.isEqualIcmp(m, 0, result.judge.SW.getSonicWALLAttack());
-                bool isDetection = this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_ATTACK_IDS_OR);
-                bool isPrevention = this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_ATTACK_IPS_OR);
+                bool isNonAttack = isEqualIcmp(m, 0, result.judge.SW.getSonicWALLAttack());
+                bool isDetection = isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_ATTACK_IDS_OR);
+                bool isPrevention = isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_ATTACK_IPS_OR);
                 if (isNonAttack | isDetection | isPrevention)
                 {
                     result.securityType = LogBaseData.SECURITY.Attack;
@@ -271,9 +271,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             //ウィルス
             if (result.securityType == LogBaseData.SECURITY.Other)
             {
-                bool isDetectionApp = this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_VIRUS_OR);
-                bool isDetectionIds = this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_VIRUS_IDS_OR);
-                bool isDetectionIps = this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_VIRUS_IPS_OR);
+                bool isDetectionApp = isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_VIRUS_OR);
+                bool isDetectionIds = isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_VIRUS_IDS_OR);
+                bool isDetectionIps = isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_VIRUS_IPS_OR);
                 if (isDetectionApp | isDetectionIds | isDetectionIps)
                 {
                     result.securityType = LogBaseData.SECURITY.Virus;
@@ -322,7 +322,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             //スパム
             if (result.securityType == LogBaseData.SECURITY.Other)
             {
-                if (this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_SPAM_OR))
+                if (isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_SPAM_OR))
                 {
                     result.securityType = LogBaseData.SECURITY.Spam;
                     string tmp_src = this.getValueForFortigate("src", line, indexDict); //「src」
@@ -338,7 +338,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             //Web FIlter
             if (result.securityType == LogBaseData.SECURITY.Other)
             {
-                if (this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_WEBF_OR))
+                if (isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_WEBF_OR))
                 {
                     result.securityType = LogBaseData.SECURITY.WebFilter;
                     result.webDomain = this.getValueForFortigate("dstname", line, indexDict); //「dstname」
@@ -366,8 +366,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             bool isBlock = false;
             // The App Control flags are computed for every line, but they are used only while the
             // type is still Other.
-            if (this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_APP_PASS_OR)) { isPass = true; }
-            else if (this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_APP_BLOCK_OR)) { isBlock = true; }
+            if (isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_APP_PASS_OR)) { isPass = true; }
+            else if (isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_APP_BLOCK_OR)) { isBlock = true; }
             if (result.securityType == LogBaseData.SECURITY.Other && (isPass | isBlock))
             {
                 result.securityType = LogBaseData.SECURITY.AppControl;
@@ -389,7 +389,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // the endpoints backwards, so they are swapped. Only src, srcZone, dst, dstPort
                 // and dstZone are exchanged: srcPort is left unchanged and dstPort takes the old
                 // srcPort.
-                if (this.isEqualIcmp(result.srcPort, 0, result.judge.SW.SONICWALL_APP_REVERSE_SRC_PORT_OR))
+                if (isEqualIcmp(result.srcPort, 0, result.judge.SW.SONICWALL_APP_REVERSE_SRC_PORT_OR))
                 {
                     //送信元と宛先を入れ替える
                     string domySrc = result.src;
@@ -477,7 +477,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             //linkDown
             if (result.securityType == LogBaseData.SECURITY.Other)
             {
-                if (this.isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_LINKDOWN_OR))
+                if (isEqualIcmp(m, 0, result.judge.SW.SONICWALL_M_LINKDOWN_OR))
                 {
                     result.securityType = LogBaseData.SECURITY.LinkDown;
                     string linkdownMsg = this.getValueForFortigate("msg", line, indexDict);

@@ -228,7 +228,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 				return;
 			}
-			else if (type == DIRECTION_TYPE.FOR_ACCESS)
+			else if (type == DIRECTION_TYPE.FOR_NORMAL)
 			{
 
 				if (this.srcDirectionSingle == DIRECTION_SINGLE.Other || this.dstDirectionSingle == DIRECTION_SINGLE.Other)

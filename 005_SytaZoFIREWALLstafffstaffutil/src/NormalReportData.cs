@@ -143,8 +143,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 					// protocolGroup
 					CalcImplPrtGrp calcTraPrtGrpAll = prgAll;
-					CalcDirData.DETAIL_INFO infoTraPrtGrpAll = CalcDirData.getData(CalcDirData.TYPE.TRA_ALL, logData.direction, firewallData);
-					HashSet<LogBaseData.DIRECTION> calcDirHashTraPrtGrpAll = dr.traAllDict;
+					ReportStateData infoTraPrtGrpAll = CalcDirData.getData(CalcDirData.TYPE.TRA_ALL, logData.direction, firewallData);
+					Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashTraPrtGrpAll = dr.traAllDict;
 					// A table is fed when its report item is enabled for this direction, or when
 					// another report needs this direction added to it.
 					if (infoTraPrtGrpAll.isValid || CalcDirData.isAddDir(calcDirHashTraPrtGrpAll, logData.direction))
@@ -163,8 +163,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					// protocol
 					calcGraph(OPE_GRAPH_TYPE.Proto, logData, logOption, optionData);
 					CalcImplKeySrcDst calcTraPrtPro = proto;
-					CalcDirData.DETAIL_INFO infoTraPrtPro = CalcDirData.getData(CalcDirData.TYPE.TRA_PROTO, logData.direction, firewallData);
-					HashSet<LogBaseData.DIRECTION> calcDirHashTraPrtPro = dr.traProtoDict;
+					ReportStateData infoTraPrtPro = CalcDirData.getData(CalcDirData.TYPE.TRA_PROTO, logData.direction, firewallData);
+					Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashTraPrtPro = dr.traProtoDict;
 					if (infoTraPrtPro.isValid || CalcDirData.isAddDir(calcDirHashTraPrtPro, logData.direction))
 					{
 						calcTraPrtPro.calc(logData.protocol, logData, optionData,
@@ -189,8 +189,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					// rule
 					calcGraph(OPE_GRAPH_TYPE.Rule, logData, logOption, optionData);
 					CalcImplRule calcTraRule = rule;
-					CalcDirData.DETAIL_INFO infoTraRule = CalcDirData.getData(CalcDirData.TYPE.TRA_RULE, logData.direction, firewallData);
-					HashSet<LogBaseData.DIRECTION> calcDirTraRule = dr.traRuleDict;
+					ReportStateData infoTraRule = CalcDirData.getData(CalcDirData.TYPE.TRA_RULE, logData.direction, firewallData);
+					Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirTraRule = dr.traRuleDict;
 					if (infoTraRule.isValid || CalcDirData.isAddDir(calcDirTraRule, logData.direction))
 					{
 						calcTraRule.calc(logData, optionData,
@@ -235,8 +235,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								calcGraph(OPE_GRAPH_TYPE.Web, logData, logOption, optionData);
 
 								CalcImplPrtGrp calcNorPrtGrpWeb = prgWeb;
-								CalcDirData.DETAIL_INFO infoNorPrtGrpWeb = CalcDirData.getData(CalcDirData.TYPE.NOR_WEB, logData.direction, firewallData);
-								HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtGrpWeb = dr.norWebDict;
+								ReportStateData infoNorPrtGrpWeb = CalcDirData.getData(CalcDirData.TYPE.NOR_WEB, logData.direction, firewallData);
+								Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtGrpWeb = dr.norWebDict;
 								if (infoNorPrtGrpWeb.isValid || CalcDirData.isAddDir(calcDirHashNorPrtGrpWeb, logData.direction))
 								{
 									calcNorPrtGrpWeb.calc(logData, optionData,
@@ -250,8 +250,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								// figure
 								calcGraph(OPE_GRAPH_TYPE.Ftp, logData, logOption, optionData);
 								CalcImplPrtGrp calcNorPrtGrpFtp = prgFtp;
-								CalcDirData.DETAIL_INFO infoNorPrtGrpFtp = CalcDirData.getData(CalcDirData.TYPE.NOR_FTP, logData.direction, firewallData);
-								HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtGrpFtp = dr.norFtpDict;
+								ReportStateData infoNorPrtGrpFtp = CalcDirData.getData(CalcDirData.TYPE.NOR_FTP, logData.direction, firewallData);
+								Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtGrpFtp = dr.norFtpDict;
 								if (infoNorPrtGrpFtp.isValid || CalcDirData.isAddDir(calcDirHashNorPrtGrpFtp, logData.direction))
 								{
 									calcNorPrtGrpFtp.calc(logData, optionData,
@@ -265,8 +265,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								// figure
 								calcGraph(OPE_GRAPH_TYPE.Mail, logData, logOption, optionData);
 								CalcImplPrtGrp calcNorPrtGrpMail = prgMail;
-								CalcDirData.DETAIL_INFO infoNorPrtGrpMail = CalcDirData.getData(CalcDirData.TYPE.NOR_MAIL, logData.direction, firewallData);
-								HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtGrpMail = dr.norMailDict;
+								ReportStateData infoNorPrtGrpMail = CalcDirData.getData(CalcDirData.TYPE.NOR_MAIL, logData.direction, firewallData);
+								Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtGrpMail = dr.norMailDict;
 								if (infoNorPrtGrpMail.isValid || CalcDirData.isAddDir(calcDirHashNorPrtGrpMail, logData.direction))
 								{
 									calcNorPrtGrpMail.calc(logData, optionData,
@@ -280,8 +280,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								// figure
 								calcGraph(OPE_GRAPH_TYPE.Telnet, logData, logOption, optionData);
 								CalcImplPrtGrp calcNorPrtGrpTel = prgTel;
-								CalcDirData.DETAIL_INFO infoNorPrtGrpTel = CalcDirData.getData(CalcDirData.TYPE.NOR_TEL, logData.direction, firewallData);
-								HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtGrpTel = dr.norTelDict;
+								ReportStateData infoNorPrtGrpTel = CalcDirData.getData(CalcDirData.TYPE.NOR_TEL, logData.direction, firewallData);
+								Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtGrpTel = dr.norTelDict;
 								if (infoNorPrtGrpTel.isValid || CalcDirData.isAddDir(calcDirHashNorPrtGrpTel, logData.direction))
 								{
 									calcNorPrtGrpTel.calc(logData, optionData,
@@ -295,8 +295,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								// figure
 								calcGraph(OPE_GRAPH_TYPE.Con1, logData, logOption, optionData);
 								CalcImplPrtGrp calcNorPrtGrpCon1 = prgCon1;
-								CalcDirData.DETAIL_INFO infoNorPrtGrpCon1 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON1, logData.direction, firewallData);
-								HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon1 = dr.norCon1Dict;
+								ReportStateData infoNorPrtGrpCon1 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON1, logData.direction, firewallData);
+								Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon1 = dr.norCon1Dict;
 								if (infoNorPrtGrpCon1.isValid || CalcDirData.isAddDir(calcDirHashNorPrtGrpCon1, logData.direction))
 								{
 									calcNorPrtGrpCon1.calc(logData, optionData,
@@ -310,8 +310,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								// figure
 								calcGraph(OPE_GRAPH_TYPE.Con2, logData, logOption, optionData);
 								CalcImplPrtGrp calcNorPrtGrpCon2 = prgCon2;
-								CalcDirData.DETAIL_INFO infoNorPrtGrpCon2 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON2, logData.direction, firewallData);
-								HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon2 = dr.norCon2Dict;
+								ReportStateData infoNorPrtGrpCon2 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON2, logData.direction, firewallData);
+								Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon2 = dr.norCon2Dict;
 								if (infoNorPrtGrpCon2.isValid || CalcDirData.isAddDir(calcDirHashNorPrtGrpCon2, logData.direction))
 								{
 									calcNorPrtGrpCon2.calc(logData, optionData,
@@ -325,8 +325,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								// figure
 								calcGraph(OPE_GRAPH_TYPE.Con3, logData, logOption, optionData);
 								CalcImplPrtGrp calcNorPrtGrpCon3 = prgCon3;
-								CalcDirData.DETAIL_INFO infoNorPrtGrpCon3 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON3, logData.direction, firewallData);
-								HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon3 = dr.norCon3Dict;
+								ReportStateData infoNorPrtGrpCon3 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON3, logData.direction, firewallData);
+								Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon3 = dr.norCon3Dict;
 								if (infoNorPrtGrpCon3.isValid || CalcDirData.isAddDir(calcDirHashNorPrtGrpCon3, logData.direction))
 								{
 									calcNorPrtGrpCon3.calc(logData, optionData,
@@ -340,8 +340,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								// figure
 								calcGraph(OPE_GRAPH_TYPE.Con4, logData, logOption, optionData);
 								CalcImplPrtGrp calcNorPrtGrpCon4 = prgCon4;
-								CalcDirData.DETAIL_INFO infoNorPrtGrpCon4 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON4, logData.direction, firewallData);
-								HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon4 = dr.norCon4Dict;
+								ReportStateData infoNorPrtGrpCon4 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON4, logData.direction, firewallData);
+								Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon4 = dr.norCon4Dict;
 								if (infoNorPrtGrpCon4.isValid || CalcDirData.isAddDir(calcDirHashNorPrtGrpCon4, logData.direction))
 								{
 									calcNorPrtGrpCon4.calc(logData, optionData,
@@ -355,8 +355,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								// figure
 								calcGraph(OPE_GRAPH_TYPE.Con5, logData, logOption, optionData);
 								CalcImplPrtGrp calcNorPrtGrpCon5 = prgCon5;
-								CalcDirData.DETAIL_INFO infoNorPrtGrpCon5 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON5, logData.direction, firewallData);
-								HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon5 = dr.norCon5Dict;
+								ReportStateData infoNorPrtGrpCon5 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON5, logData.direction, firewallData);
+								Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon5 = dr.norCon5Dict;
 								if (infoNorPrtGrpCon5.isValid || CalcDirData.isAddDir(calcDirHashNorPrtGrpCon5, logData.direction))
 								{
 									calcNorPrtGrpCon5.calc(logData, optionData,
@@ -370,8 +370,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								// figure
 								calcGraph(OPE_GRAPH_TYPE.Con6, logData, logOption, optionData);
 								CalcImplPrtGrp calcNorPrtGrpCon6 = prgCon6;
-								CalcDirData.DETAIL_INFO infoNorPrtGrpCon6 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON6, logData.direction, firewallData);
-								HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon6 = dr.norCon6Dict;
+								ReportStateData infoNorPrtGrpCon6 = CalcDirData.getData(CalcDirData.TYPE.NOR_CON6, logData.direction, firewallData);
+								Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtGrpCon6 = dr.norCon6Dict;
 								if (infoNorPrtGrpCon6.isValid || CalcDirData.isAddDir(calcDirHashNorPrtGrpCon6, logData.direction))
 								{
 									calcNorPrtGrpCon6.calc(logData, optionData,
@@ -389,8 +389,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					calcGraph(OPE_GRAPH_TYPE.All, logData, logOption, optionData);
 
 					CalcImplPrtGrp calcNorPrtGrpAll = prgAll;
-					CalcDirData.DETAIL_INFO infoNorPrtGrpAll = CalcDirData.getData(CalcDirData.TYPE.NOR_ALL, logData.direction, firewallData);
-					HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtGrpAll = dr.norAllDict;
+					ReportStateData infoNorPrtGrpAll = CalcDirData.getData(CalcDirData.TYPE.NOR_ALL, logData.direction, firewallData);
+					Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtGrpAll = dr.norAllDict;
 					if (infoNorPrtGrpAll.isValid || CalcDirData.isAddDir(calcDirHashNorPrtGrpAll, logData.direction))
 					{
 						calcNorPrtGrpAll.calc(logData, optionData,
@@ -407,8 +407,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					calcGraph(OPE_GRAPH_TYPE.Proto, logData, logOption, optionData);
 
 					CalcImplKeySrcDst calcNorPrtPro = proto;
-					CalcDirData.DETAIL_INFO infoNorPrtPro = CalcDirData.getData(CalcDirData.TYPE.NOR_PROTO, logData.direction, firewallData);
-					HashSet<LogBaseData.DIRECTION> calcDirHashNorPrtPro = dr.norProtoDict;
+					ReportStateData infoNorPrtPro = CalcDirData.getData(CalcDirData.TYPE.NOR_PROTO, logData.direction, firewallData);
+					Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirHashNorPrtPro = dr.norProtoDict;
 					if (infoNorPrtPro.isValid || CalcDirData.isAddDir(calcDirHashNorPrtPro, logData.direction))
 					{
 						calcNorPrtPro.calc(logData.protocol, logData, optionData,
@@ -430,8 +430,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					// rule
 					calcGraph(OPE_GRAPH_TYPE.Rule, logData, logOption, optionData);
 					CalcImplRule calNorRule = this.rule;
-					CalcDirData.DETAIL_INFO infoNorRule = CalcDirData.getData(CalcDirData.TYPE.NOR_RULE, logData.direction, firewallData);
-					HashSet<LogBaseData.DIRECTION> calcDirNorRule = dr.norRuleDict;
+					ReportStateData infoNorRule = CalcDirData.getData(CalcDirData.TYPE.NOR_RULE, logData.direction, firewallData);
+					Dictionary<LogBaseData.DIRECTION, LogBaseData.DIRECTION> calcDirNorRule = dr.norRuleDict;
 					if (infoNorRule.isValid || CalcDirData.isAddDir(calcDirNorRule, logData.direction))
 					{
 						calNorRule.calc(logData, optionData,
@@ -609,9 +609,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 		/// <param name="optionData"></param>
 		private void calcGraph(OPE_GRAPH_TYPE graphType, LogBaseData logData, LogAnalyzeOption logOption, OptionData optionData)
 		{
-			// Graph data is only built for intervals beyond TO_TODAY or in old-type analysis.
+			// Graph data is only built for intervals beyond daily or in old-type analysis.
 			// Otherwise graphDict and the line graph stay empty, and their files hold no rows.
-			if (logOption.reportInterval > LogAnalyzeOption.REPORT_INTERVAL.TO_TODAY || optionData.isAnalyzeOldType)
+			if (logOption.reportInterval > LogAnalyzeOption.ReportInterval.daily || optionData.isAnalyzeOldType)
 			{
 				// graph
 				String graphKey = getGraphKey(graphType, logOption, logData, false);

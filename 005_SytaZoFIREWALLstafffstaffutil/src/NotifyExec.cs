@@ -404,7 +404,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 			// 各機器の接続監視設定の内容。通知の条件
 			if (skipNotifySetting ||
 				(this.firewallData != null && this.firewallData.ucWatchData.isNotifyMail(notifyType) &&
-				NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.normal)) {
+				NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify)) {
 
 				// メール送信用オブジェクト取得
 				NotifyOption notifyOption = this.getNotifyOption(NOTIFY_METHOD.Mail);
@@ -528,7 +528,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 			// modes send nothing and leave result unchanged.
 			if (!skipNotifySetting && this.firewallData != null && this.firewallData.ucWatchData.isNotifyClient(notifyType)) {
 				switch (NotifyUtil.judgeNotifyType(optionData)) {
-					case NotifyUtil.NOTIFY_TYPE.normal:
+					case NotifyUtil.NOTIFY_TYPE.OldNotify:
 						{
 							// クライアント送信用オブジェクト取得
 							NotifyOption notifyOption = this.getNotifyOption(NOTIFY_METHOD.Client);

@@ -77,7 +77,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // The cap on total notifications per hour is applied only under this frequency
                     // setting. Under any other setting, allNotifyCount still grows but is never
                     // compared.
-                    if (firewallData.ucNotifyGeneralData.ntfyFreqCommon == FstaffGui.NOTIFY_FREQUENCY_COMMON.noLimit_01)
+                    if (firewallData.ucNotifyGeneralData.ntfyFreqCommon == FstaffGui.NOTIFY_FREQUENCY_COMMON.setTimeTraffic)
                     {
                         // This is the hourly ceiling. With traffic 10 and allNotifyCount already
                         // 10, 10 < 11 holds and nothing at all is produced for this record. The
@@ -111,10 +111,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.ResourceCpu);
 
-                // Under limitOnce_02, each state kind is reported only on its first occurrence
+                // Under setTime, each state kind is reported only on its first occurrence
                 // within the hour. Later occurrences are still returned, but marked doNotByLimit
                 // with isExecNotify left false. Any other setting reports every occurrence.
-                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.limitOnce_02)
+                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.setTime)
                 {
                     if (notifyData.stateResourceCpu == 0)
                     {
@@ -139,7 +139,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.ResourceMem);
 
-                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.limitOnce_02)
+                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.setTime)
                 {
                     if (notifyData.stateResourceMem == 0)
                     {
@@ -164,7 +164,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.ResourceSes);
 
-                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.limitOnce_02)
+                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.setTime)
                 {
                     if (notifyData.stateResourceSes == 0)
                     {
@@ -192,7 +192,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.DeadOrAlive);
 
-                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.limitOnce_02)
+                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.setTime)
                 {
                     if (notifyData.stateDeadOrAlive == 0)
                     {
@@ -220,7 +220,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.ConWatch);
 
-                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.limitOnce_02)
+                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.setTime)
                 {
                     if (notifyData.stateConnection == 0)
                     {
@@ -248,7 +248,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.LinkDown);
 
-                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.limitOnce_02)
+                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.setTime)
                 {
                     if (notifyData.stateLinkDown == 0)
                     {
@@ -279,7 +279,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.LoginSuccess);
 
-                    if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.limitOnce_02)
+                    if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.setTime)
                     {
                         if (notifyData.stateLoginSuccess == 0)
                         {
@@ -320,7 +320,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // 表示通知対象の場合
                 if (notifyInfo.isNotify)
                 {
-                    if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.limitOnce_02)
+                    if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.setTime)
                     {
                         if (notifyData.stateLoginFail == 0)
                         {
@@ -365,7 +365,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.HaFail);
 
-                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.limitOnce_02)
+                if (firewallData.ucNotifyGeneralData.ntfyFreqState == FstaffGui.NOTIFY_FREQUENCY_STATE.setTime)
                 {
                     if (notifyData.stateHaFail == 0)
                     {
@@ -393,10 +393,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.Attack);
 
-                // The attack frequency setting has three modes. limitOnceToSame reports each
+                // The attack frequency setting has three modes. sameSrcAndName reports each
                 // attack-name-and-source pair once per hour. sameSrc reports each source once per
                 // hour, whatever the attack. Anything else reports every occurrence.
-                if (firewallData.ucNotifyGeneralData.ntfyFreqAttack == FstaffGui.NOTIFY_FREQUENCY_ATTACK.limitOnceToSame)
+                if (firewallData.ucNotifyGeneralData.ntfyFreqAttack == FstaffGui.NOTIFY_FREQUENCY_ATTACK.sameSrcAndName)
                 {
                     string attackAndSrc = notifyInfo.logBaseData.attack + "|" + notifyInfo.logBaseData.src;
                     if (!notifyData.attackAndSrcList.Contains(attackAndSrc))
@@ -445,7 +445,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.Virus);
 
-                if (firewallData.ucNotifyGeneralData.ntfyFreqVirus == FstaffGui.NOTIFY_FREQUENCY_VIRUS.limitOnceToSame)
+                if (firewallData.ucNotifyGeneralData.ntfyFreqVirus == FstaffGui.NOTIFY_FREQUENCY_VIRUS.sameSrcAndName)
                 {
                     // Virus duplicates use the same scheme as attacks, keyed on virus name plus
                     // source.
@@ -492,7 +492,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.Application);
             
-                if (firewallData.ucNotifyGeneralData.ntfyFreqApp == FstaffGui.NOTIFY_FREQUENCY_APPLICATION.limitOnceToSame)
+                if (firewallData.ucNotifyGeneralData.ntfyFreqApp == FstaffGui.NOTIFY_FREQUENCY_APPLICATION.sameSrcAndName)
                 {
                     // Application duplicates are keyed on application name plus source.
                     string appAndSrc = notifyInfo.logBaseData.appName + "|" + notifyInfo.logBaseData.src;
@@ -538,7 +538,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 NotifyExec notifyExec = new NotifyExec(notifyInfo, firewallData, NotifyExec.NOTIFY_KIND.DenyCon);
 
-                if (firewallData.ucNotifyGeneralData.ntfyFreqDenyCon == FstaffGui.NOTIFY_FREQUENCY_DENY_CON.limitOnceToSame)
+                if (firewallData.ucNotifyGeneralData.ntfyFreqDenyCon == FstaffGui.NOTIFY_FREQUENCY_DENY_CON.sameSrcAndName)
                 {
                     // Denied-connection duplicates are keyed on protocol plus source.
                     string denyConAndSrc = notifyInfo.logBaseData.protocol + "|" + notifyInfo.logBaseData.src;

@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls; 
  
 using System.Windows.Forms.DataVisualization.Charting; 
-using System.Windows.Forms.DataVisualization.Charting.Utilities; 
  
 namespace SytaZo.FIREWALLstaff.fstaff_util 
 { 

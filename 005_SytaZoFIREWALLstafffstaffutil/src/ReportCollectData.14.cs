@@ -168,8 +168,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         }
 
         /// <summary>
-        /// Lists up to 10 values of one report type, sorted by mltVal descending. Application
-        /// report types add mltVal2 as a second column.
+        /// Lists up to 10 values of one report type, sorted by mltVal descending. The two
+        /// date-and-name types (LinkDownDate, ConnectionFailDate) add mltVal2 as a second column.
         /// </summary>
         public string[,] execSQLsingleTime(List<SecurityDailySingleReportCD> data, UInt32 secRepType)
         {
@@ -190,8 +190,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             int cntCol;
             switch (secRepType)
             {
-                case (uint)(SecurityReportData.SEC_REPORT_TYPE.DS_tgtApp):
-                case (uint)(SecurityReportData.SEC_REPORT_TYPE.DS_srvApp):
+                case (uint)(SecurityReportData.SEC_REPORT_TYPE.LinkDownDate):
+                case (uint)(SecurityReportData.SEC_REPORT_TYPE.ConnectionFailDate):
                     cntCol = 2;
                     break;
                 default:

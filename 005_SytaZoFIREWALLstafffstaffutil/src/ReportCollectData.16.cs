@@ -16,7 +16,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// <summary>
         /// コメント：セキュリティ要約の件数部分を生成します。
         /// </summary>
-        private void makeSummarySecDWM(ref List<string[]> cntDataLst2, Dictionary<string, ReportCollectData.DireDataForSum2> sss, string oldConName, Dictionary<FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY, string> dnyConRenameDict, FstaffCommon.gui.UCSummarySecData ucSummarySecData, FstaffCommon.FstaffCommon.FW_TYPE fwType, bool isWeekMonth, bool isFile, bool isExtZone, fstaff_common.FirewallData fd, FstaffCommon.gui.OptionData opd)
+        private void makeSummarySecDWM(ref List<string[]> cntDataLst2, Dictionary<string, ReportCollectData.DireDataForSum2> sss, string oldConName, Dictionary<ReportDataUtil.SEC_REPORT_TYPE_SUMMARY, string> dnyConRenameDict, UCSummarySecData ucSummarySecData, FstaffCommon.FW_TYPE fwType, bool isWeekMonth, bool isFile, bool isExtZone, FirewallData fd, OptionData opd)
         {
 
             // Scans for the single entry whose key matches oldConName. The break at the end stops
@@ -109,7 +109,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                     // The dictionary key must be the exact name of a SEC_REPORT_TYPE_SUMMARY
                     // member. Enum.Parse throws an ArgumentException for any other key.
-                    FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY nkEnum = (FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY)Enum.Parse(typeof(FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY), dfs2.Key);
+                    ReportDataUtil.SEC_REPORT_TYPE_SUMMARY nkEnum = (ReportDataUtil.SEC_REPORT_TYPE_SUMMARY)Enum.Parse(typeof(ReportDataUtil.SEC_REPORT_TYPE_SUMMARY), dfs2.Key);
 
                     string itemName1 = "";
                     // For kinds that isOmitInDnyForSum accepts, the label comes from
@@ -117,7 +117,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // empty string.
                     if (ReportCreateUtil.isOmitInDnyForSum(nkEnum))
                     {
-                        foreach (KeyValuePair<FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY, string> kvp in dnyConRenameDict)
+                        foreach (KeyValuePair<ReportDataUtil.SEC_REPORT_TYPE_SUMMARY, string> kvp in dnyConRenameDict)
                         {
                             if (kvp.Key == nkEnum)
                             {
@@ -128,7 +128,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                     else
                     {
-                        itemName1 = FstaffCommon.FstaffGui.getSecReportTypeSummaryString(nkEnum, fwType);
+                        itemName1 = FstaffGui.getSecReportTypeSummaryString(nkEnum, fwType);
                     }
 
                     // The kinds listed here produce a single row from the dicOther totals, with no
@@ -136,31 +136,31 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // to default and gets one row per selected direction.
                     switch (nkEnum)
                     {
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.HADown:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.HADown:
                             if (ucSummarySecData.cbHaChg)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
                             }
                             break;
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.SpamMail:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.SpamMail:
                             if (ucSummarySecData.cbSpmMail)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
                             }
                             break;
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.WebFiltering:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.WebFiltering:
                             if (ucSummarySecData.cbWebFil)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
                             }
                             break;
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.WebFilteringPass:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.WebFilteringPass:
                             if (ucSummarySecData.cbWebFilPass)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
                             }
                             break;
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.ContentFiltering:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.ContentFiltering:
                             if (ucSummarySecData.cbContentFiltering)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
@@ -169,49 +169,49 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // The three resource kinds share the cbRes checkbox, and LoginSuccess and
                         // LoginFail share cbLogFai. Turning off one checkbox therefore hides every
                         // kind in its group.
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.ResourceCPU:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.ResourceCPU:
                             if (ucSummarySecData.cbRes)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
                             }
                             break;
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.ResourceMem:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.ResourceMem:
                             if (ucSummarySecData.cbRes)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
                             }
                             break;
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.ResourceSes:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.ResourceSes:
                             if (ucSummarySecData.cbRes)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
                             }
                             break;
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.LoginSuccess:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.LoginSuccess:
                             if (ucSummarySecData.cbLogFai)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
                             }
                             break;
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.LoginFail:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.LoginFail:
                             if (ucSummarySecData.cbLogFai)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
                             }
                             break;
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.ConnectionFail:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.ConnectionFail:
                             if (ucSummarySecData.cbConWat)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
                             }
                             break;
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.LinkDown:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.LinkDown:
                             if (ucSummarySecData.cbLinkDown)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
                             }
                             break;
-                        case FstaffCommon.ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.PingFail:
+                        case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.PingFail:
                             if (ucSummarySecData.cbPing)
                             {
                                 wawawa(ref cntDataLst2, itemName1, isWeekMonth, isFile, otherCnt, otherCntBef);
@@ -235,7 +235,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                     itemName1 = "";
                                 }
 
-                                string itemName2 = FstaffCommon.FstaffMLStatic.MW.WORD_ALL_DIRECTION;
+                                string itemName2 = FstaffMLStatic.MW.WORD_ALL_DIRECTION;
 
                                 // Weekly or monthly reports use five columns: previous count,
                                 // current count and change. Without a previous-period file, the
@@ -269,7 +269,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                     itemName1 = "";
                                 }
 
-                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromExt, fd);
+                                string itemName2 = FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromExt, fd);
 
                                 if (isWeekMonth)
                                 {
@@ -312,7 +312,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                     itemName1 = "";
                                                 }
 
-                                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(fe2.Key, fd);
+                                                string itemName2 = FstaffGui.getDirectionStringForRep(fe2.Key, fd);
 
                                                 if (isWeekMonth)
                                                 {
@@ -346,7 +346,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                     itemName1 = "";
                                                 }
 
-                                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(fe2.Key, fd);
+                                                string itemName2 = FstaffGui.getDirectionStringForRep(fe2.Key, fd);
 
                                                 if (isWeekMonth)
                                                 {
@@ -377,7 +377,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                     itemName1 = "";
                                                 }
 
-                                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(fe2.Key, fd);
+                                                string itemName2 = FstaffGui.getDirectionStringForRep(fe2.Key, fd);
 
                                                 if (isWeekMonth)
                                                 {
@@ -412,7 +412,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                     itemName1 = "";
                                 }
 
-                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromDmz, fd);
+                                string itemName2 = FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromDmz, fd);
 
                                 if (isWeekMonth)
                                 {
@@ -448,7 +448,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                     itemName1 = "";
                                                 }
 
-                                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(fd2.Key, fd);
+                                                string itemName2 = FstaffGui.getDirectionStringForRep(fd2.Key, fd);
                                                 
                                                 if (isWeekMonth)
                                                 {
@@ -479,7 +479,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                     itemName1 = "";
                                                 }
 
-                                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(fd2.Key, fd);
+                                                string itemName2 = FstaffGui.getDirectionStringForRep(fd2.Key, fd);
 
                                                 if (isWeekMonth)
                                                 {
@@ -510,7 +510,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                     itemName1 = "";
                                                 }
 
-                                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(fd2.Key, fd);
+                                                string itemName2 = FstaffGui.getDirectionStringForRep(fd2.Key, fd);
 
                                                 if (isWeekMonth)
                                                 {
@@ -545,7 +545,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                     itemName1 = "";
                                 }
 
-                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromInt, fd);
+                                string itemName2 = FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromInt, fd);
 
                                 if (isWeekMonth)
                                 {
@@ -581,7 +581,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                     itemName1 = "";
                                                 }
 
-                                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(fi2.Key, fd);
+                                                string itemName2 = FstaffGui.getDirectionStringForRep(fi2.Key, fd);
 
                                                 if (isWeekMonth)
                                                 {
@@ -612,7 +612,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                     itemName1 = "";
                                                 }
 
-                                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(fi2.Key, fd);
+                                                string itemName2 = FstaffGui.getDirectionStringForRep(fi2.Key, fd);
 
                                                 if (isWeekMonth)
                                                 {
@@ -643,7 +643,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                     itemName1 = "";
                                                 }
 
-                                                string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(fi2.Key, fd);
+                                                string itemName2 = FstaffGui.getDirectionStringForRep(fi2.Key, fd);
 
                                                 if (isWeekMonth)
                                                 {
@@ -681,7 +681,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                         itemName1 = "";
                                     }
 
-                                    string itemName2 = FstaffCommon.FstaffGui.getDirectionStringForRep(fv2.Key, fd);
+                                    string itemName2 = FstaffGui.getDirectionStringForRep(fv2.Key, fd);
 
                                     if (isWeekMonth)
                                     {
@@ -741,7 +741,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         /// <param name="data">保存ビューワログのリスト</param>
         /// <returns>保存ビューワログの種類・結果ごとの件数と種類ごとの合計</returns>
-        public ulong[,] execSQLViewerLog(List<fstaff_common.ViewerLog> data, NotifyExec.NOTIFY_KIND[] localNotifyKind)
+        public ulong[,] execSQLViewerLog(List<ViewerLog> data, NotifyExec.NOTIFY_KIND[] localNotifyKind)
         {
             int leng = Enum.GetValues(typeof(NotifyExec.NOTIFY_KIND)).Length;
             int leng2 = 5;
@@ -764,10 +764,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     foreach (NotifyExec.NOTIFY_RESULT nr in Enum.GetValues(typeof(NotifyExec.NOTIFY_RESULT)))
                     {
                         // Sums the stored counts of matching entries rather than counting entries,
-                        // so one entry with cnt 3 adds 3. An empty match gives 0.
+                        // so one entry with times 3 adds 3. An empty match gives 0.
                         ulong temp2 = (ulong)(from fv in data
-                                              where fv.notifyKind == nk && fv.notifyResult == nr
-                                              select fv.cnt).Sum();
+                                              where fv.kind == nk.ToString() && fv.notify == nr.ToString()
+                                              select (long)fv.times).Sum();
                         retArr[ix, ix2++] = temp2;
                         temp1 += temp2;
                     }
@@ -785,7 +785,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         /// <param name="data">保存ビューワログのリスト</param>
         /// <returns>保存ビューワログの種類ごとの件数</returns>
-        public ulong[] execSQLViewerLog2(List<fstaff_common.ViewerLog> data, NotifyExec.NOTIFY_KIND[] localNotifyKind)
+        public ulong[] execSQLViewerLog2(List<ViewerLog> data, NotifyExec.NOTIFY_KIND[] localNotifyKind)
         {
 
             // Sized to the number of kinds, but filled from index 0 in the order of
@@ -806,8 +806,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // Overwrites temp1 for each kind instead of accumulating it, so each slot
                     // holds only that kind's own sum.
                     temp1 = (ulong)(from fv in data
-                                    where fv.notifyKind == nk
-                                    select fv.cnt).Sum();
+                                    where fv.kind == nk.ToString()
+                                    select (long)fv.times).Sum();
                     retArr[ix++] = temp1;
                 }
             }

@@ -9,18 +9,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     public partial class ReportCollectData
     {
         /// <summary>
-        /// FromExt is processed on its own rows. ToExt and Ext both read every row whose direction
-        /// is not FromExt, so they get the same totals and lists.
-        /// </summary>
-        public static LogBaseData.DIRECTION[] logBaseDataDirectionThreeForCmt
-         = new LogBaseData.DIRECTION[]
-        {
-            LogBaseData.DIRECTION.FromExt,
-            LogBaseData.DIRECTION.ToExt,
-            LogBaseData.DIRECTION.Ext
-        };
-
-        /// <summary>
         /// Builds one attack result per direction and stores it in ard.attackDict under the
         /// direction name. Rankings use at most top entries, and the over flags record whether more
         /// existed.
@@ -50,52 +38,52 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     cntType = 2;
 
-                    // FromExt totals only Sard rows. Virus rows are ranked separately by
-                    // attackKey.
+                    // FromExt totals only the source-destination pair rows. The attack name rows
+                    // are ranked separately by name.
                     connectCnt = (ulong)dataAtkVir.Where(p => p.direc
-                        == LogBaseData.DIRECTION.FromExt
-                            && p.attackType == LogBaseData.RANK_ATTACK_TYPE.Sard).Sum(p => p.cnt);
+                        == (uint)LogBaseData.DIRECTION.FromExt
+                            && p.cntType == (uint)ReportDataUtil.CNT_TYPE_ATTACK.SrcDst).Sum(p => p.conCnt);
 
                     // This counts every distinct virus key. The ordering does not change the
                     // count. It is compared with the cut list to set atkVirOver.
                     atkVirCone =  (UInt32)(dataAtkVir.Where(p => p.direc
-                        == LogBaseData.DIRECTION.FromExt
-                            && p.attackType == LogBaseData.RANK_ATTACK_TYPE.Virus)
-                            .GroupBy(p => p.attackKey)
-                            .OrderByDescending(p => p.Sum(q=>q.cnt))
-                            .ThenBy(p => p.First().timeStamp)
+                        == (uint)LogBaseData.DIRECTION.FromExt
+                            && p.cntType == (uint)ReportDataUtil.CNT_TYPE_ATTACK.Atk)
+                            .GroupBy(p => p.name)
+                            .OrderByDescending(p => p.Sum(q=>q.conCnt))
+                            .ThenBy(p => dataAtkVir.IndexOf(p.First()))
                             .ThenBy(p => p.Key)
                             .Select(p => p.Key).Count());
 
                     dstCont = (UInt32)(dataAtkVir.Where(p => p.direc
-                        == LogBaseData.DIRECTION.FromExt
-                            && p.attackType == LogBaseData.RANK_ATTACK_TYPE.Sard)
-                            .GroupBy(p => p.dstList)
-                            .OrderByDescending(p => p.Sum(q => q.cnt))
-                            .ThenBy(p => p.First().timeStamp)
+                        == (uint)LogBaseData.DIRECTION.FromExt
+                            && p.cntType == (uint)ReportDataUtil.CNT_TYPE_ATTACK.SrcDst)
+                            .GroupBy(p => p.dst)
+                            .OrderByDescending(p => p.Sum(q => q.conCnt))
+                            .ThenBy(p => dataAtkVir.IndexOf(p.First()))
                             .ThenBy(p => p.Key)
                             .Select(p => p.Key).Count());
 
 
-                    // The ranking is by descending summed cnt, then by the timeStamp of the
+                    // The ranking is by descending summed conCnt, then by the position in the data of the
                     // group's first row, then by key, so ties always come out in the same order.
                     // Take(top) makes the query lazy, so it is evaluated again at each Count() and
                     // foreach below.
                     resultDstLst = (dataAtkVir.Where(p => p.direc
-                        == LogBaseData.DIRECTION.FromExt
-                            && p.attackType == LogBaseData.RANK_ATTACK_TYPE.Sard)
-                                .GroupBy(p => p.dstList)
-                                .OrderByDescending(p => p.Sum(q => q.cnt))
-                                .ThenBy(p => p.First().timeStamp)
+                        == (uint)LogBaseData.DIRECTION.FromExt
+                            && p.cntType == (uint)ReportDataUtil.CNT_TYPE_ATTACK.SrcDst)
+                                .GroupBy(p => p.dst)
+                                .OrderByDescending(p => p.Sum(q => q.conCnt))
+                                .ThenBy(p => dataAtkVir.IndexOf(p.First()))
                                 .ThenBy(p => p.Key)
                                 .Select(p => p.Key)).Take(top);
 
                     resultAtkVirLst = (dataAtkVir.Where(p => p.direc
-                        == LogBaseData.DIRECTION.FromExt
-                            && p.attackType == LogBaseData.RANK_ATTACK_TYPE.Virus)
-                                .GroupBy(p => p.attackKey)
-                                .OrderByDescending(p => p.Sum(q => q.cnt))
-                                .ThenBy(p => p.First().timeStamp)
+                        == (uint)LogBaseData.DIRECTION.FromExt
+                            && p.cntType == (uint)ReportDataUtil.CNT_TYPE_ATTACK.Atk)
+                                .GroupBy(p => p.name)
+                                .OrderByDescending(p => p.Sum(q => q.conCnt))
+                                .ThenBy(p => dataAtkVir.IndexOf(p.First()))
                                 .ThenBy(p => p.Key)
                                 .Select(p => p.Key)).Take(top);
                 }
@@ -104,42 +92,42 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     cntType = 0;
 
                     connectCnt = (ulong)dataAtkVir.Where(p => p.direc
-                        != LogBaseData.DIRECTION.FromExt
-                            && p.attackType == LogBaseData.RANK_ATTACK_TYPE.Sard).Sum(p => p.cnt);
+                        != (uint)LogBaseData.DIRECTION.FromExt
+                            && p.cntType == (uint)ReportDataUtil.CNT_TYPE_ATTACK.SrcDst).Sum(p => p.conCnt);
 
                     atkVirCone = (UInt32)(dataAtkVir.Where(p => p.direc
-                        != LogBaseData.DIRECTION.FromExt
-                            && p.attackType == LogBaseData.RANK_ATTACK_TYPE.Virus)
-                            .GroupBy(p => p.attackKey)
-                            .OrderByDescending(p => p.Sum(q => q.cnt))
-                            .ThenBy(p => p.First().timeStamp)
+                        != (uint)LogBaseData.DIRECTION.FromExt
+                            && p.cntType == (uint)ReportDataUtil.CNT_TYPE_ATTACK.Atk)
+                            .GroupBy(p => p.name)
+                            .OrderByDescending(p => p.Sum(q => q.conCnt))
+                            .ThenBy(p => dataAtkVir.IndexOf(p.First()))
                             .ThenBy(p => p.Key)
                             .Select(p => p.Key).Count());
 
                     srcCont = (UInt32)(dataAtkVir.Where(p => p.direc
-                        != LogBaseData.DIRECTION.FromExt
-                            && p.attackType == LogBaseData.RANK_ATTACK_TYPE.Sard)
-                            .GroupBy(p => p.srcList)
-                            .OrderByDescending(p => p.Sum(q => q.cnt))
-                            .ThenBy(p => p.First().timeStamp)
+                        != (uint)LogBaseData.DIRECTION.FromExt
+                            && p.cntType == (uint)ReportDataUtil.CNT_TYPE_ATTACK.SrcDst)
+                            .GroupBy(p => p.src)
+                            .OrderByDescending(p => p.Sum(q => q.conCnt))
+                            .ThenBy(p => dataAtkVir.IndexOf(p.First()))
                             .ThenBy(p => p.Key)
                             .Select(p => p.Key).Count());
 
                     resultSrcLst = (dataAtkVir.Where(p => p.direc
-                        != LogBaseData.DIRECTION.FromExt
-                            && p.attackType == LogBaseData.RANK_ATTACK_TYPE.Sard)
-                                .GroupBy(p => p.srcList)
-                                .OrderByDescending(p => p.Sum(q => q.cnt))
-                                .ThenBy(p => p.First().timeStamp)
+                        != (uint)LogBaseData.DIRECTION.FromExt
+                            && p.cntType == (uint)ReportDataUtil.CNT_TYPE_ATTACK.SrcDst)
+                                .GroupBy(p => p.src)
+                                .OrderByDescending(p => p.Sum(q => q.conCnt))
+                                .ThenBy(p => dataAtkVir.IndexOf(p.First()))
                                 .ThenBy(p => p.Key)
                                 .Select(p => p.Key)).Take(top);
 
                     resultAtkVirLst = (dataAtkVir.Where(p => p.direc
-                        != LogBaseData.DIRECTION.FromExt
-                            && p.attackType == LogBaseData.RANK_ATTACK_TYPE.Virus)
-                                .GroupBy(p => p.attackKey)
-                                .OrderByDescending(p => p.Sum(q => q.cnt))
-                                .ThenBy(p => p.First().timeStamp)
+                        != (uint)LogBaseData.DIRECTION.FromExt
+                            && p.cntType == (uint)ReportDataUtil.CNT_TYPE_ATTACK.Atk)
+                                .GroupBy(p => p.name)
+                                .OrderByDescending(p => p.Sum(q => q.conCnt))
+                                .ThenBy(p => dataAtkVir.IndexOf(p.First()))
                                 .ThenBy(p => p.Key)
                                 .Select(p => p.Key)).Take(top);
                 }
@@ -161,7 +149,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 AnalysisResult result = new AnalysisResult();
                 
-                // A direction with no Sard connections gets no entry in attackDict. Its lists and
+                // A direction with no pair-row connections gets no entry in attackDict. Its lists and
                 // flags are not produced.
                 if (connectCnt != 0)
                 {

@@ -10,11 +10,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 {
     public partial class ReportCollectData
     {
-        /// <summary>
-        /// Only these three directions get a virus summary; any other direction value in the
-        /// records is ignored.
-        /// </summary>
-        public static LogBaseData.DIRECTION[] logBaseDataDirectionThreeForCmt = { LogBaseData.DIRECTION.ToInt, LogBaseData.DIRECTION.FromInt, LogBaseData.DIRECTION.FromExt };
         public void anaRepVirusDaily(List<SecurityAtkVirReportCD> dataAtkVir, AnalysisResultData ard, FstaffCommon.FW_TYPE fwType, int top, LogAnalyzeOption logOption)
         {
             // ウイルス関連
@@ -40,36 +35,36 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // For FromExt, cntType is 2, so only records with a virus name count toward
                     // the connection total.
                     conCntSum = (UInt64)dataAtkVir
-                        .Where(n => n.direct == (UInt32)LogBaseData.DIRECTION.FromExt &&
-                                (n.vin.Length > 0 || cntType == 0))
-                        .Sum(n => (Int64)n.connect);
+                        .Where(n => n.direc == (UInt32)LogBaseData.DIRECTION.FromExt &&
+                                (n.name.Length > 0 || cntType == 0))
+                        .Sum(n => (Int64)n.conCnt);
                     // The count is taken over the full grouping, with no top limit, so it can be
                     // compared with the Take(top) list to see whether the list was cut.
                     vTopNum = (UInt32)dataAtkVir
-                        .Where(n => n.direct == (UInt32)LogBaseData.DIRECTION.FromExt && n.vin.Length > 0)
-                        .GroupBy(n => n.vin.ToString())
-                        .OrderByDescending(n => n.Sum(x => (Int64)x.connect))
+                        .Where(n => n.direc == (UInt32)LogBaseData.DIRECTION.FromExt && n.name.Length > 0)
+                        .GroupBy(n => n.name.ToString())
+                        .OrderByDescending(n => n.Sum(x => (Int64)x.conCnt))
                         .ThenBy(n => n.Key, new SortIP())
                         .Select(n => n.Key).Count();
                     dstTopNum = (UInt32)dataAtkVir
-                        .Where(n => n.direct == (UInt32)LogBaseData.DIRECTION.FromExt && n.dst.Length > 0)
+                        .Where(n => n.direc == (UInt32)LogBaseData.DIRECTION.FromExt && n.dst.Length > 0)
                         .GroupBy(n => n.dst.ToString())
-                        .OrderByDescending(n => n.Sum(x => (Int64)x.connect))
+                        .OrderByDescending(n => n.Sum(x => (Int64)x.conCnt))
                         .ThenBy(n => n.Key, new SortIP())
                         .Select(n => n.Key).Count();
                     // The ranking puts the highest connection total first and breaks ties with
                     // SortIP on the key. The query is lazy and runs again each time it is
                     // enumerated.
                     vTopLst = dataAtkVir
-                        .Where(n => n.direct == (UInt32)LogBaseData.DIRECTION.FromExt && n.vin.Length > 0)
-                        .GroupBy(n => n.vin.ToString())
-                        .OrderByDescending(n => n.Sum(x => (Int64)x.connect))
+                        .Where(n => n.direc == (UInt32)LogBaseData.DIRECTION.FromExt && n.name.Length > 0)
+                        .GroupBy(n => n.name.ToString())
+                        .OrderByDescending(n => n.Sum(x => (Int64)x.conCnt))
                         .ThenBy(n => n.Key, new SortIP())
                         .Select(n => n.Key).Take(top);
                     dstTopLst = dataAtkVir
-                        .Where(n => n.direct == (UInt32)LogBaseData.DIRECTION.FromExt && n.dst.Length > 0)
+                        .Where(n => n.direc == (UInt32)LogBaseData.DIRECTION.FromExt && n.dst.Length > 0)
                         .GroupBy(n => n.dst.ToString())
-                        .OrderByDescending(n => n.Sum(x => (Int64)x.connect))
+                        .OrderByDescending(n => n.Sum(x => (Int64)x.conCnt))
                         .ThenBy(n => n.Key, new SortIP())
                         .Select(n => n.Key).Take(top);
                 }
@@ -81,37 +76,37 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // Here cntType is 0, so the src condition always holds and every record with a
                     // virus name counts, even one without a source address.
                     conCntSum = (UInt64)dataAtkVir
-                        .Where(n => n.direct == (UInt32)direc &&
-                                n.vin.Length > 0 &&
+                        .Where(n => n.direc == (UInt32)direc &&
+                                n.name.Length > 0 &&
                                 (n.src.Length > 0 || cntType == 0))
-                        .Sum(n => (Int64)n.connect);
+                        .Sum(n => (Int64)n.conCnt);
                     srcTopNum = (UInt32)dataAtkVir
-                        .Where(n => n.direct == (UInt32)direc && n.src.Length > 0)
+                        .Where(n => n.direc == (UInt32)direc && n.src.Length > 0)
                         .GroupBy(n => n.src.ToString())
-                        .OrderByDescending(n => n.Sum(x => (Int64)x.connect))
+                        .OrderByDescending(n => n.Sum(x => (Int64)x.conCnt))
                         .ThenBy(n => n.Key, new SortIP())
                         .Select(n => n.Key).Count();
                     vTopNum = (UInt32)dataAtkVir
-                        .Where(n => n.direct == (UInt32)direc && n.vin.Length > 0)
-                        .GroupBy(n => n.vin.ToString())
-                        .OrderByDescending(n => n.Sum(x => (Int64)x.connect))
+                        .Where(n => n.direc == (UInt32)direc && n.name.Length > 0)
+                        .GroupBy(n => n.name.ToString())
+                        .OrderByDescending(n => n.Sum(x => (Int64)x.conCnt))
                         .ThenBy(n => n.Key, new SortIP())
                         .Select(n => n.Key).Count();
                     vTopLst = dataAtkVir
-                        .Where(n => n.direct == (UInt32)direc && n.vin.Length > 0)
-                        .GroupBy(n => n.vin.ToString())
-                        .OrderByDescending(n => n.Sum(x => (Int64)x.connect))
+                        .Where(n => n.direc == (UInt32)direc && n.name.Length > 0)
+                        .GroupBy(n => n.name.ToString())
+                        .OrderByDescending(n => n.Sum(x => (Int64)x.conCnt))
                         .ThenBy(n => n.Key, new SortIP())
                         .Select(n => n.Key).Take(top);
                     srcTopLst = dataAtkVir
-                        .Where(n => n.direct == (UInt32)direc && n.src.Length > 0)
+                        .Where(n => n.direc == (UInt32)direc && n.src.Length > 0)
                         .GroupBy(n => n.src.ToString())
-                        .OrderByDescending(n => n.Sum(x => (Int64)x.connect))
+                        .OrderByDescending(n => n.Sum(x => (Int64)x.conCnt))
                         .ThenBy(n => n.Key, new SortIP())
                         .Select(n => n.Key).Take(top);
                 }
 
-                // On the first pass (ToInt) dstTopLst is still null, so only source addresses are
+                // On the first pass (FromDmz) dstTopLst is still null, so only source addresses are
                 // resolved. On FromExt both lists can be non-null, because srcTopLst keeps its
                 // FromInt value.
                 if (srcTopLst != null)

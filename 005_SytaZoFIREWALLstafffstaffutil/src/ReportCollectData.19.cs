@@ -23,27 +23,27 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
    for( int loop = 0 ; loop < array.Length ; loop++ ) {
     LogBaseData.DIRECTION direc = array[ loop ] ;
     if( direc == LogBaseData.DIRECTION.ExtDmz || direc == LogBaseData.DIRECTION.ExtInt ) {
-     // Counts are summed as ulong over every record whose interface pair maps to this direction;
+     // Counts are summed as ulong over every record whose direc is this direction;
      // no match gives zero, and then no result entry is added below.
-     cnt = ( ulong )dataDnyCon.Where( s => FstaffCommon.StringUtil.getDir( s.input_ifname , s.output_ifname ) == direc ).Sum( s => s.value );
+     cnt = ( ulong )dataDnyCon.Where( s => ( LogBaseData.DIRECTION )s.direc == direc ).Sum( s => s.conCnt );
      // The Count calls give the number of distinct keys before Take, so the Over flags at 57, 58,
      // 66 and 67 show whether the top list was cut short.
-     topCntPrt = ( uint )dataDnyCon.Where( s2 => FstaffCommon.StringUtil.getDir( s2.input_ifname , s2.output_ifname ) == direc ).GroupBy( s3 => s3.protocol + ":" + s3.dst_port ).OrderByDescending( s => s.Sum( s4 => s4.value ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Count();
-     topCntDst = ( uint )dataDnyCon.Where( s2 => FstaffCommon.StringUtil.getDir( s2.input_ifname , s2.output_ifname ) == direc ).GroupBy( s3 => s3.dst_IP ).OrderByDescending( s => s.Sum( s4 => s4.value ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Count();
+     topCntPrt = ( uint )dataDnyCon.Where( s2 => ( LogBaseData.DIRECTION )s2.direc == direc ).GroupBy( s3 => s3.prtGrp ).OrderByDescending( s => s.Sum( s4 => s4.conCnt ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Count();
+     topCntDst = ( uint )dataDnyCon.Where( s2 => ( LogBaseData.DIRECTION )s2.direc == direc ).GroupBy( s3 => s3.dst ).OrderByDescending( s => s.Sum( s4 => s4.conCnt ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Count();
      // These queries are deferred, so they run again each time they are enumerated below, once for
      // Count and once in the foreach.
-     topPrt = dataDnyCon.Where( s2 => FstaffCommon.StringUtil.getDir( s2.input_ifname , s2.output_ifname ) == direc ).GroupBy( s3 => s3.protocol + ":" + s3.dst_port ).OrderByDescending( s => s.Sum( s4 => s4.value ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Take( top );
-     topDst = dataDnyCon.Where( s2 => FstaffCommon.StringUtil.getDir( s2.input_ifname , s2.output_ifname ) == direc ).GroupBy( s3 => s3.dst_IP ).OrderByDescending( s => s.Sum( s4 => s4.value ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Take( top );
+     topPrt = dataDnyCon.Where( s2 => ( LogBaseData.DIRECTION )s2.direc == direc ).GroupBy( s3 => s3.prtGrp ).OrderByDescending( s => s.Sum( s4 => s4.conCnt ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Take( top );
+     topDst = dataDnyCon.Where( s2 => ( LogBaseData.DIRECTION )s2.direc == direc ).GroupBy( s3 => s3.dst ).OrderByDescending( s => s.Sum( s4 => s4.conCnt ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Take( top );
     }else {
-     cnt = ( ulong )dataDnyCon.Where( s => FstaffCommon.StringUtil.getDir( s.input_ifname , s.output_ifname ) == direc ).Sum( s => s.value );
+     cnt = ( ulong )dataDnyCon.Where( s => ( LogBaseData.DIRECTION )s.direc == direc ).Sum( s => s.conCnt );
      // Only the Count queries fix topCnt values here; a value left from an earlier direction is
      // kept for the fields this branch does not set.
-     topCntSrc = ( uint )dataDnyCon.Where( s2 => FstaffCommon.StringUtil.getDir( s2.input_ifname , s2.output_ifname ) == direc ).GroupBy( s3 => s3.src_IP ).OrderByDescending( s => s.Sum( s4 => s4.value ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Count();
-     topCntDst = ( uint )dataDnyCon.Where( s2 => FstaffCommon.StringUtil.getDir( s2.input_ifname , s2.output_ifname ) == direc ).GroupBy( s3 => s3.dst_IP ).OrderByDescending( s => s.Sum( s4 => s4.value ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Count();
+     topCntSrc = ( uint )dataDnyCon.Where( s2 => ( LogBaseData.DIRECTION )s2.direc == direc ).GroupBy( s3 => s3.src ).OrderByDescending( s => s.Sum( s4 => s4.conCnt ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Count();
+     topCntDst = ( uint )dataDnyCon.Where( s2 => ( LogBaseData.DIRECTION )s2.direc == direc ).GroupBy( s3 => s3.dst ).OrderByDescending( s => s.Sum( s4 => s4.conCnt ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Count();
      // Ties in the summed value are ordered by key, so the same input always gives the same top
      // list.
-     topSrc = dataDnyCon.Where( s2 => FstaffCommon.StringUtil.getDir( s2.input_ifname , s2.output_ifname ) == direc ).GroupBy( s3 => s3.src_IP ).OrderByDescending( s => s.Sum( s4 => s4.value ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Take( top );
-     topDst = dataDnyCon.Where( s2 => FstaffCommon.StringUtil.getDir( s2.input_ifname , s2.output_ifname ) == direc ).GroupBy( s3 => s3.dst_IP ).OrderByDescending( s => s.Sum( s4 => s4.value ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Take( top );
+     topSrc = dataDnyCon.Where( s2 => ( LogBaseData.DIRECTION )s2.direc == direc ).GroupBy( s3 => s3.src ).OrderByDescending( s => s.Sum( s4 => s4.conCnt ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Take( top );
+     topDst = dataDnyCon.Where( s2 => ( LogBaseData.DIRECTION )s2.direc == direc ).GroupBy( s3 => s3.dst ).OrderByDescending( s => s.Sum( s4 => s4.conCnt ) ).ThenBy( s4 => s4.Key ).Select( s5 => s5.Key ).Take( top );
     }
     // topSrc and topDst stay non-null once set, so later directions still resolve the lists from
     // an earlier direction.
@@ -96,9 +96,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
    for( int loop = 0 ; loop < idxItem.Length ; loop++ ) {
     SecurityReportData.SEC_REPORT_TYPE item = idxItem[ loop ] ;
     string itemMem = System.Enum.GetName( typeof( SecurityReportData.SEC_REPORT_TYPE ) , item );
-    // Each record's mem is parsed as an int and compared with the enum value, so a mem that is not
-    // an int throws FormatException.
-    ulong cnt = ( ulong )dataSng.Where( s => int.Parse( s.mem ) == ( int )item ).Sum( s => s.value );
+    // Each record's secRepType holds the enum member name, so it is compared with that name.
+    ulong cnt = ( ulong )dataSng.Where( s => s.secRepType == itemMem ).Sum( s => s.conCnt );
     AnalysisResult temp = new AnalysisResult();
     switch( item ) {
     // Every counter is written on each call, so a type with no records sets its counter to zero.
@@ -188,23 +187,23 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     for( int loop = 0 ; loop < direcLst.Count() ; loop++ ) {
      LogBaseData.DIRECTION direc = direcLst[ loop ] ;
      decimal cnt = 0 ;
-     // DataSize adds up sum_size; any other unit parses sum_sec as a decimal for each record.
+     // DataSize adds up band; any other unit adds up conCnt.
      if(dataUnit == ReportCreateUtil.DATA_UNIT.DataSize){
       if( returnAllSum ) {
        foreach( LogBaseData.DIRECTION tmpDirec in tmpDirecLst ) {
         // With returnAllSum set, every column gets the same combined total whatever direc is.
-        cnt += ( ulong )data.Where( s => s.interval == str && FstaffCommon.StringUtil.getDir(s.input_ifname, s.output_ifname) == tmpDirec ).Select( s => s.sum_size ).Sum();
+        cnt += ( ulong )data.Where( s => s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == tmpDirec ).Select( s => ( decimal )s.band ).Sum();
        }
       }else {
-       cnt = ( ulong )data.Where( s => s.interval == str && FstaffCommon.StringUtil.getDir(s.input_ifname, s.output_ifname) == direc ).Select( s => s.sum_size ).Sum();
+       cnt = ( ulong )data.Where( s => s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == direc ).Select( s => ( decimal )s.band ).Sum();
       }
      }else{
       if( returnAllSum ) {
        foreach( LogBaseData.DIRECTION tmpDirec in tmpDirecLst ) {
-        cnt += data.Where( s => s.interval == str && FstaffCommon.StringUtil.getDir(s.input_ifname, s.output_ifname) == tmpDirec ).Select( s => decimal.Parse( s.sum_sec ) ).Sum();
+        cnt += data.Where( s => s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == tmpDirec ).Select( s => ( decimal )s.conCnt ).Sum();
        }
       }else {
-       cnt = data.Where( s => s.interval == str && FstaffCommon.StringUtil.getDir(s.input_ifname, s.output_ifname) == direc ).Select( s => decimal.Parse( s.sum_sec ) ).Sum();
+       cnt = data.Where( s => s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == direc ).Select( s => ( decimal )s.conCnt ).Sum();
       }
      }
      values[ loop + 1 ] = cnt.ToString();

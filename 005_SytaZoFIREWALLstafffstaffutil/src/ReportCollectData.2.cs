@@ -27,8 +27,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     var row = (from d in data.Where(d => (d.direc == direc)
                                                && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
-                               orderby d.conCnt descending, d.name
-                               select new { d.name, d.conCnt, d.conBnd }).ToList();
+                               orderby d.conCnt descending, d.src
+                               select new { name = d.src, d.conCnt, d.conBnd }).ToList();
                     // arrRow is the full match count, used to decide whether entries fell outside
                     // the top N.
                     arrRow = row.Count();
@@ -41,8 +41,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     var row = (from d in data.Where(d => (d.direc == direc)
                                                && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
-                               orderby d.conBnd descending, d.name
-                               select new { d.name, d.conBnd, d.conCnt }).ToList();
+                               orderby d.conBnd descending, d.src
+                               select new { name = d.src, d.conBnd, d.conCnt }).ToList();
                     arrRow = row.Count();
                     totCon = (ulong)row.Sum(d => (long)d.conCnt);
                     totBand = row.Sum(d => (decimal)d.conBnd);
@@ -54,8 +54,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     var row = (from d in data.Where(d => (d.direc == direc)
                                                && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
-                               orderby d.conCnt descending, d.name
-                               select new { d.name, d.conCnt, d.conBnd }).ToList();
+                               orderby d.conCnt descending, d.dst
+                               select new { name = d.dst, d.conCnt, d.conBnd }).ToList();
                     arrRow = row.Count();
                     totCon = (ulong)row.Sum(d => (long)d.conCnt);
                     totBand = row.Sum(d => (decimal)d.conBnd);
@@ -64,8 +64,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     var row = (from d in data.Where(d => (d.direc == direc)
                                                && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
-                               orderby d.conBnd descending, d.name
-                               select new { d.name, d.conBnd, d.conCnt }).ToList();
+                               orderby d.conBnd descending, d.dst
+                               select new { name = d.dst, d.conBnd, d.conCnt }).ToList();
                     arrRow = row.Count();
                     totCon = (ulong)row.Sum(d => (long)d.conCnt);
                     totBand = row.Sum(d => (decimal)d.conBnd);
@@ -104,8 +104,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // first N rows of that full list.
                     var result = (from d in data.Where(d => (d.direc == direc)
                                                && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
-                                  orderby d.conCnt descending, d.name
-                                  select new { d.name, d.conCnt, d.conBnd })
+                                  orderby d.conCnt descending, d.src
+                                  select new { name = d.src, d.conCnt, d.conBnd })
                                   .Take(top);
 
                     foreach (var item in result)
@@ -145,8 +145,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     var result = (from d in data.Where(d => (d.direc == direc)
                                                && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
-                                  orderby d.conBnd descending, d.name
-                                  select new { d.name, d.conBnd, d.conCnt })
+                                  orderby d.conBnd descending, d.src
+                                  select new { name = d.src, d.conBnd, d.conCnt })
                                   .Take(top);
 
                     foreach (var item in result)
@@ -185,8 +185,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     var result = (from d in data.Where(d => (d.direc == direc)
                                                && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
-                                  orderby d.conCnt descending, d.name
-                                  select new { d.name, d.conCnt, d.conBnd })
+                                  orderby d.conCnt descending, d.dst
+                                  select new { name = d.dst, d.conCnt, d.conBnd })
                                   .Take(top);
 
                     foreach (var item in result)
@@ -220,8 +220,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     var result = (from d in data.Where(d => (d.direc == direc)
                                                && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
-                                  orderby d.conBnd descending, d.name
-                                  select new { d.name, d.conCnt, d.conBnd })
+                                  orderby d.conBnd descending, d.dst
+                                  select new { name = d.dst, d.conCnt, d.conBnd })
                                   .Take(top);
 
                     foreach (var item in result)

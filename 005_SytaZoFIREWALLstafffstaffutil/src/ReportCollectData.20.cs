@@ -17,7 +17,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 		{
 			List<string[]> list = new List<string[]>();
 			bool flag = false;
-			// For these graph types the packet fields are summed, and the subsystem and direction
+			// For these graph types the count fields are summed, and the key type and direction
 			// filters are not applied.
 			switch (gType)
 			{
@@ -88,20 +88,20 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					{
 						if (dataUnit == ReportCreateUtil.DATA_UNIT.CNT)
 						{
-							num2 = (decimal)(ulong)data.Where((ReportLineGraphCD x) => x.time == intervalStr && x.item == itemName).Select((ReportLineGraphCD x) => (long)x.pktCnt).Sum();
+							num2 = (decimal)(ulong)data.Where((ReportLineGraphCD x) => x.dateTime == intervalStr && x.itemName == itemName).Select((ReportLineGraphCD x) => (long)x.conCnt).Sum();
 						}
 						else
 						{
-							num2 = data.Where((ReportLineGraphCD x) => x.time == intervalStr && x.item == itemName).Select((ReportLineGraphCD x) => (decimal)x.pktBnd).Sum();
+							num2 = data.Where((ReportLineGraphCD x) => x.dateTime == intervalStr && x.itemName == itemName).Select((ReportLineGraphCD x) => (decimal)x.band).Sum();
 						}
 					}
 					else if (dataUnit == ReportCreateUtil.DATA_UNIT.CNT)
 					{
-						num2 = (decimal)(ulong)data.Where((ReportLineGraphCD x) => x.time == intervalStr && (int)x.subSysCD == (int)srcDst && (int)x.direc == (int)direc && x.item == itemName).Select((ReportLineGraphCD x) => (long)x.conCnt).Sum();
+						num2 = (decimal)(ulong)data.Where((ReportLineGraphCD x) => x.dateTime == intervalStr && (int)x.keyType == (int)srcDst && (int)x.direc == (int)direc && x.itemName == itemName).Select((ReportLineGraphCD x) => (long)x.conCnt).Sum();
 					}
 					else
 					{
-						num2 = data.Where((ReportLineGraphCD x) => x.time == intervalStr && (int)x.subSysCD == (int)srcDst && (int)x.direc == (int)direc && x.item == itemName).Select((ReportLineGraphCD x) => (decimal)x.conBnd).Sum();
+						num2 = data.Where((ReportLineGraphCD x) => x.dateTime == intervalStr && (int)x.keyType == (int)srcDst && (int)x.direc == (int)direc && x.itemName == itemName).Select((ReportLineGraphCD x) => (decimal)x.band).Sum();
 					}
 					// Several records with the same time and item are added together.
 					array[i + 1] = num2.ToString();
@@ -113,7 +113,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 		/// <summary>
 		/// Returns rows of rank, name, count, bandwidth in count mode, or rank, name, bandwidth,
-		/// count in bandwidth mode. Only entries with packets in the requested direction are used.
+		/// count in bandwidth mode. Only entries with a nonzero count in the requested direction are used.
 		/// Ranked rows come first, then an optional "other" row, and the total row is always last.
 		/// </summary>
 		public string[,] execSQLProtocolApplication1(List<NormalPrtGrpReportCD2> data, uint sortType, uint cntType, uint direc, ReportCreateUtil.SRC_DST srcDst, ReportCreateUtil.DATA_UNIT dataUnit, int top)
@@ -126,11 +126,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			if (dataUnit == ReportCreateUtil.DATA_UNIT.CNT)
 			{
 				var enumerable = from x in data
-					where x.pktCnt > (ulong) 0 && x.direc == direc
-					orderby x.conCnt descending, x.name
+					where x.conCnt > (ulong) 0 && x.direc == direc
+					orderby x.conCnt descending, x.prtGrp
 					select new
 					{
-						name = x.name,
+						name = x.prtGrp,
 						conCnt = x.conCnt,
 						conBnd = x.conBnd
 					};
@@ -141,11 +141,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			else
 			{
 				var enumerable2 = from x in data
-					where x.pktCnt > (ulong) 0 && x.direc == direc
-					orderby x.conBnd descending, x.name
+					where x.conCnt > (ulong) 0 && x.direc == direc
+					orderby x.conBnd descending, x.prtGrp
 					select new
 					{
-						name = x.name,
+						name = x.prtGrp,
 						conCnt = x.conCnt,
 						conBnd = x.conBnd
 					};
@@ -173,11 +173,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			if (dataUnit == ReportCreateUtil.DATA_UNIT.CNT)
 			{
 				foreach (var item in (from x in data
-					where x.pktCnt > (ulong) 0 && x.direc == direc
-					orderby x.conCnt descending, x.name
+					where x.conCnt > (ulong) 0 && x.direc == direc
+					orderby x.conCnt descending, x.prtGrp
 					select new
 					{
-						name = x.name,
+						name = x.prtGrp,
 						conCnt = x.conCnt,
 						conBnd = x.conBnd
 					}).Take(top))
@@ -210,11 +210,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			else
 			{
 				foreach (var item in (from x in data
-					where x.pktCnt > (ulong) 0 && x.direc == direc
-					orderby x.conBnd descending, x.name
+					where x.conCnt > (ulong) 0 && x.direc == direc
+					orderby x.conBnd descending, x.prtGrp
 					select new
 					{
-						name = x.name,
+						name = x.prtGrp,
 						band = x.conBnd,
 						conCnt = x.conCnt
 					}).Take(top))
@@ -288,11 +288,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			int num2 = 0;
 			ulong num3 = 0ul;
 			var enumerable = from x in data
-				where x.pktCnt > (ulong) 0 && (ulong) x.direc == (ulong) direc
-				orderby x.conCnt descending, x.name
+				where x.conCnt > (ulong) 0 && (ulong) x.direc == (ulong) direc
+				orderby x.conCnt descending, x.prtGrp
 				select new
 				{
-					name = x.name,
+					name = x.prtGrp,
 					conCnt = x.conCnt,
 					conBnd = x.conBnd
 				};
@@ -312,11 +312,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			int num8 = 1;
 			ulong num9 = 0ul;
 			foreach (var item in (from x in data
-				where x.pktCnt > (ulong) 0 && (ulong) x.direc == (ulong) direc
-				orderby x.conCnt descending, x.name
+				where x.conCnt > (ulong) 0 && (ulong) x.direc == (ulong) direc
+				orderby x.conCnt descending, x.prtGrp
 				select new
 				{
-					name = x.name,
+					name = x.prtGrp,
 					conCnt = x.conCnt,
 					conBnd = x.conBnd
 				}).Take(top))

@@ -14,9 +14,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     {
         /// <summary>
         /// Builds a table of tbResultCnt rows by 5 columns: rank, name, primary value, secondary
-        /// value, risk. The chosen risk level comes from cntType: 7 and 8 select their own levels,
-        /// and any other value falls through to the third. sortType and direc are copied but never
-        /// read here.
+        /// value, risk. Only rows of the given sortType, cntType and direc are read. cntType 7
+        /// (application) names a row by its application, 8 (category) and any other value (port)
+        /// by the category column, where those rows keep their key.
         /// </summary>
         public string[,] execSQLApplicationOneItem(List<ApplicationReportCD> data, uint sortType, uint cntType, uint direc, ReportCreateUtil.DATA_UNIT dataUnit, int top)
         {
@@ -35,29 +35,29 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             decimal totalConBnd = 0;
             if (tmpcntType == 7u)
             {
-                var queryResult = data.Where(w => w.risk == LPH.R35.GetR35String()).OrderByDescending(o => o.conCnt).ThenBy(t => t.name).Select(s => new { name = s.name, conCnt = s.conCnt, conBnd = s.conBnd });
+                var queryResult = data.Where(w => w.sortType == tmpsortType && w.cntType == tmpcntType && w.direc == tmpdirec).OrderByDescending(o => o.conCnt).ThenBy(t => t.appName).Select(s => new { name = s.appName, conCnt = s.conCnt, conBnd = s.conBnd });
 
                 cntWork = queryResult.Count();
                 // Each count is summed as long and cast back to ulong. A conCnt above
                 // long.MaxValue, or a sum that overflows long, would throw or give a wrong total.
                 totalConCnt = (ulong)queryResult.Sum(q => (long)q.conCnt);
-                totalConBnd = queryResult.Sum(q => q.conBnd);
+                totalConBnd = queryResult.Sum(q => (decimal)q.conBnd);
             }
             else if (tmpcntType == 8u)
             {
-                var queryResult = data.Where(w => w.risk == LPH.R40.GetR40String()).OrderByDescending(o => o.conCnt).ThenBy(t => t.name).Select(s => new { name = s.name, conCnt = s.conCnt, conBnd = s.conBnd });
+                var queryResult = data.Where(w => w.sortType == tmpsortType && w.cntType == tmpcntType && w.direc == tmpdirec).OrderByDescending(o => o.conCnt).ThenBy(t => t.category).Select(s => new { name = s.category, conCnt = s.conCnt, conBnd = s.conBnd });
 
                 cntWork = queryResult.Count();
                 totalConCnt = (ulong)queryResult.Sum(q => (long)q.conCnt);
-                totalConBnd = queryResult.Sum(q => q.conBnd);
+                totalConBnd = queryResult.Sum(q => (decimal)q.conBnd);
             }
             else
             {
-                var queryResult = data.Where(w => w.risk == LPH.R45.GetR45String()).OrderByDescending(o => o.conCnt).ThenBy(t => t.name).Select(s => new { name = s.name, conCnt = s.conCnt, conBnd = s.conBnd });
+                var queryResult = data.Where(w => w.sortType == tmpsortType && w.cntType == tmpcntType && w.direc == tmpdirec).OrderByDescending(o => o.conCnt).ThenBy(t => t.category).Select(s => new { name = s.category, conCnt = s.conCnt, conBnd = s.conBnd });
 
                 cntWork = queryResult.Count();
                 totalConCnt = (ulong)queryResult.Sum(q => (long)q.conCnt);
-                totalConBnd = queryResult.Sum(q => q.conBnd);
+                totalConBnd = queryResult.Sum(q => (decimal)q.conBnd);
             }
 
             // 件数が最大件数を超えている場合にその他を追加
@@ -88,7 +88,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // The query repeats the filter and order of the totals query so the top rows match
                 // the records the totals counted. Ties in conCnt are broken by name, which keeps
                 // the row order stable.
-                var queryResult = data.Where(w => w.risk == LPH.R35.GetR35String()).OrderByDescending(o => o.conCnt).ThenBy(t => t.name).Select(s => new { name = s.name, conCnt = s.conCnt, conBnd = s.conBnd, risk = s.risk });
+                var queryResult = data.Where(w => w.sortType == tmpsortType && w.cntType == tmpcntType && w.direc == tmpdirec).OrderByDescending(o => o.conCnt).ThenBy(t => t.appName).Select(s => new { name = s.appName, conCnt = s.conCnt, conBnd = s.conBnd, risk = s.risk });
                 foreach (var dataRecord in queryResult.Take(top))
                 {
                     // Competition ranking: tied counts share the rank of the first row in the tie,
@@ -130,7 +130,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else if (tmpcntType == 8u)
             {
-                var queryResult = data.Where(w => w.risk == LPH.R40.GetR40String()).OrderByDescending(o => o.conCnt).ThenBy(t => t.name).Select(s => new { name = s.name, conCnt = s.conCnt, conBnd = s.conBnd, risk = s.risk });
+                var queryResult = data.Where(w => w.sortType == tmpsortType && w.cntType == tmpcntType && w.direc == tmpdirec).OrderByDescending(o => o.conCnt).ThenBy(t => t.category).Select(s => new { name = s.category, conCnt = s.conCnt, conBnd = s.conBnd, risk = s.risk });
                 foreach (var dataRecord in queryResult.Take(top))
                 {
                     if (preCnt != (long)dataRecord.conCnt)
@@ -162,7 +162,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else
             {
-                var queryResult = data.Where(w => w.risk == LPH.R45.GetR45String()).OrderByDescending(o => o.conCnt).ThenBy(t => t.name).Select(s => new { name = s.name, conCnt = s.conCnt, conBnd = s.conBnd, risk = s.risk });
+                var queryResult = data.Where(w => w.sortType == tmpsortType && w.cntType == tmpcntType && w.direc == tmpdirec).OrderByDescending(o => o.conCnt).ThenBy(t => t.category).Select(s => new { name = s.category, conCnt = s.conCnt, conBnd = s.conBnd, risk = s.risk });
                 foreach (var dataRecord in queryResult.Take(top))
                 {
                     if (preCnt != (long)dataRecord.conCnt)

@@ -8,7 +8,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     {
         /// <summary>
         /// Builds the row groups for one report table, picked by tableNum, and returns what the
-        /// wawa55, wawa555, wawa66 or wawa666 call for that table returns. An unknown tableNum
+        /// wa5kiLst, wa5kiLstLst, wa6kiLst or wa6kiLstLst call for that table returns. An unknown tableNum
         /// matches no branch and returns an empty list. The direc and sortType parameters are not
         /// read here.
         /// </summary>
@@ -111,15 +111,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 bool isCategory = true;
                 // The tenth argument is false here and true for tables 3, 6, 9, 12, 15 and 18,
                 // which are the tables ordered by name instead of by rank.
-                ret = wawa55(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isCategory, tableNum);
+                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isCategory, tableNum);
             }
             // ネットワーク別アプリケーション
             else if (tableNum == 2)
             {
-                // Only records with type == 3 are used. No top limit is applied, so every
+                // Only records with cntType == 3 are used. No top limit is applied, so every
                 // application group appears, and the inner loop keeps at most inTop rows per
                 // group.
-                var dataList = data.Where(c => c.type == 3)
+                var dataList = data.Where(c => c.cntType == 3)
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
                     {
@@ -128,7 +128,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .ThenBy(g => g.Key.appName)
                     .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? c.cntNum : c.cntBnd));
 
-                var totalAppDatas = data.Where(c => c.type == 3)
+                var totalAppDatas = data.Where(c => c.cntType == 3)
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
                     {
@@ -187,7 +187,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 bool isCategory = true;
-                ret = wawa55(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isCategory, tableNum);
+                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isCategory, tableNum);
             }
             // アプリケーション別通信元
             else if (tableNum == 3)
@@ -252,7 +252,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 bool isTarget = true;
-                ret = wawa55(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget, tableNum);
+                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget, tableNum);
             }
             // カテゴリ・アプリケーション
             else if (tableNum == 4)
@@ -388,10 +388,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         hoge = new List<List<ApplicationForTable>>();
                     }
 
-                    // Source rows for this application come from records with type == 1, ranked by
+                    // Source rows for this application come from records with cntType == 1, ranked by
                     // cntType, and only inTop are kept. The lookup runs once for every row in app,
                     // so an application with k records adds k copies of the same list.
-                    var oae = data.Where(c => c.appName == item.name1 && c.type == 1)
+                    var oae = data.Where(c => c.appName == item.name1 && c.cntType == 1)
                         .OrderByDescending(c =>
                         {
                             // cntType 0, 1 and 2 pick cntNum, cntCnt and cntBnd. Any other value
@@ -444,14 +444,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 bool isTarget = true;
-                // wawa555 takes the header rows (ard2) and the nested sections as separate
+                // wa5kiLstLst takes the header rows (ard2) and the nested sections as separate
                 // arguments. The fourth argument is true for every nested table.
-                ret = wawa555(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget);
+                ret = wa5kiLstLst(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget);
             }
             else if (tableNum == 5)
             {
                 // Same as table 4, except that groups are not limited by top, category headers are
-                // not limited, and source rows come from type == 0 records.
+                // not limited, and source rows come from cntType == 0 records.
                 var dataList = data
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
@@ -558,9 +558,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         hoge = new List<List<ApplicationForTable>>();
                     }
 
-                    // Source records here are type == 0, unlike type == 1 in table 4. Each is
+                    // Source records here are cntType == 0, unlike cntType == 1 in table 4. Each is
                     // still limited to inTop after ranking by cntType.
-                    var oae = data.Where(c => c.appName == item.name1 && c.type == 0)
+                    var oae = data.Where(c => c.appName == item.name1 && c.cntType == 0)
                         .OrderByDescending(c =>
                         {
                             switch (cntType)
@@ -609,14 +609,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 bool isTarget = true;
-                ret = wawa555(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget);
+                ret = wa5kiLstLst(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget);
             }
             // ネットワーク別カテゴリ・アプリケーション
             else if (tableNum == 6)
             {
-                // Network view: only records with type == 3 are used, and application groups and
+                // Network view: only records with cntType == 3 are used, and application groups and
                 // category headers are ordered by name instead of by rank.
-                var dataList = data.Where(c => c.type == 3)
+                var dataList = data.Where(c => c.cntType == 3)
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderBy(g => g.Key.appName)
                     .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? c.cntNum : c.cntBnd));
@@ -638,7 +638,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                 }
 
-                var totalCategoryDatas = data.Where(c => c.type == 3)
+                var totalCategoryDatas = data.Where(c => c.cntType == 3)
                     .GroupBy(c => new
                     {
                         name1 = c.category,
@@ -672,7 +672,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     ard2.Add(ard);
                 }
 
-                var totalAppDatas = data.Where(c => c.type == 3)
+                var totalAppDatas = data.Where(c => c.cntType == 3)
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderBy(g => g.Key.appName);
 
@@ -712,7 +712,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // Source rows are sorted by appName, category, src and risk rather than by a
                     // count, then cut to inTop. The first appName sort has no effect because the
                     // filter already fixes appName.
-                    var oa = data.Where(c => c.appName == item.name1 && c.type == 3)
+                    var oa = data.Where(c => c.appName == item.name1 && c.cntType == 3)
                                 .OrderBy(c => c.appName)
                                 .ThenBy(c => c.category)
                                 .ThenBy(c => c.src)
@@ -751,7 +751,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 bool isTarget = true;
-                ret = wawa555(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget);
+                ret = wa5kiLstLst(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget);
             }
             else if (tableNum == 7)
             {
@@ -839,7 +839,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 bool isTarget = false;
-                ret = wawa55(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget, tableNum);
+                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget, tableNum);
             }
             // カテゴリ別アプリケーション
             else if (tableNum == 8)
@@ -923,14 +923,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 bool isTarget = false;
-                ret = wawa55(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget, tableNum);
+                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget, tableNum);
             }
             // ネットワーク別カテゴリ別アプリケーション
             else if (tableNum == 9)
             {
-                // Categories of type == 3 records are ordered by name. Each group's rows are
+                // Categories of cntType == 3 records are ordered by name. Each group's rows are
                 // limited to inTop by the query itself.
-                var dataList = data.Where(c => c.type == 3)
+                var dataList = data.Where(c => c.cntType == 3)
                     .GroupBy(c => new
                     {
                         name1 = c.category
@@ -952,7 +952,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         return 0;
                     }).Take(inTop));
 
-                var totalCategoryDatas = data.Where(c => c.type == 3)
+                var totalCategoryDatas = data.Where(c => c.cntType == 3)
                     .GroupBy(c => new
                     {
                         name1 = c.category
@@ -1001,14 +1001,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 bool isTarget = false;
                 // inTop is passed as 0 here, while every other call passes 10, and the tenth
                 // argument is true.
-                ret = wawa55(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, 0, true, isTarget, tableNum);
+                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, 0, true, isTarget, tableNum);
             }
             // TCPポート
             else if (tableNum == 10)
             {
-                // Single records with type == 1 are ranked by cntType, with ties broken by
+                // Single records with cntType == 1 are ranked by cntType, with ties broken by
                 // appName. Each record becomes its own one-row group, limited to top.
-                var dataList = data.Where(c => c.type == 1)
+                var dataList = data.Where(c => c.cntType == 1)
                     .OrderByDescending(c =>
                     {
                         switch (cntType)
@@ -1035,7 +1035,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     })
                     .Take(top);
 
-                var totalAppNames = data.Where(c => c.type == 1)
+                var totalAppNames = data.Where(c => c.cntType == 1)
                     .OrderByDescending(c =>
                     {
                         switch (cntType)
@@ -1066,7 +1066,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // The first count is passed as 0 and conNum gets nothing added, so for this
                     // table the grand total of cntNum stays 0.
                     CountBandDataReport2 cbd = new CountBandDataReport2(0, (ulong)totalData.cntAll, totalData.bndAll);
-                    // The key is the raw appName, not getTotalDataKeyName. Two type == 1 records
+                    // The key is the raw appName, not getTotalDataKeyName. Two cntType == 1 records
                     // with the same appName would make Add throw.
                     numCntBandData.Add(totalData.name1, cbd);
 
@@ -1096,15 +1096,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     i++;
                 }
 
-                ret = wawa66(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             // UDPポート
             else if (tableNum == 11)
             {
-                // UDP table: type == 2 records are grouped by appName and ranked by record count
+                // UDP table: cntType == 2 records are grouped by appName and ranked by record count
                 // or band sum. There is no top cut here, so every application gets one summary
                 // row.
-                var dataList = data.Where(c => c.type == 2)
+                var dataList = data.Where(c => c.cntType == 2)
                     .GroupBy(c => new { name1 = c.appName })
                     .OrderByDescending(g =>
                     {
@@ -1119,7 +1119,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         bndAll = g.Sum(c => c.cntBnd)
                     });
 
-                var totalAppDatas = data.Where(c => c.type == 2)
+                var totalAppDatas = data.Where(c => c.cntType == 2)
                     .GroupBy(c => new { name1 = c.appName })
                     .OrderByDescending(g =>
                     {
@@ -1167,14 +1167,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     i++;
                 }
 
-                ret = wawa66(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             // 通信元
             else if (tableNum == 12)
             {
                 // Type == 2 records are ordered by src, one row each. Note that name1 shown is the
                 // appName, while the dictionary below is keyed by src.
-                var dataList = data.Where(c => c.type == 2)
+                var dataList = data.Where(c => c.cntType == 2)
                     .OrderBy(c => c.src)
                     .Select(c => new
                 {
@@ -1185,7 +1185,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     bndAll = c.cntBnd
                 });
 
-                var totalSrcDatas = data.Where(c => c.type == 2)
+                var totalSrcDatas = data.Where(c => c.cntType == 2)
                     .OrderBy(c => c.src)
                     .Select(c => new
                 {
@@ -1200,7 +1200,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 foreach(var totalData in totalSrcDatas)
                 {
                     CountBandDataReport2 cbd = new CountBandDataReport2((ulong)totalData.numAll, (ulong)totalData.cntAll, totalData.bndAll);
-                    // Keyed per record by src. Two type == 2 records that share a src would make
+                    // Keyed per record by src. Two cntType == 2 records that share a src would make
                     // Add throw.
                     numCntBandData.Add(totalData.name1, cbd);
 
@@ -1229,7 +1229,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     i++;
                 }
 
-                ret = wawa66(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, true);
+                ret = wa6kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, true);
             }
             else if (tableNum == 13)
             {
@@ -1309,7 +1309,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 // The third argument is true for the grouped source tables 13, 14, 15 and 17, and
                 // false for the tables that have one row per group.
-                ret = wawa66(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             else if (tableNum == 14)
             {
@@ -1390,7 +1390,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     ddd.Add(tmp);
                 }
 
-                ret = wawa66(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             else if (tableNum == 15)
             {
@@ -1461,13 +1461,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     ddd.Add(tmp);
                 }
 
-                ret = wawa66(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true);
+                ret = wa6kiLst(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true);
             }
             else if (tableNum == 16)
             {
                 // Type == 3 records are ranked by cntType, with ties broken by src. Each record
                 // becomes its own one-row group, limited to top.
-                var dataList = data.Where(c=>c.type == 3)
+                var dataList = data.Where(c=>c.cntType == 3)
                     .OrderByDescending(c =>
                     {
                         switch (cntType)
@@ -1492,7 +1492,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     })
                     .Take(top);
 
-                var totalSrcNames = data.Where(c => c.type == 3)
+                var totalSrcNames = data.Where(c => c.cntType == 3)
                     .OrderByDescending(c =>
                     {
                         switch (cntType)
@@ -1520,7 +1520,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 foreach (var totalData in totalSrcNames)
                 {
                     CountBandDataReport2 cbd = new CountBandDataReport2((ulong)totalData.numAll, (ulong)totalData.cntAll, totalData.bndAll);
-                    // Keyed per record by src. A src repeated among type == 3 records would make
+                    // Keyed per record by src. A src repeated among cntType == 3 records would make
                     // Add throw.
                     numCntBandData.Add(totalData.name1, cbd);
 
@@ -1549,7 +1549,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     i++;
                 }
 
-                ret = wawa66(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             // 宛先アプリケーション
             else if (tableNum == 17)
@@ -1626,16 +1626,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     ddd.Add(tmp);
                 }
 
-                ret = wawa66(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             // ネットワーク別宛先
             else if (tableNum == 18)
             {
-                // The group key is category for type == 3 records and risk for all others. Those
+                // The group key is category for cntType == 3 records and risk for all others. Those
                 // two kinds of values share one key space, so a category equal to some risk text
                 // would merge the two groups.
                 var dataList = data
-                    .GroupBy(c => c.type == 3 ? c.category : c.risk)
+                    .GroupBy(c => c.cntType == 3 ? c.category : c.risk)
                     .OrderBy(g => g.Key)
                     .Select(g => g.OrderByDescending(c =>
                     {
@@ -1660,10 +1660,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         ApplicationForTable appDat = new ApplicationForTable();
 
-                        appDat.name1 = d.type == 3 ? d.category : d.risk;
-                        // Only type == 3 rows carry an application name. Other rows leave name2
+                        appDat.name1 = d.cntType == 3 ? d.category : d.risk;
+                        // Only cntType == 3 rows carry an application name. Other rows leave name2
                         // empty, and the source lookup below relies on that.
-                        appDat.name2 = d.type == 3 ? d.appName : "";
+                        appDat.name2 = d.cntType == 3 ? d.appName : "";
                         appDat.name3 = d.conNum.ToString();
                         appDat.cnt1 = d.conCnt;
                         appDat.cnt2 = d.conBnd;
@@ -1673,7 +1673,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 var totalCategoryDatas = data
-                    .GroupBy(c => new { name1 = c.type == 3 ? c.category : c.risk })
+                    .GroupBy(c => new { name1 = c.cntType == 3 ? c.category : c.risk })
                     .OrderBy(g => g.Key.name1)
                     .Select(g => new
                     {
@@ -1700,7 +1700,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 var totalAppDatas = data
-                    .GroupBy(c => new { name1 = c.type == 3 ? c.category : c.risk })
+                    .GroupBy(c => new { name1 = c.cntType == 3 ? c.category : c.risk })
                     .OrderBy(g => g.Key.name1);
 
                 Dictionary<string, CountBandDataReport2> numCntBandData = new Dictionary<string, CountBandDataReport2>();
@@ -1712,7 +1712,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // The three-part key uses the section name, the application (or an empty
                         // string) and risk. Records from other types that share a risk and section
                         // produce the same key, and Add throws.
-                        numCntBandData.Add(ReportCreateUtil.getTotalDataKeyName(new string[] { t.type == 3 ? t.category : t.risk, t.type == 3 ? t.appName : "", t.risk }), cbd);
+                        numCntBandData.Add(ReportCreateUtil.getTotalDataKeyName(new string[] { t.cntType == 3 ? t.category : t.risk, t.cntType == 3 ? t.appName : "", t.risk }), cbd);
 
                         conNum += (ulong)t.conNum;
                         conCnt += (ulong)t.conCnt;
@@ -1728,7 +1728,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 foreach (var item in app)
                 {
                     // Sections split on name1 alone, because risk already forms the key for
-                    // records that are not type == 3.
+                    // records that are not cntType == 3.
                     if (name1 != item.name1)
                     {
                         if (name1 != "")
@@ -1741,7 +1741,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // The && binds only inside the else arm. Type == 3 records match by appName
                     // alone. Other records must match risk and have a non-empty src. Rows are not
                     // cut to inTop here.
-                    var oa = data.Where(c => c.type == 3 ? c.appName == item.name2 : c.risk == item.name1 && !String.IsNullOrEmpty(c.src))
+                    var oa = data.Where(c => c.cntType == 3 ? c.appName == item.name2 : c.risk == item.name1 && !String.IsNullOrEmpty(c.src))
                                 .OrderBy(c => c.appName)
                                 .ThenBy(c => c.category)
                                 .ThenBy(c => c.src)
@@ -1780,9 +1780,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 bool isTarget = true;
-                // wawa666 receives the section headers, the nested rows, and the per-record
+                // wa6kiLstLst receives the section headers, the nested rows, and the per-record
                 // totals.
-                ret = wawa666(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget);
+                ret = wa6kiLstLst(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget);
             }
 
             return ret;

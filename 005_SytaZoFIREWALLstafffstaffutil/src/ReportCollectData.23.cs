@@ -67,7 +67,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         {
                             name = x.Key,
                             cntAll = x.Sum(y => y.conCnt),
-                            bndAll = x.Sum(y => y.conBnd)
+                            bndAll = x.Sum(y => (decimal)y.conBnd)
                         });
 
 
@@ -121,20 +121,20 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // In the bandwidth branch, d3 groups by src while d4 below still groups by
                     // prtGrp. The keys of dtr and dt therefore come from different fields.
                     var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.src)
-                        .OrderByDescending(x => x.Sum(y => y.conBnd))
+                        .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new { d = x.Take(inTop) })
                         .Take(top);
 
                     // cntAll is widened to decimal here to match bndAll before the ulong cast.
                     var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
-                        .OrderByDescending(x => x.Sum(y => y.conBnd))
+                        .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new
                         {
                             name = x.Key,
                             cntAll = (decimal)x.Sum(y => y.conCnt),
-                            bndAll = x.Sum(y => y.conBnd)
+                            bndAll = x.Sum(y => (decimal)y.conBnd)
                         });
 
                     Dictionary<string, CountBandDataReport> dt = new Dictionary<string, CountBandDataReport>();
@@ -198,7 +198,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         {
                             name = x.Key,
                             cntAll = x.Sum(y => y.conCnt),
-                            bndAll = x.Sum(y => y.conBnd)
+                            bndAll = x.Sum(y => (decimal)y.conBnd)
                         });
 
                     Dictionary<string, CountBandDataReport> dt = new Dictionary<string, CountBandDataReport>();
@@ -243,19 +243,19 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     data = lst;
 
                     var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.src)
-                        .OrderByDescending(x => x.Sum(y => y.conBnd))
+                        .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new { d = x.Take(inTop) })
                         .Take(top);
 
                     var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
-                        .OrderByDescending(x => x.Sum(y => y.conBnd))
+                        .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new
                         {
                             name = x.Key,
                             cntAll = (decimal)x.Sum(y => y.conCnt),
-                            bndAll = x.Sum(y => y.conBnd)
+                            bndAll = x.Sum(y => (decimal)y.conBnd)
                         });
 
                     Dictionary<string, CountBandDataReport> dt = new Dictionary<string, CountBandDataReport>();
@@ -316,7 +316,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         {
                             name = x.Key,
                             cntAll = x.Sum(y => y.conCnt),
-                            bndAll = x.Sum(y => y.conBnd)
+                            bndAll = x.Sum(y => (decimal)y.conBnd)
                         });
 
 
@@ -363,19 +363,19 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // Groups are formed per destination and ranked by summed conBnd, with the key
                     // as tie-break.
                     var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.dst)
-                        .OrderByDescending(x => x.Sum(y => y.conBnd))
+                        .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new { d = x.Take(inTop) })
                         .Take(top);
 
                     var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
-                        .OrderByDescending(x => x.Sum(y => y.conBnd))
+                        .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new
                         {
                             name = x.Key,
                             cntAll = (decimal)x.Sum(y => y.conCnt),
-                            bndAll = x.Sum(y => y.conBnd)
+                            bndAll = x.Sum(y => (decimal)y.conBnd)
                         });
 
                     Dictionary<string, CountBandDataReport> dt = new Dictionary<string, CountBandDataReport>();
@@ -435,7 +435,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         {
                             name = x.Key,
                             cntAll = x.Sum(y => y.conCnt),
-                            bndAll = x.Sum(y => y.conBnd)
+                            bndAll = x.Sum(y => (decimal)y.conBnd)
                         });
 
                     Dictionary<string, CountBandDataReport> dt = new Dictionary<string, CountBandDataReport>();
@@ -482,19 +482,19 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // As in the cntType 3 bandwidth branch, dtr is keyed by dst while dt is keyed
                     // by prtGrp.
                     var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.dst)
-                        .OrderByDescending(x => x.Sum(y => y.conBnd))
+                        .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new { d = x.Take(inTop) })
                         .Take(top);
 
                     var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
-                        .OrderByDescending(x => x.Sum(y => y.conBnd))
+                        .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new
                         {
                             name = x.Key,
                             cntAll = (decimal)x.Sum(y => y.conCnt),
-                            bndAll = x.Sum(y => y.conBnd)
+                            bndAll = x.Sum(y => (decimal)y.conBnd)
                         });
 
                     Dictionary<string, CountBandDataReport> dt = new Dictionary<string, CountBandDataReport>();

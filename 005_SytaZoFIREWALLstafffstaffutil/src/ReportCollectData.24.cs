@@ -9,7 +9,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     {
         /// <summary>
         /// Builds table rows for one direction: cntType 0x01 keys entries by source (src), any
-        /// other value by destination (dst). Only records whose sid equals direc are used.
+        /// other value by destination (dst). Only records whose direc equals direc are used.
         /// </summary>
         public List<string[]> execSQLRule2(List<ReportRuleCD> data, uint cntType, uint direc, ReportCreateUtil.DATA_UNIT dataUnit, int top)
         {
@@ -23,7 +23,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 var dataOrderBySourceName =
                     from rd in data
-                    where rd.sid == direc
+                    where rd.direc == direc
                     orderby rd.src
                     select rd;
                 // The list is rebuilt in src order so that each group's Take(TOP_COUNT_CON) below
@@ -40,7 +40,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // when enumerated.
                 var topGroups =
                     (from rd in data
-                     where rd.sid == direc
+                     where rd.direc == direc
                      group rd by rd.prtGrp into rdg
                      orderby rdg.Sum(rd => Convert.ToInt64(rd.conCnt)) descending, rdg.Key
                      select new
@@ -52,7 +52,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // cover all groups, not only the top ones.
                 var tgl =
                     from rd in data
-                    where rd.sid == direc
+                    where rd.direc == direc
                     group rd by rd.prtGrp into rdg
                     orderby rdg.Sum(rd => Convert.ToInt64(rd.conCnt)) descending, rdg.Key
                     select new
@@ -105,7 +105,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // Destination branch: same steps as the source branch, keyed and ordered by dst.
                 var dataOrderByDestinationName =
                     from rd in data
-                    where rd.sid == direc
+                    where rd.direc == direc
                     orderby rd.dst
                     select rd;
 
@@ -118,7 +118,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 var topGroups =
                     (from rd in data
-                     where rd.sid == direc
+                     where rd.direc == direc
                      group rd by rd.prtGrp into rdg
                      orderby rdg.Sum(rd => Convert.ToInt64(rd.conCnt)) descending, rdg.Key
                      select new
@@ -128,7 +128,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 var tpl =
                     from rd in data
-                    where rd.sid == direc
+                    where rd.direc == direc
                     group rd by rd.prtGrp into rdg
                     orderby rdg.Sum(rd => Convert.ToInt64(rd.conCnt)) descending, rdg.Key
                     select new

@@ -14,8 +14,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// Builds one ranking table from attack/virus records. cntType picks the grouping: 0 by
         /// src, 1 by name, 2 by dst, 3 by dst, 4 by src, and any other value by dst. Each branch
         /// counts events per group, keeps the first `top` groups with their detail rows, and passes
-        /// both to wawa4. atkStatus, direc and dataUnit are not read; wawa4 is always called with
-        /// DATA_UNIT.Count.
+        /// both to wawa4. Only rows of this cntType, atkStatus and direc are read. dataUnit is not
+        /// read; wawa4 is always called with DATA_UNIT.Count.
         /// </summary>
         public List<string[]> execSQLAttackVirus(
             List<SecurityAtkVirReportCD> data,
@@ -37,21 +37,21 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             uint            cntType2            = cntType;
 
             // 経由数
-            var viaAll_   = data.Where(x => x.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_OUTBOUND)
+            var viaAll_   = data.Where(x => x.cntType == cntType2 && x.atkStatus == atkStatus && x.direc == direc)
                 .Select(x => new { name = x.src, dest = x.dst, cnt = x.conCnt });
 
-            // viaCnt_ and viaBnd_ are computed over outbound rows, but nothing below reads them.
+            // viaCnt_ and viaBnd_ are computed over the selected rows, but nothing below reads them.
             // Each call enumerates the source again.
             Int64 viaCnt_ = (Int64)viaAll_.Count();
             Int64 viaBnd_ = (Int64)viaAll_.Sum(x => (Int64)x.cnt);
 
-            // Branch 0 groups by source address. It keeps only DIRECTION_ALL rows, sorted by src.
+            // Branch 0 groups by source address. It keeps only the selected rows, sorted by src.
             if (cntType2 == 0)
             {   // 攻撃元IP
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
                 // The filtered rows are copied into a concrete list so that the two grouping
                 // queries below run over a fixed set instead of re-filtering the caller's data.
-                foreach (SecurityAtkVirReportCD       row in data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                foreach (SecurityAtkVirReportCD       row in data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                                                                .OrderBy(result => result.src))
                 {
                     dataList_.Add(row);
@@ -60,7 +60,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // queries below repeat the same filter and remove nothing more.
                 data = dataList_;
                 /////////////////////////////攻撃元IP別
-                var topRanking_ = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                var topRanking_ = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                                       .GroupBy(result => result.src)
                                       .OrderByDescending(result => result.LongCount())
                                       .ThenBy(result => result.Key)
@@ -69,7 +69,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 ///////////////////////////////////////
 
                 ////////////////////////攻撃元IP別
-                var allRanking_ = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                var allRanking_ = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                                       .GroupBy(result => result.src)
                                       .OrderByDescending(result => result.LongCount())
                                       .ThenBy(result => result.Key)
@@ -124,9 +124,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else if (cntType2 == 1)
             {   // ウイルス別
-                // Branch 1 groups by name, such as a virus name, over DIRECTION_ALL rows sorted by
+                // Branch 1 groups by name, such as a virus name, over the selected rows sorted by
                 // name.
-                var listAll6 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                var listAll6 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                     .OrderBy(result => result.name);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
                 foreach (SecurityAtkVirReportCD row in listAll6)
@@ -136,7 +136,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 data = dataList_;
 
                 ////////////////////////ウイルス別
-                var ssdfsdf14 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                var ssdfsdf14 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                                     .GroupBy(result => result.name)
                                     .OrderByDescending(result => result.LongCount())
                                     .ThenBy(result => result.Key)
@@ -145,7 +145,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 /////////////////////////////////////
 
                 /////////////////////////////ウイルス別
-                var sdfsdf15 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                var sdfsdf15 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                                    .GroupBy(result => result.name)
                                    .OrderByDescending(result => result.LongCount())
                                    .ThenBy(result => result.Key)
@@ -188,9 +188,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else if (cntType2 == 2)
             {   // 攻撃先IP
-                // Branch 2 groups by destination address over DIRECTION_THRU rows. The rows are
+                // Branch 2 groups by destination address over the selected rows. The rows are
                 // sorted by name, not by dst, so each group's detail rows are in name order.
-                var listAll7 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_THRU)
+                var listAll7 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                     .OrderBy(result => result.name);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
                 foreach (SecurityAtkVirReportCD row in listAll7)
@@ -200,13 +200,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 data = dataList_;
 
                 //////////////////////送信先IP別
-                var ssdfsdf17 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_THRU).GroupBy(result => result.dst).
+                var ssdfsdf17 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
                             OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                             Select(result => new { f = result }).Take(top);
                 ///////////////////////////////////
 
                 ///////////////////////////送信先IP別
-                var sdfsdf16 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_THRU).GroupBy(result => result.dst).
+                var sdfsdf16 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
                                 OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                                 Select(result => new
                 {
@@ -246,11 +246,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else if (cntType2 == 3)
             {   // IP/VIRUS
-                // Branch 3 keeps only DIRECTION_OUTINBOUND rows. The queries below then filter
-                // that list for DIRECTION_THRU. Unless those two constants are equal, no row
-                // passes both filters: counts stays empty, the totals stay 0, and wawa4 gets no
-                // groups.
-                var listAll8 = data.Where(x => x.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_OUTINBOUND)
+                // Branch 3 keeps only the selected rows, sorted by name, and groups them by
+                // destination address.
+                var listAll8 = data.Where(x => x.cntType == cntType2 && x.atkStatus == atkStatus && x.direc == direc)
                                    .OrderBy(x => x.name);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
                 foreach (SecurityAtkVirReportCD row in listAll8)
@@ -260,13 +258,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 data = dataList_;
 
                 ///////////////////////送信先IP別
-                var ssdfsdf18 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_THRU).GroupBy(result => result.dst).
+                var ssdfsdf18 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
                             OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                             Select(result => new { f = result }).Take(top);
                 //////////////////////////////////
 
                 /////////////////////////送信先IP別
-                var sdfsdf19 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_THRU).GroupBy(result => result.dst).
+                var sdfsdf19 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
                                 OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                                 Select(result => new
                                 {
@@ -307,8 +305,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else if (cntType2 == 4)
             { // IP/VIRUS
-                // Branch 4 groups by source address over DIRECTION_INBOUND rows sorted by src.
-                var listAll9 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_INBOUND)
+                // Branch 4 groups by source address over the selected rows sorted by src.
+                var listAll9 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                                    .OrderBy(result => result.src);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
                 foreach (SecurityAtkVirReportCD row in listAll9)
@@ -318,7 +316,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 data = dataList_;
 
                 //////////////////////////送信元IP別
-                var ssdfsdf20 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_INBOUND)
+                var ssdfsdf20 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                                     .GroupBy(result => result.src)
                                     .OrderByDescending(result => result.LongCount())
                                     .ThenBy(result => result.Key)
@@ -327,7 +325,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 ///////////////////////////////////////
 
                 //////////////////////////送信元IP別
-                var sdfsdf21 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_INBOUND)
+                var sdfsdf21 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                                    .GroupBy(result => result.src)
                                    .OrderByDescending(result => result.LongCount())
                                    .ThenBy(result => result.Key)
@@ -369,9 +367,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else
             { // VIRUS/IP
-                // Any cntType above 4 lands here. It groups DIRECTION_ALL rows by destination
+                // Any cntType above 4 lands here. It groups the selected rows by destination
                 // address, sorted by dst.
-                var listAll10 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL)
+                var listAll10 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                                     .OrderBy(result => result.dst);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
                 foreach (SecurityAtkVirReportCD row in listAll10)
@@ -381,13 +379,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 data = dataList_;
 
                 ///////////////////////////送信先IP別
-                var ssdfsdf22 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL).GroupBy(result => result.dst).
+                var ssdfsdf22 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
                             OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                             Select(result => new { f = result }).Take(top);
                 ///////////////////////////////////
 
                 ///////////////////////////送信先IP別
-                var sdfsdf23 = data.Where(result => result.direction == (uint)SecurityReportEventViewer2.TIME_LOGTYPE.DIRECTION_ALL).GroupBy(result => result.dst).
+                var sdfsdf23 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
                                 OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                                 Select(result => new
                                 {

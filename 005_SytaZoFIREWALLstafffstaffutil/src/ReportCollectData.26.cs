@@ -19,42 +19,39 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             int dataCount = 0;
             ulong cntSum = 0;
 
-            // (実数をカウント) and (攻撃平富)
+            // (実数をカウント) and (攻撃別)
             if (cntType == 6)
             {
-                // Parsed as (atkStatus == REPORT_ATTACK_TYPE || cntType == REPORT_COUNT_TYPE) ?
-                // statusFilter : (direc == REPORT_DIREC_TYPE ? dir == 0 : dir == 1), because ?:
-                // binds looser than ||. Here cntType is 6, so the outcome rests on whether it
-                // equals REPORT_COUNT_TYPE; the later query for the table must use the same filter
-                // so the totals match the rows.
+                // Only the rows of this count type (6: attack name, 7: source, 8: destination),
+                // status and direction are read; the later query for the table must use the same
+                // filter so the totals match the rows.
                 var groupList = from item in data
-                                where (atkStatus == SecurityCountUtil.REPORT_ATTACK_TYPE) || (cntType == SecurityCountUtil.REPORT_COUNT_TYPE) ? ((item.conCnt > 0) && (item.conNum == 0) && (item.sts != 7 && item.sts != 9)) : (direc == SecurityCountUtil.REPORT_DIREC_TYPE) ? ((item.dir == 0)) : ((item.dir == 1))
+                                where item.cntType == cntType && item.atkStatus == atkStatus && item.direc == direc
                                 orderby item.conCnt descending, item.name
                                 select new { name = item.name, conCnt = item.conCnt, conBnd = item.conCnt };
 
                 dataCount = groupList.Count();
                 cntSum = (ulong)groupList.Sum(item => (long)item.conCnt);
             }
-            // (実数をカウント) and (対治通知)
+            // (実数をカウント) and (送信元別)
             else if (cntType == 7)
             {
-                // For type 7 only the status is checked, not conCnt or conNum, and entries are
-                // ranked and summed by conNum rather than conCnt.
+                // Type 7 rows are named by their source address.
                 var groupList = from item in data
-                                where (atkStatus == SecurityCountUtil.REPORT_ATTACK_TYPE) || (cntType == SecurityCountUtil.REPORT_COUNT_TYPE) ? (item.sts == 7) : (direc == SecurityCountUtil.REPORT_DIREC_TYPE) ? ((item.dir == 0)) : ((item.dir == 1))
-                                orderby item.conNum descending, item.name
-                                select new { name = item.name, conCnt = item.conNum, conBnd = item.conNum };
+                                where item.cntType == cntType && item.atkStatus == atkStatus && item.direc == direc
+                                orderby item.conCnt descending, item.src
+                                select new { name = item.src, conCnt = item.conCnt, conBnd = item.conCnt };
 
                 dataCount = groupList.Count();
                 cntSum = (ulong)groupList.Sum(item => (long)item.conCnt);
             }
-            // (実数をカウント) and (対治要請失敗通知(9))
+            // (実数をカウント) and (宛先別)
             else       // (cntType == 8)
             {
                 var groupList = from item in data
-                                where (atkStatus == SecurityCountUtil.REPORT_ATTACK_TYPE) || (cntType == SecurityCountUtil.REPORT_COUNT_TYPE) ? ((item.conCnt > 0) && (item.conNum == 0) && (item.sts == 9)) : (direc == SecurityCountUtil.REPORT_DIREC_TYPE) ? ((item.dir == 0)) : ((item.dir == 1))
-                                orderby item.conCnt descending, item.name
-                                select new { name = item.name, conCnt = item.conCnt, conBnd = item.conCnt };
+                                where item.cntType == cntType && item.atkStatus == atkStatus && item.direc == direc
+                                orderby item.conCnt descending, item.dst
+                                select new { name = item.dst, conCnt = item.conCnt, conBnd = item.conCnt };
 
                 dataCount = groupList.Count();
                 cntSum = (ulong)groupList.Sum(item => (long)item.conCnt);
@@ -79,14 +76,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             ulong rank = 0;
             decimal rankBand = 0;
 
-            // (実数をカウント) and (攻撃平富)
+            // (実数をカウント) and (攻撃別)
             if (cntType == 6)
             {
                 // This query must match the one used for dataCount and cntSum above; if the filter
                 // or order differs, the "other" row would no longer equal the total minus the
                 // listed rows.
                 var groupList = from item in data
-                                where (atkStatus == SecurityCountUtil.REPORT_ATTACK_TYPE) || (cntType == SecurityCountUtil.REPORT_COUNT_TYPE) ? ((item.conCnt > 0) && (item.conNum == 0) && (item.sts != 7 && item.sts != 9)) : (direc == SecurityCountUtil.REPORT_DIREC_TYPE) ? ((item.dir == 0)) : ((item.dir == 1))
+                                where item.cntType == cntType && item.atkStatus == atkStatus && item.direc == direc
                                 orderby item.conCnt descending, item.name
                                 select new { name = item.name, conCnt = item.conCnt, conBnd = item.conCnt };
 
@@ -119,13 +116,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     rankBand += (decimal)item.conBnd;
                 }
             }
-            // (実数をカウント) and (対治通知)
+            // (実数をカウント) and (送信元別)
             else if (cntType == 7)
             {
                 var groupList = from item in data
-                                where (atkStatus == SecurityCountUtil.REPORT_ATTACK_TYPE) || (cntType == SecurityCountUtil.REPORT_COUNT_TYPE) ? (item.sts == 7) : (direc == SecurityCountUtil.REPORT_DIREC_TYPE) ? ((item.dir == 0)) : ((item.dir == 1))
-                                orderby item.conNum descending, item.name
-                                select new { name = item.name, conCnt = item.conNum, conBnd = item.conNum };
+                                where item.cntType == cntType && item.atkStatus == atkStatus && item.direc == direc
+                                orderby item.conCnt descending, item.src
+                                select new { name = item.src, conCnt = item.conCnt, conBnd = item.conCnt };
 
                 foreach (var item in groupList.Take(top))
                 {
@@ -150,13 +147,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     rankBand += (decimal)item.conBnd;
                 }
             }
-            // (実数をカウント) and (対治要請失敗通知(9))
+            // (実数をカウント) and (宛先別)
             else       // (cntType == 8)
             {
                 var groupList = from item in data
-                                where (atkStatus == SecurityCountUtil.REPORT_ATTACK_TYPE) || (cntType == SecurityCountUtil.REPORT_COUNT_TYPE) ? ((item.conCnt > 0) && (item.conNum == 0) && (item.sts == 9)) : (direc == SecurityCountUtil.REPORT_DIREC_TYPE) ? ((item.dir == 0)) : ((item.dir == 1))
-                                orderby item.conCnt descending, item.name
-                                select new { name = item.name, conCnt = item.conCnt, conBnd = item.conCnt };
+                                where item.cntType == cntType && item.atkStatus == atkStatus && item.direc == direc
+                                orderby item.conCnt descending, item.dst
+                                select new { name = item.dst, conCnt = item.conCnt, conBnd = item.conCnt };
 
                 foreach (var item in groupList.Take(top))
                 {
@@ -215,12 +212,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // (実数をカウント)
             if (cntType == 0)
             {
-                // Under the count type, the third column is conCnt and the fourth is conBnd; under
-                // the other type, both columns show conNum.
+                // Type 0 rows are named by their source address, the others by the mail name;
+                // spam rows carry no bandwidth, so both value columns show conCnt.
                 var groupList = from item in data
-                                where (item.type == (int)type)
-                                orderby item.conCnt descending, item.name
-                                select new { name = item.name, conCnt = item.conCnt, conBnd = item.conBnd };
+                                where (item.cntType == cntType)
+                                orderby item.conCnt descending, item.src
+                                select new { name = item.src, conCnt = item.conCnt, conBnd = item.conCnt };
 
                 dataCount = groupList.Count();
                 cntSum = (ulong)groupList.Sum(item => (long)item.conCnt);
@@ -230,9 +227,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             else
             {
                 var groupList = from item in data
-                                where (item.type == (int)type)
-                                orderby item.conNum descending, item.name
-                                select new { name = item.name, conCnt = item.conNum, conBnd = item.conNum };
+                                where (item.cntType == cntType)
+                                orderby item.conCnt descending, item.name
+                                select new { name = item.name, conCnt = item.conCnt, conBnd = item.conCnt };
 
                 dataCount = groupList.Count();
                 cntSum = (ulong)groupList.Sum(item => (long)item.conCnt);
@@ -257,9 +254,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             if (cntType == 0)
             {
                 var groupList = from item in data
-                                where (item.type == (int)type)
-                                orderby item.conCnt descending, item.name
-                                select new { name = item.name, conCnt = item.conCnt, conBnd = item.conBnd };
+                                where (item.cntType == cntType)
+                                orderby item.conCnt descending, item.src
+                                select new { name = item.src, conCnt = item.conCnt, conBnd = item.conCnt };
 
                 foreach (var item in groupList.Take(top))
                 {
@@ -292,9 +289,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             else
             {
                 var groupList = from item in data
-                                where (item.type == (int)type)
-                                orderby item.conNum descending, item.name
-                                select new { name = item.name, conCnt = item.conNum, conBnd = item.conNum };
+                                where (item.cntType == cntType)
+                                orderby item.conCnt descending, item.name
+                                select new { name = item.name, conCnt = item.conCnt, conBnd = item.conCnt };
 
                 foreach (var item in groupList.Take(top))
                 {
@@ -351,8 +348,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // This block only counts and sums into locals that fall out of scope at its
                 // closing brace, so nothing from it reaches the result.
                 var dataExt = from item in data
-                              where item.type == 2
-                              select new { haikei = item.src, name = item.name, conCnt = (ulong)item.conCnt, conBnd = (ulong)item.conNum };
+                              where item.cntType == 2
+                              select new { haikei = item.src, name = item.name, conCnt = (ulong)item.conCnt, conBnd = (ulong)item.conCnt };
                 int allCount = dataExt.Count();
                 ulong allCntSum = (ulong)dataExt.Sum(p => (long)p.conCnt);
                 decimal allBndSum = dataExt.Sum(p => (decimal)p.conBnd);
@@ -364,7 +361,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // Sources are ranked by their summed conCnt, with ties broken by source key. rankList
             // below uses the same order so its totals line up with topNList.
             var topList = from item in data
-                          where item.type == 2
+                          where item.cntType == 2
                           group item by item.src into src_g
                           orderby src_g.Sum(item => item.conCnt) descending, src_g.Key
                           select new { d = src_g.Take(inTop) };
@@ -373,17 +370,17 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             var topNList = topList.Take(top);
 
             var rankList = from item in data
-                           where item.type == 2
+                           where item.cntType == 2
                            group item by item.src into src_g
                            orderby src_g.Sum(item => item.conCnt) descending, src_g.Key
-                           select new { name = src_g.Key, cntAll = src_g.Sum(item => item.conCnt), bndAll = src_g.Sum(item => item.conNum) };
+                           select new { name = src_g.Key, cntAll = src_g.Sum(item => item.conCnt), bndAll = src_g.Sum(item => item.conCnt) };
 
             // Dictionary.Add throws on a duplicate key, but group by already yields each source
             // only once.
             var maptemp = new Dictionary<string, CountBandDataReport>();
 
             // cntSum and bndSum cover every source, not just the top ones, so wawa4 gets full
-            // totals. Band is taken from conNum.
+            // totals. Band is taken from conCnt, since spam rows carry no bandwidth.
             foreach (var item in rankList)
             {
                 var cntTemp = new CountBandDataReport((ulong)item.cntAll, (Decimal)item.bndAll);

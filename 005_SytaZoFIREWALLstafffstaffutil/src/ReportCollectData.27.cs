@@ -7,13 +7,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 {
     public partial class ReportCollectData
     {
-        public const string TB_TOTAL_KEY = "%Fstaff_Total%";
-        public const string TB_OTHER_KEY = "%Fstaff_Other%";
-
         /// <summary>
-        /// Ranks the records for one category: cntType 0 uses the con fields, 1 the dmp fields, and
-        /// any other value the nrm fields. Records whose size equals SecuritySearch.MACHINE_COUNT
-        /// are left out of both the ranking and the totals.
+        /// Ranks the records of one category: cntType 0 ranks the source rows by address, 1 the
+        /// page rows by page and any other value the category rows by category. Web filtering rows
+        /// carry no bandwidth, so both value columns show conCnt.
         /// </summary>
         public string[,] execSQLFil1(List<SecurityDailyFilCD> data, uint cntType, REPORT_TITLE_OMIT type, int top)
         {
@@ -28,8 +25,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 // The name tiebreak gives tied counts a fixed order, so the second query, which
                 // applies Take, picks the same top rows that these totals were computed over.
-                var q = data.Where((SecurityDailyFilCD p) => p.conSiz != (int)SecuritySearch.MACHINE_COUNT).OrderByDescending((SecurityDailyFilCD p) => p.conCnt).ThenBy((SecurityDailyFilCD p) => p.filName)
-                    .Select(a => new { name = a.filName, conCnt = a.conCnt, conBnd = a.conSiz });
+                var q = data.Where((SecurityDailyFilCD p) => p.cntType == type2).OrderByDescending((SecurityDailyFilCD p) => p.conCnt).ThenBy((SecurityDailyFilCD p) => p.src)
+                    .Select(a => new { name = a.src, conCnt = a.conCnt, conBnd = a.conCnt });
                 num2 = q.Count();
                 // Totals cover every qualifying record, not just the top ones, so the "other" row
                 // can be derived by subtraction.
@@ -38,16 +35,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else if (type2 == 1)
             {
-                var q = data.Where((SecurityDailyFilCD p) => p.dmpSiz != (int)SecuritySearch.MACHINE_COUNT).OrderByDescending((SecurityDailyFilCD p) => p.dmpCnt).ThenBy((SecurityDailyFilCD p) => p.filName)
-                    .Select(a => new { name = a.filName, conCnt = a.dmpCnt, conBnd = a.dmpSiz });
+                var q = data.Where((SecurityDailyFilCD p) => p.cntType == type2).OrderByDescending((SecurityDailyFilCD p) => p.conCnt).ThenBy((SecurityDailyFilCD p) => p.item1)
+                    .Select(a => new { name = a.item1, conCnt = a.conCnt, conBnd = a.conCnt });
                 num2 = q.Count();
                 totalconCnt = (ulong)q.Sum(a => a.conCnt);
                 totalconBnd = q.Sum(a => (decimal)a.conBnd);
             }
             else
             {
-                var q = data.Where((SecurityDailyFilCD p) => p.nrmSiz != (int)SecuritySearch.MACHINE_COUNT).OrderByDescending((SecurityDailyFilCD p) => p.nrmCnt).ThenBy((SecurityDailyFilCD p) => p.filName)
-                    .Select(a => new { name = a.filName, conCnt = a.nrmCnt, conBnd = a.nrmSiz });
+                var q = data.Where((SecurityDailyFilCD p) => p.cntType == type2).OrderByDescending((SecurityDailyFilCD p) => p.conCnt).ThenBy((SecurityDailyFilCD p) => p.item2)
+                    .Select(a => new { name = a.item2, conCnt = a.conCnt, conBnd = a.conCnt });
                 num2 = q.Count();
                 totalconCnt = (ulong)q.Sum(a => a.conCnt);
                 totalconBnd = q.Sum(a => (decimal)a.conBnd);
@@ -72,8 +69,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             decimal num9 = 0m;
             if (type2 == 0)
             {
-                var q = data.Where((SecurityDailyFilCD p) => p.conSiz != (int)SecuritySearch.MACHINE_COUNT).OrderByDescending((SecurityDailyFilCD p) => p.conCnt).ThenBy((SecurityDailyFilCD p) => p.filName)
-                    .Select(a => new { name = a.filName, conCnt = a.conCnt, conBnd = a.conSiz }).Take(top);
+                var q = data.Where((SecurityDailyFilCD p) => p.cntType == type2).OrderByDescending((SecurityDailyFilCD p) => p.conCnt).ThenBy((SecurityDailyFilCD p) => p.src)
+                    .Select(a => new { name = a.src, conCnt = a.conCnt, conBnd = a.conCnt }).Take(top);
                 foreach (var a2 in q)
                 {
                     // A tie repeats the rank of the first row with that count, and the next
@@ -105,8 +102,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else if (type2 == 1)
             {
-                var q = data.Where((SecurityDailyFilCD p) => p.dmpSiz != (int)SecuritySearch.MACHINE_COUNT).OrderByDescending((SecurityDailyFilCD p) => p.dmpCnt).ThenBy((SecurityDailyFilCD p) => p.filName)
-                    .Select(a => new { name = a.filName, conCnt = a.dmpCnt, conBnd = a.dmpSiz }).Take(top);
+                var q = data.Where((SecurityDailyFilCD p) => p.cntType == type2).OrderByDescending((SecurityDailyFilCD p) => p.conCnt).ThenBy((SecurityDailyFilCD p) => p.item1)
+                    .Select(a => new { name = a.item1, conCnt = a.conCnt, conBnd = a.conCnt }).Take(top);
                 foreach (var a2 in q)
                 {
                     if (num6 != (long)a2.conCnt)
@@ -133,8 +130,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else
             {
-                var q = data.Where((SecurityDailyFilCD p) => p.nrmSiz != (int)SecuritySearch.MACHINE_COUNT).OrderByDescending((SecurityDailyFilCD p) => p.nrmCnt).ThenBy((SecurityDailyFilCD p) => p.filName)
-                    .Select(a => new { name = a.filName, conCnt = a.nrmCnt, conBnd = a.nrmSiz }).Take(top);
+                var q = data.Where((SecurityDailyFilCD p) => p.cntType == type2).OrderByDescending((SecurityDailyFilCD p) => p.conCnt).ThenBy((SecurityDailyFilCD p) => p.item2)
+                    .Select(a => new { name = a.item2, conCnt = a.conCnt, conBnd = a.conCnt }).Take(top);
                 foreach (var a2 in q)
                 {
                     if (num6 != (long)a2.conCnt)

@@ -9,12 +9,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 {
     public partial class ReportCollectData
     {
-        private MarkerStyle[] markerStyle;
-        private int _MarkerSize2D;
-        private int _BorderWidth2D;
-        private int _BorderWidth2DForDoc;
-        private FontFamily fontFamilyChart;
-
         /// <summary>
         /// Convenience overload for data without VPN or isSec columns.
         /// </summary>
@@ -398,9 +392,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 extensionImageFormat = FstaffUtil.getWordExtensionImageFormat();
                 // For document output, the caller's filePath is replaced with a name built in the
-                // summary folder from the report title, the unit and addStr. Calls that differ
-                // only in addStr therefore write separate files.
-                filePath = logOption.summaryFolderPath + System.IO.Path.DirectorySeparatorChar + strReportTitle + "_" + strDataUnit + "_" + addStr + FstaffUtil.getExtensionImageFormatString(extensionImageFormat);
+                // summary folder from the report title, the unit and addStr (left out when empty,
+                // the name ReportCreateDocx.insertChartReport reads back). Calls that differ only
+                // in addStr therefore write separate files.
+                filePath = logOption.summaryFolderPath + System.IO.Path.DirectorySeparatorChar + strReportTitle + "_" + strDataUnit + (string.IsNullOrEmpty(addStr) ? "" : "_" + addStr) + FstaffUtil.getExtensionImageFormatString(extensionImageFormat);
                 chart.Size = new Size(ReportCreateUtil.getWidth(), ReportCreateUtil.getHeight());
             }
             else
@@ -423,7 +418,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             if (logOption.reportInterval == LogAnalyzeOption.ReportInterval.period)
             {
                 TimeSpan ts = logOption.rangeStop - logOption.rangeStart;
-                if (logOption.periodType == LogAnalyzeOption.ReportPeriodType.day && ts.Days >= 21)
+                if (logOption.periodType == LogAnalyzeOption.PeriodType.Short && ts.Days >= 21)
                 {
                     ret = true;
                 }
@@ -547,7 +542,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             if (logOption.reportInterval == LogAnalyzeOption.ReportInterval.period)
             {
                 TimeSpan ts = logOption.rangeStop - logOption.rangeStart;
-                if (logOption.periodType == LogAnalyzeOption.ReportPeriodType.day && ts.Days >= 21)
+                if (logOption.periodType == LogAnalyzeOption.PeriodType.Short && ts.Days >= 21)
                 {
                     isResetLabels = true;
                 }

@@ -11,14 +11,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 	public partial class ReportCollectData
 	{
 		/// <summary>
-		/// These marker strings go into name columns in place of a host name, so screen and print
-		/// code can tell total, subtotal and "other" rows from data rows.
-		/// </summary>
-		public const string TB_TOTAL_KEY = "%Fstaff_Total%";
-		public const string TB_SUBTOTAL_KEY = "%Fstaff_Subtotal%";
-		public const string TB_OTHER_KEY = "%Fstaff_Other%";
-
-		/// <summary>
 		/// 通信量指定で   送信元の場合：送信先で集約して、Top10件を送信元で集約して送信元は集約したものも含めて全件の統計
 		/// 宛先の場合：　　 宛先で集約して、Top10件を宛先で集約して送信元は集約したものも含めて全件の統計
 		/// 回数指定で  送信元の場合：送信先で集約して、Top10件を宛先で集約して送信元は集約したものも含めて全件の統計

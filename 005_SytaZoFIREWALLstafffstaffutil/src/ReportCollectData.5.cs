@@ -91,7 +91,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             foreach (ReportDataUtil.OPE_REPORT_TYPE_SUMMARY opeSum in idx)
             {
                 // A summary type with no matching records adds nothing and does not change pname.
-                IEnumerable<NormalReportCDSM> q = data3.Where(cdsm => cdsm.opeSum1 == opeSum);
+                IEnumerable<NormalReportCDSM> q = data3.Where(cdsm => cdsm.prtGrp == Enum.GetName(typeof(ReportDataUtil.OPE_REPORT_TYPE_SUMMARY), opeSum));
                 foreach (NormalReportCDSM s in q)
                 {
                     //

@@ -71,14 +71,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // A category with no records in data3 adds nothing. A category in data3 but
                     // not in octetsArray is never visited.
                     foreach (SecurityReportCDSM sr2Wd in from e in data3
-                                                         where e.opeSum == opeSum
+                                                         where e.prtGrp == Enum.GetName(typeof(ReportDataUtil.SEC_REPORT_TYPE_SUMMARY), opeSum)
                                                          select e)
                     {
                         // Only the ExtExt categories set the group key, using the enum member's
                         // name. Every later category keeps that key until the next ExtExt category
                         // is reached. Records met before any ExtExt category are filed under the
                         // empty-string key.
-                        switch (sr2Wd.opeSum)
+                        switch (opeSum)
                         {
                             case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.AppExtExt:
                             case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.AppRiskExtExt:
@@ -98,7 +98,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.AppRisk7ExtExt:
                             case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.App8ExtExt:
                             case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.AppRisk8ExtExt:
-                                appGrpCurr = Enum.GetName(typeof(ReportDataUtil.SEC_REPORT_TYPE_SUMMARY), sr2Wd.opeSum);
+                                appGrpCurr = Enum.GetName(typeof(ReportDataUtil.SEC_REPORT_TYPE_SUMMARY), opeSum);
                                 break;
                         }
 
@@ -106,14 +106,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // The risk flag comes only from the enum member's name containing
                         // FstaffGui.STR_APP_RISK. Renaming an AppRisk member so it no longer
                         // contains that text moves its records into the normal checkbox set.
-                        if (Enum.GetName(typeof(ReportDataUtil.SEC_REPORT_TYPE_SUMMARY), sr2Wd.opeSum).Contains(FstaffGui.STR_APP_RISK))
+                        if (Enum.GetName(typeof(ReportDataUtil.SEC_REPORT_TYPE_SUMMARY), opeSum).Contains(FstaffGui.STR_APP_RISK))
                         {
                             isHighRisk = true;
                         }
 
                         // escNum decides which checkbox controls the record and which bit of wawa
                         // is tested. Both branches below accept only 0 through 8.
-                        int escNum = FstaffGui.getAppEscNumForSum(sr2Wd.opeSum, isHighRisk);
+                        int escNum = FstaffGui.getAppEscNumForSum(opeSum, isHighRisk);
 
                         // Zero and negative escNum skip the bit test. Otherwise bit escNum-1 of
                         // wawa must be set, because "-" binds tighter than "<<". For example,
@@ -260,7 +260,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             // dicFromDmz, the Int sources into dicFromInt, then VPN and Other on
                             // their own. Categories not listed here are filtered and grouped but
                             // add no count.
-                            switch (sr2Wd.opeSum)
+                            switch (opeSum)
                             {
                                 case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.AppFromExt:
                                 case ReportDataUtil.SEC_REPORT_TYPE_SUMMARY.AppRiskFromExt:

@@ -17,30 +17,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         public const string TB_TOTAL_KEY = "%Fstaff_Total%";
         public const string TB_SUBTOTAL_KEY = "%Fstaff_Subtotal%";
         public const string TB_OTHER_KEY = "%Fstaff_Other%";
-        /// <summary>
-        /// Detailed directions that make up each coarse report direction; the order of each array
-        /// is the order in which getFromDirec2DetailDirec hands them back.
-        /// </summary>
-        public static LogBaseData.DIRECTION[] directionFromExt = { 
-                                                          LogBaseData.DIRECTION.Ext_to_Int, 
-                                                          LogBaseData.DIRECTION.Ext_to_VPN, 
-                                                          LogBaseData.DIRECTION.Ext_to_Ext, 
-                                                          LogBaseData.DIRECTION.Ext_to_Dmz, 
-                                                          LogBaseData.DIRECTION.Ext_to_Local };
-        public static LogBaseData.DIRECTION[] directionFromDmz = { 
-                                                          LogBaseData.DIRECTION.Dmz_to_Int, 
-                                                          LogBaseData.DIRECTION.Dmz_to_VPN} ;
-        public static LogBaseData.DIRECTION[] directionFromInt = { 
-                                                          LogBaseData.DIRECTION.Int_to_Ext, 
-                                                          LogBaseData.DIRECTION.Int_to_VPN, 
-                                                          LogBaseData.DIRECTION.Int_to_Dmz, 
-                                                          LogBaseData.DIRECTION.Int_to_Int, 
-                                                          LogBaseData.DIRECTION.Int_to_Local };
-        public static LogBaseData.DIRECTION[] directionVpn = { 
-                                                          LogBaseData.DIRECTION.VPN_to_Dmz, 
-                                                          LogBaseData.DIRECTION.VPN_to_Ext, 
-                                                          LogBaseData.DIRECTION.VPN_to_Int, 
-                                                          LogBaseData.DIRECTION.VPN_to_VPN };
 
         /// <summary>
         /// レポートの宛先方向から詳細方向の配列を取得

@@ -42,10 +42,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			bool bSendLastApp = false;
 			Dictionary<string, DireDataForSum> dicPacket = new Dictionary<string, DireDataForSum>();
 			foreach (var opeSum in idx) {
-				// Rows are matched to a summary kind by comparing their flag with the enum's
-				// integer value. Output order follows idx, not the order of data3. Rows whose flag
+				// Rows are matched to a summary kind by comparing their prtGrp with the enum's
+				// name. Output order follows idx, not the order of data3. Rows whose prtGrp
 				// is not in idx are ignored.
-				foreach (var v in data3.Where(x => (int)opeSum == x.flag)) {
+				foreach (var v in data3.Where(x => Enum.GetName(typeof(ReportDataUtil.OPE_REPORT_TYPE_SUMMARY), opeSum) == x.prtGrp)) {
 					switch (opeSum) {
 						case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppExtExt:
 						case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskExtExt:

@@ -17,14 +17,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 {
 public partial class ReportCreateDocx : ReportCreate
 {
-    public LogAnalyzeOption logOption { get; set; }
+    // public LogAnalyzeOption logOption { get; set; }  // repeat: built once in ReportCreateDocx.cs
 
-    Paragraph p2;
-    ReportUtil.CREATE_REPORT_TYPE createReportType;
+    // Paragraph p2;  // repeat: built once in ReportCreateDocx.cs
+    // ReportUtil.CREATE_REPORT_TYPE createReportType;  // repeat: built once in ReportCreateDocx.cs
 
-    private string[] col;
-    private string excelFile;
-    private ChartData _chartData;
+    // private string[] col;  // repeat: built once in ReportCreateDocx.cs
+    // private string excelFile;  // repeat: built once in ReportCreateDocx.cs
+    // private ChartData _chartData;  // repeat: built once in ReportCreateDocx.cs
 
     /// <summary>
     /// Overload for callers whose data always includes the VPN column and keeps it; it forwards

@@ -41,11 +41,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                 {
                     Val = new EnumValue<BorderValues>(BorderValues.Single)
                 },
-                new BottomBorder()
+                new LeftBorder()
                 {
                     Val = new EnumValue<BorderValues>(BorderValues.Single)
                 },
-                new LeftBorder()
+                new BottomBorder()
                 {
                     Val = new EnumValue<BorderValues>(BorderValues.Single)
                 },

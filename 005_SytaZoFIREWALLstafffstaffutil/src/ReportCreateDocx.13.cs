@@ -81,8 +81,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 
 			TableBorders tblBorders = new TableBorders(
 				new TopBorder() { Val = new EnumValue<BorderValues>(BorderValues.Single) },
-				new BottomBorder() { Val = new EnumValue<BorderValues>(BorderValues.Single) },
 				new LeftBorder() { Val = new EnumValue<BorderValues>(BorderValues.Single) },
+				new BottomBorder() { Val = new EnumValue<BorderValues>(BorderValues.Single) },
 				new RightBorder() { Val = new EnumValue<BorderValues>(BorderValues.Single) },
 				new InsideHorizontalBorder() { Val = BorderValues.Single },
 				new InsideVerticalBorder() { Val = BorderValues.Single }

@@ -29,11 +29,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 {
 	public partial class ReportCreateDocx : ReportCreate
 	{
-		private WordprocessingDocument wordDoc;
-		private String wordFile;
-		ChartData _chartData;
+		// private WordprocessingDocument wordDoc;  // repeat: built once in ReportCreateDocx.cs
+		// private String wordFile;  // repeat: built once in ReportCreateDocx.cs
+		// ChartData _chartData;  // repeat: built once in ReportCreateDocx.cs
 
-		public  FirewallData firewallData { set; get; }
+		// public  FirewallData firewallData { set; get; }  // repeat: built once in ReportCreateDocx.cs
 
 
 
@@ -211,6 +211,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				{
 					TableRow tr;
 					tr = new TableRow();
+					String[] header = ReportCreateUtil.getHeaderSubSecurity(reportNum);
 					// The dash row uses the header length, not countCol, so it matches the grid
 					// even when result has zero rows.
 					for (int i = 0; i < header.Length; i++)
@@ -275,7 +276,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 			wordPackage = myWordDoc.Package;
 
-			Uri partUriDocument = new Uri(srcUri, UriKind.RelativeOrAbsolute);
+			Uri partUriDocument = new Uri(srcUri, UriKind.Relative);
 
 			wordPart = wordPackage.GetPart(partUriDocument);
 			String strWord = "";
@@ -292,11 +293,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 
 			//一部を変換したのでいったん壊す
-			wordPackage.DeletePart(new Uri(dstUri, UriKind.RelativeOrAbsolute));
+			wordPackage.DeletePart(new Uri(dstUri, UriKind.Relative));
 
 			// CreatePart fails if the URI already exists, which is why the part is deleted first.
 			// The source text is already in memory, so srcUri may equal dstUri.
-			System.IO.Packaging.PackagePart partDoc = wordPackage.CreatePart(new Uri(dstUri, UriKind.RelativeOrAbsolute), contentType);
+			System.IO.Packaging.PackagePart partDoc = wordPackage.CreatePart(new Uri(dstUri, UriKind.Relative), contentType);
 			using (StreamWriter sw = new StreamWriter(partDoc.GetStream(FileMode.Create)))
 			{
 				sw.Write(strWord);
@@ -314,7 +315,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			using (System.IO.Packaging.Package package = System.IO.Packaging.Package.Open(document, FileMode.OpenOrCreate, FileAccess.ReadWrite))
 			{
 
-				Uri partUriDocument = new Uri(uri, UriKind.RelativeOrAbsolute);
+				Uri partUriDocument = new Uri(uri, UriKind.Relative);
 
 				System.IO.Packaging.PackagePart part = package.GetPart(partUriDocument);
 				String str;
@@ -358,6 +359,84 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			r1.Append(t1);
 			p1.Append(r1);
 			body.Append(p1);
+		}
+
+		/// <summary>
+		/// Appends a paragraph holding a page break, so what follows starts on a new page.
+		/// </summary>
+		private void insertBreakPageDaily(WordprocessingDocument myWordDoc)
+		{
+			Body body = myWordDoc.MainDocumentPart.Document.Body;
+			body.Append(new Paragraph(new Run(new Break() { Type = BreakValues.Page })));
+		}
+
+		/// <summary>
+		/// Appends a page break and then an empty paragraph, so what follows starts one line down
+		/// on the new page.
+		/// </summary>
+		private void insertBreakPageWithParagraph(WordprocessingDocument myWordDoc)
+		{
+			insertBreakPageDaily(myWordDoc);
+			insertCRLFDaily(myWordDoc);
+		}
+
+		/// <summary>
+		/// Takes the template's section paragraphs 1 and 2 (body paragraphs 12 and 13, the ones
+		/// setParagraphAndToc also takes) from the open document into p1 and p2. With isRemove they
+		/// are also taken out of the body.
+		/// </summary>
+		private void getFirstAndSecondParagraph(bool isRemove)
+		{
+			Body body = getWordDoc().MainDocumentPart.Document.Body;
+			int seqNum = 0;
+			foreach (Paragraph paragraph in body.Elements<Paragraph>())
+			{
+				if (seqNum == 12) { this.p1 = paragraph; }
+				if (seqNum == 13) { this.p2 = paragraph; break; }
+				seqNum++;
+			}
+			if (isRemove)
+			{
+				body.RemoveChild<Paragraph>(this.p1);
+				body.RemoveChild<Paragraph>(this.p2);
+			}
+		}
+
+		/// <summary>
+		/// Appends the page title as a copy of the section paragraph p1, so it keeps the heading
+		/// style and the paragraph mark that generateTOC looks for when it lists the titles.
+		/// getFirstAndSecondParagraph must have run before.
+		/// </summary>
+		private void insertReportTitleDaily(WordprocessingDocument myWordDoc, string currentReportTitle)
+		{
+			Body body = myWordDoc.MainDocumentPart.Document.Body;
+			Paragraph title = (Paragraph)this.p1.CloneNode(true);
+			title.RemoveAllChildren<Run>();
+			title.Append(new Run(new Text(currentReportTitle)));
+			body.Append(title);
+		}
+
+		/// <summary>
+		/// Appends one line of body text, such as a line of a comment block, written like an
+		/// explanation line.
+		/// </summary>
+		private void insertExplanationBodyDaily(WordprocessingDocument myWordDoc, string explanation)
+		{
+			insertExplanationDaily(myWordDoc, explanation);
+		}
+
+		/// <summary>
+		/// Appends the explanation line written above a chart or a table.
+		/// </summary>
+		private void insertExplanationDaily(WordprocessingDocument myWordDoc, string explanation)
+		{
+			Body body = myWordDoc.MainDocumentPart.Document.Body;
+			body.Append(new Paragraph(
+				new ParagraphProperties(
+					new SpacingBetweenLines { Line = "240", LineRule = LineSpacingRuleValues.Auto }),
+				new Run(
+					ReportCreateUtil.getDocFontInfo(_chartData.isMincho),
+					new Text(explanation) { Space = SpaceProcessingModeValues.Preserve })));
 		}
 
 		/// <summary>

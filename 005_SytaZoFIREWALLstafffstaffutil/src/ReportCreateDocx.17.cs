@@ -135,15 +135,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // on.
             if (isReport == true && isBandReport == true)
             {
-                headers = new string[] { FstaffGui.STR_ITEM, "", countHeader, FstaffMLStatic.MW.CONNECTION_BAND_UNIT };
+                headers = new string[] { FstaffMLStatic.MW.WORD_ITEM, "", countHeader, FstaffMLStatic.MW.CONNECTION_BAND_UNIT };
             }
             else if (isReport == true)
             {
-                headers = new string[] { FstaffGui.STR_ITEM, "", countHeader };
+                headers = new string[] { FstaffMLStatic.MW.WORD_ITEM, "", countHeader };
             }
             else
             {
-                headers = new string[] { FstaffGui.STR_ITEM, "", FstaffMLStatic.MW.CONNECTION_BAND_UNIT };
+                headers = new string[] { FstaffMLStatic.MW.WORD_ITEM, "", FstaffMLStatic.MW.CONNECTION_BAND_UNIT };
             }
 
             //タイトルの幅決め

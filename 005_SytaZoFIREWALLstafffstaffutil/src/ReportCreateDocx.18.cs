@@ -82,7 +82,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             tableRow = new TableRow();
             // The empty middle header is merged into the first header cell, so the item heading
             // spans both item columns.
-            string[] firstRow = new string[] { FstaffGui.STR_ITEM, "", FstaffMLStatic.MW.WORD_COUNT }; //{ "項目", "", "件数" };
+            string[] firstRow = new string[] { FstaffMLStatic.MW.WORD_ITEM, "", FstaffMLStatic.MW.WORD_COUNT }; //{ "項目", "", "件数" };
 
 
             //項目欄の幅変更

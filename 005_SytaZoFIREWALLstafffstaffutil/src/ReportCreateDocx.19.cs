@@ -16,57 +16,57 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// <summary>
         /// 段落（セクション1）
         /// </summary>
-        private DocumentFormat.OpenXml.Wordprocessing.Paragraph p1;
+        // private DocumentFormat.OpenXml.Wordprocessing.Paragraph p1;  // repeat: built once in ReportCreateDocx.cs
 
         /// <summary>
         /// 段落（セクション2）
         /// </summary>
-        private DocumentFormat.OpenXml.Wordprocessing.Paragraph p2;
+        // private DocumentFormat.OpenXml.Wordprocessing.Paragraph p2;  // repeat: built once in ReportCreateDocx.cs
 
         /// <summary>
         /// 段落（セクション3）
         /// </summary>
-        private DocumentFormat.OpenXml.Wordprocessing.Paragraph p3;
+        // private DocumentFormat.OpenXml.Wordprocessing.Paragraph p3;  // repeat: built once in ReportCreateDocx.cs
 
         /// <summary>
         /// 段落（セクション4）
         /// </summary>
-        private DocumentFormat.OpenXml.Wordprocessing.Paragraph p4;
+        // private DocumentFormat.OpenXml.Wordprocessing.Paragraph p4;  // repeat: built once in ReportCreateDocx.cs
 
         /// <summary>
         /// 出力ファイル
         /// </summary>
-        public const string WORD_OUTPUT = "output.docx";
+        // public const string WORD_OUTPUT = "output.docx";  // repeat: built once in ReportCreateDocx.cs
 
         /// <summary>
         /// 目次作成用XML（Word から変換したXMLファイル）
         /// </summary>
-        public  const string TOC_TMP1 = "tocTmp1.xml";
+        // public  const string TOC_TMP1 = "tocTmp1.xml";  // repeat: built once in ReportCreateDocx.cs
 
         /// <summary>
         /// 目次作成用XML（目次を作成したXMLファイル）
         /// </summary>
-        public  const string TOC_TMP2 = "tocTmp2.xml";
+        // public  const string TOC_TMP2 = "tocTmp2.xml";  // repeat: built once in ReportCreateDocx.cs
 
         /// <summary>
         /// 一時ファイル保存フォルダパス
         /// </summary>
-        string outputTmpPath;
+        // string outputTmpPath;  // repeat: built once in ReportCreateDocx.cs
 
         /// <summary>
         /// 目次作成前のWordファイル
         /// </summary>
-        string wordFile;
+        // string wordFile;  // repeat: built once in ReportCreateDocx.cs
 
         /// <summary>
         /// 出力ファイル名
         /// </summary>
-        string lastFileName;
+        // string lastFileName;  // repeat: built once in ReportCreateDocx.cs
 
         /// <summary>
         /// XMLタグの名前空間
         /// </summary>
-        public static XNamespace ns;
+        // public static XNamespace ns;  // repeat: built once in ReportCreateDocx.24.cs
 
         #region 特定セクションの抽出時に方向のみ印字のチェック
 
@@ -219,7 +219,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         private void saveXmlFromWord(WordprocessingDocument myWordDoc, string srcUri, string outfile)
         {
             using (StreamReader sr = new StreamReader(myWordDoc.Package
-                .GetPart(new System.Uri(srcUri, UriKind.RelativeOrAbsolute)).GetStream()))
+                .GetPart(new System.Uri(srcUri, UriKind.Relative)).GetStream()))
             {
                 char[] buf = null;
                 using (System.IO.FileStream fs = new System.IO.FileStream(outfile
@@ -250,7 +250,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // GetStream(FileMode.Create) truncates the part, so no tail of the old, longer
             // document.xml is left behind.
             using (StreamWriter sw = new StreamWriter(myWordDoc.Package
-                .GetPart(new System.Uri(targetUri, UriKind.RelativeOrAbsolute)).GetStream(System.IO.FileMode.Create)))
+                .GetPart(new System.Uri(targetUri, UriKind.Relative)).GetStream(System.IO.FileMode.Create)))
             {
                 char[] buf = null;
 

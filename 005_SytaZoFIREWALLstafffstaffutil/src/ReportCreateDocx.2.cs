@@ -255,7 +255,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 // The main part is read completely and closed before it is rewritten, because
                 // reading and writing the same part stream at once is not possible.
-                PackagePart pPart = package.GetPart(new Uri(path, UriKind.RelativeOrAbsolute));
+                PackagePart pPart = package.GetPart(new Uri(path, UriKind.Relative));
                 String documentXml = "";
                 using (StreamReader reader = new StreamReader(pPart.GetStream()))
                 {
@@ -378,7 +378,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             FstaffGui.REPORT_TITLE_OMIT omit = rsd.title;
 
             //アプリケーションタイプのレポートかの判定
-            bool isApp = ReportCreateUtil.isApp(omit, logOption.isTraffic ? FstaffGui.OTHER_CONNECTION_TYPE.applicationTraffic : FstaffGui.OTHER_CONNECTION_TYPE.application);
+            bool isApp = ReportCreateUtil.isApp(omit, logOption.isTraffic ? FstaffGui.OTHER_CONNECTION_TYPE.AppOcr : FstaffGui.OTHER_CONNECTION_TYPE.AppPas);
 
             //日報判定
             bool isInterval = false;
@@ -627,7 +627,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             //該当レポート設定有ならば、画像挿入
             if (ReportCreateUtil.checkRepSum(
                 this.firewallData,
-                isApp ? FstaffGui.OTHER_CONNECTION_TYPE.application : FstaffGui.OTHER_CONNECTION_TYPE.port,
+                isApp ? FstaffGui.OTHER_CONNECTION_TYPE.AppPas : FstaffGui.OTHER_CONNECTION_TYPE.NorCon,
                 logOption))
             {
                 //説明挿入挿入
@@ -662,7 +662,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // Direction and source/destination flags both come from the page's omit value.
             LogBaseData.DIRECTION direction = ReportCreateUtil.getOmit2Direction(omit);
 
-            FstaffGui.REPORT_SRC_DST src_dist_flag = ReportCreateUtil.getSrcDst(omit);
+            ReportCreateUtil.SRC_DST src_dist_flag = ReportCreateUtil.getSrcDst(omit);
 
             //ラベル
             string labelStr = "";

@@ -230,7 +230,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     wordWatchTarDst = this.firewallData.ucReportItemSecurityData.cbDnyApp_AppDst;
                     wordWatchDstTar = this.firewallData.ucReportItemSecurityData.cbDnyApp_DstApp;
                     wordWatchTypeLst.Add(ReportCreateUtil.DATA_UNIT.Count);
-                    logType = FstaffGui.STR_APPLICATION;
+                    logType = FstaffMLStatic.MW.WORD_APPLICATION;
                     break;
                 // An unknown group leaves every flag false and logType empty, so only the title is
                 // written.
@@ -287,7 +287,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // direction in brackets unless the title covers all directions.
             if (isOmitInSum)
             {
-                this.currentReportTitle = wordStrExplanation + FstaffGui.STR_SUMMARY;
+                this.currentReportTitle = wordStrExplanation + FstaffMLStatic.MW.WORD_SUMMARY;
             }
             else
             {

@@ -118,10 +118,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                     logOption.reportDNS.getIpHostDict(ltIp);
 
-                    // The trend line needs a report interval. With ReportInterval.Nothing, no line
-                    // chart is drawn even when the checkbox is set. & evaluates both operands,
+                    // The trend line needs several intervals. A daily report draws no line chart
+                    // even when the checkbox is set. & evaluates both operands,
                     // which makes no difference here because both are plain bools.
-                    if (LogAnalyzeOption.ReportInterval.Nothing != logOption.reportInterval & chartSrm5)
+                    if (LogAnalyzeOption.ReportInterval.daily != logOption.reportInterval & chartSrm5)
                     {
                         List<string> ltKey = reportCD.execSQLKeyLst(dataLineGraph, (uint)secGraphType, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, LogBaseData.DIRECTION.All, ltInterval, logOption, du);
                         // When no keys are returned, no line chart is made, so no image or blank
@@ -131,7 +131,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             List<string[]> ltGdata = reportCD.execSQLAlllChart2(dataLineGraph, (uint)secGraphType, ltKey, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, LogBaseData.DIRECTION.All, ltInterval, logOption, du);
                             // Line生成
                             imgFullPath = reportCD.makeChartLine(title, ltGdata, du, ltKey, false, "ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1.ToString(), false, logOption, this.createReportType, this.isHtml, "", this._chartData);
-                            this.insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
+                            insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
                             this.insertCRLFDaily(getWordDoc());         // 空行
                         }
                     }
@@ -151,7 +151,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // was actually produced.
                         if (chartMade)
                         {
-                            this.insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
+                            insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
                             this.insertCRLFDaily(getWordDoc());         // 空行
                         }
                     }
@@ -175,7 +175,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // built for DNS in this section.
                     dataX = reportCD.execSQLSpm1(dataSpm, 1, title, rsd.top);
 
-                    if (LogAnalyzeOption.ReportInterval.Nothing != logOption.reportInterval & chartMm5)
+                    if (LogAnalyzeOption.ReportInterval.daily != logOption.reportInterval & chartMm5)
                     {
                         List<string> ltKey = reportCD.execSQLKeyLst(dataLineGraph, (uint)secGraphType, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2, LogBaseData.DIRECTION.All, ltInterval, logOption, du);
                         if (0 < ltKey.Count)
@@ -183,7 +183,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             List<string[]> ltGdata = reportCD.execSQLAlllChart2(dataLineGraph, (uint)secGraphType, ltKey, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2, LogBaseData.DIRECTION.All, ltInterval, logOption, du);
                             // Line生成
                             imgFullPath = reportCD.makeChartLine(title, ltGdata, du, ltKey, false, "ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2.ToString(), false, logOption, this.createReportType, this.isHtml, "", this._chartData);
-                            this.insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
+                            insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
                             this.insertCRLFDaily(getWordDoc());         // 空行
                         }
                     }
@@ -202,7 +202,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         }
                         if (chartMade)
                         {
-                            this.insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
+                            insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
                             this.insertCRLFDaily(getWordDoc()); // 空行
                         }
                     }
@@ -347,7 +347,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     logOption.reportDNS.getIpHostDict(ltIp);
 
 
-                    if (LogAnalyzeOption.ReportInterval.Nothing != logOption.reportInterval & webFilSrc5)
+                    if (LogAnalyzeOption.ReportInterval.daily != logOption.reportInterval & webFilSrc5)
                     {
                         List<string> ltKey = reportCD.execSQLKeyLst(dataLineGraph, (uint)secGraphType, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, LogBaseData.DIRECTION.All, ltInterval, logOption, du);
                         if (0 < ltKey.Count)
@@ -355,7 +355,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             List<string[]> ltGdata = reportCD.execSQLAlllChart2(dataLineGraph, (uint)secGraphType, ltKey, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, LogBaseData.DIRECTION.All, ltInterval, logOption, du);
                             // Line生成
                             imgFullPath = reportCD.makeChartLine(title, ltGdata, du, ltKey, false, "ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1.ToString(), false, logOption, this.createReportType, this.isHtml, "", this._chartData);
-                            this.insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
+                            insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
                             this.insertCRLFDaily(getWordDoc());         // 空行
                         }
                     }
@@ -373,7 +373,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         }
                         if (chartMade)
                         {
-                            this.insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
+                            insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
                             this.insertCRLFDaily(getWordDoc()); // 空行
                         }
                     }
@@ -398,7 +398,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     logOption.reportDNS.getIpHostDict(ltIp);
 
 
-                    if (LogAnalyzeOption.ReportInterval.Nothing != logOption.reportInterval & webFilPage5)
+                    if (LogAnalyzeOption.ReportInterval.daily != logOption.reportInterval & webFilPage5)
                     {
                         List<string> ltKey = reportCD.execSQLKeyLst(dataLineGraph, (uint)secGraphType, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2, LogBaseData.DIRECTION.All, ltInterval, logOption, du);
                         if (0 < ltKey.Count)
@@ -406,7 +406,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             List<string[]> ltGdata = reportCD.execSQLAlllChart2(dataLineGraph, (uint)secGraphType, ltKey, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2, LogBaseData.DIRECTION.All, ltInterval, logOption, du);
                             // Line生成
                             imgFullPath = reportCD.makeChartLine(title, ltGdata, du, ltKey, false, "ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2.ToString(), false, logOption, this.createReportType, this.isHtml, "", this._chartData);
-                            this.insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
+                            insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
                             this.insertCRLFDaily(getWordDoc());         // 空行
                         }
                     }
@@ -424,7 +424,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         }
                         if (chartMade)
                         {
-                            this.insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
+                            insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
                             this.insertCRLFDaily(getWordDoc()); // 空行
                         }
                     }
@@ -444,7 +444,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // with the values as they are.
                     dataX = reportCD.execSQLFil1(dataFil, 2, title, rsd.top);
 
-                    if (LogAnalyzeOption.ReportInterval.Nothing != logOption.reportInterval & webFilCate5)
+                    if (LogAnalyzeOption.ReportInterval.daily != logOption.reportInterval & webFilCate5)
                     {
                         List<string> ltKey = reportCD.execSQLKeyLst(dataLineGraph, (uint)secGraphType, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key3, LogBaseData.DIRECTION.All, ltInterval, logOption, du);
                         if (0 < ltKey.Count)
@@ -452,7 +452,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             List<string[]> ltGdata = reportCD.execSQLAlllChart2(dataLineGraph, (uint)secGraphType, ltKey, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key3, LogBaseData.DIRECTION.All, ltInterval, logOption, du);
                             // Line生成
                             imgFullPath = reportCD.makeChartLine(title, ltGdata, du, ltKey, false, "ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key3.ToString(), false, logOption, this.createReportType, this.isHtml, "", this._chartData);
-                            this.insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
+                            insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
                             this.insertCRLFDaily(getWordDoc());         // 空行
                         }
                     }
@@ -470,7 +470,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         }
                         if (chartMade)
                         {
-                            this.insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
+                            insertImage3(getWordDoc(), imgFullPath, this.makeImageType, this.isHtml);
                             this.insertCRLFDaily(getWordDoc());         // 空行
                         }
                     }
@@ -504,7 +504,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
                 if (webFilSrcCate)
                 {
-                    displyExp = string.Format(explanation, FstaffGui.CONNECTION_SRC + FstaffMLStatic.MW.JP_TO + FstaffGui.STR_CATEGORY);
+                    displyExp = string.Format(explanation, FstaffMLStatic.MW.WORD_CONNE_SRC + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_CATEGORY);
                     this.insertExplanationDaily(getWordDoc(), displyExp);
                     // Source-to-category combination: only column 1 is collected for host lookup.
                     dataXX = reportCD.execSQLFil2(dataFil, 4, ReportCreateUtil.DATA_UNIT.Count, rsd.top);
@@ -518,7 +518,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
                 if (webFilCateSrc)
                 {
-                    displyExp = string.Format(explanation, FstaffGui.STR_CATEGORY + FstaffMLStatic.MW.JP_TO + FstaffGui.CONNECTION_SRC);
+                    displyExp = string.Format(explanation, FstaffMLStatic.MW.WORD_CATEGORY + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_CONNE_SRC);
                     this.insertExplanationDaily(getWordDoc(), displyExp);
                     dataXX = reportCD.execSQLFil2(dataFil, 5, ReportCreateUtil.DATA_UNIT.Count, rsd.top);
 

@@ -21,15 +21,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// </summary>
     public partial class ReportCreateDocx : ReportCreate
     {
-        public FirewallData firewallData { get; set; }
-        public LogAnalyzeOption logOption { get; set; }
-        public ReportCollectData reportCD { get; set; }
+        // public FirewallData firewallData { get; set; }  // repeat: built once in ReportCreateDocx.cs
+        // public LogAnalyzeOption logOption { get; set; }  // repeat: built once in ReportCreateDocx.cs
+        // public ReportCollectData reportCD { get; set; }  // repeat: built once in ReportCreateDocx.cs
 
-        private bool isHtml;
-        private ReportUtil.CREATE_REPORT_TYPE createReportType;
-        private FstaffGui.IMAGE_TYPE makeImageType;
-        private string currentReportTitle;
-        private ChartData _chartData;
+        // private bool isHtml;  // repeat: built once in ReportCreateDocx.cs
+        // private ReportUtil.CREATE_REPORT_TYPE createReportType;  // repeat: built once in ReportCreateDocx.cs
+        // private FstaffGui.IMAGE_TYPE makeImageType;  // repeat: built once in ReportCreateDocx.cs
+        // private string currentReportTitle;  // repeat: built once in ReportCreateDocx.cs
+        // private ChartData _chartData;  // repeat: built once in ReportCreateDocx.cs
 
         /// <summary>
         /// Adds the pages for one report title. Summary titles (isOmitInSum) get zone-separated and
@@ -300,7 +300,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // parenthesis.
             if (isOmitInSum)
             {
-                currentReportTitle = itemWebOrMail + FstaffGui.STR_SUMMARY;
+                currentReportTitle = itemWebOrMail + FstaffMLStatic.MW.WORD_SUMMARY;
             }
             else
             {
@@ -719,7 +719,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         }
 
         /// <summary>
-        /// Returns true only for a period report of type term spanning at least 21 whole days.
+        /// Returns true only for a period report of type Short spanning at least 21 whole days.
         /// TimeSpan.Days drops the partial day, so 20 days and 23 hours gives 20 and the method
         /// returns false.
         /// </summary>
@@ -728,7 +728,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             bool isR = false;
             if (logOption.reportInterval == LogAnalyzeOption.ReportInterval.period)
             {
-                if (logOption.periodType == LogAnalyzeOption.PeriodType.term)
+                if (logOption.periodType == LogAnalyzeOption.PeriodType.Short)
                 {
                     TimeSpan t = (logOption.rangeStop - logOption.rangeStart);
                     if (t.Days >= 21)

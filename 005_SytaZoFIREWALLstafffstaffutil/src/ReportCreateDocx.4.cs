@@ -17,13 +17,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// </summary>
     public partial class ReportCreateDocx : ReportCreate
     {
-        WordprocessingDocument wordDoc;
-        bool isHtml;
+        // WordprocessingDocument wordDoc;  // repeat: built once in ReportCreateDocx.cs
+        // bool isHtml;  // repeat: built once in ReportCreateDocx.cs
         /// <summary>
         /// Shared across all documents and never reset here, so picture ids keep rising from one
         /// document to the next. Each id only needs to be unique within its own document.
         /// </summary>
-        public static uint docImgId = 0;
+        // public static uint docImgId = 0;  // repeat: built once in ReportCreateDocx.24.cs
 
         // https://msdn.microsoft.com/en-us/library/office/ff478528.aspx
         public static void insertImage3(WordprocessingDocument wordprocessingDocument, string imageFile, FstaffGui.IMAGE_TYPE imgType, bool isHtml)
@@ -76,7 +76,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         private static void AddImageToBody3(WordprocessingDocument wordDoc, 
             string relationshipId, long sx, long sy, ImagePartType imgType)
         {
-            // Incremented before use, so the first picture gets id 1.
+            // Incremented before use, so the first picture gets id 10001 (docImgId starts at 10000 in
+            // ReportCreateDocx.24.cs), clear of the chart drawing ids (graphId) in the same document.
             docImgId++;
 
             // https://msdn.microsoft.com/en-us/library/office/ff478528.aspx
@@ -85,7 +86,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                  new Drawing(new Inline(new Extent { Cx = sx, Cy = sy },
                     new EffectExtent{ LeftEdge = 0L, TopEdge = 0L, RightEdge = 0L, BottomEdge = 0L },
                     new DocProperties() { Id = docImgId, Name = "Picture " + docImgId.ToString() },
-                         new NonVisualGraphicFrameDrawingProperties(new GraphicFrameLocks(){NoChangeAspect = true}),
+                         new DocumentFormat.OpenXml.Drawing.Wordprocessing.NonVisualGraphicFrameDrawingProperties(new GraphicFrameLocks(){NoChangeAspect = true}),
                            new Graphic(new GraphicData(new DocumentFormat.OpenXml.Drawing.Pictures.Picture(
                                 new DocumentFormat.OpenXml.Drawing.Pictures.NonVisualPictureProperties(
                                     new DocumentFormat.OpenXml.Drawing.Pictures.NonVisualDrawingProperties() 
@@ -108,7 +109,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                            new PresetGeometry(
                                                 new AdjustValueList()
                                            ) { Preset = DocumentFormat.OpenXml.Drawing.ShapeTypeValues.Rectangle    },
-                                     new Outline(
+                                     new DocumentFormat.OpenXml.Drawing.Outline(
                                          new SolidFill(
                                               new SchemeColor(
                                                    new LuminanceModulation() { Val = 50000 }
@@ -123,9 +124,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // in hundredths of a character, so -54 pulls the paragraph about half a character into
             // the left margin.
             WPG pg = new WPG(
-                    new ParagraphProperties(new KeepNext(),
+                    new DocumentFormat.OpenXml.Wordprocessing.ParagraphProperties(new KeepNext(),
                     new Indentation() { LeftChars = -54 }),
-                 new Run(element) )
+                 new DocumentFormat.OpenXml.Wordprocessing.Run(element) )
                     { RsidParagraphAddition = "004D64AD", RsidRunAdditionDefault = "004D64AD" };
 
             // Pictures appear in the body in the order this method is called.

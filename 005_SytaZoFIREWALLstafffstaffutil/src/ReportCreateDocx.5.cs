@@ -235,9 +235,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     result = reportCD.execSQLProtocolApplication1(dataProtocol, 2, 0, (uint)direction,
                        ReportCreateUtil.SRC_DST.src, dataUnit, rsd.top);
 
-                    // The line graph is skipped for the TOTAL interval even when it is ticked. It
-                    // is drawn only for per-interval reports.
-                    if (logOption.reportInterval != Interval.TOTAL && isChtDr)
+                    // The line graph is skipped for a daily report even when it is ticked. It is
+                    // drawn only for reports over several intervals.
+                    if (logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily && isChtDr)
                     {
                         List<string> keyLst = reportCD.execSQLKeyLst(dataLineGraph, (uint)opeGraphType, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1,
                             direction, intervalLst, logOption, dataUnit);

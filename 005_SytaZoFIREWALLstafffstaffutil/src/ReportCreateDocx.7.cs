@@ -525,7 +525,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         setumeiStr = string.Format(reportMidasi1, direction2,
                                                                hiRiskStr, connection1,
                                                                FstaffMLStatic.MW.WORD_COUNT,
-                                                               FstaffGui.STR_ZONE_SEP_PER);
+                                                               FstaffMLStatic.MW.WORD_SRC_ZONE);
                         insertExplanationDaily(getWordDoc(), setumeiStr);
                         //Create Graph
                         reportCD.makeChart2(title, dataForGraphZS, ReportCreateUtil.DATA_UNIT.Count, dirctions2,
@@ -547,7 +547,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                                hiRiskStr,
                                                                connection1,
                                                                FstaffMLStatic.MW.CONNECTION_BAND,
-                                                               FstaffGui.STR_ZONE_SEP_PER);
+                                                               FstaffMLStatic.MW.WORD_SRC_ZONE);
 
                         insertExplanationDaily(getWordDoc(), setumeiStr);
                         //Create Graph

@@ -105,7 +105,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 				// break and title above are written either way, so a page can end up with only a
 				// title.
 				if (ReportCreateUtil.checkRepSum(firewallData
-									, (isApp ? FstaffGui.OTHER_CONNECTION_TYPE.AppEsc : FstaffGui.OTHER_CONNECTION_TYPE.Security)
+									, (isApp ? FstaffGui.OTHER_CONNECTION_TYPE.AppEsc : FstaffGui.OTHER_CONNECTION_TYPE.DnyCon)
 									, logOption
 									)
 					) {
@@ -180,6 +180,26 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 			));
 			paragraph1.Append(run1);
 			body1.Append(paragraph1);
+		}
+
+		/// <summary>
+		/// Login rows for the PaloAlto totals: the row's report type is the SEC_REPORT_TYPE name
+		/// and conCnt its count.
+		/// </summary>
+		private static bool isLoginSuccess(SecurityDailySingleReportCD x) {
+			return x.secRepType == SecurityReportData.SEC_REPORT_TYPE.LoginSuccess.ToString();
+		}
+
+		private static long getLoginSuccessCount(SecurityDailySingleReportCD x) {
+			return x.conCnt;
+		}
+
+		private static bool isLoginFail(SecurityDailySingleReportCD x) {
+			return x.secRepType == SecurityReportData.SEC_REPORT_TYPE.LoginFail.ToString();
+		}
+
+		private static long getLoginFailCount(SecurityDailySingleReportCD x) {
+			return x.conCnt;
 		}
 
         // --- </createPage（II）(Dashboard)> ---
@@ -453,7 +473,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 					if (isBarChart) {
 						// Example: type DS_X, key ChartRule and unit Count give
 						// <summaryFolderPath>/media/DS_XChartRuleCount.<emf extension>.
-						str = getImageFileName(logOption.summaryFolderPath, type, ReportUtil.Report_Graph_Key.ChartRule.ToString(), currentUnit);
+						str = getImageFileName(logOption.summaryFolderPath, type, "ChartRule", currentUnit);
 						if (chartRuleType == FstaffCommon.CHART_TYPE.Bar) {
 							isImageSuccess = ReportCreateUtil.makeChartBar(type, list, currentUnit, createReportType, logOption, str, FstaffMLStatic.MW.WORD_RULE, isHtml, rsd.top, _chartData);
 						}
@@ -527,8 +547,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 						atkVirP3 = FstaffMLStatic.MW.ANALIZE_VIRUS_EXT_MORE2;
 					}
 					break;
-				case LogBaseData.DIRECTION.DualDmzIn:
-				case LogBaseData.DIRECTION.DualDmzOut:
+				case LogBaseData.DIRECTION.FromDmz:
+				case LogBaseData.DIRECTION.FromInt:
 					if (isAtkVir) {
 						atkVirP1 = FstaffMLStatic.MW.ANALIZE_ATTACK_ZERO;
 						atkVirP2 = FstaffMLStatic.MW.ANALIZE_ATTACK_DMZ_INT_MORE1;

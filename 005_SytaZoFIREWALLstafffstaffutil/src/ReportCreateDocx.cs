@@ -246,7 +246,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             // A report type not listed here leaves lastFilePath and lastFileName as they were from
             // the previous run.
-            if (createReportType == ReportUtil.CREATE_REPORT_TYPE.Operation)
+            if (createReportType == ReportUtil.CREATE_REPORT_TYPE.OperationDaily)
             {
                 lastFilePath = norFolderPath;
                 lastFileName = lastFilePath + Path.DirectorySeparatorChar + FstaffUtil.getOperationReportFileName(logOption);
@@ -306,7 +306,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 using (Package package = Package.Open(wordFile, FileMode.OpenOrCreate, FileAccess.ReadWrite))
                 {
-                    PackagePart packagePart = package.GetPart(new Uri(uri, UriKind.RelativeOrAbsolute));
+                    PackagePart packagePart = package.GetPart(new Uri(uri, UriKind.Relative));
                     string strText = "";
 
                     using (StreamReader sr = new StreamReader(packagePart.GetStream()))
@@ -354,7 +354,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 using (Package package = Package.Open(wordFile, FileMode.OpenOrCreate, FileAccess.ReadWrite))
                 {
-                    PackagePart packagePart = package.GetPart(new Uri(uri, UriKind.RelativeOrAbsolute));
+                    PackagePart packagePart = package.GetPart(new Uri(uri, UriKind.Relative));
                     string strText = "";
 
                     using (StreamReader sr = new StreamReader(packagePart.GetStream()))
@@ -396,7 +396,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 using (Package package = Package.Open(wordFile, FileMode.OpenOrCreate, FileAccess.ReadWrite))
                 {
-                    PackagePart packagePart = package.GetPart(new Uri(uri, UriKind.RelativeOrAbsolute));
+                    PackagePart packagePart = package.GetPart(new Uri(uri, UriKind.Relative));
                     string strText = "";
 
                     using (StreamReader sr = new StreamReader(packagePart.GetStream()))
@@ -441,7 +441,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 using (Package package = Package.Open(wordFile, FileMode.OpenOrCreate, FileAccess.ReadWrite))
                 {
-                    PackagePart packagePart = package.GetPart(new Uri(uri, UriKind.RelativeOrAbsolute));
+                    PackagePart packagePart = package.GetPart(new Uri(uri, UriKind.Relative));
                     string strText = "";
 
                     using (StreamReader sr = new StreamReader(packagePart.GetStream()))
@@ -753,7 +753,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // The whole part is read as text, every pattern is applied in list order, and the part
             // is then recreated, so later patterns see the output of earlier ones.
             using (Package package = Package.Open(wordFile, FileMode.OpenOrCreate, FileAccess.ReadWrite)) {
-                PackagePart packagePart = package.GetPart(new Uri(uri, UriKind.RelativeOrAbsolute));
+                PackagePart packagePart = package.GetPart(new Uri(uri, UriKind.Relative));
                 string strText = "";
 
                 using (StreamReader sr = new StreamReader(packagePart.GetStream()))
@@ -778,7 +778,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             using (Package package = Package.Open(wordFile, FileMode.OpenOrCreate, FileAccess.ReadWrite)) {
                 // The stream is not truncated before writing. A new image smaller than the
                 // template image would leave the old tail bytes after the new data.
-                BinaryWriter bw = new BinaryWriter(package.GetPart(new Uri(uriImg, UriKind.RelativeOrAbsolute)).GetStream());
+                BinaryWriter bw = new BinaryWriter(package.GetPart(new Uri(uriImg, UriKind.Relative)).GetStream());
                 bw.Write(imageFileBytes);
                 bw.Flush();
                 bw.Close();

@@ -21,7 +21,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         {
             FstaffGui.REPORT_TITLE_OMIT reportid = rsd.title;
             LogBaseData.DIRECTION _540_direction = ReportCreateUtil.getOmit2Direction(reportid);
-            SharedCommonData.SRC_DST _543_srcDst = ReportCreateUtil.getSrcDst(reportid);
+            ReportCreateUtil.SRC_DST _543_srcDst = ReportCreateUtil.getSrcDst(reportid);
             this.currentReportTitle = ReportCreateUtil.getSecGroup3(reportid, this.firewallData);
             string _550_info = FstaffMLStatic.MW.REPORT_EXPLANATION_DATA[(int)(reportid)];
             string _552_desc = "";
@@ -543,7 +543,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                     false, this.logOption,
                                     createReportType,
                                     isHtml, "", this._chartData);
-                                this.insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
+                                insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
                                 this.insertCRLFDaily(this.getWordDoc());
                             }
                         }
@@ -553,7 +553,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // page in separate files.
                         if (_588_reportAtk_ChartAtk)
                         {
-                            _553_title_sup = this.getImageFileName(logOption.summaryFolderPath, reportid, "ChartAtkVir", _767_data_unit);
+                            _553_title_sup = getImageFileName(logOption.summaryFolderPath, reportid, "ChartAtkVir", _767_data_unit);
                             // Any chart type other than Bar is drawn as a pie chart.
                             if (_589_reportAtk_ChartAtkType == FstaffCommon.CHART_TYPE.Bar)
                             {
@@ -572,7 +572,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             // table without a gap line.
                             if (_610_repCate_tf)
                             {
-                                this.insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
+                                insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
                                 this.insertCRLFDaily(this.getWordDoc());
                             }
                         }
@@ -635,13 +635,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                     false, this.logOption,
                                     createReportType,
                                     isHtml, "", this._chartData);
-                                this.insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
+                                insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
                                 this.insertCRLFDaily(this.getWordDoc());
                             }
                         }
                         if (_592_reportAtk_ChartAtkSrc)
                         {
-                            _553_title_sup = this.getImageFileName(logOption.summaryFolderPath, reportid, "ChartAtkVirSrc", _767_data_unit);
+                            _553_title_sup = getImageFileName(logOption.summaryFolderPath, reportid, "ChartAtkVirSrc", _767_data_unit);
                             if (_593_reportAtk_ChartAtkSrcType == FstaffCommon.CHART_TYPE.Bar)
                             {
                                 _610_repCate_tf = ReportCreateUtil.makeChartBar(reportid,
@@ -656,7 +656,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             }
                             if (_610_repCate_tf)
                             {
-                                this.insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
+                                insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
                                 this.insertCRLFDaily(this.getWordDoc());
                             }
                         }
@@ -709,13 +709,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                     false, this.logOption,
                                     createReportType,
                                     isHtml, "", this._chartData);
-                                this.insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
+                                insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
                                 this.insertCRLFDaily(this.getWordDoc());
                             }
                         }
                         if (_595_reportAtk_ChartAtkDst)
                         {
-                            _553_title_sup = this.getImageFileName(logOption.summaryFolderPath, reportid, "ChartAtkVirDst", _767_data_unit);
+                            _553_title_sup = getImageFileName(logOption.summaryFolderPath, reportid, "ChartAtkVirDst", _767_data_unit);
                             if (_596_reportAtk_ChartAtkDstType == FstaffCommon.CHART_TYPE.Bar)
                             {
                                 _610_repCate_tf = ReportCreateUtil.makeChartBar(reportid,
@@ -730,7 +730,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             }
                             if (_610_repCate_tf)
                             {
-                                this.insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
+                                insertImage3(this.getWordDoc(), _553_title_sup, makeImageType, isHtml);
                                 this.insertCRLFDaily(this.getWordDoc());
                             }
                         }
@@ -747,7 +747,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         // The label joins the two ranked columns in table order with the JP_TO
                         // connector. For virus pages it uses the connection source wording.
-                        _757_ccategory = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_VIRUS_NAME + FstaffMLStatic.MW.JP_TO + FstaffGui.CONNECTION_SRC : FstaffMLStatic.MW.WORD_ATTACK_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_SRC;
+                        _757_ccategory = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_VIRUS_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_CONNE_SRC : FstaffMLStatic.MW.WORD_ATTACK_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_SRC;
                         _552_desc = ReportCreateUtil.getReportWordDsAtkVirChart3(this.firewallData.fwType,
                             _612_directionString, _616_typeStr, _757_ccategory, _609_isAtk, _607_isWaf);
                         this.insertExplanationDaily(this.getWordDoc(), _552_desc);
@@ -770,7 +770,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                     if (_601_reportAtk_SrcAtk)
                     {
-                        _757_ccategory = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffGui.CONNECTION_SRC + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_VIRUS_NAME : FstaffMLStatic.MW.WORD_ATTACK_SRC + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_NAME;
+                        _757_ccategory = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_CONNE_SRC + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_VIRUS_NAME : FstaffMLStatic.MW.WORD_ATTACK_SRC + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_NAME;
                         _552_desc = ReportCreateUtil.getReportWordDsAtkVirChart3(this.firewallData.fwType,
                             _612_directionString, _616_typeStr, _757_ccategory, _609_isAtk, _607_isWaf);
                         this.insertExplanationDaily(this.getWordDoc(), _552_desc);
@@ -789,7 +789,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                     if (_602_reportAtk_AtkDst)
                     {
-                        _757_ccategory = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_VIRUS_NAME + FstaffMLStatic.MW.JP_TO + FstaffGui.CONNECTION_DST : FstaffMLStatic.MW.WORD_ATTACK_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_DST;
+                        _757_ccategory = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_VIRUS_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_CONNE_DST : FstaffMLStatic.MW.WORD_ATTACK_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_DST;
                         _552_desc = ReportCreateUtil.getReportWordDsAtkVirChart3(this.firewallData.fwType,
                             _612_directionString, _616_typeStr, _757_ccategory, _609_isAtk, _607_isWaf);
                         this.insertExplanationDaily(this.getWordDoc(), _552_desc);
@@ -809,7 +809,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                     if (_603_reportAtk_DstAtk)
                     {
-                        _757_ccategory = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffGui.CONNECTION_DST + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_VIRUS_NAME : FstaffMLStatic.MW.WORD_ATTACK_DST + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_NAME;
+                        _757_ccategory = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_CONNE_DST + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_VIRUS_NAME : FstaffMLStatic.MW.WORD_ATTACK_DST + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_NAME;
                         _552_desc = ReportCreateUtil.getReportWordDsAtkVirChart3(this.firewallData.fwType,
                             _612_directionString, _616_typeStr, _757_ccategory, _609_isAtk, _607_isWaf);
                         this.insertExplanationDaily(this.getWordDoc(), _552_desc);

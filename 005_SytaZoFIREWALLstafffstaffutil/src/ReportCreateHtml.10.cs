@@ -120,7 +120,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             // 2. Its label cell spans the name column, plus the item column when
                             // that column is not printed as its own cell, plus the risk column
                             // when shown.
-                            if (tblCont[row, 1] == FstaffCommon.OTHER)
+                            if (tblCont[row, 1] == ReportCollectData.TB_OTHER_KEY)
                             {
                                 for (int j = 0; j < colCount; j++)
                                 {
@@ -252,7 +252,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                 for (int i = 1; i < rowCount - row; i++)
                                                 {
                                                     if (tblCont[row + i, 0] != "" ||
-                                                        tblCont[row + i, 1] == FstaffCommon.OTHER || tblCont[row + i, 1] == FstaffCommon.TOTAL)
+                                                        tblCont[row + i, 1] == ReportCollectData.TB_OTHER_KEY || tblCont[row + i, 1] == ReportCollectData.TB_TOTAL_KEY)
                                                     {
                                                         break;
                                                     }
@@ -296,7 +296,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                 for (int i = 1; i < rowCount - row; i++)
                                                 {
                                                     if (tblCont[row + i, 0] != "" ||
-                                                        tblCont[row + i, 1] == FstaffCommon.OTHER || tblCont[row + i, 1] == FstaffCommon.TOTAL)
+                                                        tblCont[row + i, 1] == ReportCollectData.TB_OTHER_KEY || tblCont[row + i, 1] == ReportCollectData.TB_TOTAL_KEY)
                                                     {
                                                         break;
                                                     }
@@ -329,7 +329,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                             // A subtotal label is centred. Ports in tables 4 and 6
                                             // are right-aligned. Everything else keeps the default
                                             // alignment.
-                                            if (tblCont[row, col] == FstaffCommon.SUBTOTAL)
+                                            if (tblCont[row, col] == ReportCollectData.TB_SUBTOTAL_KEY)
                                             {
                                                 htmlWriter.WriteAttribute("align", "center");
                                             }
@@ -342,12 +342,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                             // value.
                                             string curLine = "";
                                             htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                            if (tblCont[row, col] == FstaffCommon.OTHER)
+                                            if (tblCont[row, col] == ReportCollectData.TB_OTHER_KEY)
                                             {
                                                 htmlWriter.Write(FstaffGui.htmlEscape(FstaffMLStatic.MW.WORD_OTHER));
                                                 curLine = "-";
                                             }
-                                            else if (tblCont[row, col] == FstaffCommon.SUBTOTAL)
+                                            else if (tblCont[row, col] == ReportCollectData.TB_SUBTOTAL_KEY)
                                             {
                                                 htmlWriter.Write(FstaffGui.htmlEscape(FstaffMLStatic.MW.WORD_SUBTOTAL));
                                                 curLine = "-";
@@ -631,7 +631,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         // In the "other" row, the rank cell, a label spanning 2 columns and the
                         // value in column 3 fill all 4 header columns.
-                        if (tblCont[row, 1] == FstaffCommon.OTHER)
+                        if (tblCont[row, 1] == ReportCollectData.TB_OTHER_KEY)
                         {
                             for (int j = 0; j < colCount; j++)
                             {
@@ -701,7 +701,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                             for (int i = 1; i < rowCount - row; i++)
                                             {
                                                 if (tblCont[row + i, 0] != "" ||
-                                                    tblCont[row + i, 1] == FstaffCommon.OTHER || tblCont[row + i, 1] == FstaffCommon.TOTAL)
+                                                    tblCont[row + i, 1] == ReportCollectData.TB_OTHER_KEY || tblCont[row + i, 1] == ReportCollectData.TB_TOTAL_KEY)
                                                 {
                                                     break;
                                                 }
@@ -739,7 +739,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                             for (int i = 1; i < rowCount - row; i++)
                                             {
                                                 if (tblCont[row + i, 0] != "" ||
-                                                    tblCont[row + i, 1] == FstaffCommon.OTHER || tblCont[row + i, 1] == FstaffCommon.TOTAL)
+                                                    tblCont[row + i, 1] == ReportCollectData.TB_OTHER_KEY || tblCont[row + i, 1] == ReportCollectData.TB_TOTAL_KEY)
                                                 {
                                                     break;
                                                 }
@@ -769,7 +769,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                         // The subtotal label is centred and every other value is
                                         // left-aligned. The OTHER and SUBTOTAL markers are
                                         // replaced by localised words before display.
-                                        if (tblCont[row, col] == FstaffCommon.SUBTOTAL)
+                                        if (tblCont[row, col] == ReportCollectData.TB_SUBTOTAL_KEY)
                                         {
                                             htmlWriter.WriteAttribute("align", "center");
                                         }
@@ -784,11 +784,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                         }
                                         else
                                         {
-                                            if (tblCont[row, col] == FstaffCommon.OTHER)
+                                            if (tblCont[row, col] == ReportCollectData.TB_OTHER_KEY)
                                             {
                                                 curLine = FstaffMLStatic.MW.WORD_OTHER;
                                             }
-                                            else if (tblCont[row, col] == FstaffCommon.SUBTOTAL)
+                                            else if (tblCont[row, col] == ReportCollectData.TB_SUBTOTAL_KEY)
                                             {
                                                 curLine = FstaffMLStatic.MW.WORD_SUBTOTAL;
                                             }

@@ -170,10 +170,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                         result = new string[1, 1];
                         string[,] subResult;
                         ulong count;
-                        // Sums COUNT over the records whose DATA_KEY is the success reason key.
+                        // Sums conCnt over the LoginSuccess records (secRepType).
                         // For example, records with counts 3 and 4 give "7"; no matching records
                         // give "0".
-                        count = (ulong)Array.ConvertAll<SecurityDailySingleReportCD, long>(dataSng.Where(x => x.DATA_KEY == ReportDataUtil.SEC_DAILY_KEY_LOG_INFO_REASON).ToArray(), x => x.COUNT).Sum();
+                        count = (ulong)Array.ConvertAll<SecurityDailySingleReportCD, long>(dataSng.Where(x => x.secRepType == SecurityReportData.SEC_REPORT_TYPE.LoginSuccess.ToString()).ToArray(), x => x.conCnt).Sum();
                         result[0, 0] = count.ToString();
                         insertExplanationDaily(htmlWriter, su);
                         this.insertTableDailyReport_BK(htmlWriter, result, (int)omit, false, 1);
@@ -183,7 +183,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                         this.insertTableSubDailyReport(htmlWriter, subResult, omit);
                         // The same one-cell array is reused for the failure total. This is fine
                         // because the success table has already been written from it.
-                        count = (ulong)Array.ConvertAll<SecurityDailySingleReportCD, long>(dataSng.Where(x => x.DATA_KEY == ReportDataUtil.SEC_DAILY_KEY_LOG_FAIL_REASON).ToArray(), x => x.COUNT).Sum();
+                        count = (ulong)Array.ConvertAll<SecurityDailySingleReportCD, long>(dataSng.Where(x => x.secRepType == SecurityReportData.SEC_REPORT_TYPE.LoginFail.ToString()).ToArray(), x => x.conCnt).Sum();
                         result[0, 0] = count.ToString();
                         insertExplanationDaily(htmlWriter, fa);
                         // The last argument is 2 here and 1 for the success table. It is the only
@@ -368,9 +368,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                         // The rule query runs once and its result is shared by the bar or circle
                         // chart and the table.
                         result = reportCD.execSQLRule1(dataDnyRule, 0, (uint)direc, rsd.top);
-                        // The line chart is drawn only when a report interval is set. It is also
+                        // The line chart is not drawn for a daily report. It is also
                         // skipped when no keys are found, so no empty chart is inserted.
-                        if (logOption.reportInterval != LogAnalyzeOption.REPORT_INTERVAL.Non) {
+                        if (logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily) {
                             if (isLineChart) {
                                 string chartLine2 = getImageFileName(logOption.summaryFolderPath, omit, "ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1.ToString(), interval);
                                 List<string> keyLst = reportCD.execSQLKeyLst(dataLineGraph, (uint)graphType, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, direc, hours, logOption, ReportCreateUtil.DATA_UNIT.Count);

@@ -460,9 +460,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                             // the bar or pie chart and the table of the section, so they always
                             // show the same ranking.
                             data = this.reportCD.execSQLAtkVirSolo(dataAtkVir, 6, (uint)status, (uint)dir, d, rsd.top);
-                            // The top-lines chart only appears when intervals are combined. With
-                            // CI_NONE there are no time buckets to plot.
-                            if (this.logOption.reportInterval != FstaffForm.COMBINING_INTERVAL.CI_NONE && isVisibleLine5ChartAtkVir) {
+                            // The top-lines chart only appears for reports over several intervals; a
+                            // daily report has no trend to plot.
+                            if (this.logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily && isVisibleLine5ChartAtkVir) {
                                 dataName = this.getImageFileName(this.logOption.summaryFolderPath, rto, ("ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key3.ToString()), d);
                                 // The line series keys are always fetched by Count, whatever the
                                 // current unit is.
@@ -519,7 +519,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                             this.logOption.reportDNS.getIpHostDict(keyLst);
                             // The line chart uses key series Key1 for sources. Names use Key3 and
                             // destinations use Key2.
-                            if (this.logOption.reportInterval != FstaffForm.COMBINING_INTERVAL.CI_NONE && isVisibleLine5ChartAtkVirSrc) {
+                            if (this.logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily && isVisibleLine5ChartAtkVirSrc) {
                                 dataName = this.getImageFileName(this.logOption.summaryFolderPath, rto, ("ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1.ToString()), d);
                                 List<string> lstKey = this.reportCD.execSQLKeyLst(dataLineGraph, (uint)graphType, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, dir, interList, this.logOption, ReportCreateUtil.DATA_UNIT.Count);
                                 if (lstKey.Count > 0) {
@@ -559,7 +559,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                             // Destination addresses are also in column 1 of this ranking.
                             this.reportCD.changeData2(data, 1, ref keyLst);
                             this.logOption.reportDNS.getIpHostDict(keyLst);
-                            if (this.logOption.reportInterval != FstaffForm.COMBINING_INTERVAL.CI_NONE && isVisibleLine5ChartAtkVirDst) {
+                            if (this.logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily && isVisibleLine5ChartAtkVirDst) {
                                 dataName = this.getImageFileName(this.logOption.summaryFolderPath, rto, ("ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2.ToString()), d);
                                 List<string> lstKey = this.reportCD.execSQLKeyLst(dataLineGraph, (uint)graphType, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2, dir, interList, this.logOption, ReportCreateUtil.DATA_UNIT.Count);
                                 if (lstKey.Count > 0) {
@@ -593,7 +593,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                             // The heading joins two words with the JP_TO joiner, for example name
                             // then source. Virus pages use the connection-source word from
                             // FstaffGui.
-                            titleWord = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_VIRUS_NAME + FstaffMLStatic.MW.JP_TO + FstaffGui.CONNECTION_SRC : FstaffMLStatic.MW.WORD_ATTACK_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_SRC;
+                            titleWord = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_VIRUS_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_CONNE_SRC : FstaffMLStatic.MW.WORD_ATTACK_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_SRC;
                             explanation_0 = ReportCreateUtil.getReportWordDsAtkVirChart3(firewallData.fwType, omitPrev, TARGET_DATA_TYPE, titleWord, isVisibleSrcVirDstVir, isWaf);
                             this.insertExplanationDaily(this.htmlWriter, explanation_0);
                             linegraphData = this.reportCD.execSQLAttackVirus(dataAtkVir, 0, (uint)status, (uint)dir, d, rsd.top);
@@ -605,7 +605,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                             this.insertTableDailyReport_BK3(htmlWriter, linegraphData, (int)rto, true, 1, d, false);
                         }
                         if (isVisibleSrcVir) {
-                            titleWord = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffGui.CONNECTION_SRC + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_VIRUS_NAME : FstaffMLStatic.MW.WORD_ATTACK_SRC + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_NAME;
+                            titleWord = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_CONNE_SRC + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_VIRUS_NAME : FstaffMLStatic.MW.WORD_ATTACK_SRC + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_NAME;
                             explanation_0 = ReportCreateUtil.getReportWordDsAtkVirChart3(firewallData.fwType, omitPrev, TARGET_DATA_TYPE, titleWord, isVisibleSrcVirDstVir, isWaf);
                             this.insertExplanationDaily(this.htmlWriter, explanation_0);
                             linegraphData = this.reportCD.execSQLAttackVirus(dataAtkVir, 1, (uint)status, (uint)dir, d, rsd.top);
@@ -616,7 +616,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                             this.insertTableDailyReport_BK3(htmlWriter, linegraphData, (int)rto, true, 2, d, false);
                         }
                         if (isVisibleVirDst) {
-                            titleWord = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_VIRUS_NAME + FstaffMLStatic.MW.JP_TO + FstaffGui.CONNECTION_DST : FstaffMLStatic.MW.WORD_ATTACK_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_DST;
+                            titleWord = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_VIRUS_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_CONNE_DST : FstaffMLStatic.MW.WORD_ATTACK_NAME + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_DST;
                             explanation_0 = ReportCreateUtil.getReportWordDsAtkVirChart3(firewallData.fwType, omitPrev, TARGET_DATA_TYPE, titleWord, isVisibleSrcVirDstVir, isWaf);
                             this.insertExplanationDaily(this.htmlWriter, explanation_0);
                             linegraphData = this.reportCD.execSQLAttackVirus(dataAtkVir, 2, (uint)status, (uint)dir, d, rsd.top);
@@ -627,7 +627,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                             this.insertTableDailyReport_BK3(htmlWriter, linegraphData, (int)rto, true, 3, d, false);
                         }
                         if (isVisibleDstVir) {
-                            titleWord = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffGui.CONNECTION_DST + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_VIRUS_NAME : FstaffMLStatic.MW.WORD_ATTACK_DST + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_NAME;
+                            titleWord = group == ReportCreateUtil.SEC_GRPOP.Vir ? FstaffMLStatic.MW.WORD_CONNE_DST + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_VIRUS_NAME : FstaffMLStatic.MW.WORD_ATTACK_DST + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_ATTACK_NAME;
                             explanation_0 = ReportCreateUtil.getReportWordDsAtkVirChart3(firewallData.fwType, omitPrev, TARGET_DATA_TYPE, titleWord, isVisibleSrcVirDstVir, isWaf);
                             this.insertExplanationDaily(this.htmlWriter, explanation_0);
                             linegraphData = this.reportCD.execSQLAttackVirus(dataAtkVir, 3, (uint)status, (uint)dir, d, rsd.top);

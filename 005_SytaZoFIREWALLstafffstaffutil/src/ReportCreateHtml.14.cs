@@ -14,37 +14,37 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// </summary>
     public partial class ReportCreateHtml : ReportCreate
     {
-        public FirewallData firewallData { get; set; }
+        // public FirewallData firewallData { get; set; }  // repeat: built once in ReportCreateHtml.cs
 
-        public LogAnalyzeOption logOption { get; set; }
+        // public LogAnalyzeOption logOption { get; set; }  // repeat: built once in ReportCreateHtml.cs
 
-        public ReportCollectData reportCD { get; set; }
+        // public ReportCollectData reportCD { get; set; }  // repeat: built once in ReportCreateHtml.cs
 
-        private HtmlTextWriter htmlWriter;
+        // private HtmlTextWriter htmlWriter;  // repeat: built once in ReportCreateHtml.cs
 
-        private ReportUtil.CREATE_REPORT_TYPE createReportType;
+        // private ReportUtil.CREATE_REPORT_TYPE createReportType;  // repeat: built once in ReportCreateHtml.cs
 
-        public const string HTML_FOLDER = "html";
+        // public const string HTML_FOLDER = "html";  // repeat: built once in ReportCreateHtml.cs
 
-        private FstaffGui.IMAGE_TYPE makeImageType;
+        // private FstaffGui.IMAGE_TYPE makeImageType;  // repeat: built once in ReportCreateHtml.cs
 
-        private bool isHtml;
+        // private bool isHtml;  // repeat: built once in ReportCreateHtml.cs
 
-        private string currentReportTitle;
+        // private string currentReportTitle;  // repeat: built once in ReportCreateHtml.cs
 
-        private string templateHtmlPath;
+        // private string templateHtmlPath;  // repeat: built once in ReportCreateHtml.cs
 
-        private string templateHtmlReportItemRepsPath;
+        // private string templateHtmlReportItemRepsPath;  // repeat: built once in ReportCreateHtml.cs
 
-        private string templateHtmlReportItemImgPath;
+        // private string templateHtmlReportItemImgPath;  // repeat: built once in ReportCreateHtml.cs
 
-        private string FOLDER_REPORTS; 
+        // private string FOLDER_REPORTS;   // repeat: built once in ReportCreateHtml.cs
 
-        private string lastFolderPath;
+        // private string lastFolderPath;  // repeat: built once in ReportCreateHtml.cs
 
-        private string templatePath;
+        // private string templatePath;  // repeat: built once in ReportCreateHtml.cs
 
-        private ChartData _chartData;
+        // private ChartData _chartData;  // repeat: built once in ReportCreateHtml.cs
 
         /// <summary>
         /// Writes the daily web-filtering page for rsd.title: an optional summary chart, then the
@@ -354,7 +354,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         // The explanation template takes one placeholder, filled here with "source
                         // + JP_TO + category".
-                        explan2 = string.Format(explan, FstaffGui.CONNECTION_SRC + FstaffMLStatic.MW.JP_TO + FstaffGui.STR_CATEGORY);
+                        explan2 = string.Format(explan, FstaffMLStatic.MW.WORD_CONNE_SRC + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_CATEGORY);
                         insertExplanationDaily(htmlWriter, explan2);
                         secDayFilResultData2 = this.reportCD.execSQLFil2(dataFil, 4, ReportCreateUtil.DATA_UNIT.Count, rsd.top);
                         List<string> strs = new List<string>();
@@ -367,7 +367,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         // For category to source, the source address sits in column 2, so only
                         // that column is resolved.
-                        explan2 = string.Format(explan, FstaffGui.STR_CATEGORY + FstaffMLStatic.MW.JP_TO + FstaffGui.CONNECTION_SRC);
+                        explan2 = string.Format(explan, FstaffMLStatic.MW.WORD_CATEGORY + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_CONNE_SRC);
                         insertExplanationDaily(htmlWriter, explan2);
                         secDayFilResultData2 = this.reportCD.execSQLFil2(dataFil, 5, ReportCreateUtil.DATA_UNIT.Count, rsd.top);
                         List<string> strs = new List<string>();

@@ -20,7 +20,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // The traffic and non-traffic modes check for application titles against different
             // connection types, so the same title can be an application report in one mode and not
             // in the other.
-            bool isApp = ReportCreateUtil.isApp(title, (logOption.isTraffic) ? FstaffGui.OTHER_CONNECTION_TYPE.Traffic : FstaffGui.OTHER_CONNECTION_TYPE.AppPas);
+            bool isApp = ReportCreateUtil.isApp(title, (logOption.isTraffic) ? FstaffGui.OTHER_CONNECTION_TYPE.AppOcr : FstaffGui.OTHER_CONNECTION_TYPE.AppPas);
             bool isDaily = false;
             if (logOption.reportInterval == LogAnalyzeOption.ReportInterval.daily ||
                 logOption.reportInterval == LogAnalyzeOption.ReportInterval.period)
@@ -145,7 +145,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // The title is always written, but the explanation and the table appear only when
                 // checkRepSum approves this connection type. A page can therefore hold just its
                 // heading.
-                if (ReportCreateUtil.checkRepSum(firewallData, (isApp) ? FstaffGui.OTHER_CONNECTION_TYPE.AppPas : FstaffGui.OTHER_CONNECTION_TYPE.OpeCon, logOption))
+                if (ReportCreateUtil.checkRepSum(firewallData, (isApp) ? FstaffGui.OTHER_CONNECTION_TYPE.AppPas : FstaffGui.OTHER_CONNECTION_TYPE.NorCon, logOption))
                 {
                     insertExplanationDaily(htmlWriter, exp);
                     insertTableSummaryOpe(htmlWriter, cntDataLst, title, isApp, isDaily);
@@ -233,17 +233,17 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // up to 100%, for example 60+20+20.
                 if (isCnt && isBnd)
                 {
-                    titleStr = new string[] { FstaffGui.STR_ITEM, "", itemStr, FstaffMLStatic.MW.CONNECTION_BAND_UNIT };
+                    titleStr = new string[] { FstaffMLStatic.MW.WORD_ITEM, "", itemStr, FstaffMLStatic.MW.CONNECTION_BAND_UNIT };
                     titleWidth = new string[] { "60%", "", "20%", "20%" };
                 }
                 else if (isCnt)
                 {
-                    titleStr = new string[] { FstaffGui.STR_ITEM, "", itemStr, "" };
+                    titleStr = new string[] { FstaffMLStatic.MW.WORD_ITEM, "", itemStr, "" };
                     titleWidth = new string[] { "80%", "", "20%", "" };
                 }
                 else
                 {
-                    titleStr = new string[] { FstaffGui.STR_ITEM, "", "", FstaffMLStatic.MW.CONNECTION_BAND_UNIT };
+                    titleStr = new string[] { FstaffMLStatic.MW.WORD_ITEM, "", "", FstaffMLStatic.MW.CONNECTION_BAND_UNIT };
                     titleWidth = new string[] { "80%", "", "", "20%" };
                 }
 
@@ -752,7 +752,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                     // As on the connection page, the heading is always written, but the table is
                     // written only when checkRepSum approves this type.
-                    if (ReportCreateUtil.checkRepSum(firewallData, (isApp) ? FstaffGui.OTHER_CONNECTION_TYPE.AppEsc : FstaffGui.OTHER_CONNECTION_TYPE.Dangerous, logOption))
+                    if (ReportCreateUtil.checkRepSum(firewallData, (isApp) ? FstaffGui.OTHER_CONNECTION_TYPE.AppEsc : FstaffGui.OTHER_CONNECTION_TYPE.DnyCon, logOption))
                     {
 
                         insertExplanationDaily(htmlWriter, exp);

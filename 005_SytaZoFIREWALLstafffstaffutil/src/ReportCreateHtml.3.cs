@@ -70,7 +70,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // cells 0 to 2.
             if (isDaily)
             {
-                head = new string[] { @FstaffGui.STR_ITEM, "", strHitCount };
+                head = new string[] { @FstaffMLStatic.MW.WORD_ITEM, "", strHitCount };
                 wid = new string[] { "80%", "", "20%" };
                 htmlWriter.WriteBeginTag("table");
                 htmlWriter.WriteAttribute("border", "1");

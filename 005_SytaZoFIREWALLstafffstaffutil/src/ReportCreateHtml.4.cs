@@ -541,7 +541,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                                                     hiriskstr,
                                                                                     sumtxtapp,
                                                                                     FstaffMLStatic.MW.WORD_COUNT,
-                                                                                    FstaffGui.STR_ZONE_SEP_PER });
+                                                                                    FstaffMLStatic.MW.WORD_SRC_ZONE });
 
                             insertExplanationDaily(htmlWriter, bodyText_g);             // 説明テキスト出力
                             reportCD.makeChart2(rsd.title, dataSumSql, ReportCreateUtil.DATA_UNIT.Count, lstDirecNotDMZ1, true, true,
@@ -559,7 +559,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                                                     hiriskstr,
                                                                                     sumtxtapp,
                                                                                     FstaffMLStatic.MW.CONNECTION_BAND,
-                                                                                    FstaffGui.STR_ZONE_SEP_PER });
+                                                                                    FstaffMLStatic.MW.WORD_SRC_ZONE });
 
                             insertExplanationDaily(htmlWriter, bodyText_g);             // 説明テキスト出力
                             reportCD.makeChart2(rsd.title, dataSumSql2, ReportCreateUtil.DATA_UNIT.Band, lstDirecNotDMZ1, true, true,
@@ -654,7 +654,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             rowData = reportCD.execSQLApplicationOneItem(dataApp, 2, 7, (uint)direc, data, rsd.top);
 
                             // 線グラフ 12 2所見追加
-                            if ((logOption.reportInterval != FstaffGui.REPORT_INTERVAL.Single) & app1Line5Chart)
+                            if ((logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily) & app1Line5Chart)
                             {
                                 // This is a default image name. makeChartLine returns the name it
                                 // actually used, which replaces it.
@@ -733,7 +733,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             rowData = reportCD.execSQLApplicationOneItem(dataApp, 2, 8, (uint)direc, data, rsd.top);
 
                             // 線グラフ 12 2所見追加
-                            if ((logOption.reportInterval != FstaffGui.REPORT_INTERVAL.Single) & app1Line5Cat)
+                            if ((logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily) & app1Line5Cat)
                             {
                                 imgNameWithBody_g = getImageFileName(logOption.summaryFolderPath, rsd.title, "ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2.ToString(), data);
 
@@ -804,7 +804,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             rowData = reportCD.execSQLApplicationOneItem(dataApp, 2, 11, (uint)direc, data, rsd.top);
 
                             // 線グラフ 12 2所見追加
-                            if ((logOption.reportInterval != FstaffGui.REPORT_INTERVAL.Single) & app1Line5Port)
+                            if ((logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily) & app1Line5Port)
                             {
                                 imgNameWithBody_g = getImageFileName(logOption.summaryFolderPath, rsd.title, "ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key3.ToString(), data);
 

@@ -74,7 +74,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // whichever set matches the log type.
                 if (logOption.isTraffic)
                 {
-                    ucRepItemTrafficSettingData Tdata = firewallData.ucReportItemTrafficData;
+                    UCReportItemTrafficData Tdata = firewallData.ucReportItemTrafficData;
                     optRule = Tdata.cbAlwRule_Rule;
                     optChartRule = Tdata.cbAlwRule_ChartRule;
                     shi = Tdata.cbAlwRule_Line5ChartRule;
@@ -85,7 +85,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
                 else
                 {
-                    ucReportItemNormalSettingData NData = firewallData.ucReportItemNormalData;
+                    UCReportItemNormalData NData = firewallData.ucReportItemNormalData;
                     optRule = NData.cbAlwRule_Rule;
                     shi = NData.cbAlwRule_Line5ChartRule;
                     optChartRule = NData.cbAlwRule_ChartRule;
@@ -115,11 +115,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // The top-rule query runs once and its result feeds the bar or pie chart
                         // and the rule table, so both always show the same rows, limited to
                         // rsd.top.
-                        retArr = reportCD.execSQLRule1(dataRule, (int)ReportDataUtil.AnalysisType.RULE, (uint)direction, rsd.top);
+                        retArr = reportCD.execSQLRule1(dataRule, (uint)ReportDataUtil.CNT_TYPE_RULE.Rule, (uint)direction, rsd.top);
 
-                        // The trend line needs time buckets, so it is skipped when the report has
-                        // no interval, even if the line chart option is on.
-                        if (logOption.reportInterval != FstaffCommon.REPORT_INTERVAL.NO_INT && shi)
+                        // The trend line needs several intervals, so it is skipped for a daily
+                        // report, even if the line chart option is on.
+                        if (logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily && shi)
                         {
                             imageFileName = getImageFileName(logOption.summaryFolderPath, omit, "ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1.ToString(), dataUnit);
 
@@ -167,7 +167,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         reportExplanationPre = ReportCreateUtil.getReportWordDoRuleSrc(reportDirection, logOption, isOmitInAll, direction);
                         insertExplanationDaily(htmlWriter, reportExplanationPre);
-                        retArrLst = reportCD.execSQLRule2(dataRule, (int)ReportDataUtil.AnalysisType.SRC, (uint)direction, ReportCreateUtil.DATA_UNIT.Count, rsd.top);
+                        retArrLst = reportCD.execSQLRule2(dataRule, (uint)ReportDataUtil.CNT_TYPE_RULE.RuleSrc, (uint)direction, ReportCreateUtil.DATA_UNIT.Count, rsd.top);
 
                         List<string> logIpLst = new List<string>();
                         // Column 2 of each source or destination row holds the address. The
@@ -184,7 +184,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         reportExplanationPre = ReportCreateUtil.getReportWordDoRuleDst(reportDirection, logOption, isOmitInAll, direction);
                         insertExplanationDaily(htmlWriter, reportExplanationPre);
-                        retArrLst = reportCD.execSQLRule2(dataRule, (int)ReportDataUtil.AnalysisType.DST, (uint)direction, ReportCreateUtil.DATA_UNIT.Count, rsd.top);
+                        retArrLst = reportCD.execSQLRule2(dataRule, (uint)ReportDataUtil.CNT_TYPE_RULE.RuleDst, (uint)direction, ReportCreateUtil.DATA_UNIT.Count, rsd.top);
                         List<string> logIpLst = new List<string>();
                         reportCD.changeData2(retArrLst, 2, ref logIpLst);
                         logOption.reportDNS.getIpHostDict(logIpLst);

@@ -272,7 +272,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
         // (集計)
         if (isSum) {
           // A summary title has no direction part. mode also stays empty for summaries.
-          currentReportTitle = reportName + FstaffGui.STR_SUMMARY;
+          currentReportTitle = reportName + FstaffMLStatic.MW.WORD_SUMMARY;
         } else { // 個別
           // directionを表す文字列を取得。
           mode = FstaffGui.getDirectionStringForRepNonC(direction, firewallData);

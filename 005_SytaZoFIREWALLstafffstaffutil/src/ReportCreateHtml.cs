@@ -647,7 +647,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 htmlWriter.WriteLine();
 
                 // コンテンツ
-                if (type == FstaffGui.REPORT_TYPE.OperationDaily || type == FstaffGui.REPORT_TYPE.DailyTraffic)
+                if (type == FstaffGui.REPORT_TYPE.DailyOperation || type == FstaffGui.REPORT_TYPE.DailyTraffic)
                 {
                     setMenuLinkOpe(htmlWriter, reportType);
                 } 

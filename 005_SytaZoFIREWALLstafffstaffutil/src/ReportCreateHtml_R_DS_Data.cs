@@ -179,7 +179,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                             isDispAppDst = firewallData.ucReportItemSecurityData.cbDnyApp_AppDst;
                             isDispDstApp = firewallData.ucReportItemSecurityData.cbDnyApp_DstApp;
                             cnts.Add(ReportCreateUtil.DATA_UNIT.Count);
-                            graphTitle = FstaffGui.STR_APPLICATION;
+                            graphTitle = FstaffMLStatic.MW.WORD_APPLICATION;
                             break;
                     }
                     // サマリーレポートのチャート表示はなし
@@ -231,7 +231,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                     // the direction in brackets, unless they are "all" reports, which show no
                     // direction.
                     if (isSummary)
-                        currentReportTitle = titleName01 + FstaffGui.STR_SUMMARY;
+                        currentReportTitle = titleName01 + FstaffMLStatic.MW.WORD_SUMMARY;
                     else {
                         // The direction text is rebuilt here with the same call and argument as
                         // its first value, so the result is the same.
@@ -376,7 +376,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                                 #region 送信元5分析グラフ
                                 // Line charts are only drawn for weekly or longer intervals,
                                 // because a single day gives no trend.
-                                if(logOption.reportInterval != ReportUtil.REPORT_INTERVAL.DAY &&
+                                if(logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily &&
                                     isDispLine5ChartSrc){
                                     string filePathLineGraph = 
                                         getImageFileName(
@@ -392,7 +392,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                                         List<string[]> lineDats =
                                             reportCD.execSQLAlllChart2(dataLineGraph, (UInt32)graph5Type, kLst,
                                             ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, gDir, srcIntervals,
-                                            logOption, (Object)cnt);
+                                            logOption, (ReportCreateUtil.DATA_UNIT)cnt);
 
                                         // makeChartLine returns the path actually written, and
                                         // that path replaces the one built above.
@@ -470,7 +470,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                                 #region 送信元5分析グラフ
                                 // This trend line is keyed by CNT_TYPE_LINE_GRAPH.Key2, so its
                                 // image name differs from the Key1 source line above.
-                                if(logOption.reportInterval != ReportUtil.REPORT_INTERVAL.DAY &&
+                                if(logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily &&
                                     isDispLine5ChartDst){
                                     string filePathLineGraph =
                                         getImageFileName(
@@ -483,7 +483,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                                         List<string[]> lineDats =
                                             reportCD.execSQLAlllChart2(dataLineGraph, (UInt32)graph5Type, kLst,
                                             ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2, gDir, srcIntervals,
-                                            logOption, (Object)cnt);
+                                            logOption, (ReportCreateUtil.DATA_UNIT)cnt);
 
                                         filePathLineGraph = reportCD.makeChartLine(title, lineDats,
                                                                 cnt, kLst, false, "", false,
@@ -556,7 +556,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                                 // This line chart uses Key1, the same key as the source line
                                 // chart. Both images get the same file name, but only one of the
                                 // two blocks is ever enabled for a given group.
-                                if(logOption.reportInterval != ReportUtil.REPORT_INTERVAL.DAY &&
+                                if(logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily &&
                                     isDispLine5ChartPrt){
                                     string filePathLineGraph =
                                         getImageFileName(
@@ -569,7 +569,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                                         List<string[]> lineDats =
                                             reportCD.execSQLAlllChart2(dataLineGraph, (UInt32)graph5Type, kLst,
                                             ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, gDir, srcIntervals,
-                                            logOption, (Object)cnt);
+                                            logOption, (ReportCreateUtil.DATA_UNIT)cnt);
 
                                         filePathLineGraph = reportCD.makeChartLine(title, lineDats,
                                                                 cnt, kLst, false, "", false,

@@ -548,7 +548,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			AppRisk8Other,
 			AppRisk8FromExt,
 			AppRisk8FromDmz,
-			AppRisk8FromInt
+			AppRisk8FromInt,
+			// 全体サマリの分類（isApplicationReportで判定する）
+			FS_APP_HTTP, FS_APP_FTP, FS_APP_TELNET, FS_APP_SSH, FS_APP_SMTP,
+			FS_APP_DNS, FS_APP_RADIUS, FS_APP_LDAP, FS_APP_WINDOWS, OTHER_APP,
+			FS_FILTER, FS_IDS, FS_IPS, FS_OTHER, FS_ICMP
 		};
 
 		/// <summary>
@@ -1319,8 +1323,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 			switch (firewallData.fwType)
 			{
-				case FstaffCommon.FW_TYPE.FirewallMW:
-				case FstaffCommon.FW_TYPE.FirewallApp:
+				case FstaffCommon.FW_TYPE.FortiGate:
+				case FstaffCommon.FW_TYPE.PaloAlto:
 				case FstaffCommon.FW_TYPE.CheckPoint:
 					int firewallAppRiskVal;
 					int targetAppRiskVal;
@@ -1511,16 +1515,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			int longest_logic = 0; //0:default 1:OR 2:AND
 
 			int logic_index = 0;
-			// The operator is found by a plain substring search for the enum name. Any text
+			// The operator is found by a plain substring search for the operator word. Any text
 			// containing that name is split at that point, even inside a value or key.
-			logic_index = logicalFormula.IndexOf(FstaffCommon.LOGIC_OPERATOR.OR.ToString());
+			logic_index = logicalFormula.IndexOf(FstaffGui.REPORT_FILTER_OR.ToString());
 			if (logic_index >= 0)
 			{
 				longest_logic = 1;
 			}
 			else
 			{
-				logic_index = logicalFormula.IndexOf(FstaffCommon.LOGIC_OPERATOR.AND.ToString());
+				logic_index = logicalFormula.IndexOf(FstaffGui.REPORT_FILTER_AND.ToString());
 				if (logic_index >= 0)
 				{
 					longest_logic = 2;
@@ -1529,11 +1533,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 			if (longest_logic == 1)
 			{
-				logic_index = logicalFormula.IndexOf(FstaffCommon.LOGIC_OPERATOR.OR.ToString());
+				logic_index = logicalFormula.IndexOf(FstaffGui.REPORT_FILTER_OR.ToString());
 				// Both sides are trimmed, so the spaces around the operator do not become part of
 				// a key. Trimming also lets a side match TRUE_STR or FALSE_STR exactly.
 				leftFormula = logicalFormula.Substring(0, logic_index).Trim();
-				rightFormula = logicalFormula.Substring(logic_index + FstaffCommon.LOGIC_OPERATOR.OR.ToString().Length).Trim();
+				rightFormula = logicalFormula.Substring(logic_index + FstaffGui.REPORT_FILTER_OR.ToString().Length).Trim();
 				if (isSpecialStr(leftFormula))
 				{
 					leftRetFlg = getBoolFromSpecialStr(leftFormula);
@@ -1567,9 +1571,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			}
 			else if (longest_logic == 2)
 			{
-				logic_index = logicalFormula.IndexOf(FstaffCommon.LOGIC_OPERATOR.AND.ToString());
+				logic_index = logicalFormula.IndexOf(FstaffGui.REPORT_FILTER_AND.ToString());
 				leftFormula = logicalFormula.Substring(0, logic_index).Trim();
-				rightFormula = logicalFormula.Substring(logic_index + FstaffCommon.LOGIC_OPERATOR.AND.ToString().Length).Trim();
+				rightFormula = logicalFormula.Substring(logic_index + FstaffGui.REPORT_FILTER_AND.ToString().Length).Trim();
 				if (isSpecialStr(leftFormula))
 				{
 					leftRetFlg = getBoolFromSpecialStr(leftFormula);

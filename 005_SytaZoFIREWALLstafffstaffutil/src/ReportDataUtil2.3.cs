@@ -230,6 +230,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 		#region << 方向から該当データ->レポート用データ結果を取得する >>
 		/// <summary>
+		/// 集計種別と方向から該当するFIREWALL状態データ結果を取得する
+		/// </summary>
+		public static ReportStateData getData(CalcDirData.TYPE type, LogBaseData.DIRECTION direction, FirewallData firewallData)
+		{
+			return getDataFromDirection(getOmitPrefix(type, firewallData), direction, firewallData);
+		}
+
+		/// <summary>
 		/// 方向情報から該当するFIREWALL状態データ結果を取得する
 		/// </summary>
 		/// <param name="prefix">検査対象識別子</param>

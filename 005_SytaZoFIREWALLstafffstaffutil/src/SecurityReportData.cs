@@ -1206,7 +1206,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
         private void calcGraph(SEC_GRAPH_TYPE graphType, LogBaseData logData, LogAnalyzeOption logOption, OptionData optionData) {
 
             // グラフの集計単位がなしの場合、集計しないで終了
-            if (logOption.reportInterval == LogAnalyzeOption.REPORT_INTERVAL.None && !optionData.isAnalyzeOldType) {
+            if (logOption.reportInterval == LogAnalyzeOption.ReportInterval.daily && !optionData.isAnalyzeOldType) {
                 return;
             }
 

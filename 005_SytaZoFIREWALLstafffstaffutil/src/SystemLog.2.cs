@@ -150,7 +150,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         /// <param name="messageId">メッセージID</param>
         /// <param name="values">値</param>
-        public void writeLog(string messageId, object[] values)
+        public void writeLog(string messageId, params object[] values)
         {
             this.writeLog(STATUS.Other, messageId, values, null, FUNCTION.Default);
         }
@@ -175,7 +175,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// <param name="firewallData">対象FWの情報</param>
         /// <param name="messageId">メッセージID</param>
         /// <param name="values">値</param>
-        public void writeLog(STATUS status, FirewallData firewallData, string messageId, object[] values)
+        public void writeLog(STATUS status, FirewallData firewallData, string messageId, params object[] values)
         {
             this.writeLog(status, messageId, values, firewallData, FUNCTION.Default);
         }
@@ -197,7 +197,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// <param name="status">処理状態</param>
         /// <param name="messageId">メッセージID</param>
         /// <param name="values">値</param>
-        public void writeLog(STATUS status, string messageId, object[] values)
+        public void writeLog(STATUS status, string messageId, params object[] values)
         {
             this.writeLog(status, messageId, values, null, FUNCTION.Default);
         }

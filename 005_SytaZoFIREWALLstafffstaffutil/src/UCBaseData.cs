@@ -259,8 +259,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             this.syslogSrcIpList = new List<string>();
             // Internal and External labels come from the localized word table. The DMZ and VPN
             // labels are fixed strings that do not change with the display language.
-            this.ifIntTitle = SytaZo.FIREWALLstaff.FstaffMLStatic.MW.WORD_INTERNAL;
-            this.ifExtTitle = SytaZo.FIREWALLstaff.FstaffMLStatic.MW.WORD_EXTERNAL;
+            this.ifIntTitle = FstaffMLStatic.MW.WORD_INTERNAL;
+            this.ifExtTitle = FstaffMLStatic.MW.WORD_EXTERNAL;
             this.ifDmzTitle    = "DMZ";
             this.ifVpnTitle    = "VPN";
 
