@@ -188,7 +188,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
      LogBaseData.DIRECTION direc = direcLst[ loop ] ;
      decimal cnt = 0 ;
      // DataSize adds up band; any other unit adds up conCnt.
-     if(dataUnit == ReportCreateUtil.DATA_UNIT.DataSize){
+     if(dataUnit == ReportCreateUtil.DATA_UNIT.Band){
       if( returnAllSum ) {
        foreach( LogBaseData.DIRECTION tmpDirec in tmpDirecLst ) {
         // With returnAllSum set, every column gets the same combined total whatever direc is.

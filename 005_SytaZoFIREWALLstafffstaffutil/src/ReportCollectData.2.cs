@@ -21,9 +21,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             ulong totCon = 0;
             decimal totBand = 0;
 
-            if (isSrcDst == ReportCreateUtil.SRC_DST.SRC)
+            if (isSrcDst == ReportCreateUtil.SRC_DST.src)
             {
-                if (isCntBnd == ReportCreateUtil.DATA_UNIT.CONNECTION)
+                if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                 {
                     var row = (from d in data.Where(d => (d.direc == direc)
                                                && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
@@ -50,7 +50,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else
             {
-                if (isCntBnd == ReportCreateUtil.DATA_UNIT.CONNECTION)
+                if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                 {
                     var row = (from d in data.Where(d => (d.direc == direc)
                                                && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
@@ -96,9 +96,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             ulong cntRankCon = 0;
             decimal cntRankBand = 0;
 
-            if (isSrcDst == ReportCreateUtil.SRC_DST.SRC)
+            if (isSrcDst == ReportCreateUtil.SRC_DST.src)
             {
-                if (isCntBnd == ReportCreateUtil.DATA_UNIT.CONNECTION)
+                if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                 {
                     // Same filter and order as the count query above, so the top N here are the
                     // first N rows of that full list.
@@ -181,7 +181,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else
             {
-                if (isCntBnd == ReportCreateUtil.DATA_UNIT.CONNECTION)
+                if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                 {
                     var result = (from d in data.Where(d => (d.direc == direc)
                                                && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
@@ -261,7 +261,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 dataArray[totCount - 2, 0] = "";
                 dataArray[totCount - 2, 1] = TB_OTHER_KEY;
 
-                if (isCntBnd == ReportCreateUtil.DATA_UNIT.CONNECTION)
+                if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                 {
                     // Example: total 1000 connections with 850 in the top N gives 150 here.
                     dataArray[totCount - 2, 2] = (totCon - cntRankCon).ToString();
@@ -280,7 +280,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             dataArray[totCount - 1, 1] = TB_TOTAL_KEY;
 
             // Column order follows the same sort-key-first rule as the ranked rows.
-            if (isCntBnd == ReportCreateUtil.DATA_UNIT.CONNECTION)
+            if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
             {
                 dataArray[totCount - 1, 2] = totCon.ToString();
                 dataArray[totCount - 1, 3] = totBand.ToString();

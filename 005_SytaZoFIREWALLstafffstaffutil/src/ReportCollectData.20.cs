@@ -86,7 +86,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					decimal num2 = default(decimal);
 					if (flag)
 					{
-						if (dataUnit == ReportCreateUtil.DATA_UNIT.CNT)
+						if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 						{
 							num2 = (decimal)(ulong)data.Where((ReportLineGraphCD x) => x.dateTime == intervalStr && x.itemName == itemName).Select((ReportLineGraphCD x) => (long)x.conCnt).Sum();
 						}
@@ -95,7 +95,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 							num2 = data.Where((ReportLineGraphCD x) => x.dateTime == intervalStr && x.itemName == itemName).Select((ReportLineGraphCD x) => (decimal)x.band).Sum();
 						}
 					}
-					else if (dataUnit == ReportCreateUtil.DATA_UNIT.CNT)
+					else if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 					{
 						num2 = (decimal)(ulong)data.Where((ReportLineGraphCD x) => x.dateTime == intervalStr && (int)x.keyType == (int)srcDst && (int)x.direc == (int)direc && x.itemName == itemName).Select((ReportLineGraphCD x) => (long)x.conCnt).Sum();
 					}
@@ -123,7 +123,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			int num2 = 0;
 			ulong num3 = 0ul;
 			decimal num4 = default(decimal);
-			if (dataUnit == ReportCreateUtil.DATA_UNIT.CNT)
+			if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 			{
 				var enumerable = from x in data
 					where x.conCnt > (ulong) 0 && x.direc == direc
@@ -170,7 +170,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			int num9 = 1;
 			ulong num10 = 0ul;
 			decimal d2 = default(decimal);
-			if (dataUnit == ReportCreateUtil.DATA_UNIT.CNT)
+			if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 			{
 				foreach (var item in (from x in data
 					where x.conCnt > (ulong) 0 && x.direc == direc
@@ -249,7 +249,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				// covers only the entries past top.
 				array[num - 2, 0] = "";
 				array[num - 2, 1] = ReportCollectData.TB_OTHER_KEY;
-				if (dataUnit == ReportCreateUtil.DATA_UNIT.CNT)
+				if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 				{
 					array[num - 2, 2] = (num3 - num10).ToString();
 					array[num - 2, 3] = (num4 - d2).ToString();
@@ -264,7 +264,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			}
 			array[num - 1, 0] = "";
 			array[num - 1, 1] = ReportCollectData.TB_TOTAL_KEY;
-			if (dataUnit == ReportCreateUtil.DATA_UNIT.CNT)
+			if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 			{
 				array[num - 1, 2] = num3.ToString();
 				array[num - 1, 3] = num4.ToString();

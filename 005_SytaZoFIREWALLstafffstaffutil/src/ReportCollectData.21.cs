@@ -101,8 +101,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // With the COUNT unit, column 2 shows the connection count and column 3
                         // the bandwidth; any other unit swaps the two columns. The other and total
                         // rows follow the same swap.
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
                         tbResult[tbyindex, tbindex++] = dataRecord.risk;
 
                         preCnt = (long)dataRecord.conCnt;
@@ -115,8 +115,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         tbResult[tbyindex, tbindex++] = mangoCnt.ToString();
                         tbResult[tbyindex, tbindex++] = dataRecord.name;
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
                         tbResult[tbyindex, tbindex++] = dataRecord.risk;
                     }
 
@@ -137,8 +137,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         tbResult[tbyindex, tbindex++] = (tbyindex + 1).ToString();
                         tbResult[tbyindex, tbindex++] = dataRecord.name;
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
                         tbResult[tbyindex, tbindex++] = dataRecord.risk;
 
                         preCnt = (long)dataRecord.conCnt;
@@ -149,8 +149,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         tbResult[tbyindex, tbindex++] = mangoCnt.ToString();
                         tbResult[tbyindex, tbindex++] = dataRecord.name;
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
                         tbResult[tbyindex, tbindex++] = dataRecord.risk;
                     }
 
@@ -169,8 +169,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         tbResult[tbyindex, tbindex++] = (tbyindex + 1).ToString();
                         tbResult[tbyindex, tbindex++] = dataRecord.name;
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
                         tbResult[tbyindex, tbindex++] = dataRecord.risk;
 
                         preCnt = (long)dataRecord.conCnt;
@@ -181,8 +181,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         tbResult[tbyindex, tbindex++] = mangoCnt.ToString();
                         tbResult[tbyindex, tbindex++] = dataRecord.name;
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
-                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conCnt.ToString() : dataRecord.conBnd.ToString();
+                        tbResult[tbyindex, tbindex++] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? dataRecord.conBnd.ToString() : dataRecord.conCnt.ToString();
                         tbResult[tbyindex, tbindex++] = dataRecord.risk;
                     }
 
@@ -203,15 +203,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // Example: a total of 1000 connections with 850 in the shown rows leaves 150 for
                 // "other". Because these are ulong values, the subtraction cannot go negative when
                 // the shown rows are a subset of the total.
-                tbResult[tbResultCnt - 2, 2] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? (totalConCnt - totalStoCntInsideTable).ToString() : (totalConBnd - totalStoBndInsideTable).ToString();
-                tbResult[tbResultCnt - 2, 3] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? (totalConBnd - totalStoBndInsideTable).ToString() : (totalConCnt - totalStoCntInsideTable).ToString(); //reverse
+                tbResult[tbResultCnt - 2, 2] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? (totalConCnt - totalStoCntInsideTable).ToString() : (totalConBnd - totalStoBndInsideTable).ToString();
+                tbResult[tbResultCnt - 2, 3] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? (totalConBnd - totalStoBndInsideTable).ToString() : (totalConCnt - totalStoCntInsideTable).ToString(); //reverse
                 tbResult[tbResultCnt - 2, 4] = "";
             }
             // 合計行スペースを確保
             tbResult[tbResultCnt - 1, 0] = "";
             tbResult[tbResultCnt - 1, 1] = TB_TOTAL_KEY;      // 合計
-            tbResult[tbResultCnt - 1, 2] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? totalConCnt.ToString() : totalConBnd.ToString();
-            tbResult[tbResultCnt - 1, 3] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.COUNT ? totalConBnd.ToString() : totalConCnt.ToString(); //reverse
+            tbResult[tbResultCnt - 1, 2] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? totalConCnt.ToString() : totalConBnd.ToString();
+            tbResult[tbResultCnt - 1, 3] = tmpdataUnit == ReportCreateUtil.DATA_UNIT.Count ? totalConBnd.ToString() : totalConCnt.ToString(); //reverse
             tbResult[tbResultCnt - 1, 4] = "";
 
             return tbResult;

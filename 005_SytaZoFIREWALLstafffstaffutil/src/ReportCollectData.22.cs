@@ -39,10 +39,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // In count mode both branches of the conditional become decimal, so
                         // g.Count() is widened. For example, 7 records rank the same as a
                         // bandwidth sum of 7.
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.appName)
-                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? c.cntNum : c.cntBnd))
+                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.Count ? c.cntNum : c.cntBnd))
                     .Take(top);
 
                 // The totals use the same grouping and order as dataList but are not cut by top.
@@ -52,7 +52,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.appName)
                     .Select(g => new
@@ -98,8 +98,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // cnt1 is the ranking measure and cnt2 is the other measure. In count mode
                         // cnt1 is conCnt and cnt2 is conBnd. In bandwidth mode the two are
                         // swapped, and conCnt is cast to decimal so both arms have the same type.
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conCnt : d.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conBnd : (decimal)d.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conCnt : d.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conBnd : (decimal)d.conCnt;
                         appDat.risk = d.risk;
 
                         tmp.Add(appDat);
@@ -123,16 +123,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.appName)
-                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? c.cntNum : c.cntBnd));
+                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.Count ? c.cntNum : c.cntBnd));
 
                 var totalAppDatas = data.Where(c => c.cntType == 3)
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.appName)
                     .Select(g => new
@@ -174,8 +174,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             appDat.name1 = d.appName;
                             appDat.name2 = d.category;
                             appDat.name3 = d.conNum.ToString();
-                            appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conCnt : d.conBnd;
-                            appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conBnd : (decimal)d.conCnt;
+                            appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conCnt : d.conBnd;
+                            appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conBnd : (decimal)d.conCnt;
                             appDat.risk = d.risk;
 
                             tmp.Add(appDat);
@@ -197,7 +197,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 var dataList = data
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderBy(g => g.Key.appName)
-                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? c.cntNum : c.cntBnd));
+                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.Count ? c.cntNum : c.cntBnd));
 
                 var totalAppDatas = data
                     .GroupBy(c => new { c.appName, c.risk })
@@ -239,8 +239,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             appDat.name1 = d.appName;
                             appDat.name2 = d.category;
                             appDat.name3 = d.conNum.ToString();
-                            appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conCnt : d.conBnd;
-                            appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conBnd : (decimal)d.conCnt;
+                            appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conCnt : d.conBnd;
+                            appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conBnd : (decimal)d.conCnt;
                             appDat.risk = d.risk;
 
                             tmp.Add(appDat);
@@ -264,10 +264,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.appName)
-                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? c.cntNum : c.cntBnd))
+                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.Count ? c.cntNum : c.cntBnd))
                     .Take(top);
 
                 List<ApplicationForTable> app = new List<ApplicationForTable>();
@@ -299,7 +299,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => new
@@ -325,8 +325,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         ard.name1 = totalData.name1;
                         ard.name2 = "";
                         ard.name3 = "";
-                        ard.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? (decimal)totalData.cntAll : totalData.bndAll;
-                        ard.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? totalData.bndAll : (decimal)totalData.cntAll;
+                        ard.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? (decimal)totalData.cntAll : totalData.bndAll;
+                        ard.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? totalData.bndAll : (decimal)totalData.cntAll;
                         ard.risk = totalData.risk;
 
                         ard2.Add(ard);
@@ -341,7 +341,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.appName);
 
@@ -427,8 +427,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         appDat.name1 = o.name1;
                         appDat.name2 = o.name2;
                         appDat.name3 = o.src;
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? o.conCnt : o.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? o.conBnd : o.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? o.conCnt : o.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? o.conBnd : o.conCnt;
                         appDat.risk = o.risk;
 
                         tmp.Add(appDat);
@@ -456,10 +456,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.appName)
-                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? c.cntNum : c.cntBnd));
+                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.Count ? c.cntNum : c.cntBnd));
 
                 List<ApplicationForTable> app = new List<ApplicationForTable>();
                 foreach (var datum in dataList)
@@ -486,7 +486,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => new
@@ -509,8 +509,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     ard.name1 = totalData.name1;
                     ard.name2 = "";
                     ard.name3 = "";
-                    ard.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? (decimal)totalData.cntAll : totalData.bndAll;
-                    ard.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? totalData.bndAll : (decimal)totalData.cntAll;
+                    ard.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? (decimal)totalData.cntAll : totalData.bndAll;
+                    ard.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? totalData.bndAll : (decimal)totalData.cntAll;
                     ard.risk = totalData.risk;
 
                     ard2.Add(ard);
@@ -520,7 +520,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.appName);
 
@@ -594,8 +594,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         appDat.name1 = o.name1;
                         appDat.name2 = o.name2;
                         appDat.name3 = o.src;
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? o.conCnt : o.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? o.conBnd : o.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? o.conCnt : o.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? o.conBnd : o.conCnt;
                         appDat.risk = o.risk;
 
                         tmp.Add(appDat);
@@ -619,7 +619,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 var dataList = data.Where(c => c.cntType == 3)
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderBy(g => g.Key.appName)
-                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? c.cntNum : c.cntBnd));
+                    .Select(g => g.OrderByDescending(c => dataUnit == ReportCreateUtil.DATA_UNIT.Count ? c.cntNum : c.cntBnd));
 
                 List<ApplicationForTable> app = new List<ApplicationForTable>();
                 foreach (var datum in dataList)
@@ -665,8 +665,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     ard.name1 = totalData.name1;
                     ard.name2 = "";
                     ard.name3 = "";
-                    ard.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? (decimal)totalData.cntAll : totalData.bndAll;
-                    ard.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? totalData.bndAll : (decimal)totalData.cntAll;
+                    ard.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? (decimal)totalData.cntAll : totalData.bndAll;
+                    ard.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? totalData.bndAll : (decimal)totalData.cntAll;
                     ard.risk = totalData.risk;
 
                     ard2.Add(ard);
@@ -736,8 +736,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         appDat.name1 = o.name1;
                         appDat.name2 = o.name2;
                         appDat.name3 = o.src;
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? o.conCnt : o.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? o.conBnd : o.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? o.conCnt : o.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? o.conBnd : o.conCnt;
                         appDat.risk = o.risk;
 
                         tmp.Add(appDat);
@@ -764,7 +764,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => g.OrderByDescending(c =>
@@ -791,7 +791,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => new
@@ -829,8 +829,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         appDat.name1 = d.category;
                         appDat.name2 = d.appName;
                         appDat.name3 = d.conNum.ToString();
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conCnt : d.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conBnd : (decimal)d.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conCnt : d.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conBnd : (decimal)d.conCnt;
                         appDat.risk = d.risk;
 
                         tmp.Add(appDat);
@@ -853,7 +853,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => g.OrderByDescending(c =>
@@ -879,7 +879,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => new
@@ -913,8 +913,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         appDat.name1 = d.category;
                         appDat.name2 = d.appName;
                         appDat.name3 = d.conNum.ToString();
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conCnt : d.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conBnd : (decimal)d.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conCnt : d.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conBnd : (decimal)d.conCnt;
                         appDat.risk = d.risk;
 
                         tmp.Add(appDat);
@@ -989,8 +989,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         appDat.name1 = d.category;
                         appDat.name2 = d.appName;
                         appDat.name3 = d.conNum.ToString();
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conCnt : d.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conBnd : (decimal)d.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conCnt : d.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conBnd : (decimal)d.conCnt;
                         appDat.risk = d.risk;
 
                         tmp.Add(appDat);
@@ -1087,8 +1087,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     appDat.name2 = "";
                     // name3 holds cntNum, the per-record count that is left out of the totals.
                     appDat.name3 = datum.numAll.ToString();
-                    appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? (decimal)datum.cntAll : datum.bndAll;
-                    appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? datum.bndAll : (decimal)datum.cntAll;
+                    appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? (decimal)datum.cntAll : datum.bndAll;
+                    appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? datum.bndAll : (decimal)datum.cntAll;
                     appDat.risk = "";
 
                     tmp.Add(appDat);
@@ -1108,7 +1108,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { name1 = c.appName })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => new
@@ -1123,7 +1123,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { name1 = c.appName })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => new
@@ -1158,8 +1158,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     appDat.name1 = datum.name1;
                     appDat.name2 = "";
                     appDat.name3 = datum.numAll.ToString();
-                    appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? (decimal)datum.cntAll : datum.bndAll;
-                    appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? datum.bndAll : (decimal)datum.cntAll;
+                    appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? (decimal)datum.cntAll : datum.bndAll;
+                    appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? datum.bndAll : (decimal)datum.cntAll;
                     appDat.risk = "";
 
                     tmp.Add(appDat);
@@ -1220,8 +1220,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     appDat.name1 = datum.name1;
                     appDat.name2 = "";
                     appDat.name3 = datum.numAll.ToString();
-                    appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? (decimal)datum.cntAll : datum.bndAll;
-                    appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? datum.bndAll : (decimal)datum.cntAll;
+                    appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? (decimal)datum.cntAll : datum.bndAll;
+                    appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? datum.bndAll : (decimal)datum.cntAll;
                     appDat.risk = "";
 
                     tmp.Add(appDat);
@@ -1239,7 +1239,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { name1 = c.src })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => g.OrderByDescending(c =>
@@ -1263,7 +1263,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { name1 = c.src })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => new
@@ -1298,8 +1298,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         appDat.name1 = d.category;
                         appDat.name2 = "";
                         appDat.name3 = d.src;
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conCnt : d.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conBnd : d.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conCnt : d.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conBnd : d.conCnt;
                         appDat.risk = "";
 
                         tmp.Add(appDat);
@@ -1321,7 +1321,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => g.OrderByDescending(c =>
@@ -1347,7 +1347,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.name1)
                     .Select(g => new
@@ -1381,8 +1381,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         appDat.name1 = d.category;
                         appDat.name2 = "";
                         appDat.name3 = d.src;
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conCnt : d.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conBnd : d.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conCnt : d.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conBnd : d.conCnt;
                         appDat.risk = "";
 
                         tmp.Add(appDat);
@@ -1452,8 +1452,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         appDat.name1 = d.category;
                         appDat.name2 = "";
                         appDat.name3 = d.src;
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conCnt : d.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conBnd : d.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conCnt : d.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conBnd : d.conCnt;
                         appDat.risk = "";
 
                         tmp.Add(appDat);
@@ -1540,8 +1540,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     appDat.name1 = datum.name1;
                     appDat.name2 = "";
                     appDat.name3 = datum.numAll.ToString();
-                    appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? (decimal)datum.cntAll : datum.bndAll;
-                    appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? datum.bndAll : (decimal)datum.cntAll;
+                    appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? (decimal)datum.cntAll : datum.bndAll;
+                    appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? datum.bndAll : (decimal)datum.cntAll;
                     appDat.risk = "";
 
                     tmp.Add(appDat);
@@ -1560,7 +1560,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { c.src })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.src)
                     .Select(g => g.OrderByDescending(c =>
@@ -1584,7 +1584,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     .GroupBy(c => new { c.src })
                     .OrderByDescending(g =>
                     {
-                        return dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? g.Count() : g.Sum(c => c.cntBnd);
+                        return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
                     .ThenBy(g => g.Key.src)
                     .Select(g => new
@@ -1617,8 +1617,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         appDat.name1 = d.src;
                         appDat.name2 = "";
                         appDat.name3 = d.appName;
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conCnt : d.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? d.conBnd : d.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conCnt : d.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? d.conBnd : d.conCnt;
                         appDat.risk = d.risk;
 
                         tmp.Add(appDat);
@@ -1692,8 +1692,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     appDat.name1 = totalData.name1;
                     appDat.name2 = "";
                     appDat.name3 = "";
-                    appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? (decimal)totalData.cntAll : totalData.bndAll;
-                    appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? totalData.bndAll : (decimal)totalData.cntAll;
+                    appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? (decimal)totalData.cntAll : totalData.bndAll;
+                    appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? totalData.bndAll : (decimal)totalData.cntAll;
                     appDat.risk = totalData.risk;
 
                     ard2.Add(appDat);
@@ -1765,8 +1765,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         appDat.name1 = o.name1;
                         appDat.name2 = o.name2;
                         appDat.name3 = o.src;
-                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? o.conCnt : o.conBnd;
-                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.COUNT_DATA ? o.conBnd : o.conCnt;
+                        appDat.cnt1 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? o.conCnt : o.conBnd;
+                        appDat.cnt2 = dataUnit == ReportCreateUtil.DATA_UNIT.Count ? o.conBnd : o.conCnt;
                         appDat.risk = o.risk;
 
                         tmp.Add(appDat);

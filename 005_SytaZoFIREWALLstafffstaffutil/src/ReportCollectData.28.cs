@@ -97,7 +97,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     decimal cnt;
                     cnt = 0;
-                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Byte)
+                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                     {
                         decimal tmptry;
                         tmptry = 0;
@@ -572,7 +572,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 for (int j = 1; j < dataLength; j++)
                 {
                     ulong cnt = 0;
-                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Byte)
+                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                     {
                         ulong cnttemp = 0;
                         // Unlike makeChartLine, a value with a fractional part or a minus sign

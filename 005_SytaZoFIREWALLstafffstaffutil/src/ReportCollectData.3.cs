@@ -319,7 +319,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						totalData.TryGetValue(pGrpData.name1, out passVal);
 
 						decimal totalVal = 0;
-						if (isCntBnd == ReportCreateUtil.DATA_UNIT.CNT)
+						if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
 							totalVal = passVal.cntAll;
 						else
 							totalVal = passVal.bndAll;
@@ -367,7 +367,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 							// サブトータル項目のデータが総合計数値と異なっていた場合、残りを「Others」として追加する。
 							// 「標準」の場合
-							if (isCntBnd == ReportCreateUtil.DATA_UNIT.CNT)
+							if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
 							{
 								// Subtotal totalCount
 								if (subTtl != (decimal)tempCnt)
@@ -395,7 +395,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 							}
 
 							// その上でSubtotalを行末に挿入します。
-							if (isCntBnd == ReportCreateUtil.DATA_UNIT.CNT)
+							if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
 								collectedData.Add(new string[] { "", "", TB_SUBTOTAL_KEY, passVal.cntAll.ToString(), passVal.bndAll.ToString() });
 							else
 								collectedData.Add(new string[] { "", "", TB_SUBTOTAL_KEY, passVal.bndAll.ToString(), passVal.cntAll.ToString() });
@@ -426,7 +426,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					// 値の差分をOtherに上乗せして表示する。
 
 					// 「標準」の場合
-					if (isCntBnd == ReportCreateUtil.DATA_UNIT.CNT)
+					if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
 					{
 						// Other totalCount
 						if (subOtr != (decimal)allCntTotal)
@@ -452,7 +452,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				}
 			}
 			// 合計値
-			if (isCntBnd == ReportCreateUtil.DATA_UNIT.CNT)
+			if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
 				collectedData.Add(new string[] { "", TB_TOTAL_KEY, "", allCntTotal.ToString(), allBndTotal.ToString() });
 			else
 				collectedData.Add(new string[] { "", TB_TOTAL_KEY, "", allBndTotal.ToString(), allCntTotal.ToString() });

@@ -17,14 +17,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // equal totals always come out in the same order.
             IList<IGrouping<string, ApplicationReportCD>> q = dbMan.getApplicationReportCDList()
                 .Where(n => n.sortType == sortType && n.cntType == cntType && n.direc == direc && n.appName != "%Fstaff_OTHER%")
-                .GroupBy(n => n.appName).OrderByDescending(h => (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? h.Sum(n2 => (decimal) n2.conBnd) : (decimal) h.Sum(n2 => (long) n2.conCnt)).ThenBy(h => h.Key).ToList();
+                .GroupBy(n => n.appName).OrderByDescending(h => (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? h.Sum(n2 => (decimal) n2.conBnd) : (decimal) h.Sum(n2 => (long) n2.conCnt)).ThenBy(h => h.Key).ToList();
             IList<ApplicationPair> ret = new List<ApplicationPair>();
             foreach (IGrouping<string, ApplicationReportCD> g in q)
             {
                 // The total is computed again here rather than carried over from the sort. The
                 // explicit decimal-to-ulong cast throws OverflowException if the value is out of
                 // range. Every group is returned; inTop does not limit the list in this method.
-                ret.Add(new ApplicationPair(g.Key, (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? (ulong) g.Sum(n => (decimal) n.conBnd) : (ulong) g.Sum(n => (long) n.conCnt)));
+                ret.Add(new ApplicationPair(g.Key, (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? (ulong) g.Sum(n => (decimal) n.conBnd) : (ulong) g.Sum(n => (long) n.conCnt)));
             }
             return ret;
         }
@@ -34,11 +34,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // kept, so they form their own group and are ranked with the real applications.
             IList<IGrouping<string, ApplicationReportCD>> q = dbMan.getApplicationReportCDList()
                 .Where(n => n.sortType == sortType && n.cntType == cntType && n.direc == direc)
-                .GroupBy(n => n.appName).OrderByDescending(h => (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? h.Sum(n2 => (decimal)n2.conBnd) : (decimal)h.Sum(n2 => (long)n2.conCnt)).ThenBy(h => h.Key).ToList();
+                .GroupBy(n => n.appName).OrderByDescending(h => (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? h.Sum(n2 => (decimal)n2.conBnd) : (decimal)h.Sum(n2 => (long)n2.conCnt)).ThenBy(h => h.Key).ToList();
             IList<ApplicationPairOtherConnection> ret = new List<ApplicationPairOtherConnection>();
             foreach (IGrouping<string, ApplicationReportCD> g in q)
             {
-                ret.Add(new ApplicationPairOtherConnection(g.Key, (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? (ulong)g.Sum(n => (decimal)n.conBnd) : (ulong)g.Sum(n => (long)n.conCnt)));
+                ret.Add(new ApplicationPairOtherConnection(g.Key, (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? (ulong)g.Sum(n => (decimal)n.conBnd) : (ulong)g.Sum(n => (long)n.conCnt)));
             }
             return ret;
         }
@@ -52,7 +52,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 where n.sortType == sortType && n.cntType == cntType && n.direc == direc && n.appName != "%Fstaff_OTHER%"
                 group n by new ApplicationReportCD.Key(n.category, n.appName)).OrderBy(g => g.Key.Category).ThenBy<IGrouping<ApplicationReportCD.Key, ApplicationReportCD>, string>(h => h.Key.AppName)
                 select
-                    new o5(g.Key.Category, g.Key.AppName, g.Count(), (long) g.Sum(h => (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? ((decimal)h.conBnd) : ((decimal)h.conCnt)), g.Sum(h => (decimal) h.conCnt), (g.Key.Category == ReportCreateUtil.P2P || g.Key.Category == ReportCreateUtil.FILE_SHARING || g.Key.Category == ReportCreateUtil.STREAMING || g.Key.Category == ReportCreateUtil.MAIL) ? "t" : "f")).ToList<o5>();
+                    new o5(g.Key.Category, g.Key.AppName, g.Count(), (long) g.Sum(h => (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? ((decimal)h.conBnd) : ((decimal)h.conCnt)), g.Sum(h => (decimal) h.conCnt), (g.Key.Category == ReportCreateUtil.P2P || g.Key.Category == ReportCreateUtil.FILE_SHARING || g.Key.Category == ReportCreateUtil.STREAMING || g.Key.Category == ReportCreateUtil.MAIL) ? "t" : "f")).ToList<o5>();
         }
 
         public IList<o5> QueryCategoryApplicationPair(uint sortType, uint cntType, uint direc,ReportCreateUtil.DATA_UNIT dataUnit, int inTop)
@@ -65,11 +65,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             return (from g in from n in dbMan.getApplicationReportCDList()
                 where n.sortType == sortType && n.cntType == cntType && n.direc == direc
                 group n by n.category into h
-                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? h.Sum(n2 => (decimal) n2.conBnd) : ((decimal) h.Sum(n2 => (long) n2.conCnt)) descending, h.Key
+                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? h.Sum(n2 => (decimal) n2.conBnd) : ((decimal) h.Sum(n2 => (long) n2.conCnt)) descending, h.Key
                 select (from n in h
                 where n.sortType == sortType && n.cntType == cntType && n.direc == direc && n.appName != "%Fstaff_OTHER%"
                 group n by new ApplicationReportCD.Key(n.category, n.appName) into g
-                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? g.Sum(n => (decimal) n.conBnd) : ((decimal) g.Sum(n => (long) n.conCnt)) descending, g.Key.AppName select new o5(g.Key.Category, g.Key.AppName, g.Count(), (long) g.Sum(n => (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? ((decimal) n.conBnd) : ((decimal) n.conCnt)), g.Sum(n => (decimal) n.conCnt), (g.Key.Category == ReportCreateUtil.P2P || g.Key.Category == ReportCreateUtil.FILE_SHARING || g.Key.Category == ReportCreateUtil.STREAMING || g.Key.Category == ReportCreateUtil.MAIL) ? "t" : "f")
+                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n => (decimal) n.conBnd) : ((decimal) g.Sum(n => (long) n.conCnt)) descending, g.Key.AppName select new o5(g.Key.Category, g.Key.AppName, g.Count(), (long) g.Sum(n => (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? ((decimal) n.conBnd) : ((decimal) n.conCnt)), g.Sum(n => (decimal) n.conCnt), (g.Key.Category == ReportCreateUtil.P2P || g.Key.Category == ReportCreateUtil.FILE_SHARING || g.Key.Category == ReportCreateUtil.STREAMING || g.Key.Category == ReportCreateUtil.MAIL) ? "t" : "f")
             into n
                 where n != null
                 select n).Take(inTop) select g).SelectMany(i => i).ToList<o5>();
@@ -85,12 +85,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             return (from g in from n in dbMan.getApplicationReportCDList()
                                 where n.sortType == sortType && n.cntType == cntType && n.direc == direc
                                 group n by n.category into h
-                                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? h.Sum(n2 => (decimal) n2.conBnd) : ((decimal) h.Sum(n2 => (long) n2.conCnt)) descending, h.Key
+                                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? h.Sum(n2 => (decimal) n2.conBnd) : ((decimal) h.Sum(n2 => (long) n2.conCnt)) descending, h.Key
                                 select (from n in h
                                         where n.sortType == sortType && n.cntType == cntType && n.direc == direc && n.appName != "%Fstaff_OTHER%"
                                         group n by new ApplicationReportCD.Key(n.category, n.appName) into g
-                                        orderby (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? g.Sum(n => (decimal)n.conBnd) : ((decimal)g.Sum(n => (long)n.conCnt)) descending, g.Key.AppName
-                                        select new o5(g.Key.Category, g.Key.AppName, g.Count(), (long)g.Sum(n => (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? ((decimal)n.conBnd) : ((decimal)n.conCnt)), g.Sum(n => (decimal)n.conCnt), (g.Key.Category == ReportCreateUtil.P2P || g.Key.Category == ReportCreateUtil.FILE_SHARING || g.Key.Category == ReportCreateUtil.STREAMING || g.Key.Category == ReportCreateUtil.MAIL) ? "t" : "f")
+                                        orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n => (decimal)n.conBnd) : ((decimal)g.Sum(n => (long)n.conCnt)) descending, g.Key.AppName
+                                        select new o5(g.Key.Category, g.Key.AppName, g.Count(), (long)g.Sum(n => (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? ((decimal)n.conBnd) : ((decimal)n.conCnt)), g.Sum(n => (decimal)n.conCnt), (g.Key.Category == ReportCreateUtil.P2P || g.Key.Category == ReportCreateUtil.FILE_SHARING || g.Key.Category == ReportCreateUtil.STREAMING || g.Key.Category == ReportCreateUtil.MAIL) ? "t" : "f")
             into n
                                         where n != null
                                         select n).Take(inTop)
@@ -128,7 +128,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             var q2 = (from n in dbMan.getApplicationReportCDList()
                 where n.sortType == sortType && n.cntType == cntType && n.direc == direct && n.category != "%Fstaff_OTHER%"
                 group n by new t<string>(n.category) into g
-                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending, g.Key.Item1
+                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending, g.Key.Item1
                 select g).Take(inTop);
             IList<o5> ret = new List<o5>();
             foreach (IGrouping<t<string>, ApplicationReportCD> ig in q2)
@@ -138,7 +138,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     // conCnt is widened to ulong so that both branches share one type before the
                     // cast to long.
-                    o5 ip = new o5(qq.category, s, 1, (long) ((dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? qq.conBnd : (ulong) qq.conCnt), qq.conCnt, "T");
+                    o5 ip = new o5(qq.category, s, 1, (long) ((dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? qq.conBnd : (ulong) qq.conCnt), qq.conCnt, "T");
                     ret.Add(ip);
                 }
             }
@@ -154,7 +154,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             var q2 = (from n in dbMan.getApplicationReportCDList()
                       where n.sortType == sortType && n.cntType == cntType && n.direc == direct
                       group n by new t<string>(n.category) into g
-                      orderby (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? g.Sum(n2 => (decimal)n2.conBnd) : ((decimal)g.Sum(n2 => (long)n2.conCnt)) descending, g.Key.Item1
+                      orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal)n2.conBnd) : ((decimal)g.Sum(n2 => (long)n2.conCnt)) descending, g.Key.Item1
                       select g).Take(inTop);
             IList<o5> ret = new List<o5>();
             foreach (IGrouping<t<string>, ApplicationReportCD> ig in q2)
@@ -162,7 +162,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 string s = ig.Key.Item1;
                 foreach (var qq in ig)
                 {
-                    o5 ip = new o5(qq.category, s, 1, (long)((dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? qq.conBnd : (ulong)qq.conCnt), qq.conCnt, "T");
+                    o5 ip = new o5(qq.category, s, 1, (long)((dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? qq.conBnd : (ulong)qq.conCnt), qq.conCnt, "T");
                     ret.Add(ip);
                 }
             }
@@ -206,7 +206,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                       group n by new t<string>(n.category)
                 into g
                       orderby
-                          (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending, g.Key.Item1
+                          (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending, g.Key.Item1
                       select g).Take(inTop);
 
             IList<w6> ret = new List<w6>();
@@ -222,7 +222,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                           group n by new l<string, string>(n.category, n.appName)
                     into g
                           orderby
-                              (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending
+                              (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending
                           select g;
                 // cutoff counts application groups, not rows, so a category can emit more than
                 // sortCategoryApplication rows. The limit is checked after the first group is
@@ -256,7 +256,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                       group n by new t<string>(n.category)
                 into g
                       orderby
-                          (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? g.Sum(n2 => (decimal)n2.conBnd) : ((decimal)g.Sum(n2 => (long)n2.conCnt)) descending, g.Key.Item1
+                          (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal)n2.conBnd) : ((decimal)g.Sum(n2 => (long)n2.conCnt)) descending, g.Key.Item1
                       select g).Take(inTop);
 
             IList<w6> ret = new List<w6>();
@@ -269,7 +269,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                           group n by new l<string, string>(n.category, n.appName)
                     into g
                           orderby
-                              (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? g.Sum(n2 => (decimal)n2.conBnd) : ((decimal)g.Sum(n2 => (long)n2.conCnt)) descending
+                              (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal)n2.conBnd) : ((decimal)g.Sum(n2 => (long)n2.conCnt)) descending
                           select g;
                 int cutoff = 0;
                 foreach (var ig2 in q22)
@@ -345,7 +345,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 group n by new t<string>(n.category)
                 into g
                 orderby
-                    (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending, g.Key.Item1
+                    (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending, g.Key.Item1
                 select g).Take(inTop);
 
             // The let clause builds each category's ordered application groups, and the two from
@@ -359,7 +359,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                           group n by new l<string, string>(n.category, n.appName)
                       into g
                           orderby
-                              (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending
+                              (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending
                               select g)
                                   from ig2 in q22
                                   from qq in ig2
@@ -379,7 +379,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     from n in dbMan.getApplicationReportCDList()
                     where n.sortType == sortType && n.cntType == cntType && n.direc == direc
                           && n.src == g.Key.Item1 select n
-                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? r.Sum(n2 => (long)n2.conBnd) : r.Sum(n2 => (long)n2.conCnt) descending
+                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? r.Sum(n2 => (long)n2.conBnd) : r.Sum(n2 => (long)n2.conCnt) descending
                 select
                     new
                     {
@@ -405,7 +405,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             var q = from n in dbMan.getApplicationReportCDList()
                 where n.sortType == sortType && n.cntType == cntType && n.direc == direc
                       && n.src != "%Fstaff_OTHER%"
-                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? n.conBnd : n.conCnt descending,
+                orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? n.conBnd : n.conCnt descending,
                     n.src
                 select n;
             return q.Take(inTop).ToList();
@@ -422,7 +422,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 group n by new l<string, string>(n.category, n.src)
                 into g
                 orderby
-                    (dataUnit == ReportCreateUtil.DATA_UNIT.BANDWIDTH) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending
+                    (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending
                 select g;
             // The ratio field is always 0 here, because no ratio is computed for grouped sources.
             var ret = q2.Select(qq => new w6(qq.Key.Item1, qq.Key.Item2, qq.Sum(n => (long) n.conCnt), qq.Sum(n => (long) n.conBnd), 0, "T"));

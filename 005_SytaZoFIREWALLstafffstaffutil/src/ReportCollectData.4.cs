@@ -159,13 +159,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // hsiTotal is the figure in the ranking unit (count when ITEM_NO, otherwise
                     // bandwidth). hsiTotal2 is the other unit, shown in the next column.
                     decimal hsiTotal = 0;
-                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                         hsiTotal = dt.cntAll;
                     else
                         hsiTotal = dt.bndAll;
 
                     decimal hsiTotal2 = 0;
-                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                         hsiTotal2 = dt.bndAll;
                     else
                         hsiTotal2 = dt.cntAll;
@@ -220,10 +220,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
 
             //最終合計
-            decimal allCnt_Sign = (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO ? (decimal)allCntTotal : allBndTotal);
+            decimal allCnt_Sign = (isCntBnd == ReportCreateUtil.DATA_UNIT.Count ? (decimal)allCntTotal : allBndTotal);
             // The grand totals are swapped like the per-block figures, so that column five always
             // holds the ranking unit.
-            decimal allBnd_Sign = (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO ? allBndTotal : (decimal)allCntTotal);
+            decimal allBnd_Sign = (isCntBnd == ReportCreateUtil.DATA_UNIT.Count ? allBndTotal : (decimal)allCntTotal);
 
             // A top-level "other" row appears only when a top-N limit is set and the number of
             // groups reached it. Its value is the grand total minus all rows shown. For example,
@@ -361,13 +361,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     totalData.TryGetValue(hsiKey, out dt);
 
                     decimal hsiTotal = 0;
-                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                         hsiTotal = dt.cntAll;
                     else
                         hsiTotal = dt.bndAll;
 
                     decimal hsiTotal2 = 0;
-                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                         hsiTotal2 = dt.bndAll;
                     else
                         hsiTotal2 = dt.cntAll;
@@ -411,8 +411,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
 
             //最終合計
-            decimal allCnt_Sign = (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO ? (decimal)allCntTotal : allBndTotal);
-            decimal allBnd_Sign = (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO ? allBndTotal : (decimal)allCntTotal);
+            decimal allCnt_Sign = (isCntBnd == ReportCreateUtil.DATA_UNIT.Count ? (decimal)allCntTotal : allBndTotal);
+            decimal allBnd_Sign = (isCntBnd == ReportCreateUtil.DATA_UNIT.Count ? allBndTotal : (decimal)allCntTotal);
 
             // Same top-N remainder rule as in wa5kiLstLst: grand total minus everything shown.
             if (top != 0 && sTop >= top)
@@ -530,7 +530,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // Ranking uses the stored total for this header in the chosen unit, not
                         // the first row's figure, so equal totals share a rank.
                         decimal sNameNumTotal = 0;
-                        if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                        if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                             sNameNumTotal = (decimal)nameTotal.cntAll;
                         else
                             sNameNumTotal = nameTotal.bndAll;
@@ -613,7 +613,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             nameNumTotal = nameTotal.numAll;
                             nameCntTotal = nameTotal.cntAll;
                             nameBndTotal = nameTotal.bndAll;
-                            if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                            if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                             {
                                 // "Other" is added only when the listed rows fall short of the
                                 // stored total. For example, a total of 50 with 42 listed gives 8.
@@ -682,7 +682,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                             // The subtotal uses the stored totals, so it matches the listed rows
                             // plus the "other" row.
-                            if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                            if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                             {
                                 //サブトータル軸2
                                 if (isMultiKey)
@@ -770,7 +770,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 if (top != 0 && outCnt >= top)
                 {
 
-                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                     {
                         // allNumTotal minus the shown item numbers is printed only in band mode.
                         decimal allCnt_Sign = allNumTotal - outTotalNum2;
@@ -812,7 +812,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 
             //最終合計
-            if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+            if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
             {
                 if (isItemStr)
                 {
@@ -893,7 +893,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         totalData.TryGetValue(lst.name1, out nameTotal);
 
                         decimal sNameNumTotal = 0;
-                        if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                        if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                             sNameNumTotal = (decimal)nameTotal.cntAll;
                         else
                             sNameNumTotal = nameTotal.bndAll;
@@ -955,7 +955,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             nameCntTotal = nameTotal.cntAll;
                             nameBndTotal = nameTotal.bndAll;
 
-                            if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                            if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                             {
                                 // "Other" is added only when the listed sum differs from the
                                 // stored total. For example, 30 stored and 24 listed gives 6.
@@ -983,7 +983,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             }
 
                             //サブトータル
-                            if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                            if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                                 retLst.Add(new string[] { "", "", TB_SUBTOTAL_KEY, nameTotal.cntAll.ToString(), nameTotal.bndAll.ToString(), "" });
                             else
                                 retLst.Add(new string[] { "", "", TB_SUBTOTAL_KEY, nameTotal.bndAll.ToString(), nameTotal.cntAll.ToString(), "" });
@@ -1010,7 +1010,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 if (top != 0 && outCnt >= top)
                 {
 
-                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+                    if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                     {
                         decimal allCnt_Sign = allNumTotal - outTotalNum2;
                         decimal allNum_Sign = allCntTotal - outTotalNum;
@@ -1050,7 +1050,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
 
             //最終合計
-            if (isCntBnd == ReportCreateUtil.DATA_UNIT.ITEM_NO)
+            if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
             {
                 if (isItemStr) //Count--------
                 {

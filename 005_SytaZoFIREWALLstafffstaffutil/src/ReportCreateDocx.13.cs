@@ -172,7 +172,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 											new ParagraphProperties(new Justification() { Val = JustificationValues.Right }),
 											new Run(
 											ReportCreateUtil.getDocFontInfo(_chartData.isMincho),
-											(dataUnit == ReportCreateUtil.DATA_UNIT.PAK) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
+											(dataUnit == ReportCreateUtil.DATA_UNIT.Count) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
 											))));
 									break;
 								case 3:
@@ -186,7 +186,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 											new ParagraphProperties(new Justification() { Val = JustificationValues.Right }),
 											new Run(
 											ReportCreateUtil.getDocFontInfo(_chartData.isMincho),
-											(dataUnit == ReportCreateUtil.DATA_UNIT.BYTE) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
+											(dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
 										))));
 									break;
 							}
@@ -220,7 +220,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 													new ParagraphProperties(new Justification() { Val = JustificationValues.Right }),
 													new Run(
 													ReportCreateUtil.getDocFontInfo(_chartData.isMincho),
-													(dataUnit == ReportCreateUtil.DATA_UNIT.PAK) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
+													(dataUnit == ReportCreateUtil.DATA_UNIT.Count) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
 												))));
 									break;
 								case 3:
@@ -232,7 +232,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 													new ParagraphProperties(new Justification() { Val = JustificationValues.Right }),
 													new Run(
 													ReportCreateUtil.getDocFontInfo(_chartData.isMincho),
-													(dataUnit == ReportCreateUtil.DATA_UNIT.BYTE) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
+													(dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
 												))));
 									break;
 							}
@@ -315,7 +315,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 											new ParagraphProperties(new Justification() { Val = JustificationValues.Right }),
 											new Run(
 											ReportCreateUtil.getDocFontInfo(_chartData.isMincho),
-											(dataUnit == ReportCreateUtil.DATA_UNIT.PAK) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
+											(dataUnit == ReportCreateUtil.DATA_UNIT.Count) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
 										))));
 									break;
 								case 3:
@@ -327,7 +327,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 											new ParagraphProperties(new Justification() { Val = JustificationValues.Right }),
 											new Run(
 											ReportCreateUtil.getDocFontInfo(_chartData.isMincho),
-											(dataUnit == ReportCreateUtil.DATA_UNIT.BYTE) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
+											(dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? new Text(FstaffUtil.numAddComma(resultLst[i, j])) : new Text(FstaffUtil.changeKbAddComma(resultLst[i, j],_chartData.isUnitKB))
 										))));
 									break;
 							}

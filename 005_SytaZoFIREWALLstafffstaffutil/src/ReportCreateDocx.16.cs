@@ -463,7 +463,7 @@ namespace  SytaZo.FIREWALLstaff.fstaff_util
                                     // With a count unit the value gets commas only. Any other unit
                                     // goes through changeKbAddComma, and _chartData.isUnitKB
                                     // selects the scale.
-                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.UNIT_COUNT)
+                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                     {
                                             paragraph1.Append(
                                             new Run(ReportCreateUtil.getDocFontInfo(_chartData.isMincho), new Text(FstaffUtil.numAddComma(result[i, j])))
@@ -493,7 +493,7 @@ namespace  SytaZo.FIREWALLstaff.fstaff_util
                                             new SpacingBetweenLines() { Line = "240", LineRule = LineSpacingRuleValues.Exact }, new Justification() { Val = JustificationValues.Right }
                                         ));
 
-                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.UNIT_COUNT)
+                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                     {
                                         paragraph1.Append(
                                             new Run(ReportCreateUtil.getDocFontInfo(_chartData.isMincho), new Text(FstaffUtil.changeKbAddComma(result[i, j], _chartData.isUnitKB)))

@@ -186,7 +186,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                             htmlWriter.WriteAttribute("valign", "middle");
                                             htmlWriter.WriteAttribute("align", "right");
                                             htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                            if (dataUnit == ReportCreateUtil.DATA_UNIT.AMOUNT)
+                                            if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                             {
                                                 htmlWriter.Write(FstaffUtil.numAddComma(tblCont[row, j]));
                                             }
@@ -207,7 +207,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                 htmlWriter.WriteAttribute("valign", "middle");
                                                 htmlWriter.WriteAttribute("align", "right");
                                                 htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                                if (dataUnit == ReportCreateUtil.DATA_UNIT.AMOUNT)
+                                                if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                                 {
                                                     htmlWriter.Write(FstaffUtil.changeKbAddComma(tblCont[row, j], _chartData.isUnitKB));
                                                 }
@@ -399,7 +399,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                             htmlWriter.WriteAttribute("valign", "middle");
                                             htmlWriter.WriteAttribute("align", "right");
                                             htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                            if (dataUnit == ReportCreateUtil.DATA_UNIT.AMOUNT)
+                                            if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                             {
                                                 htmlWriter.Write(FstaffUtil.numAddComma(tblCont[row, col]));
                                             }
@@ -415,7 +415,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                 htmlWriter.WriteAttribute("valign", "middle");
                                                 htmlWriter.WriteAttribute("align", "right");
                                                 htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                                if (dataUnit == ReportCreateUtil.DATA_UNIT.AMOUNT)
+                                                if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                                 {
                                                     htmlWriter.Write(FstaffUtil.changeKbAddComma(tblCont[row, col], _chartData.isUnitKB));
                                                 }
@@ -490,7 +490,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                             htmlWriter.WriteAttribute("valign", "middle");
                                             htmlWriter.WriteAttribute("align", "right");
                                             htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                            if (dataUnit == ReportCreateUtil.DATA_UNIT.AMOUNT)
+                                            if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                             {
                                                 htmlWriter.Write(FstaffUtil.numAddComma(tblCont[row, col]));
                                             }
@@ -508,7 +508,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                                 htmlWriter.WriteAttribute("valign", "middle");
                                                 htmlWriter.WriteAttribute("align", "right");
                                                 htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                                if (dataUnit == ReportCreateUtil.DATA_UNIT.AMOUNT)
+                                                if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                                 {
                                                     htmlWriter.Write(FstaffUtil.changeKbAddComma(tblCont[row, col], _chartData.isUnitKB));
                                                 }
@@ -663,7 +663,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                         htmlWriter.WriteAttribute("valign", "middle");
                                         htmlWriter.WriteAttribute("align", "right");
                                         htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.AMOUNT)
+                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                         {
                                             htmlWriter.Write(FstaffUtil.numAddComma(tblCont[row, j]));
                                         }
@@ -804,7 +804,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                         htmlWriter.WriteAttribute("valign", "middle");
                                         htmlWriter.WriteAttribute("align", "right");
                                         htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.AMOUNT)
+                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                         {
                                             htmlWriter.Write(FstaffUtil.numAddComma(tblCont[row, col]));
                                         }
@@ -848,7 +848,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                         htmlWriter.WriteAttribute("valign", "middle");
                                         htmlWriter.WriteAttribute("align", "right");
                                         htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.AMOUNT)
+                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                         {
                                             htmlWriter.Write(FstaffUtil.numAddComma(tblCont[row, col]));
                                         }

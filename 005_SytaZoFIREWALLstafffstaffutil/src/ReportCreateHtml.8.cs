@@ -205,7 +205,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 									htmlWriter.WriteAttribute("align", "right");
 									htmlWriter.Write(HtmlTextWriter.TagRightChar);
 
-									if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+									if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 									{
 										//- for count 
 										htmlWriter.Write(FstaffUtil.numAddComma(sData[i, j]));
@@ -231,7 +231,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 										htmlWriter.Write(HtmlTextWriter.TagRightChar);
 
 										//- [◇]comma
-										if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+										if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 										{
 											//- for count
 											htmlWriter.Write(FstaffUtil.changeKbAddComma(sData[i, j], _chartData.isUnitKB));
@@ -398,7 +398,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 										//－－ count or byte
 										//- format comma
-										if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+										if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 										{
 											htmlWriter.Write(FstaffUtil.numAddComma(sData[i, j]));
 										}
@@ -417,7 +417,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 											htmlWriter.Write(HtmlTextWriter.TagRightChar);
 
 											//- format comma
-											if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+											if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 											{
 												htmlWriter.Write(FstaffUtil.changeKbAddComma(sData[i, j], _chartData.isUnitKB));
 											}
@@ -463,7 +463,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 										htmlWriter.Write(HtmlTextWriter.TagRightChar);
 
 										//- format comma
-										if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+										if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 										{
 											htmlWriter.Write(FstaffUtil.numAddComma(sData[i, j]));
 										}
@@ -483,7 +483,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 											htmlWriter.Write(HtmlTextWriter.TagRightChar);
 
 											//- format comma
-											if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+											if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 											{
 												htmlWriter.Write(FstaffUtil.changeKbAddComma(sData[i, j], _chartData.isUnitKB));
 											}
@@ -649,7 +649,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 									htmlWriter.Write(HtmlTextWriter.TagRightChar);
 
 									//- format comma
-									if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+									if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 									{
 										htmlWriter.Write(FstaffUtil.numAddComma(result[i, j]));
 									}
@@ -670,7 +670,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 										htmlWriter.Write(HtmlTextWriter.TagRightChar);
 
 										//- format comma
-										if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+										if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 										{
 											htmlWriter.Write(FstaffUtil.changeKbAddComma(result[i, j], _chartData.isUnitKB));
 										}
@@ -825,7 +825,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 										htmlWriter.Write(HtmlTextWriter.TagRightChar);
 
 										//- format comma
-										if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+										if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 										{
 											htmlWriter.Write(FstaffUtil.numAddComma(result[i, j]));
 										}
@@ -846,7 +846,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 											htmlWriter.Write(HtmlTextWriter.TagRightChar);
 
 											//- format comma
-											if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+											if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 											{
 												htmlWriter.Write(FstaffUtil.changeKbAddComma(result[i, j], _chartData.isUnitKB));
 											}
@@ -902,7 +902,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 										htmlWriter.Write(HtmlTextWriter.TagRightChar);
 
 										//- format comma
-										if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+										if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 										{
 											htmlWriter.Write(FstaffUtil.numAddComma(result[i, j]));
 										}
@@ -923,7 +923,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 											htmlWriter.Write(HtmlTextWriter.TagRightChar);
 
 											//- format comma
-											if (dataUnit == ReportCreateUtil.DATA_UNIT.NUMBER)
+											if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 											{
 												htmlWriter.Write(FstaffUtil.changeKbAddComma(result[i, j], _chartData.isUnitKB));
 											}

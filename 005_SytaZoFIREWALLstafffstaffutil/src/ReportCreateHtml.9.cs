@@ -261,7 +261,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                     // byte value. Otherwise, column 4 is the byte value and column
                                     // 5 the count. The same swap is repeated for detail rows and
                                     // for the total row.
-                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.RECEIVED_BYTE)
+                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                     {
                                         htmlWriter.Write(FstaffUtil.numAddComma(resultArr[i, j]));
                                     }
@@ -281,7 +281,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                         htmlWriter.WriteAttribute("valign", "middle");
                                         htmlWriter.WriteAttribute("align", "right");
                                         htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.RECEIVED_BYTE)
+                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                         {
                                             htmlWriter.Write(FstaffUtil.changeKbAddComma(resultArr[i, j], _chartData.isUnitKB));
                                         }
@@ -662,7 +662,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                     htmlWriter.WriteAttribute("valign", "middle");
                                     htmlWriter.WriteAttribute("align", "right");
                                     htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.RECEIVED_BYTE)
+                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                     {
                                         htmlWriter.Write(FstaffUtil.numAddComma(resultArr[i, j]));
                                     }
@@ -680,7 +680,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                         htmlWriter.WriteAttribute("valign", "middle");
                                         htmlWriter.WriteAttribute("align", "right");
                                         htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.RECEIVED_BYTE)
+                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                         {
                                             htmlWriter.Write(FstaffUtil.changeKbAddComma(resultArr[i, j], _chartData.isUnitKB));
                                         }
@@ -758,7 +758,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                     htmlWriter.WriteAttribute("valign", "middle");
                                     htmlWriter.WriteAttribute("align", "right");
                                     htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.RECEIVED_BYTE)
+                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                     {
                                         htmlWriter.Write(FstaffUtil.numAddComma(resultArr[i, j]));
                                     }
@@ -776,7 +776,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                         htmlWriter.WriteAttribute("valign", "middle");
                                         htmlWriter.WriteAttribute("align", "right");
                                         htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.RECEIVED_BYTE)
+                                        if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                         {
                                             htmlWriter.Write(FstaffUtil.changeKbAddComma(resultArr[i, j], _chartData.isUnitKB));
                                         }

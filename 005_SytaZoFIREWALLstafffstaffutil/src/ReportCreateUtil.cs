@@ -18,24 +18,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         {
             Count,
             Band,
-
-            // The report code names the same two units under other spellings; each stands for
-            // the unit its callers treat it as (a plain number or a byte figure to convert).
-            COUNT = Count,
-            CNT = Count,
-            COUNT_DATA = Count,
-            CONNECTION = Count,
-            ITEM_NO = Count,
-            NUMBER = Count,
-            AMOUNT = Count,
-            PAK = Count,
-            KB = Count,
-            Byte = Count,
-            UNIT_COUNT = Count,
-            RECEIVED_BYTE = Count,
-            BANDWIDTH = Band,
-            BYTE = Band,
-            DataSize = Band,
         }
 
         /// <summary>
@@ -126,7 +108,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         {
             src,
             dst,
-            SRC = src,
         }
 
         // 解析結果の本文で、空行を表すマーカ

@@ -221,11 +221,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 break;
 
                             // The two data-volume columns are formatted in opposite ways. With
-                            // DATA_UNIT.KB, column 3 is comma-formatted as is and column 4 goes
+                            // DATA_UNIT.Count, column 3 is comma-formatted as is and column 4 goes
                             // through changeKbAddComma. The other unit reverses this, so both
                             // branches must be changed together.
                             case 3: //データ量
-                                if (dataUnit == ReportCreateUtil.DATA_UNIT.KB)
+                                if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                 {
                                     valueRow.Append(
                                         new TableCell(
@@ -255,7 +255,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 // grid.
                                 if (!tbDec)
                                 {
-                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.KB)
+                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                     {
                                         valueRow.Append(
                                             new TableCell(
@@ -362,7 +362,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 break;
 
                             case 3: //データ量
-                                if (dataUnit == ReportCreateUtil.DATA_UNIT.KB)
+                                if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                 {
                                     valueRow.Append(
                                         new TableCell(
@@ -388,7 +388,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             case 4: //データ量
                                 if (!tbDec)
                                 {
-                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.KB)
+                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                     {
                                         valueRow.Append(
                                             new TableCell(
@@ -601,7 +601,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 break;
 
                             case 3:
-                                if (dataUnit == ReportCreateUtil.DATA_UNIT.KB)
+                                if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                 {
                                     valueRow.Append(
                                         new TableCell(
@@ -628,7 +628,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             case 4:
                                 if (!tbDec)
                                 {
-                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.KB)
+                                    if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
                                     {
                                         valueRow.Append(
                                             new TableCell(
