@@ -1,0 +1,432 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Json;
+using System.Text;
+using System.Threading.Tasks;
+using SytaZo.FIREWALLstaff.fstaff_util;
+using Xunit;
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// Notification (issue 8): an attack event goes the way the syslog service sends it,
+    /// NotifyManagementDataReaderWriter.update then NotifyExec.exec, to a real SMTP server
+    /// (aiosmtpd, started here), a loopback listener standing for the client program, and a
+    /// shell script standing for the command.
+    /// </summary>
+    [Collection(TestFoldersCollection.Name)]
+    public class NotifyTests : IClassFixture<NotifyTests.SmtpServer>
+    {
+        private const string SmtpUser = "fstaff";
+        private const string SmtpPassword = "secret";
+
+        private readonly TestFolders folders;
+        private readonly SmtpServer smtp;
+
+        public NotifyTests(TestFolders folders, SmtpServer smtp)
+        {
+            this.folders = folders;
+            this.smtp = smtp;
+        }
+
+        [Fact]
+        public void AttackIsMailedWithItsSubjectBodyAndRecipient()
+        {
+            FirewallData fw = makeFirewall();
+            fw.ucWatchData.attackMail = true;
+            setMailAddrs(fw, "soc@example.test", "soc@example.test");
+
+            List<NotifyExec> sent = fire(makeAttack(fw, "10.1.1.1"), fw, makeOption(SmtpPassword));
+
+            Assert.Equal(NotifyExec.NOTIFY_RESULT.doSuccess, Assert.Single(sent).result);
+            Mail mail = Assert.Single(smtp.mailsTo("soc@example.test"));
+            Assert.Equal("攻撃 fw-" + fw.fwId, mail.subject);
+            Assert.Equal("PORT-SCAN from 10.1.1.1", mail.body.TrimEnd());
+            Assert.Equal("soc@example.test", mail.to);
+            Assert.Equal(SmtpUser, mail.login);
+        }
+
+        [Fact]
+        public void SameAttackWithinTheHourIsNotMailedAgain()
+        {
+            waitPastHourTurn();
+            FirewallData fw = makeFirewall();
+            fw.ucWatchData.attackMail = true;
+            setMailAddrs(fw, "twice@example.test", "twice@example.test");
+            OptionData option = makeOption(SmtpPassword);
+
+            fire(makeAttack(fw, "10.2.2.2"), fw, option);
+            List<NotifyExec> second = fire(makeAttack(fw, "10.2.2.2"), fw, option);
+
+            Assert.Empty(second);
+            Assert.Single(smtp.mailsTo("twice@example.test"));
+        }
+
+        [Fact]
+        public void HourlyCeilingStopsADifferentAttack()
+        {
+            waitPastHourTurn();
+            FirewallData fw = makeFirewall();
+            fw.ucWatchData.attackMail = true;
+            fw.ucNotifyGeneralData.traffic = 1;
+            setMailAddrs(fw, "ceiling@example.test", "ceiling@example.test");
+            OptionData option = makeOption(SmtpPassword);
+
+            fire(makeAttack(fw, "10.3.3.3"), fw, option);
+            List<NotifyExec> second = fire(makeAttack(fw, "10.3.3.4"), fw, option);
+
+            Assert.Empty(second);
+            Assert.Single(smtp.mailsTo("ceiling@example.test"));
+        }
+
+        [Fact]
+        public void HolidayMailGoesToTheNightHolidayAddress()
+        {
+            waitPastHourTurn();
+            FirewallData fw = makeFirewall();
+            fw.ucWatchData.attackMail = true;
+            setMailAddrs(fw, "weekday@example.test", "holiday@example.test");
+            fw.ucOtherSetupData.nextDayHoliday.Add(DateTime.Now.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
+
+            fire(makeAttack(fw, "10.4.4.4"), fw, makeOption(SmtpPassword));
+
+            Assert.Single(smtp.mailsTo("holiday@example.test"));
+            Assert.Empty(smtp.mailsTo("weekday@example.test"));
+        }
+
+        [Fact]
+        public void RefusedSmtpLoginFailsAndIsLogged()
+        {
+            FirewallData fw = makeFirewall();
+            fw.ucWatchData.attackMail = true;
+            setMailAddrs(fw, "refused@example.test", "refused@example.test");
+
+            Stopwatch watch = Stopwatch.StartNew();
+            List<NotifyExec> sent = fire(makeAttack(fw, "10.5.5.5"), fw, makeOption("wrong-password"));
+            watch.Stop();
+
+            Assert.Equal(NotifyExec.NOTIFY_RESULT.doFail, Assert.Single(sent).result);
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "took " + watch.Elapsed);
+            Assert.Empty(smtp.mailsTo("refused@example.test"));
+            string log = File.ReadAllText(SystemLogFstaff.log.getLogFilePath(SystemLog.FUNCTION.Syslog), FstaffCommon.SYSTEM_LOG_ENCODING);
+            Assert.Contains(log.Split('\n'), line =>
+                line.Contains("Error") && line.Contains("\t41-0002\t") && line.Contains("[" + fw.fwId + "]"));
+        }
+
+        [Fact]
+        public async Task AttackMessageReachesTheClientProgram()
+        {
+            FirewallData fw = makeFirewall();
+            fw.ucWatchData.attackClient = true;
+            fw.ucNotifyClientData.weekdayNotifyIpAddrs = "127.0.0.1";
+            fw.ucNotifyClientData.nightHolidayNotifyIpAddrs = "127.0.0.1";
+            fw.ucNotifyClientData.attackNotifyMsg = new List<string> { "%FW_NAME%: %ATTACK_NAME%", "src %SRC_IP%" };
+            OptionData option = makeOption(SmtpPassword);
+
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                option.ucClientData.port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                Task<string> received = Task.Run(() => readOneMessage(listener));
+
+                List<NotifyExec> sent = fire(makeAttack(fw, "10.6.6.6"), fw, option);
+
+                Assert.Same(received, await Task.WhenAny(received, Task.Delay(10000)));
+                Assert.Equal("fw-" + fw.fwId + ": PORT-SCAN\r\nsrc 10.6.6.6", await received);
+                Assert.Equal(NotifyExec.NOTIFY_RESULT.doSuccess, Assert.Single(sent).result);
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void CommandGetsHostAndMessageAndNewModeSendsNoMail()
+        {
+            FirewallData fw = makeFirewall();
+            fw.ucWatchData.attackJP1 = true;
+            fw.ucWatchData.attackMail = true;
+            setMailAddrs(fw, "newmode@example.test", "newmode@example.test");
+            fw.ucNotifyCommandData.commandNotifyType = FstaffGui.COMMAND_NOTIFY_TYPE.Specify;
+            fw.ucNotifyCommandData.weekdayNotifyAddrs = "192.0.2.7";
+            fw.ucNotifyCommandData.nightHolidayNotifyAddrs = "192.0.2.7";
+            string argsFile = Path.Combine(folders.DataFolder, "args-" + fw.fwId + ".txt");
+            fw.ucNotifyCommandData.attackData.message = "attack \"%ATTACK_NAME%\" from %SRC_IP%";
+            fw.ucNotifyCommandData.attackData.normalCommandParam = argsFile + " --host %CMDP_HOST% --msg %CMDP_MSG%";
+
+            // The option's defaults are the new notify mode, where only commands are sent.
+            OptionData option = makeOption(SmtpPassword);
+            option.isExtNotice = false;
+            option.isExtNewNotify = true;
+            option.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.Specify;
+            option.ucCommandData.commandPath = writeArgsScript("notify-command.sh", 0);
+
+            List<NotifyExec> sent = fire(makeAttack(fw, "10.7.7.7"), fw, option);
+
+            Assert.Equal(NotifyExec.NOTIFY_RESULT.doSuccess, Assert.Single(sent).result);
+            Assert.Equal(new[] { "--host", "192.0.2.7", "--msg", "attack \"PORT-SCAN\" from 10.7.7.7" }, File.ReadAllLines(argsFile));
+            Assert.Empty(smtp.mailsTo("newmode@example.test"));
+        }
+
+        [Fact]
+        public void Jp1CommandFromTheRegistryFailsOnNonZeroExit()
+        {
+            FirewallData fw = makeFirewall();
+            fw.ucWatchData.attackJP1 = true;
+            fw.ucNotifyCommandData.commandNotifyType = FstaffGui.COMMAND_NOTIFY_TYPE.JP1;
+            fw.ucNotifyCommandData.weekdayNotifyAddrs = "192.0.2.8";
+            fw.ucNotifyCommandData.nightHolidayNotifyAddrs = "192.0.2.8";
+            fw.ucNotifyCommandData.attackData.message = "attack %ATTACK_NAME%";
+            fw.ucNotifyCommandData.attackData.jp1SeverityGetType = FstaffGui.JP1_SEVERITY_GET_TYPE.Specify;
+            fw.ucNotifyCommandData.attackData.jp1SeveritySpecify = FstaffGui.JP1_SEVERITY.Critical;
+
+            // JP1/Base is found through its registry key: <Path00>\bin\jevsendd.exe.
+            string jp1Base = Path.Combine(folders.DataFolder, "jp1base");
+            Directory.CreateDirectory(Path.Combine(jp1Base, "bin"));
+            string argsFile = Path.Combine(folders.DataFolder, "args-" + fw.fwId + ".txt");
+            File.Move(writeArgsScript("jevsendd-" + fw.fwId, 3, argsFile), Path.Combine(jp1Base, "bin", FstaffCommon.JP1_COMMAND_FILE));
+            folders.SetRegistryValue(FstaffCommon.REG_HLM_JP1_PATH, FstaffCommon.REG_PATH00, jp1Base);
+
+            OptionData option = makeOption(SmtpPassword);
+            option.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.JP1;
+            option.ucCommandData.jp1CommonEventId = "00000123";
+
+            List<NotifyExec> sent = fire(makeAttack(fw, "10.8.8.8"), fw, option);
+
+            Assert.Equal(new[] { "-i", "00000123", "-d", "192.0.2.8", "-e", "SEVERITY=Critical", "-m", "attack PORT-SCAN" }, File.ReadAllLines(argsFile));
+            Assert.Equal(NotifyExec.NOTIFY_RESULT.doFail, Assert.Single(sent).result);
+        }
+
+        [Fact]
+        public void CommandThatHangsIsStoppedAndLogged()
+        {
+            FirewallData fw = makeFirewall();
+            fw.ucWatchData.attackJP1 = true;
+            fw.ucNotifyCommandData.commandNotifyType = FstaffGui.COMMAND_NOTIFY_TYPE.Specify;
+            fw.ucNotifyCommandData.weekdayNotifyAddrs = "192.0.2.9";
+            fw.ucNotifyCommandData.nightHolidayNotifyAddrs = "192.0.2.9";
+            string script = Path.Combine(folders.DataFolder, "hang-" + fw.fwId + ".sh");
+            File.WriteAllText(script, "#!/bin/sh\nexec sleep 120\n");
+            Process.Start(new ProcessStartInfo("chmod", "+x " + script) { UseShellExecute = false }).WaitForExit();
+
+            OptionData option = makeOption(SmtpPassword);
+            option.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.Specify;
+            option.ucCommandData.commandPath = script;
+
+            Stopwatch watch = Stopwatch.StartNew();
+            List<NotifyExec> sent = fire(makeAttack(fw, "10.9.9.9"), fw, option);
+            watch.Stop();
+
+            Assert.Equal(NotifyExec.NOTIFY_RESULT.doFail, Assert.Single(sent).result);
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30), "took " + watch.Elapsed);
+            string log = File.ReadAllText(SystemLogFstaff.log.getLogFilePath(SystemLog.FUNCTION.Syslog), FstaffCommon.SYSTEM_LOG_ENCODING);
+            Assert.Contains(log.Split('\n'), line =>
+                line.Contains("Error") && line.Contains("\t43-0003\t") && line.Contains("[" + fw.fwId + "]"));
+        }
+
+        #region helpers
+
+        private static int fwCount = 0;
+
+        /// <summary>
+        /// A firewall with its own id (so the hourly counts of one test do not reach another)
+        /// and an attack subject and body that use the placeholders.
+        /// </summary>
+        private static FirewallData makeFirewall()
+        {
+            FirewallData fw = new FirewallData();
+            fw.fwId = "n" + System.Threading.Interlocked.Increment(ref fwCount) + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            fw.ucBaseData.firewallName = "fw-" + fw.fwId;
+            fw.ucNotifyMailData.attackNotifyMailSubject = "攻撃 %FW_NAME%";
+            fw.ucNotifyMailData.attackNotifyMailBody = new List<string> { "%ATTACK_NAME% from %SRC_IP%" };
+            return fw;
+        }
+
+        /// <summary>
+        /// The counts are kept per clock hour (and the holiday list per day): a test that needs
+        /// two events in one hour does not start in the last seconds of one.
+        /// </summary>
+        private static void waitPastHourTurn()
+        {
+            DateTime now = DateTime.Now;
+            DateTime next = now.Date.AddHours(now.Hour + 1);
+            if (next - now < TimeSpan.FromSeconds(10))
+            {
+                System.Threading.Thread.Sleep(next - now + TimeSpan.FromMilliseconds(200));
+            }
+        }
+
+        private static void setMailAddrs(FirewallData fw, string weekday, string nightHoliday)
+        {
+            fw.ucNotifyMailData.weekdayNotifyAddrs = weekday;
+            fw.ucNotifyMailData.nightHolidayNotifyAddrs = nightHoliday;
+        }
+
+        /// <summary>
+        /// Option data in the old notify mode (mail and client), pointing at the test SMTP server.
+        /// </summary>
+        private OptionData makeOption(string password)
+        {
+            OptionData option = new OptionData();
+            option.isExtNotice = true;
+            option.isExtNewNotify = false;
+            option.ucMailServerData.smtp = "127.0.0.1";
+            option.ucMailServerData.port = smtp.Port;
+            option.ucMailServerData.smtpAuth = true;
+            option.ucMailServerData.user = SmtpUser;
+            option.ucMailServerData.setPassword(password);
+            option.ucMailServerData.mailFrom = "fstaff@example.test";
+            return option;
+        }
+
+        private static NotifyInfo makeAttack(FirewallData fw, string src)
+        {
+            LogBaseData log = new LogBaseData();
+            log.date = DateTime.Now;
+            log.securityType = LogBaseData.SECURITY.Attack;
+            log.attack = "PORT-SCAN";
+            log.src = src;
+            log.dst = "192.0.2.1";
+
+            NotifyInfo info = new NotifyInfo();
+            info.notifyType = NotifyInfo.NOTIFY_TYPE.Syslog;
+            info.fwId = fw.fwId;
+            info.logBaseData = log;
+            info.setAttack();
+            return info;
+        }
+
+        /// <summary>
+        /// What the syslog service does with a judged record: update the notification counts, then
+        /// execute each notification that is due.
+        /// </summary>
+        private static List<NotifyExec> fire(NotifyInfo info, FirewallData fw, OptionData option)
+        {
+            int retry = 30;
+            List<NotifyExec> list = NotifyManagementDataReaderWriter.update(info, fw, FstaffUtil.getNotifyManagementFilePath(), ref retry);
+            foreach (NotifyExec notifyExec in list)
+            {
+                notifyExec.optionData = option;
+                notifyExec.exec();
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// A shell script that writes its arguments, one a line, to the file given as its first
+        /// argument (or to fixedArgsFile, then taking all arguments), and exits with exitCode.
+        /// </summary>
+        private string writeArgsScript(string name, int exitCode, string fixedArgsFile = null)
+        {
+            string path = Path.Combine(folders.DataFolder, name);
+            string target = fixedArgsFile == null ? "out=\"$1\"; shift\n" : "out='" + fixedArgsFile + "'\n";
+            File.WriteAllText(path, "#!/bin/sh\n" + target + "for a in \"$@\"; do printf '%s\\n' \"$a\"; done > \"$out\"\nexit " + exitCode + "\n");
+            Process.Start(new ProcessStartInfo("chmod", "+x " + path) { UseShellExecute = false }).WaitForExit();
+            return path;
+        }
+
+        private static string readOneMessage(TcpListener listener)
+        {
+            using (TcpClient client = listener.AcceptTcpClient())
+            using (MemoryStream data = new MemoryStream())
+            {
+                client.ReceiveTimeout = 10000;
+                client.GetStream().CopyTo(data);
+                return Encoding.UTF8.GetString(data.ToArray());
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// One mail as smtp_server.py records it.
+        /// </summary>
+        [DataContract]
+        public class Mail
+        {
+            [DataMember(Name = "rcpt_tos")] public string[] rcptTos;
+            [DataMember(Name = "to")] public string to;
+            [DataMember(Name = "subject")] public string subject;
+            [DataMember(Name = "body")] public string body;
+            [DataMember(Name = "login")] public string login;
+        }
+
+        /// <summary>
+        /// aiosmtpd (Debian package python3-aiosmtpd) run from smtp_server.py on a free loopback
+        /// port; it accepts SmtpUser/SmtpPassword and refuses any other login.
+        /// </summary>
+        public class SmtpServer : IDisposable
+        {
+            public int Port { get; private set; }
+            private readonly string outDir;
+            private readonly Process process;
+
+            public SmtpServer()
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+
+                outDir = Path.Combine(Path.GetTempPath(), "security-smtp-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(outDir);
+                string script = Path.Combine(TestFolders.FindRepoRoot(), "tests", "Security.Tests", "smtp_server.py");
+                string python = File.Exists("/usr/bin/python3") ? "/usr/bin/python3" : "python3";
+                ProcessStartInfo start = new ProcessStartInfo(python, "\"" + script + "\" " + Port + " \"" + outDir + "\" " + SmtpUser + " " + SmtpPassword);
+                start.UseShellExecute = false;
+                start.RedirectStandardInput = true;
+                start.RedirectStandardOutput = true;
+                process = Process.Start(start);
+                Task<string> ready = process.StandardOutput.ReadLineAsync();
+                if (!ready.Wait(TimeSpan.FromSeconds(30)) || ready.Result != "READY")
+                {
+                    Dispose();
+                    throw new InvalidOperationException("SMTP server did not start (is python3-aiosmtpd installed?)");
+                }
+            }
+
+            public List<Mail> mailsTo(string rcpt)
+            {
+                List<Mail> mails = new List<Mail>();
+                foreach (string file in Directory.GetFiles(outDir, "*.json"))
+                {
+                    Mail mail;
+                    using (FileStream json = File.OpenRead(file))
+                    {
+                        mail = (Mail)new DataContractJsonSerializer(typeof(Mail)).ReadObject(json);
+                    }
+                    if (mail.rcptTos.Contains(rcpt))
+                    {
+                        mails.Add(mail);
+                    }
+                }
+                return mails;
+            }
+
+            public void Dispose()
+            {
+                try
+                {
+                    if (!process.HasExited)
+                    {
+                        process.StandardInput.Close();
+                        if (!process.WaitForExit(5000))
+                        {
+                            process.Kill();
+                        }
+                    }
+                }
+                catch (InvalidOperationException) { }
+                try { Directory.Delete(outDir, true); } catch (IOException) { }
+            }
+        }
+    }
+}
