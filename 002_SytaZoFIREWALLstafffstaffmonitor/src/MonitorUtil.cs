@@ -191,17 +191,17 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor {
                     pingData.message = @"NetScreen device_id=0000000000000000 [Root]system-critical-00000: FIREWALLstaff_ping. ip1=""" + ip1 + @""" ip1_result=""" + isOk1.ToString() + @""" ip2=""" + ip2 + @""" ip2_result=""" + isOk2.ToString() + @""" composition=""" + Enum.GetName(typeof(FstaffCommon.FW_COMPOSITION), firewallData.fwComposition) + @""" (" + dateTimeNow.ToString("yyyy-MM-dd HH:mm:ss") + @")";
                     break;
                 case FstaffCommon.FW_TYPE.FortiGate:
-                    // For Palo Alto, device_id is taken from ipAddr2. It falls back to
+                    // For FortiGate, device_id is taken from ipAddr2. It falls back to
                     // manageIPAddr2 only when ipAddr2 is an empty string. A null value stays null.
                     string serialNo = firewallData.ucBaseData.ipAddr2;
                     if (serialNo != null && serialNo.Length == 0) {
                         serialNo = firewallData.ucBaseData.manageIPAddr2;
                     }
-                    // This Palo Alto line carries only the first address and its result.
+                    // This FortiGate line carries only the first address and its result.
                     pingData.message = "date=" + dateTimeNow.ToString("yyyy-MM-dd") + " time=" + dateTimeNow.ToString("HH:mm:ss") + " device_id=" + serialNo + " type=FIREWALLstaff_ping ip1=" + ip1 + " ip1_result=" + isOk1.ToString() + " composition=" + Enum.GetName(typeof(FstaffCommon.FW_COMPOSITION), firewallData.fwComposition);
                     break;
                 case FstaffCommon.FW_TYPE.PaloAlto:
-                    // The Fortigate line is a comma-separated record of fixed fields and holds no
+                    // The Palo Alto line is a comma-separated record of fixed fields and holds no
                     // address or result.
                     pingData.message = "1," + FstaffUtil.getCommonDateTime(dateTimeNow, "yyyy/MM/dd HH:mm:ss") + ",3,FIREWALLstaff_ping,5,";
                     break;

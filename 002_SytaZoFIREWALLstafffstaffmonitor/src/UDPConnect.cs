@@ -105,6 +105,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor
                     isSuccess = false;
 
             } 
+	    // Our own Close ends a receive still pending (no reply came): that is no failure.
+	    catch (ObjectDisposedException) {}
 	    catch (Exception ) 
 	    {
 		isSuccess = false;
