@@ -44,6 +44,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         public long cntCnt { get { return this.conCnt; } }
         public long cntBnd { get { return (long)this.conBnd; } }
         public long cntNum { get { return this.conNum; } }
+        /// <summary>
+        /// トラフィック量の比率（テキストのデータファイルに列はなく、設定されなければ 0）
+        /// </summary>
+        public decimal conBndRatio { get; set; }
         
         public ApplicationReportCD()
         {
@@ -79,6 +83,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             this.src = src;
             this.conCnt = conCnt;
             this.conBnd = conBnd;
+        }
+
+        /// <summary>
+        /// カテゴリとアプリケーション名の組（集計のグループ化キー。Tuple なので値で比較される）
+        /// </summary>
+        public class Key : Tuple<string, string>
+        {
+            public Key(string category, string appName) : base(category, appName) { }
+            public string Category { get { return this.Item1; } }
+            public string AppName { get { return this.Item2; } }
         }
 
         /// <summary>
@@ -313,5 +327,22 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
             }
         }
+    }
+
+
+    /// <summary>
+    /// アプリケーション名と集計値（セッション数またはトラフィック量）の組
+    /// </summary>
+    public class ApplicationPair : Tuple<string, ulong>
+    {
+        public ApplicationPair(string appName, ulong value) : base(appName, value) { }
+    }
+
+    /// <summary>
+    /// アプリケーション名と集計値の組（その他の通信も含めた集計）
+    /// </summary>
+    public class ApplicationPairOtherConnection : Tuple<string, ulong>
+    {
+        public ApplicationPairOtherConnection(string appName, ulong value) : base(appName, value) { }
     }
 }

@@ -10,6 +10,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     public partial class ReportCollectData
     {
         /// <summary>
+        /// 詳細分析の検知単位ごとのログ（genSecDetailReport… は [0] のリストを集計する）
+        /// </summary>
+        public static List<List<ViewerLog>> viewerLogs = new List<List<ViewerLog>>();
+
+        /// <summary>
         /// Always returns seven tables in this fixed order: by src ranked by count, by src ranked
         /// by bandwidth, by dst ranked by count, by dst ranked by bandwidth, by src ranked by
         /// bandwidth then count, by dst ranked the same way, and by prtGrp ranked the same way.
@@ -119,18 +124,18 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // key, "TOTAL" in the row matches anything, and "OTHER" matches any value
                     // except "TOTAL". The match only counts when the first matching row has a
                     // nonzero logKind, because DefaultIfEmpty() yields 0 when nothing matches.
-                    if (0 < logs.Where(s => (targetLog.dstIp == "TOTAL" || (s.dstIp == targetLog.dstIp || (targetLog.dstIp == "OTHER" && s.dstIp != "TOTAL"))) &&
-                                                            (targetLog.srcIp == "TOTAL" || (s.srcIp == targetLog.srcIp || (targetLog.srcIp == "OTHER" && s.srcIp != "TOTAL"))) &&
+                    if (0 < logs.Where(s => (targetLog.dst == "TOTAL" || (s.dst == targetLog.dst || (targetLog.dst == "OTHER" && s.dst != "TOTAL"))) &&
+                                                            (targetLog.src == "TOTAL" || (s.src == targetLog.src || (targetLog.src == "OTHER" && s.src != "TOTAL"))) &&
                                                             (targetLog.port == "TOTAL" || (s.port == targetLog.port || (targetLog.port == "OTHER" && s.port != "TOTAL"))) &&
-                                                            (targetLog.virus == "TOTAL" || (s.virus == targetLog.virus || (targetLog.virus == "OTHER" && s.virus != "TOTAL")))).Select(s => s.logKind).DefaultIfEmpty().First())
+                                                            (targetLog.name == "TOTAL" || (s.name == targetLog.name || (targetLog.name == "OTHER" && s.name != "TOTAL")))).Select(s => s.logKind).DefaultIfEmpty().First())
                     {
                         existLog = new ViewerLog();
                         // This repeats the filter above and takes the first match. Both filters
                         // must stay identical, or the check and the chosen row disagree.
-                        existLog = logs.Where(s => (targetLog.dstIp == "TOTAL" || (s.dstIp == targetLog.dstIp || (targetLog.dstIp == "OTHER" && s.dstIp != "TOTAL"))) &&
-                                                            (targetLog.srcIp == "TOTAL" || (s.srcIp == targetLog.srcIp || (targetLog.srcIp == "OTHER" && s.srcIp != "TOTAL"))) &&
+                        existLog = logs.Where(s => (targetLog.dst == "TOTAL" || (s.dst == targetLog.dst || (targetLog.dst == "OTHER" && s.dst != "TOTAL"))) &&
+                                                            (targetLog.src == "TOTAL" || (s.src == targetLog.src || (targetLog.src == "OTHER" && s.src != "TOTAL"))) &&
                                                             (targetLog.port == "TOTAL" || (s.port == targetLog.port || (targetLog.port == "OTHER" && s.port != "TOTAL"))) &&
-                                                            (targetLog.virus == "TOTAL" || (s.virus == targetLog.virus || (targetLog.virus == "OTHER" && s.virus != "TOTAL")))).DefaultIfEmpty().First();
+                                                            (targetLog.name == "TOTAL" || (s.name == targetLog.name || (targetLog.name == "OTHER" && s.name != "TOTAL")))).DefaultIfEmpty().First();
                         // The first covering table wins, so the order of tables decides which one
                         // a row is attributed to.
                         break;
@@ -144,51 +149,51 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // grouping below keeps only the first row for each logContents.
                     var conditionLogs = new List<ViewerLog>();
                     // TOTAL,TOTAL,TOTAL,TOTALのログ
-                    conditionLogs = viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp == "TOTAL" && s.port == "TOTAL" && s.virus == "TOTAL").ToList();
+                    conditionLogs = viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src == "TOTAL" && s.port == "TOTAL" && s.name == "TOTAL").ToList();
                     // それ以外で dstIp!="TOTAL",srcIp="TOTAL",port="TOTAL" virus="TOTAL"　のログ
-                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dstIp != "TOTAL" && s.srcIp == "TOTAL" && s.port == "TOTAL" && s.virus == "TOTAL").OrderBy(s => s.dstIp).ToList());
+                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dst != "TOTAL" && s.src == "TOTAL" && s.port == "TOTAL" && s.name == "TOTAL").OrderBy(s => s.dst).ToList());
                     // それ以外で dstIp="TOTAL",srcIp="TOTAL",port="TOTAL" virus!="TOTAL"　のログ
-                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp == "TOTAL" && s.port == "TOTAL" && s.virus != "TOTAL").OrderByDescending(s => s.times).ToList());
+                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src == "TOTAL" && s.port == "TOTAL" && s.name != "TOTAL").OrderByDescending(s => s.times).ToList());
                     // それ以外で dstIp="TOTAL",srcIp="TOTAL",port!="TOTAL" virus="TOTAL"　のログ
-                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp == "TOTAL" && s.port != "TOTAL" && s.virus == "TOTAL").OrderBy(s => s.port).ToList());
+                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src == "TOTAL" && s.port != "TOTAL" && s.name == "TOTAL").OrderBy(s => s.port).ToList());
                     // それ以外で dstIp="TOTAL",srcIp="TOTAL",port!="TOTAL",virus!="TOTAL"　のログ
-                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp == "TOTAL" && s.port != "TOTAL" && s.virus != "TOTAL").OrderBy(s => s.port).ThenByDescending(s => s.times).ToList());
+                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src == "TOTAL" && s.port != "TOTAL" && s.name != "TOTAL").OrderBy(s => s.port).ThenByDescending(s => s.times).ToList());
                     // それ以外で dstIp="TOTAL",srcIp!="TOTAL",port="TOTAL",virus="TOTAL"　のログ
-                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp != "TOTAL" && s.port == "TOTAL" && s.virus == "TOTAL").OrderBy(s => s.srcIp).ToList());
+                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src != "TOTAL" && s.port == "TOTAL" && s.name == "TOTAL").OrderBy(s => s.src).ToList());
                     // それ以外で dstIp="TOTAL",srcIp!="TOTAL",port="TOTAL",virus!="TOTAL"　のログ
-                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp != "TOTAL" && s.port == "TOTAL" && s.virus != "TOTAL").OrderBy(s => s.srcIp).ThenByDescending(s => s.times).ToList());
+                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src != "TOTAL" && s.port == "TOTAL" && s.name != "TOTAL").OrderBy(s => s.src).ThenByDescending(s => s.times).ToList());
                     // それ以外で dstIp="TOTAL",srcIp!="TOTAL",port!="TOTAL",virus="TOTAL"　のログ
-                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp != "TOTAL" && s.port != "TOTAL" && s.virus == "TOTAL").OrderBy(s => s.srcIp).ThenBy(s => s.port).ToList());
+                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src != "TOTAL" && s.port != "TOTAL" && s.name == "TOTAL").OrderBy(s => s.src).ThenBy(s => s.port).ToList());
                     // それ以外で dstIp="TOTAL",srcIp!="TOTAL",port!="TOTAL",virus!="TOTAL"　のログ
-                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp != "TOTAL" && s.port != "TOTAL" && s.virus != "TOTAL").OrderBy(s => s.srcIp).ThenBy(s => s.port).ThenByDescending(s => s.times).ToList());
+                    conditionLogs.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src != "TOTAL" && s.port != "TOTAL" && s.name != "TOTAL").OrderBy(s => s.src).ThenBy(s => s.port).ThenByDescending(s => s.times).ToList());
 
                     // A row with TOTAL on all four keys replaces the whole list with a different
                     // order. That order brings detections by access count forward, and it appends
                     // some rows more than once, for example each virus row both by count and by
                     // name. The dedup by logContents below collapses these repeats.
-                    if (targetLog.dstIp == "TOTAL" && targetLog.srcIp == "TOTAL" && targetLog.port == "TOTAL" && targetLog.virus == "TOTAL")
+                    if (targetLog.dst == "TOTAL" && targetLog.src == "TOTAL" && targetLog.port == "TOTAL" && targetLog.name == "TOTAL")
                     {
                         // 2014/01/06 ソート順の変更
                         // TOTAL,TOTAL,TOTALのログ
-                        var conditionLogs2 = viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp == "TOTAL" && s.port == "TOTAL" && s.virus == "TOTAL").ToList();
+                        var conditionLogs2 = viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src == "TOTAL" && s.port == "TOTAL" && s.name == "TOTAL").ToList();
                         // それ以外で dstIp="TOTAL",srcIp="TOTAL",port="TOTAL" virus!="TOTAL"　のログ　アクセス回数順
-                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp == "TOTAL" && s.port == "TOTAL" && s.virus != "TOTAL").OrderByDescending(s => s.times).ToList());
+                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src == "TOTAL" && s.port == "TOTAL" && s.name != "TOTAL").OrderByDescending(s => s.times).ToList());
                         // それ以外で dstIp="TOTAL",srcIp="TOTAL",port="TOTAL" virus!="TOTAL"　のログ　名前順
-                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp == "TOTAL" && s.port == "TOTAL" && s.virus != "TOTAL").OrderBy(s => s.virus).ToList());
+                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src == "TOTAL" && s.port == "TOTAL" && s.name != "TOTAL").OrderBy(s => s.name).ToList());
                         // それ以外で dstIp!="TOTAL",srcIp="TOTAL",port="TOTAL" virus="TOTAL"　のログ
-                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dstIp != "TOTAL" && s.srcIp == "TOTAL" && s.port == "TOTAL" && s.virus == "TOTAL").OrderBy(s => s.dstIp).ToList());
+                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dst != "TOTAL" && s.src == "TOTAL" && s.port == "TOTAL" && s.name == "TOTAL").OrderBy(s => s.dst).ToList());
                         // それ以外で dstIp="TOTAL",srcIp="TOTAL",port!="TOTAL" virus="TOTAL"　のログ
-                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp == "TOTAL" && s.port != "TOTAL" && s.virus == "TOTAL").OrderBy(s => s.port).ToList());
+                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src == "TOTAL" && s.port != "TOTAL" && s.name == "TOTAL").OrderBy(s => s.port).ToList());
                         // それ以外で dstIp="TOTAL",srcIp="TOTAL",port!="TOTAL",virus!="TOTAL"　のログ
-                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp == "TOTAL" && s.port != "TOTAL" && s.virus != "TOTAL").OrderBy(s => s.port).ThenByDescending(s => s.times).ToList());
+                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src == "TOTAL" && s.port != "TOTAL" && s.name != "TOTAL").OrderBy(s => s.port).ThenByDescending(s => s.times).ToList());
                         // それ以外で dstIp="TOTAL",srcIp!="TOTAL"　のログ　名前順
-                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp != "TOTAL").OrderBy(s => s.srcIp).ToList());
+                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src != "TOTAL").OrderBy(s => s.src).ToList());
                         // それ以外で dstIp="TOTAL",srcIp!="TOTAL"　のログ　アクセス回数順
-                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dstIp == "TOTAL" && s.srcIp != "TOTAL").OrderBy(s => s.srcIp).ThenByDescending(s => s.times).ToList());
+                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dst == "TOTAL" && s.src != "TOTAL").OrderBy(s => s.src).ThenByDescending(s => s.times).ToList());
                         // それ以外で srcIp="TOTAL",dstIpがTOTAL以外
-                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dstIp != "TOTAL" && s.srcIp == "TOTAL").OrderBy(s => s.port).ToList());
+                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dst != "TOTAL" && s.src == "TOTAL").OrderBy(s => s.port).ToList());
                         // それ以外で srcIp!="TOTAL",dstIpがTOTAL以外
-                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dstIp != "TOTAL" && s.srcIp != "TOTAL").OrderBy(s => s.port).ThenByDescending(s => s.times).ToList());
+                        conditionLogs2.AddRange(viewerLogs[0].Where(s => s.dst != "TOTAL" && s.src != "TOTAL").OrderBy(s => s.port).ThenByDescending(s => s.times).ToList());
 
                         conditionLogs = conditionLogs2;
                     }
@@ -235,7 +240,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             // 検知数順
             targetLogs = viewerLogs[0]
-                                     .Where(s => s.dstIp == "TOTAL" && s.srcIp == "TOTAL" && s.port == "TOTAL" && s.virus != "TOTAL")
+                                     .Where(s => s.dst == "TOTAL" && s.src == "TOTAL" && s.port == "TOTAL" && s.name != "TOTAL")
                                      .OrderByDescending(s => s.times)
                                      .ToList();
             // Rows are deduplicated by logContents before ranking. Ties in times are broken by
@@ -246,7 +251,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
                 .OrderByDescending(s => s.times)
-                .ThenByDescending(s => s.virus)
+                .ThenByDescending(s => s.name)
                 .Take(5)
                 .ToList()
             );
@@ -257,7 +262,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 targetLogs
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
-                .OrderBy(s => s.virus)
+                .OrderBy(s => s.name)
                 .ThenByDescending(s => s.times)
                 .Take(5)
                 .ToList()
@@ -265,7 +270,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             // dstIp 検知数順
             targetLogs = viewerLogs[0]
-                                     .Where(s => s.dstIp != "TOTAL" && s.srcIp == "TOTAL" && s.port == "TOTAL" && s.virus != "TOTAL")
+                                     .Where(s => s.dst != "TOTAL" && s.src == "TOTAL" && s.port == "TOTAL" && s.name != "TOTAL")
                                      .OrderByDescending(s => s.times)
                                      .ToList();
             reports.Add
@@ -274,7 +279,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
                 .OrderByDescending(s => s.times)
-                .ThenByDescending(s => s.virus)
+                .ThenByDescending(s => s.name)
                 .Take(5)
                 .ToList()
             );
@@ -285,7 +290,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 targetLogs
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
-                .OrderBy(s => s.virus)
+                .OrderBy(s => s.name)
                 .ThenByDescending(s => s.times)
                 .Take(5)
                 .ToList()
@@ -293,7 +298,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             // srcIp 検知数順
             targetLogs = viewerLogs[0]
-                                     .Where(s => s.dstIp == "TOTAL" && s.srcIp != "TOTAL" && s.port == "TOTAL" && s.virus != "TOTAL")
+                                     .Where(s => s.dst == "TOTAL" && s.src != "TOTAL" && s.port == "TOTAL" && s.name != "TOTAL")
                                      .OrderByDescending(s => s.times)
                                      .ToList();
             reports.Add
@@ -302,7 +307,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
                 .OrderByDescending(s => s.times)
-                .ThenByDescending(s => s.virus)
+                .ThenByDescending(s => s.name)
                 .Take(5)
                 .ToList()
             );
@@ -313,7 +318,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 targetLogs
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
-                .OrderBy(s => s.virus)
+                .OrderBy(s => s.name)
                 .ThenByDescending(s => s.times)
                 .Take(5)
                 .ToList()
@@ -321,7 +326,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             // port 検知数順
             targetLogs = viewerLogs[0]
-                                     .Where(s => s.dstIp == "TOTAL" && s.srcIp == "TOTAL" && s.port != "TOTAL" && s.virus != "TOTAL")
+                                     .Where(s => s.dst == "TOTAL" && s.src == "TOTAL" && s.port != "TOTAL" && s.name != "TOTAL")
                                      .OrderByDescending(s => s.times)
                                      .ToList();
             reports.Add
@@ -330,7 +335,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
                 .OrderByDescending(s => s.times)
-                .ThenByDescending(s => s.virus)
+                .ThenByDescending(s => s.name)
                 .Take(5)
                 .ToList()
             );
@@ -341,7 +346,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 targetLogs
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
-                .OrderBy(s => s.virus)
+                .OrderBy(s => s.name)
                 .ThenByDescending(s => s.times)
                 .Take(5)
                 .ToList()
@@ -349,7 +354,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             //dstIp&srcIp 検知数順
             targetLogs = viewerLogs[0]
-                                     .Where(s => s.dstIp != "TOTAL" && s.srcIp != "TOTAL" && s.port == "TOTAL" && s.virus != "TOTAL")
+                                     .Where(s => s.dst != "TOTAL" && s.src != "TOTAL" && s.port == "TOTAL" && s.name != "TOTAL")
                                      .OrderByDescending(s => s.times)
                                      .ToList();
             reports.Add
@@ -358,7 +363,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
                 .OrderByDescending(s => s.times)
-                .ThenByDescending(s => s.virus)
+                .ThenByDescending(s => s.name)
                 .Take(5)
                 .ToList()
             );
@@ -369,7 +374,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 targetLogs
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
-                .OrderBy(s => s.virus)
+                .OrderBy(s => s.name)
                 .ThenByDescending(s => s.times)
                 .Take(5)
                 .ToList()
@@ -377,7 +382,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             // dstIp&port 検知数順
             targetLogs = viewerLogs[0]
-                                     .Where(s => s.dstIp != "TOTAL" && s.srcIp == "TOTAL" && s.port != "TOTAL" && s.virus != "TOTAL")
+                                     .Where(s => s.dst != "TOTAL" && s.src == "TOTAL" && s.port != "TOTAL" && s.name != "TOTAL")
                                      .OrderByDescending(s => s.times)
                                      .ToList();
             reports.Add
@@ -386,7 +391,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
                 .OrderByDescending(s => s.times)
-                .ThenByDescending(s => s.virus)
+                .ThenByDescending(s => s.name)
                 .Take(5)
                 .ToList()
             );
@@ -397,7 +402,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 targetLogs
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
-                .OrderBy(s => s.virus)
+                .OrderBy(s => s.name)
                 .ThenByDescending(s => s.times)
                 .Take(5)
                 .ToList()
@@ -405,7 +410,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             // srcIp&port 検知数順
             targetLogs = viewerLogs[0]
-                                     .Where(s => s.dstIp == "TOTAL" && s.srcIp != "TOTAL" && s.port != "TOTAL" && s.virus != "TOTAL")
+                                     .Where(s => s.dst == "TOTAL" && s.src != "TOTAL" && s.port != "TOTAL" && s.name != "TOTAL")
                                      .OrderByDescending(s => s.times)
                                      .ToList();
             reports.Add
@@ -414,7 +419,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
                 .OrderByDescending(s => s.times)
-                .ThenByDescending(s => s.virus)
+                .ThenByDescending(s => s.name)
                 .Take(5)
                 .ToList()
             );
@@ -425,7 +430,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 targetLogs
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
-                .OrderBy(s => s.virus)
+                .OrderBy(s => s.name)
                 .ThenByDescending(s => s.times)
                 .Take(5)
                 .ToList()
@@ -433,7 +438,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             // dstIp&srcIp&port 検知数順
             targetLogs = viewerLogs[0]
-                                     .Where(s => s.dstIp != "TOTAL" && s.srcIp != "TOTAL" && s.port != "TOTAL" && s.virus != "TOTAL")
+                                     .Where(s => s.dst != "TOTAL" && s.src != "TOTAL" && s.port != "TOTAL" && s.name != "TOTAL")
                                      .OrderByDescending(s => s.times)
                                      .ToList();
             reports.Add
@@ -442,7 +447,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
                 .OrderByDescending(s => s.times)
-                .ThenByDescending(s => s.virus)
+                .ThenByDescending(s => s.name)
                 .Take(5)
                 .ToList()
             );
@@ -453,7 +458,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 targetLogs
                 .GroupBy(s => s.logContents)
                 .Select(g => g.First())
-                .OrderBy(s => s.virus)
+                .OrderBy(s => s.name)
                 .ThenByDescending(s => s.times)
                 .Take(5)
                 .ToList()
@@ -483,7 +488,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // 'S', ranked by times and capped at five. Every selected row must have at least
                 // three characters in flags, or the index throws.
                 reports.Add(
-                    viewerLogs[0].Where(s => s.dstIp != "TOTAL" && s.srcIp == "TOTAL" && s.port != "TOTAL" && s.virus == "" && s.flags[2] == 'S')
+                    viewerLogs[0].Where(s => s.dst != "TOTAL" && s.src == "TOTAL" && s.port != "TOTAL" && s.name == "" && s.flags[2] == 'S')
                                                                     .OrderByDescending(s => s.times)
                                                                     .Take(5)
                                                                     .ToList());

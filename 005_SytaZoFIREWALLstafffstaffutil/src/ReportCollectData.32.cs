@@ -4,18 +4,28 @@ using System.Linq;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
-    using o5 = o<string, string, int, long, decimal, string>;
-    using w6 = w<string, string, long, long, decimal, string>;
+    using o5 = Tuple<string, string, int, long, decimal, string>;
+    using w6 = Tuple<string, string, long, long, decimal, string>;
 
     public partial class ReportCollectData
     {
+        /// <summary>
+        /// 以下の Query… が集計するアプリケーション使用状況のデータ（execSQLApplication2 などが引数 data で受けるものと同じ）
+        /// </summary>
+        public List<ApplicationReportCD> applicationReportCDList = new List<ApplicationReportCD>();
+
+        /// <summary>
+        /// カテゴリ毎のアプリケーションの最大表示数（帳票出力アイテム数）
+        /// </summary>
+        private int sortCategoryApplication = FstaffCommon.REPORT_SUBITEM_MAX;
+
         public IList<ApplicationPair> QueryApplicationPairTotal(uint sortType, uint cntType, uint direc,ReportCreateUtil.DATA_UNIT dataUnit, int inTop)
         {
             // Ranks applications by total bandwidth or total connection count and leaves out the
             // "%Fstaff_OTHER%" bucket. Summing bandwidth as decimal keeps large ulong totals from
             // wrapping while they are ranked. Ties are broken by application name ascending, so
             // equal totals always come out in the same order.
-            IList<IGrouping<string, ApplicationReportCD>> q = dbMan.getApplicationReportCDList()
+            IList<IGrouping<string, ApplicationReportCD>> q = applicationReportCDList
                 .Where(n => n.sortType == sortType && n.cntType == cntType && n.direc == direc && n.appName != "%Fstaff_OTHER%")
                 .GroupBy(n => n.appName).OrderByDescending(h => (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? h.Sum(n2 => (decimal) n2.conBnd) : (decimal) h.Sum(n2 => (long) n2.conCnt)).ThenBy(h => h.Key).ToList();
             IList<ApplicationPair> ret = new List<ApplicationPair>();
@@ -32,7 +42,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         {
             // Same ranking as QueryApplicationPairTotal, except that the "%Fstaff_OTHER%" rows are
             // kept, so they form their own group and are ranked with the real applications.
-            IList<IGrouping<string, ApplicationReportCD>> q = dbMan.getApplicationReportCDList()
+            IList<IGrouping<string, ApplicationReportCD>> q = applicationReportCDList
                 .Where(n => n.sortType == sortType && n.cntType == cntType && n.direc == direc)
                 .GroupBy(n => n.appName).OrderByDescending(h => (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? h.Sum(n2 => (decimal)n2.conBnd) : (decimal)h.Sum(n2 => (long)n2.conCnt)).ThenBy(h => h.Key).ToList();
             IList<ApplicationPairOtherConnection> ret = new List<ApplicationPairOtherConnection>();
@@ -48,7 +58,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // then by application rather than by traffic. The count field is the number of raw
             // rows in the pair. The last field is "t" only for the P2P, file sharing, streaming
             // and mail categories and "f" for every other category.
-            return (from g in (from n in dbMan.getApplicationReportCDList()
+            return (from g in (from n in applicationReportCDList
                 where n.sortType == sortType && n.cntType == cntType && n.direc == direc && n.appName != "%Fstaff_OTHER%"
                 group n by new ApplicationReportCD.Key(n.category, n.appName)).OrderBy(g => g.Key.Category).ThenBy<IGrouping<ApplicationReportCD.Key, ApplicationReportCD>, string>(h => h.Key.AppName)
                 select
@@ -62,7 +72,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // applications are kept. For example, with inTop = 3, five categories give up to 15
             // entries. SelectMany flattens the result while keeping the categories in rank order.
             // Every category is returned; inTop caps only the applications inside each one.
-            return (from g in from n in dbMan.getApplicationReportCDList()
+            return (from g in from n in applicationReportCDList
                 where n.sortType == sortType && n.cntType == cntType && n.direc == direc
                 group n by n.category into h
                 orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? h.Sum(n2 => (decimal) n2.conBnd) : ((decimal) h.Sum(n2 => (long) n2.conCnt)) descending, h.Key
@@ -82,7 +92,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         public IList<o5> QueryCategoryApplicationPairOtherConnection(uint sortType, uint cntType, uint direc, ReportCreateUtil.DATA_UNIT dataUnit, int inTop)
         {
-            return (from g in from n in dbMan.getApplicationReportCDList()
+            return (from g in from n in applicationReportCDList
                                 where n.sortType == sortType && n.cntType == cntType && n.direc == direc
                                 group n by n.category into h
                                 orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? h.Sum(n2 => (decimal) n2.conBnd) : ((decimal) h.Sum(n2 => (long) n2.conCnt)) descending, h.Key
@@ -104,7 +114,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         public IList<o5> QueryCategoryApplicationPairOtherCategory(uint sortType, uint cntType, uint direc)
         {
-            return (from g in from n in dbMan.getApplicationReportCDList()
+            return (from g in from n in applicationReportCDList
                 where n.sortType == sortType && n.cntType == cntType && n.direc == direc && n.category != "%Fstaff_OTHER%"
                 group n by n.category into h
                 orderby h.Sum(n => (long) n.conCnt) descending, h.Key
@@ -125,13 +135,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         public IList<o5> QueryCategoryApplicationPair2(uint sortType, uint cntType, uint direct,ReportCreateUtil.DATA_UNIT dataUnit, int inTop)
         {
-            var q2 = (from n in dbMan.getApplicationReportCDList()
+            var q2 = (from n in applicationReportCDList
                 where n.sortType == sortType && n.cntType == cntType && n.direc == direct && n.category != "%Fstaff_OTHER%"
-                group n by new t<string>(n.category) into g
+                group n by new Tuple<string>(n.category) into g
                 orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending, g.Key.Item1
                 select g).Take(inTop);
             IList<o5> ret = new List<o5>();
-            foreach (IGrouping<t<string>, ApplicationReportCD> ig in q2)
+            foreach (IGrouping<Tuple<string>, ApplicationReportCD> ig in q2)
             {
                 string s = ig.Key.Item1;
                 foreach (var qq in ig)
@@ -151,13 +161,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         public IList<o5> QueryCategoryApplicationPair2OtherConnection(uint sortType, uint cntType, uint direct, ReportCreateUtil.DATA_UNIT dataUnit, int inTop)
         {
-            var q2 = (from n in dbMan.getApplicationReportCDList()
+            var q2 = (from n in applicationReportCDList
                       where n.sortType == sortType && n.cntType == cntType && n.direc == direct
-                      group n by new t<string>(n.category) into g
+                      group n by new Tuple<string>(n.category) into g
                       orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal)n2.conBnd) : ((decimal)g.Sum(n2 => (long)n2.conCnt)) descending, g.Key.Item1
                       select g).Take(inTop);
             IList<o5> ret = new List<o5>();
-            foreach (IGrouping<t<string>, ApplicationReportCD> ig in q2)
+            foreach (IGrouping<Tuple<string>, ApplicationReportCD> ig in q2)
             {
                 string s = ig.Key.Item1;
                 foreach (var qq in ig)
@@ -175,12 +185,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         public IList<o5> QueryCategoryApplicationPair2OtherCategory(uint sortType, uint cntType, uint direc)
         {
-            var q2 = (from n in dbMan.getApplicationReportCDList()
+            var q2 = (from n in applicationReportCDList
                 where n.sortType == sortType && n.cntType == cntType && n.direc == direc && n.category != "%Fstaff_OTHER%"
-                group n by new t<string>(n.category) into g
+                group n by new Tuple<string>(n.category) into g
                 orderby g.Sum(n => (long) n.conCnt) descending, g.Key.Item1 select g).Take(sortCategoryApplication);
             IList<o5> ret = new List<o5>();
-            foreach (IGrouping<t<string>, ApplicationReportCD> ig in q2)
+            foreach (IGrouping<Tuple<string>, ApplicationReportCD> ig in q2)
             {
                 string s = ig.Key.Item1;
                 foreach (var qq in ig)
@@ -199,18 +209,18 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         public IList<w6> QueryCategoryApplicationPairPP(uint sortType, uint cntType, uint direct,
             ReportCreateUtil.DATA_UNIT dataUnit, int inTop)
         {
-            var q2 = (from n in dbMan.getApplicationReportCDList()
+            var q2 = (from n in applicationReportCDList
                       where
                           n.sortType == sortType && n.cntType == cntType && n.direc == direct &&
                           n.category != "%Fstaff_OTHER%"
-                      group n by new t<string>(n.category)
+                      group n by new Tuple<string>(n.category)
                 into g
                       orderby
                           (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending, g.Key.Item1
                       select g).Take(inTop);
 
             IList<w6> ret = new List<w6>();
-            foreach (IGrouping<t<string>, ApplicationReportCD> ig in q2)
+            foreach (IGrouping<Tuple<string>, ApplicationReportCD> ig in q2)
             {
                 // Ties between applications have no secondary key. Because the LINQ-to-objects
                 // OrderBy is stable, tied applications keep the order in which they first appear
@@ -219,7 +229,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                           where
                               n.sortType == sortType && n.cntType == cntType && n.direc == direct &&
                               n.category != "%Fstaff_OTHER%" && n.appName != "%Fstaff_OTHER%"
-                          group n by new l<string, string>(n.category, n.appName)
+                          group n by new Tuple<string, string>(n.category, n.appName)
                     into g
                           orderby
                               (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending
@@ -250,23 +260,23 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         public IList<w6> QueryCategoryApplicationPairPPOtherConnection(uint sortType, uint cntType, uint direct, ReportCreateUtil.DATA_UNIT dataUnit, int inTop)
         {
-            var q2 = (from n in dbMan.getApplicationReportCDList()
+            var q2 = (from n in applicationReportCDList
                       where
                           n.sortType == sortType && n.cntType == cntType && n.direc == direct
-                      group n by new t<string>(n.category)
+                      group n by new Tuple<string>(n.category)
                 into g
                       orderby
                           (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal)n2.conBnd) : ((decimal)g.Sum(n2 => (long)n2.conCnt)) descending, g.Key.Item1
                       select g).Take(inTop);
 
             IList<w6> ret = new List<w6>();
-            foreach (IGrouping<t<string>, ApplicationReportCD> ig in q2)
+            foreach (IGrouping<Tuple<string>, ApplicationReportCD> ig in q2)
             {
                 var q22 = from n in ig
                           where
                               n.sortType == sortType && n.cntType == cntType && n.direc == direct &&
                               n.appName != "%Fstaff_OTHER%"
-                          group n by new l<string, string>(n.category, n.appName)
+                          group n by new Tuple<string, string>(n.category, n.appName)
                     into g
                           orderby
                               (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal)n2.conBnd) : ((decimal)g.Sum(n2 => (long)n2.conCnt)) descending
@@ -294,23 +304,23 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         public IList<w6> QueryCategoryApplicationPairPPOtherCategory(uint sortType, uint cntType, uint direct)
         {
-            var q2 = (from n in dbMan.getApplicationReportCDList()
+            var q2 = (from n in applicationReportCDList
                       where
                           n.sortType == sortType && n.cntType == cntType && n.direc == direct &&
                           n.category != "%Fstaff_OTHER%"
-                      group n by new t<string>(n.category)
+                      group n by new Tuple<string>(n.category)
                 into g
                       orderby g.Sum(n => (long) n.conCnt) descending, g.Key.Item1
                       select g).Take(sortCategoryApplication);
 
             IList<w6> ret = new List<w6>();
-            foreach (IGrouping<t<string>, ApplicationReportCD> ig in q2)
+            foreach (IGrouping<Tuple<string>, ApplicationReportCD> ig in q2)
             {
                 var q22 = from n in ig
                           where
                               n.sortType == sortType && n.cntType == cntType && n.direc == direct &&
                               n.category != "%Fstaff_OTHER%" && n.appName != "%Fstaff_OTHER%"
-                          group n by new l<string, string>(n.category, n.appName)
+                          group n by new Tuple<string, string>(n.category, n.appName)
                     into g
                           orderby g.Sum(n => (long) n.conCnt) descending
                           select g;
@@ -338,11 +348,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         public IList<w6> QueryCategoryApplicationPairPP2(uint sortType, uint cntType, uint direct,
             ReportCreateUtil.DATA_UNIT dataUnit, int inTop)
         {
-            var q3 = (from n in dbMan.getApplicationReportCDList()
+            var q3 = (from n in applicationReportCDList
                 where
                     n.sortType == sortType && n.cntType == cntType && n.direc == direct &&
                     n.category != "%Fstaff_OTHER%"
-                group n by new t<string>(n.category)
+                group n by new Tuple<string>(n.category)
                 into g
                 orderby
                     (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending, g.Key.Item1
@@ -356,7 +366,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                           where
                               n.sortType == sortType && n.cntType == cntType && n.direc == direct &&
                               n.category != "%Fstaff_OTHER%" && n.appName != "%Fstaff_OTHER%"
-                          group n by new l<string, string>(n.category, n.appName)
+                          group n by new Tuple<string, string>(n.category, n.appName)
                       into g
                           orderby
                               (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending
@@ -372,11 +382,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // Only sources other than "%Fstaff_OTHER%" become groups. r then rescans the whole
             // list for each source, so the work grows with the number of sources times the number
             // of rows. Sums are taken as long.
-            var q = from g in (from m in dbMan.getApplicationReportCDList()
+            var q = from g in (from m in applicationReportCDList
                 where m.sortType == sortType && m.cntType == cntType && m.direc == direc && m.src != "%Fstaff_OTHER%"
-                group m by new t<string>(m.src))
+                group m by new Tuple<string>(m.src))
                 let r =
-                    from n in dbMan.getApplicationReportCDList()
+                    from n in applicationReportCDList
                     where n.sortType == sortType && n.cntType == cntType && n.direc == direc
                           && n.src == g.Key.Item1 select n
                 orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? r.Sum(n2 => (long)n2.conBnd) : r.Sum(n2 => (long)n2.conCnt) descending
@@ -392,7 +402,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 // Builds a summary row for each source, with the source name, connection total and
                 // bandwidth total, and zeros in the other numeric fields.
-                ApplicationReportCD ap = new ApplicationReportCD(true, qq.Item1, 0, (ulong) qq.conCnt, (ulong) qq.conBnd, 0);
+                ApplicationReportCD ap = new ApplicationReportCD(0, 0, "", "", "", 0, qq.Item1, (uint) qq.conCnt, (ulong) qq.conBnd);
                 ret.Add(ap);
             }
             return ret;
@@ -402,7 +412,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // Ranks individual rows, not per-source totals, so the same source can appear more
             // than once. descending applies only to the traffic value; src is then sorted
             // ascending to break ties.
-            var q = from n in dbMan.getApplicationReportCDList()
+            var q = from n in applicationReportCDList
                 where n.sortType == sortType && n.cntType == cntType && n.direc == direc
                       && n.src != "%Fstaff_OTHER%"
                 orderby (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? n.conBnd : n.conCnt descending,
@@ -415,11 +425,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         {
             // One group per (category, source) pair. Rows whose category or source is
             // "%Fstaff_OTHER%" are excluded. Equal totals have no tie-breaking key.
-            var q2 = from n in dbMan.getApplicationReportCDList()
+            var q2 = from n in applicationReportCDList
                 where
                     n.sortType == sortType && n.cntType == cntType && n.direc == direct && n.category != "%Fstaff_OTHER%"
                     && n.src != "%Fstaff_OTHER%"
-                group n by new l<string, string>(n.category, n.src)
+                group n by new Tuple<string, string>(n.category, n.src)
                 into g
                 orderby
                     (dataUnit == ReportCreateUtil.DATA_UNIT.Band) ? g.Sum(n2 => (decimal) n2.conBnd) : ((decimal) g.Sum(n2 => (long) n2.conCnt)) descending

@@ -14,6 +14,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         public string src { get; set; }
         public string dst { get; set; }
         public UInt32 conCnt { get; set; }
+        /// <summary>
+        /// 検知数とログの種類（genSecAtkVirDailyReport が集計結果に設定し、valType が 0 以外のときは元の行の検知数を合計する。データファイルに列はない）
+        /// </summary>
+        public UInt32 virCnt { get; set; }
+        public string logType { get; set; }
 
         public SecurityAtkVirReportCD()
         {

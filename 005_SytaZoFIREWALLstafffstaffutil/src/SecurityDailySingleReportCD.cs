@@ -12,6 +12,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         public string mltVal { get; set; }
         public UInt32 conCnt { get; set; }
         public string mltVal2 { get; set; }
+        /// <summary>
+        /// 検知数（genSecDailySingularReport_v51 が集計結果に設定し、valueType が 0 以外のときは元の行の値を合計する。データファイルに列はない）
+        /// </summary>
+        public UInt32 virCnt { get; set; }
 
         public SecurityDailySingleReportCD()
         {

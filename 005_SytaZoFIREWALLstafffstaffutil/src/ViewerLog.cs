@@ -15,6 +15,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         public string dst { get; set; }        // 送信先
         public string notify { get; set; }       // アラート要否
         public uint times { get; set; }       // レコード回数
+        public string port { get; set; }        // ポート
+        public int logKind { get; set; }        // ログの種類
+        public string logContents { get; set; }        // ログの内容
+        public string flags { get; set; }        // フラグ（3文字目 'S' はサーバ）
 
         public ViewerLog()
         {
