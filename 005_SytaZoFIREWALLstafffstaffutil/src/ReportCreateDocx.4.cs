@@ -62,11 +62,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             long heightEMUPerInch = 914400L;
 
             // The file is decoded only to read its pixel size. Disposing it releases the lock on
-            // the file.
-            Bitmap FullImage = new Bitmap(imageFilePath);
-            imageWidthEMU = (long)(FullImage.Width / ReportCreateUtil.getDpiWidth() * widthEMUPerInch);
-            imageHeightEMU = (long)(FullImage.Height / ReportCreateUtil.getDpiHeight() * heightEMUPerInch);
-            FullImage.Dispose();
+            // the file. It is opened through a stream: libgdiplus opens a named file itself, past
+            // MONO_IOMAP.
+            using (FileStream imageStream = File.OpenRead(imageFilePath))
+            {
+                Bitmap FullImage = new Bitmap(imageStream);
+                imageWidthEMU = (long)(FullImage.Width / ReportCreateUtil.getDpiWidth() * widthEMUPerInch);
+                imageHeightEMU = (long)(FullImage.Height / ReportCreateUtil.getDpiHeight() * heightEMUPerInch);
+                FullImage.Dispose();
+            }
         }
 
         /// <summary>

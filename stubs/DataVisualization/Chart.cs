@@ -44,8 +44,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     g.TextRenderingHint = TextRenderingHint.AntiAlias;
                     draw(g);
                 }
-                // Png, and the EMF formats too (see the top of this file).
-                bitmap.Save(imageFileName, ImageFormat.Png);
+                // Png, and the EMF formats too (see the top of this file). Written through a
+                // FileStream: libgdiplus opens a named file itself, past MONO_IOMAP.
+                using (System.IO.FileStream stream = new System.IO.FileStream(imageFileName, System.IO.FileMode.Create))
+                {
+                    bitmap.Save(stream, ImageFormat.Png);
+                }
             }
         }
 

@@ -357,6 +357,7 @@ namespace Security.Tests
             [DataMember(Name = "subject")] public string subject;
             [DataMember(Name = "body")] public string body;
             [DataMember(Name = "login")] public string login;
+            [DataMember(Name = "attachments")] public string[] attachments;
         }
 
         /// <summary>

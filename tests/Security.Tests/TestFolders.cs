@@ -27,6 +27,9 @@ namespace Security.Tests
         {
             RepoRoot = FindRepoRoot();
             root = Path.Combine(Path.GetTempPath(), "security-tests-" + Guid.NewGuid().ToString("N"));
+            // Mono keeps the registry in files under MONO_REGISTRY_PATH, read at its first use: a
+            // registry of this run's own keeps parallel runs and the machine's values apart.
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(root, "registry"));
             InstallFolder = Path.Combine(root, "install");
             DataFolder = Path.Combine(root, "data");
             copyFolder(Path.Combine(RepoRoot, "install"), InstallFolder);

@@ -2,7 +2,7 @@
 # usage: python3 smtp_server.py <port> <out_dir> <user> <password>
 # Accepts AUTH LOGIN/PLAIN without TLS for user/password only and refuses any other login.
 # Each mail is written to <out_dir>/<n>.json: envelope sender and recipients, the login used,
-# and the decoded To, Subject and body. Prints READY once it listens.
+# the decoded To, Subject and body, and the names of the attached files. Prints READY once it listens.
 import json, os, sys, threading
 from email import policy
 from email.parser import BytesParser
@@ -29,6 +29,7 @@ class Handler:
             'to': str(msg['To']),
             'subject': str(msg['Subject']),
             'body': msg.get_body(('plain',)).get_content(),
+            'attachments': [part.get_filename() for part in msg.iter_attachments()],
         }
         with lock:
             count += 1
