@@ -81,30 +81,38 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 return null;
             }
 
-            switch (firewallData.fwType)
+            // 形式の崩れた行（値の途中で切れた行など）は対象外とする
+            try
             {
-                case FstaffCommon.FW_TYPE.NetScreen:
-                    return analyzeRecordNetscreen(line, logOption, firewallData);
-                case FstaffCommon.FW_TYPE.FortiGate:
-                    return analyzeRecordFortigate(line, logOption, firewallData);
-                case FstaffCommon.FW_TYPE.PaloAlto:
-                    return analyzeRecordPaloAlto(line, logOption, firewallData);
-                case FstaffCommon.FW_TYPE.SonicWALL:
-                    return analyzeRecordSonicWALL(line, logOption, firewallData);
-                case FstaffCommon.FW_TYPE.CheckPoint:
-                    if (firewallData.ucBaseData.logtype == FstaffCommon.LOG_TYPE.LocalCPExport)
-                    {
-                        return analyzeRecordCheckPointExport(line, logOption, firewallData, cpExportFieldDict);
-                    }
-                    return analyzeRecordCheckPoint(line, logOption, firewallData);
-                case FstaffCommon.FW_TYPE.SRX:
-                    return analyzeRecordSRX(line, logOption, firewallData);
-                case FstaffCommon.FW_TYPE.IPCOM:
-                    return analyzeRecordIPCOM(line, logOption, firewallData);
-                case FstaffCommon.FW_TYPE.Cisco:
-                    return analyzeRecordCisco(line, logOption, firewallData);
-                default:
-                    return null;
+                switch (firewallData.fwType)
+                {
+                    case FstaffCommon.FW_TYPE.NetScreen:
+                        return analyzeRecordNetscreen(line, logOption, firewallData);
+                    case FstaffCommon.FW_TYPE.FortiGate:
+                        return analyzeRecordFortigate(line, logOption, firewallData);
+                    case FstaffCommon.FW_TYPE.PaloAlto:
+                        return analyzeRecordPaloAlto(line, logOption, firewallData);
+                    case FstaffCommon.FW_TYPE.SonicWALL:
+                        return analyzeRecordSonicWALL(line, logOption, firewallData);
+                    case FstaffCommon.FW_TYPE.CheckPoint:
+                        if (firewallData.ucBaseData.logtype == FstaffCommon.LOG_TYPE.LocalCPExport)
+                        {
+                            return analyzeRecordCheckPointExport(line, logOption, firewallData, cpExportFieldDict);
+                        }
+                        return analyzeRecordCheckPoint(line, logOption, firewallData);
+                    case FstaffCommon.FW_TYPE.SRX:
+                        return analyzeRecordSRX(line, logOption, firewallData);
+                    case FstaffCommon.FW_TYPE.IPCOM:
+                        return analyzeRecordIPCOM(line, logOption, firewallData);
+                    case FstaffCommon.FW_TYPE.Cisco:
+                        return analyzeRecordCisco(line, logOption, firewallData);
+                    default:
+                        return null;
+                }
+            }
+            catch (Exception)
+            {
+                return null;
             }
         }
 

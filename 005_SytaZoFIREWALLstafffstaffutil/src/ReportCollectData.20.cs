@@ -113,7 +113,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 		/// <summary>
 		/// Returns rows of rank, name, count, bandwidth in count mode, or rank, name, bandwidth,
-		/// count in bandwidth mode. Only entries with a nonzero count in the requested direction are used.
+		/// count in bandwidth mode. Only entries of the requested sort and count type with a nonzero count
+		/// in the requested direction are used.
 		/// Ranked rows come first, then an optional "other" row, and the total row is always last.
 		/// </summary>
 		public string[,] execSQLProtocolApplication1(List<NormalPrtGrpReportCD2> data, uint sortType, uint cntType, uint direc, ReportCreateUtil.SRC_DST srcDst, ReportCreateUtil.DATA_UNIT dataUnit, int top)
@@ -126,7 +127,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 			{
 				var enumerable = from x in data
-					where x.conCnt > (ulong) 0 && x.direc == direc
+					where x.conCnt > (ulong) 0 && x.direc == direc && x.sortType == sortType && x.cntType == cntType
 					orderby x.conCnt descending, x.prtGrp
 					select new
 					{
@@ -141,7 +142,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			else
 			{
 				var enumerable2 = from x in data
-					where x.conCnt > (ulong) 0 && x.direc == direc
+					where x.conCnt > (ulong) 0 && x.direc == direc && x.sortType == sortType && x.cntType == cntType
 					orderby x.conBnd descending, x.prtGrp
 					select new
 					{
@@ -173,7 +174,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 			{
 				foreach (var item in (from x in data
-					where x.conCnt > (ulong) 0 && x.direc == direc
+					where x.conCnt > (ulong) 0 && x.direc == direc && x.sortType == sortType && x.cntType == cntType
 					orderby x.conCnt descending, x.prtGrp
 					select new
 					{
@@ -210,7 +211,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			else
 			{
 				foreach (var item in (from x in data
-					where x.conCnt > (ulong) 0 && x.direc == direc
+					where x.conCnt > (ulong) 0 && x.direc == direc && x.sortType == sortType && x.cntType == cntType
 					orderby x.conBnd descending, x.prtGrp
 					select new
 					{
@@ -288,7 +289,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			int num2 = 0;
 			ulong num3 = 0ul;
 			var enumerable = from x in data
-				where x.conCnt > (ulong) 0 && (ulong) x.direc == (ulong) direc
+				where x.conCnt > (ulong) 0 && (ulong) x.direc == (ulong) direc && x.cntType == cntType
 				orderby x.conCnt descending, x.prtGrp
 				select new
 				{
@@ -312,7 +313,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			int num8 = 1;
 			ulong num9 = 0ul;
 			foreach (var item in (from x in data
-				where x.conCnt > (ulong) 0 && (ulong) x.direc == (ulong) direc
+				where x.conCnt > (ulong) 0 && (ulong) x.direc == (ulong) direc && x.cntType == cntType
 				orderby x.conCnt descending, x.prtGrp
 				select new
 				{

@@ -12,7 +12,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     {
         /// <summary>
         /// Builds one ranking table from attack/virus records. cntType picks the grouping: 0 by
-        /// src, 1 by name, 2 by dst, 3 by dst, 4 by src, and any other value by dst. Each branch
+        /// name, 1 by src, 2 by name, 3 by dst, 4 by src, and any other value by dst. Each branch
         /// counts events per group, keeps the first `top` groups with their detail rows, and passes
         /// both to wawa4. Only rows of this cntType, atkStatus and direc are read. dataUnit is not
         /// read; wawa4 is always called with DATA_UNIT.Count.
@@ -45,7 +45,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             Int64 viaCnt_ = (Int64)viaAll_.Count();
             Int64 viaBnd_ = (Int64)viaAll_.Sum(x => (Int64)x.cnt);
 
-            // Branch 0 groups by source address. It keeps only the selected rows, sorted by src.
+            // Branch 0 groups by name. It keeps only the selected rows, sorted by src.
             if (cntType2 == 0)
             {   // 攻撃元IP
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
@@ -61,7 +61,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 data = dataList_;
                 /////////////////////////////攻撃元IP別
                 var topRanking_ = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
-                                      .GroupBy(result => result.src)
+                                      .GroupBy(result => result.name)
                                       .OrderByDescending(result => result.LongCount())
                                       .ThenBy(result => result.Key)
                                       .Select(result => new { f = result })
@@ -70,7 +70,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 ////////////////////////攻撃元IP別
                 var allRanking_ = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
-                                      .GroupBy(result => result.src)
+                                      .GroupBy(result => result.name)
                                       .OrderByDescending(result => result.LongCount())
                                       .ThenBy(result => result.Key)
                                       .Select(result => new
@@ -107,9 +107,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     foreach (var sfdgfgerh in SDFDSDSFSDSD.f)
                     {
                         ProtocolGroupForTable fgfh = new ProtocolGroupForTable();
-                        // name1 is the record name and name2 is the grouping key src. Other
-                        // branches put the key in a different slot, so keep the order that wawa4
-                        // expects for each cntType.
+                        // name1 is the grouping key, the record name, and name2 is src; wawa4
+                        // looks the group total up by name1.
                         fgfh.name1 = sfdgfgerh.name;
                         fgfh.name2 = sfdgfgerh.src;
                         fgfh.cnt1  = sfdgfgerh.conCnt;
@@ -124,8 +123,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else if (cntType2 == 1)
             {   // ウイルス別
-                // Branch 1 groups by name, such as a virus name, over the selected rows sorted by
-                // name.
+                // Branch 1 groups by source address over the selected rows sorted by name, such
+                // as a virus name.
                 var listAll6 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                     .OrderBy(result => result.name);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
@@ -137,7 +136,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 ////////////////////////ウイルス別
                 var ssdfsdf14 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
-                                    .GroupBy(result => result.name)
+                                    .GroupBy(result => result.src)
                                     .OrderByDescending(result => result.LongCount())
                                     .ThenBy(result => result.Key)
                                     .Select(result => new { f = result })
@@ -146,7 +145,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 /////////////////////////////ウイルス別
                 var sdfsdf15 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
-                                   .GroupBy(result => result.name)
+                                   .GroupBy(result => result.src)
                                    .OrderByDescending(result => result.LongCount())
                                    .ThenBy(result => result.Key)
                                    .Select(result => new
@@ -175,7 +174,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     foreach (var protocol in sddsfad.f)
                     {
                         ProtocolGroupForTable table = new ProtocolGroupForTable();
-                        // Here the key, name, goes into name2, and src goes into name1.
+                        // Here the key, src, goes into name1, and name goes into name2.
                         table.name1 = protocol.src;
                         table.name2 = protocol.name;
                         table.cnt1  = protocol.conCnt;
@@ -188,8 +187,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else if (cntType2 == 2)
             {   // 攻撃先IP
-                // Branch 2 groups by destination address over the selected rows. The rows are
-                // sorted by name, not by dst, so each group's detail rows are in name order.
+                // Branch 2 groups by name over the selected rows, sorted by name.
                 var listAll7 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
                     .OrderBy(result => result.name);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
@@ -200,13 +198,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 data = dataList_;
 
                 //////////////////////送信先IP別
-                var ssdfsdf17 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
+                var ssdfsdf17 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.name).
                             OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                             Select(result => new { f = result }).Take(top);
                 ///////////////////////////////////
 
                 ///////////////////////////送信先IP別
-                var sdfsdf16 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
+                var sdfsdf16 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.name).
                                 OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                                 Select(result => new
                 {
@@ -233,7 +231,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     foreach (var protocol in sddsfad.f)
                     {
                         ProtocolGroupForTable table = new ProtocolGroupForTable();
-                        // name1 is the record name and name2 is the key dst.
+                        // name1 is the key, the record name, and name2 is dst.
                         table.name1 = protocol.name;
                         table.name2 = protocol.dst;
                         table.cnt1  = protocol.conCnt;

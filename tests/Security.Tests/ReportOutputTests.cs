@@ -1,0 +1,100 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
+using SytaZo.FIREWALLstaff.fstaff_util;
+using Xunit;
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// Report output (issue 7): a firewall's daily usage report in Word and in HTML, made by
+    /// CreateReport from the day's analysis as SchedulerUtil.createReportLocal makes it.
+    /// </summary>
+    [Collection(TestFoldersCollection.Name)]
+    public class ReportOutputTests
+    {
+        private const string Title = "Usage of FW-Test";
+        private readonly TestFolders folders;
+
+        public ReportOutputTests(TestFolders folders)
+        {
+            this.folders = folders;
+        }
+
+        [Fact]
+        public void DailyReportInWordAndHtmlHoldsTheDaysFigures()
+        {
+            DayAnalysis day = analyzed(DayAnalysis.Lines);
+
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+            day.report.createReportTocOperationDaily(ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+
+            // The rule table of all directions: rule 3 permitted twice.
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(wordFile(day), false))
+            {
+                Body body = doc.MainDocumentPart.Document.Body;
+                Assert.Contains(Title, body.InnerText);
+                Assert.Contains("1|3|2", body.Descendants<TableRow>().Select(r => string.Join("|", r.Elements<TableCell>().Select(c => c.InnerText))));
+            }
+            string html = htmlFolder(day);
+            Assert.True(File.Exists(Path.Combine(html, "index.html")));
+            Assert.Contains(Title, File.ReadAllText(Path.Combine(html, "reps", "main.html")));
+            Assert.Contains("1|3|2", htmlRows(Path.Combine(html, "reps", "DO_RuleAll.html")));
+        }
+
+        [Fact]
+        public void DayWithoutLogEndsInTheNoDataPath()
+        {
+            DayAnalysis day = analyzed(new string[0]);
+            // generateReport reports a run that analysed no SIW file as "no data".
+            Assert.Equal(0, day.opt.analyzedSiwFileCount);
+
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+            day.report.createReportTocOperationDaily(ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(wordFile(day), false))
+            {
+                Assert.Contains(Title, doc.MainDocumentPart.Document.Body.InnerText);
+            }
+            // The rule page keeps only a zero total, and no chart is drawn for it.
+            string page = Path.Combine(htmlFolder(day), "reps", "DO_RuleAll.html");
+            Assert.Equal(new[] { FstaffMLStatic.MW.WORD_TOTAL + "|0" }, htmlRows(page));
+            Assert.DoesNotContain("<img", File.ReadAllText(page));
+        }
+
+        private DayAnalysis analyzed(string[] lines)
+        {
+            DayAnalysis day = new DayAnalysis(folders, lines);
+            day.fw.ucReportGeneralData.reportCoverOpe.title = new List<string> { Title };
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.preAnalyze, false));
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, false));
+            return day;
+        }
+
+        private static string wordFile(DayAnalysis day)
+        {
+            return Path.Combine(day.fw.ucReportGeneralData.saveFolder, day.option.ucReportFileData.wordNorFolder, FstaffUtil.getOperationReportFileName(day.opt));
+        }
+
+        private static string htmlFolder(DayAnalysis day)
+        {
+            return Path.Combine(day.fw.ucReportGeneralData.saveFolderHtml, FstaffUtil.getHtmlOperationReportFolderName(day.opt));
+        }
+
+        /// <summary>
+        /// The data rows (td cells joined by '|') of an HTML report page.
+        /// </summary>
+        private static string[] htmlRows(string path)
+        {
+            return Regex.Matches(File.ReadAllText(path), "<tr>(.*?)</tr>", RegexOptions.Singleline).Cast<Match>()
+                .Select(tr => Regex.Matches(tr.Groups[1].Value, "<td[^>]*>(.*?)</td>").Cast<Match>().Select(td => td.Groups[1].Value).ToArray())
+                .Where(cells => cells.Length > 0)
+                .Select(cells => string.Join("|", cells)).ToArray();
+        }
+    }
+}
