@@ -192,18 +192,18 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
       if( returnAllSum ) {
        foreach( LogBaseData.DIRECTION tmpDirec in tmpDirecLst ) {
         // With returnAllSum set, every column gets the same combined total whatever direc is.
-        cnt += ( ulong )data.Where( s => s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == tmpDirec ).Select( s => ( decimal )s.band ).Sum();
+        cnt += ( ulong )data.Where( s => s.itemName == keyName && s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == tmpDirec ).Select( s => ( decimal )s.band ).Sum();
        }
       }else {
-       cnt = ( ulong )data.Where( s => s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == direc ).Select( s => ( decimal )s.band ).Sum();
+       cnt = ( ulong )data.Where( s => s.itemName == keyName && s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == direc ).Select( s => ( decimal )s.band ).Sum();
       }
      }else{
       if( returnAllSum ) {
        foreach( LogBaseData.DIRECTION tmpDirec in tmpDirecLst ) {
-        cnt += data.Where( s => s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == tmpDirec ).Select( s => ( decimal )s.conCnt ).Sum();
+        cnt += data.Where( s => s.itemName == keyName && s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == tmpDirec ).Select( s => ( decimal )s.conCnt ).Sum();
        }
       }else {
-       cnt = data.Where( s => s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == direc ).Select( s => ( decimal )s.conCnt ).Sum();
+       cnt = data.Where( s => s.itemName == keyName && s.dateTime == str && ( LogBaseData.DIRECTION )s.direc == direc ).Select( s => ( decimal )s.conCnt ).Sum();
       }
      }
      values[ loop + 1 ] = cnt.ToString();

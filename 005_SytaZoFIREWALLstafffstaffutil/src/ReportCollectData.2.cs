@@ -6,9 +6,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     {
         /// <summary>
         /// Builds a rows-by-4 table: one row per top-N entry, an "other" row only when more than
-        /// top entries match, then a total row. Records match when direc equals the given direction
-        /// and either cntType is 2 (any group) or cntType is 3 and prtGrp matches; any other
-        /// cntType matches nothing, leaving only the total row with zeros.
+        /// top entries match, then a total row. Records match when direc, sortType, cntType and
+        /// prtGrp equal the given ones.
         /// </summary>
         public string[,] execSQLProtocolGroup1(System.Collections.Generic.List<NormalPrtGrpReportCD2> data, uint sortType, uint cntType, string prtGrp, uint direc, ReportCreateUtil.SRC_DST isSrcDst, ReportCreateUtil.DATA_UNIT isCntBnd, int top)
         {
@@ -26,7 +25,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                 {
                     var row = (from d in data.Where(d => (d.direc == direc)
-                                               && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
+                                               && d.sortType == sortType && d.cntType == cntType && d.prtGrp == prtGrp)
                                orderby d.conCnt descending, d.src
                                select new { name = d.src, d.conCnt, d.conBnd }).ToList();
                     // arrRow is the full match count, used to decide whether entries fell outside
@@ -40,7 +39,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 else
                 {
                     var row = (from d in data.Where(d => (d.direc == direc)
-                                               && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
+                                               && d.sortType == sortType && d.cntType == cntType && d.prtGrp == prtGrp)
                                orderby d.conBnd descending, d.src
                                select new { name = d.src, d.conBnd, d.conCnt }).ToList();
                     arrRow = row.Count();
@@ -53,7 +52,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                 {
                     var row = (from d in data.Where(d => (d.direc == direc)
-                                               && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
+                                               && d.sortType == sortType && d.cntType == cntType && d.prtGrp == prtGrp)
                                orderby d.conCnt descending, d.dst
                                select new { name = d.dst, d.conCnt, d.conBnd }).ToList();
                     arrRow = row.Count();
@@ -63,7 +62,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 else
                 {
                     var row = (from d in data.Where(d => (d.direc == direc)
-                                               && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
+                                               && d.sortType == sortType && d.cntType == cntType && d.prtGrp == prtGrp)
                                orderby d.conBnd descending, d.dst
                                select new { name = d.dst, d.conBnd, d.conCnt }).ToList();
                     arrRow = row.Count();
@@ -103,7 +102,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // Same filter and order as the count query above, so the top N here are the
                     // first N rows of that full list.
                     var result = (from d in data.Where(d => (d.direc == direc)
-                                               && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
+                                               && d.sortType == sortType && d.cntType == cntType && d.prtGrp == prtGrp)
                                   orderby d.conCnt descending, d.src
                                   select new { name = d.src, d.conCnt, d.conBnd })
                                   .Take(top);
@@ -144,7 +143,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 else
                 {
                     var result = (from d in data.Where(d => (d.direc == direc)
-                                               && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
+                                               && d.sortType == sortType && d.cntType == cntType && d.prtGrp == prtGrp)
                                   orderby d.conBnd descending, d.src
                                   select new { name = d.src, d.conBnd, d.conCnt })
                                   .Take(top);
@@ -184,7 +183,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
                 {
                     var result = (from d in data.Where(d => (d.direc == direc)
-                                               && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
+                                               && d.sortType == sortType && d.cntType == cntType && d.prtGrp == prtGrp)
                                   orderby d.conCnt descending, d.dst
                                   select new { name = d.dst, d.conCnt, d.conBnd })
                                   .Take(top);
@@ -219,7 +218,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 else
                 {
                     var result = (from d in data.Where(d => (d.direc == direc)
-                                               && ((cntType == 2) || (cntType == 3 && d.prtGrp == prtGrp)))
+                                               && d.sortType == sortType && d.cntType == cntType && d.prtGrp == prtGrp)
                                   orderby d.conBnd descending, d.dst
                                   select new { name = d.dst, d.conCnt, d.conBnd })
                                   .Take(top);

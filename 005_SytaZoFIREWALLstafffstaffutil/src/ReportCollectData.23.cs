@@ -39,7 +39,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // This sort fixes which detail rows survive the per-group Take(inTop). GroupBy
                     // keeps source order inside each group, so sorting by prtGrp leaves rows in
                     // input order within a group.
-                    var dd1 = data.Where(d => d.direc == direc).OrderBy(d => d.prtGrp);
+                    var dd1 = data.Where(d => d.direc == direc && d.sortType == sortType && d.cntType == cntType).OrderBy(d => d.prtGrp);
                     var lst = new List<NormalPrtGrpReportCD2>();
                     foreach (var d in dd1)
                     {
@@ -110,7 +110,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     // Detail rows are pre-sorted by src, so within each group the first inTop rows
                     // have the lowest src keys.
-                    var dd1 = data.Where(d => d.direc == direc).OrderBy(d => d.src);
+                    var dd1 = data.Where(d => d.direc == direc && d.sortType == sortType && d.cntType == cntType).OrderBy(d => d.src);
                     var lst = new List<NormalPrtGrpReportCD2>();
                     foreach (var d in dd1)
                     {
@@ -118,9 +118,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                     data = lst;
 
-                    // In the bandwidth branch, d3 groups by src while d4 below still groups by
-                    // prtGrp. The keys of dtr and dt therefore come from different fields.
-                    var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.src)
+                    var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
                         .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new { d = x.Take(inTop) })
@@ -175,9 +173,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 if (sortType == 0u)
                 {
 
-                    // Same ranking as cntType 1 with sortType 0. Only the column order of the
-                    // detail rows differs.
-                    var dd1 = data.Where(d => d.direc == direc).OrderBy(d => d.prtGrp);
+                    // Groups are per source, ranked by summed conCnt.
+                    var dd1 = data.Where(d => d.direc == direc && d.sortType == sortType && d.cntType == cntType).OrderBy(d => d.prtGrp);
                     var lst = new List<NormalPrtGrpReportCD2>();
                     foreach (var d in dd1)
                     {
@@ -185,13 +182,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                     data = lst;
 
-                    var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
+                    var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.src)
                         .OrderByDescending(x => x.Sum(y => y.conCnt))
                         .ThenBy(x => x.Key)
                         .Select(x => new { d = x.Take(inTop) })
                         .Take(top);
 
-                    var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
+                    var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.src)
                         .OrderByDescending(x => x.Sum(y => y.conCnt))
                         .ThenBy(x => x.Key)
                         .Select(x => new
@@ -234,7 +231,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 else
                 {
 
-                    var dd1 = data.Where(d => d.direc == direc).OrderBy(d => d.src);
+                    var dd1 = data.Where(d => d.direc == direc && d.sortType == sortType && d.cntType == cntType).OrderBy(d => d.src);
                     var lst = new List<NormalPrtGrpReportCD2>();
                     foreach (var d in dd1)
                     {
@@ -248,7 +245,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         .Select(x => new { d = x.Take(inTop) })
                         .Take(top);
 
-                    var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
+                    var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.src)
                         .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new
@@ -294,7 +291,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                     // cntType 3 and 4 sort by dst, so the inTop rows kept per group are those with
                     // the lowest dst keys.
-                    var dd1 = data.Where(d => d.direc == direc).OrderBy(d => d.dst);
+                    var dd1 = data.Where(d => d.direc == direc && d.sortType == sortType && d.cntType == cntType).OrderBy(d => d.dst);
                     var lst = new List<NormalPrtGrpReportCD2>();
                     foreach (var d in dd1)
                     {
@@ -352,7 +349,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 else
                 {
 
-                    var dd1 = data.Where(d => d.direc == direc).OrderBy(d => d.dst);
+                    var dd1 = data.Where(d => d.direc == direc && d.sortType == sortType && d.cntType == cntType).OrderBy(d => d.dst);
                     var lst = new List<NormalPrtGrpReportCD2>();
                     foreach (var d in dd1)
                     {
@@ -360,9 +357,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                     data = lst;
 
-                    // Groups are formed per destination and ranked by summed conBnd, with the key
+                    // Groups are formed per group and ranked by summed conBnd, with the key
                     // as tie-break.
-                    var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.dst)
+                    var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
                         .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new { d = x.Take(inTop) })
@@ -414,7 +411,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 if (sortType == 0u)
                 {
 
-                    var dd1 = data.Where(d => d.direc == direc).OrderBy(d => d.prtGrp);
+                    var dd1 = data.Where(d => d.direc == direc && d.sortType == sortType && d.cntType == cntType).OrderBy(d => d.prtGrp);
                     var lst = new List<NormalPrtGrpReportCD2>();
                     foreach (var d in dd1)
                     {
@@ -422,13 +419,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                     data = lst;
 
-                    var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
+                    var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.dst)
                         .OrderByDescending(x => x.Sum(y => y.conCnt))
                         .ThenBy(x => x.Key)
                         .Select(x => new { d = x.Take(inTop) })
                         .Take(top);
 
-                    var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
+                    var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.dst)
                         .OrderByDescending(x => x.Sum(y => y.conCnt))
                         .ThenBy(x => x.Key)
                         .Select(x => new
@@ -471,7 +468,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 else
                 {
 
-                    var dd1 = data.Where(d => d.direc == direc).OrderBy(d => d.dst);
+                    var dd1 = data.Where(d => d.direc == direc && d.sortType == sortType && d.cntType == cntType).OrderBy(d => d.dst);
                     var lst = new List<NormalPrtGrpReportCD2>();
                     foreach (var d in dd1)
                     {
@@ -479,15 +476,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                     data = lst;
 
-                    // As in the cntType 3 bandwidth branch, dtr is keyed by dst while dt is keyed
-                    // by prtGrp.
                     var d3 = data.Where(d => d.direc == direc).GroupBy(x => x.dst)
                         .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new { d = x.Take(inTop) })
                         .Take(top);
 
-                    var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.prtGrp)
+                    var d4 = data.Where(d => d.direc == direc).GroupBy(x => x.dst)
                         .OrderByDescending(x => x.Sum(y => (decimal)y.conBnd))
                         .ThenBy(x => x.Key)
                         .Select(x => new

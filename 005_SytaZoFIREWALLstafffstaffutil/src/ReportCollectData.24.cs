@@ -9,7 +9,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     {
         /// <summary>
         /// Builds table rows for one direction: cntType 0x01 keys entries by source (src), any
-        /// other value by destination (dst). Only records whose direc equals direc are used.
+        /// other value by destination (dst). Only records whose direc and cntType equal the given
+        /// ones are used.
         /// </summary>
         public List<string[]> execSQLRule2(List<ReportRuleCD> data, uint cntType, uint direc, ReportCreateUtil.DATA_UNIT dataUnit, int top)
         {
@@ -23,7 +24,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 var dataOrderBySourceName =
                     from rd in data
-                    where rd.direc == direc
+                    where rd.direc == direc && rd.cntType == cntType
                     orderby rd.src
                     select rd;
                 // The list is rebuilt in src order so that each group's Take(TOP_COUNT_CON) below
@@ -105,7 +106,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // Destination branch: same steps as the source branch, keyed and ordered by dst.
                 var dataOrderByDestinationName =
                     from rd in data
-                    where rd.direc == direc
+                    where rd.direc == direc && rd.cntType == cntType
                     orderby rd.dst
                     select rd;
 

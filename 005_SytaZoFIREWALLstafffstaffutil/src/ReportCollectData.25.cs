@@ -27,9 +27,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         {
             // Stays an empty list only if wawa4 returns one; every branch reassigns it.
             List<string[]>  protocols           = new List<string[]>();
-            // Grand totals across all groups, not only the top ones. reqAll adds up event counts
-            // and reqSucc adds up the conCnt sums. For example, groups with 3 and 2 events and
-            // conCnt sums 10 and 4 give reqAll = 5 and reqSucc = 14.
+            // Grand totals across all groups, not only the top ones. reqAll and reqSucc both add
+            // up the conCnt sums. For example, groups with conCnt sums 10 and 4 give 14.
             UInt64          reqAll              = 0;
             decimal         reqSucc             = 0;
             // Passed unchanged to wawa4 as its last argument in every branch.
@@ -76,7 +75,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                       .Select(result => new
                                       {
                                           name   = result.Key,
-                                          cntAll = result.LongCount(),
+                                          cntAll = result.Sum(x => (int)x.conCnt),
                                           bndAll = result.Sum(x => (int)x.conCnt)
                                       });
                 //////////////////////////////////////
@@ -151,7 +150,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                    .Select(result => new
                                     {
                                         name   = result.Key,
-                                        cntAll = result.LongCount(),
+                                        cntAll = result.Sum(x => (int)x.conCnt),
                                         bndAll = result.Sum(x => (int)x.conCnt)
                                     });
                 /////////////////////////////////////
@@ -209,7 +208,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 Select(result => new
                 {
                     name = result.Key,
-                    cntAll = result.LongCount(),
+                    cntAll = result.Sum(x => (int)x.conCnt),
                     bndAll = result.Sum(x => (int)x.conCnt)
                 });
                 ///////////////////////////////////////
@@ -267,7 +266,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 Select(result => new
                                 {
                                     name = result.Key,
-                                    cntAll = result.LongCount(),
+                                    cntAll = result.Sum(x => (int)x.conCnt),
                                     bndAll = result.Sum(x => (int)x.conCnt)
                                 });
                 ///////////////////////////////////
@@ -330,7 +329,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                    .Select(result => new
                                     {
                                         name   = result.Key,
-                                        cntAll = result.LongCount(),
+                                        cntAll = result.Sum(x => (int)x.conCnt),
                                         bndAll = result.Sum(x => (int)x.conCnt)
                                     });
                 ////////////////////////////////////
@@ -388,13 +387,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 Select(result => new
                                 {
                                     name = result.Key,
-                                    cntAll = result.LongCount(),
+                                    cntAll = result.Sum(x => (int)x.conCnt),
                                     bndAll = result.Sum(x => (int)x.conCnt)
                                 });
                 ////////////////////////////////////
                 Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
-                // One entry per dst, and a null dst throws in Add. reqAll ends as the number of
-                // rows kept in this branch.
+                // One entry per dst, and a null dst throws in Add.
                 foreach (var row in sdfsdf23)
                 {
                     CountBandDataReport cnt = new CountBandDataReport((UInt64)row.cntAll, (decimal)row.bndAll);

@@ -30,7 +30,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			decimal bndTotal = 0;
 
 			/* フィルター用に1つ目の項目を所有するデータのみを抽出 */
-			IEnumerable<NormalPrtGrpReportCD2> filteredData = data.Where(p => p.prtGrp == prtGrp);
+			IEnumerable<NormalPrtGrpReportCD2> filteredData = data.Where(p => p.prtGrp == prtGrp && p.direc == direc && p.sortType == sortType && p.cntType == cntType);
 
 			/* 送信元の場合 */
 			if (cntType == 1)

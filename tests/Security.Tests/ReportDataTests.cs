@@ -57,6 +57,111 @@ namespace Security.Tests
             Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, File.ReadAllBytes(chart).Take(4).ToArray());
         }
 
+        [Fact]
+        public void ProtocolGroupSourceAndDestinationTablesReadTheirOwnRows()
+        {
+            List<NormalPrtGrpReportCD2> data = new ReportCollectData().execLinqNormalDailyPrtGrp(analyzedSummary());
+
+            // Two permitted connections from two inside hosts to one outside host.
+            Assert.Equal(new[] { "1|192.168.001.010|1|4600", "1|192.168.001.011|1|1000", "|" + Total + "|2|5600" },
+                rows(protocolGroup1(data, ReportDataUtil.CNT_TYPE_CONNECTION.Src, ReportCreateUtil.SRC_DST.src)));
+            Assert.Equal(new[] { "1|203.000.113.005|2|5600", "|" + Total + "|2|5600" },
+                rows(protocolGroup1(data, ReportDataUtil.CNT_TYPE_CONNECTION.Dst, ReportCreateUtil.SRC_DST.dst)));
+        }
+
+        [Fact]
+        public void ProtocolGroupPairTableHoldsEachPairOnceAndOnlyItsDirection()
+        {
+            List<NormalPrtGrpReportCD2> data = new ReportCollectData().execLinqNormalDailyPrtGrp(analyzedSummary());
+
+            Assert.Equal(new[] { "1|192.168.001.010|203.000.113.005|1|4600", "1|192.168.001.011|203.000.113.005|1|1000", "|" + Total + "||2|5600" },
+                protocolGroup2(data, LogBaseData.DIRECTION.All));
+            // The page of traffic from outside: the day had none permitted.
+            Assert.Equal(new[] { "|" + Total + "||0|0" }, protocolGroup2(data, LogBaseData.DIRECTION.FromExt));
+        }
+
+        [Fact]
+        public void ProtocolSourceTableReadsOnlyItsOwnRows()
+        {
+            ReportCollectData cd = new ReportCollectData();
+            List<string[]> table = cd.execSQLProtocolApplication2(cd.execLinqNormalDailyProtocol(analyzedSummary()), (uint)ReportDataUtil.SORT_TYPE.Count,
+                (uint)ReportDataUtil.CNT_TYPE_KEY_SRCDST.KeySrc, (uint)LogBaseData.DIRECTION.All, ReportCreateUtil.DATA_UNIT.Count, 10);
+
+            Assert.Equal(new[] { "1|http|192.168.001.010|1|4600", "||192.168.001.011|1|1000", "||" + ReportCollectData.TB_SUBTOTAL_KEY + "|2|5600", "|" + Total + "||2|5600" },
+                table.Select(r => string.Join("|", r)));
+        }
+
+        [Fact]
+        public void SourceToProtocolAndDestinationToProtocolTablesGroupByTheirFirstColumn()
+        {
+            DayAnalysis day = new DayAnalysis(folders, DayAnalysis.Lines);
+            day.fw.ucReportItemNormalData.cbAlwPrt_SrcPrt = true;
+            day.fw.ucReportItemNormalData.cbAlwPrt_DstPrt = true;
+            day.fw.ucReportItemNormalData.cbAlwPrt_Bnd = true;
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.preAnalyze, false));
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, false));
+            ReportCollectData cd = new ReportCollectData();
+            List<NormalPrtGrpReportCD2> data = cd.execLinqNormalDailyProtocol(day.opt.summaryFolderPath);
+
+            Assert.Equal(new[] { "1|192.168.001.010|http|1|4600", "1|192.168.001.011|http|1|1000", "|" + Total + "||2|5600" },
+                cd.execSQLProtocolApplication2(data, (uint)ReportDataUtil.SORT_TYPE.Count, (uint)ReportDataUtil.CNT_TYPE_KEY_SRCDST.SrcKey,
+                    (uint)LogBaseData.DIRECTION.All, ReportCreateUtil.DATA_UNIT.Count, 10).Select(r => string.Join("|", r)));
+            Assert.Equal(new[] { "1|203.000.113.005|http|5600|2", "|" + Total + "||5600|2" },
+                cd.execSQLProtocolApplication2(data, (uint)ReportDataUtil.SORT_TYPE.Band, (uint)ReportDataUtil.CNT_TYPE_KEY_SRCDST.DstKey,
+                    (uint)LogBaseData.DIRECTION.All, ReportCreateUtil.DATA_UNIT.Band, 10).Select(r => string.Join("|", r)));
+        }
+
+        [Fact]
+        public void RuleSourceTableReadsOnlyItsOwnRows()
+        {
+            ReportCollectData cd = new ReportCollectData();
+            List<string[]> table = cd.execSQLRule2(cd.execLinqNormalDailyRule(analyzedSummary()), (uint)ReportDataUtil.CNT_TYPE_RULE.RuleSrc,
+                (uint)LogBaseData.DIRECTION.All, ReportCreateUtil.DATA_UNIT.Count, 10);
+
+            Assert.Equal(new[] { "1|3|192.168.001.010|1|4600", "||192.168.001.011|1|1000", "||" + ReportCollectData.TB_SUBTOTAL_KEY + "|2|5600", "|" + Total + "||2|5600" },
+                table.Select(r => string.Join("|", r)));
+        }
+
+        [Fact]
+        public void AttackPairTableTotalCountsTheAttacks()
+        {
+            ReportCollectData cd = new ReportCollectData();
+            List<string[]> bySource = cd.execSQLAttackVirus(cd.execLinqSecurityDailyAtk(analyzedSummary()), (uint)ReportDataUtil.CNT_TYPE_ATTACK.AtkSrc,
+                (uint)LogBaseData.ATTACK_STATUS.Other, (uint)LogBaseData.DIRECTION.FromExt, ReportCreateUtil.DATA_UNIT.Count, 10);
+
+            // The pages print the first four cells: one source, three attacks, in the row and in the total.
+            Assert.Equal(new[] { "1|Large ICMP packet|203.000.113.009|3", "|" + Total + "||3" }, bySource.Select(r => string.Join("|", r.Take(4))));
+        }
+
+        /// <summary>
+        /// The summary folder of the day's usage analysis.
+        /// </summary>
+        private string analyzedSummary()
+        {
+            DayAnalysis day = new DayAnalysis(folders, DayAnalysis.Lines);
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.preAnalyze, false));
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, false));
+            return day.opt.summaryFolderPath;
+        }
+
+        /// <summary>
+        /// The source or destination ranking of all permitted traffic, as the usage report asks for it.
+        /// </summary>
+        private static string[,] protocolGroup1(List<NormalPrtGrpReportCD2> data, ReportDataUtil.CNT_TYPE_CONNECTION cntType, ReportCreateUtil.SRC_DST srcDst)
+        {
+            return new ReportCollectData().execSQLProtocolGroup1(data, (uint)ReportDataUtil.SORT_TYPE.Common, (uint)cntType, ((uint)LogBaseData.PROTOCOL.All).ToString(),
+                (uint)LogBaseData.DIRECTION.All, srcDst, ReportCreateUtil.DATA_UNIT.Count, 10);
+        }
+
+        /// <summary>
+        /// The source-destination table of all permitted traffic in one direction, rows joined by '|'.
+        /// </summary>
+        private static IEnumerable<string> protocolGroup2(List<NormalPrtGrpReportCD2> data, LogBaseData.DIRECTION direction)
+        {
+            return new ReportCollectData().execSQLProtocolGroup2(data, (uint)ReportDataUtil.SORT_TYPE.Count, (uint)ReportDataUtil.CNT_TYPE_CONNECTION.SrcDst,
+                ((uint)LogBaseData.PROTOCOL.All).ToString(), (uint)direction, ReportCreateUtil.DATA_UNIT.Count, 10).Select(r => string.Join("|", r));
+        }
+
         /// <summary>
         /// The filled rows of a ranking table, cells joined by '|'.
         /// </summary>

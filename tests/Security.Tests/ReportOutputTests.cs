@@ -67,6 +67,19 @@ namespace Security.Tests
             Assert.DoesNotContain("<img", File.ReadAllText(page));
         }
 
+        [Fact]
+        public void UsageSummaryPageCountsEachConnectionOnce()
+        {
+            DayAnalysis day = analyzed(DayAnalysis.Lines);
+
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+
+            // The zone table of all permitted traffic: the two connections went out from inside.
+            string[] zones = htmlRows(Path.Combine(htmlFolder(day), "reps", "DO_AllSum.html"));
+            Assert.Equal(new[] { FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromExt, day.fw) + "|0",
+                FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromInt, day.fw) + "|2" }, zones.Select(r => r.Substring(0, r.LastIndexOf('|'))));
+        }
+
         private DayAnalysis analyzed(string[] lines)
         {
             DayAnalysis day = new DayAnalysis(folders, lines);
