@@ -988,7 +988,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 // reportRangeのスタート時刻がrange.rangeStopDate(ライセンスの終了時刻)を超えていたらFALSE
                 // ライセンスの終了時刻以前であればTRUE
-                if (reportRange.rangeStartDate.CompareTo(range.rangeStopDate) <= 0)
+                // With no licence end read (no key, or the check failed) nothing passes, not even
+                // a range that starts at DateTime.MinValue.
+                if (range.rangeStopDate != DateTime.MinValue && reportRange.rangeStartDate.CompareTo(range.rangeStopDate) <= 0)
                 {
                     return true;
                 }

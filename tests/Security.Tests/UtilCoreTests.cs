@@ -49,6 +49,9 @@ namespace Security.Tests
             ReportRangeData range = new ReportRangeData();
             range.rangeStartDate = DayAnalysis.Day;
             range.rangeStopDate = DayAnalysis.Day.AddDays(1);
+            // A range from DateTime.MinValue reaches back before any licence end, read or not.
+            ReportRangeData fromMinValue = new ReportRangeData();
+            fromMinValue.rangeStopDate = DayAnalysis.Day;
 
             foreach (FirewallData fw in data.fwDataList)
             {
@@ -59,6 +62,7 @@ namespace Security.Tests
                     if (function != LicenseJudgeData.FUNCTION_TYPE.MainGUI && function != LicenseJudgeData.FUNCTION_TYPE.IC)
                     {
                         Assert.False(judge.isValidByFunction(function, range), fw.fwId + " " + function);
+                        Assert.False(judge.isValidByFunction(function, fromMinValue), fw.fwId + " " + function + " from MinValue");
                     }
                 }
             }
