@@ -545,10 +545,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // 
             this.listViewFirewall = new ListView();
             this.listViewFirewall.Columns.Add(FstaffMLStatic.MW.WORD_IDENTIFIER, 80);
-            this.listViewFirewall.Columns.Add(FstaffMLStatic.MW.WORD_NAME, 160);
-            this.listViewFirewall.Columns.Add(FstaffMLStatic.MW.WORD_TARGET_FW, 160);
+            this.listViewFirewall.Columns.Add(FstaffMLStatic.MW.WORD_NAME, 140);
+            this.listViewFirewall.Columns.Add(FstaffMLStatic.MW.WORD_TARGET_FW, 140);
             this.listViewFirewall.Columns.Add(FstaffMLStatic.MW.WORD_COMPOSITION, 60);
-            this.listViewFirewall.Columns.Add(FstaffMLStatic.MW.WORD_LIMIT_STR, 250);
+            this.listViewFirewall.Columns.Add(FstaffMLStatic.MW.WORD_LIMIT_STR, 300);
             this.listViewFirewall.FullRowSelect = true;
             this.listViewFirewall.GridLines = true;
             this.listViewFirewall.HideSelection = false;
@@ -581,8 +581,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.Controls.Add(this.groupBoxReport);
 
             this.radioButtonBaseDate = new RadioButton();
-            this.radioButtonBaseDate.AutoSize = true;
             this.radioButtonBaseDate.Location = new Point(10, 22);
+            this.radioButtonBaseDate.Size = new Size(16, 16);
             this.radioButtonBaseDate.Name = "radioButtonBaseDate";
             this.radioButtonBaseDate.Text = "";
             this.radioButtonBaseDate.CheckedChanged += new EventHandler(this.radioButtonReport_CheckedChanged);

@@ -1,5 +1,5 @@
 using System;
-using System.Threading;
+using System.IO;
 using System.Windows.Forms;
 using SytaZo.FIREWALLstaff.fstaff_util;
 
@@ -11,9 +11,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
     static class Program
     {
         /// <summary>
-        /// 多重起動を防ぐためのミューテックス名
+        /// 多重起動を防ぐためのロックファイル名（一時フォルダに置く）
         /// </summary>
-        private const string MUTEX_NAME = "SytaZo.FIREWALLstaff.FIREWALLstaff";
+        private const string LOCK_FILE_NAME = "SytaZo.FIREWALLstaff.FIREWALLstaff.lock";
 
         [STAThread]
         static void Main()
@@ -21,25 +21,33 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            bool createdNew;
-            using (Mutex mutex = new Mutex(true, MUTEX_NAME, out createdNew))
+            // The running program holds an exclusive lock on one byte of the lock file. A second
+            // start cannot take it, says so and ends. The lock is a file lock rather than a named
+            // mutex because Mono shares named mutexes only within one process.
+            FileStream lockFs = null;
+            try
             {
-                // A second start finds the mutex already owned, says so and ends.
-                if (!createdNew)
+                lockFs = new FileStream(Path.Combine(Path.GetTempPath(), LOCK_FILE_NAME), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
+                lockFs.Lock(0, 1);
+            }
+            catch (IOException)
+            {
+                if (lockFs != null)
                 {
-                    FormError formError = new FormError(new string[] { FstaffMLStatic.MW.MSG_ERR_DONT_MULTI_START });
-                    formError.ShowDialog();
-                    return;
+                    lockFs.Close();
                 }
+                FormError formError = new FormError(new string[] { FstaffMLStatic.MW.MSG_ERR_DONT_MULTI_START });
+                formError.ShowDialog();
+                return;
+            }
 
-                try
-                {
-                    Application.Run(new FormTop());
-                }
-                finally
-                {
-                    mutex.ReleaseMutex();
-                }
+            try
+            {
+                Application.Run(new FormTop());
+            }
+            finally
+            {
+                lockFs.Close();
             }
         }
     }

@@ -519,9 +519,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // 
             this.groupBoxSyslog = newGroupBox( this, "groupBoxSyslog", "Syslog", 3, 98, 744, 70 );
             this.radioButtonUdp = newRadioButton( this.groupBoxSyslog, "radioButtonUdp", "UDP", 10, 18 );
-            this.radioButtonTcp = newRadioButton( this.groupBoxSyslog, "radioButtonTcp", "TCP", 70, 18 );
-            this.labelSyslogSrcIp = newLabel( this.groupBoxSyslog, FstaffMLStatic.MW.WORD_SYSLOG_TRANS_SRC_IP_ADDR + " :", 150, 20 );
-            this.textBoxSyslogSrcIp = newMultiLineTextBox( this.groupBoxSyslog, "textBoxSyslogSrcIp", 300, 14, 200, 50 );
+            this.radioButtonTcp = newRadioButton( this.groupBoxSyslog, "radioButtonTcp", "TCP", 120, 18 );
+            this.labelSyslogSrcIp = newLabel( this.groupBoxSyslog, FstaffMLStatic.MW.WORD_SYSLOG_TRANS_SRC_IP_ADDR + " :", 240, 20 );
+            this.textBoxSyslogSrcIp = newMultiLineTextBox( this.groupBoxSyslog, "textBoxSyslogSrcIp", 400, 14, 200, 50 );
             // 
             // groupBoxInterface : interfaces and their titles in the reports
             // 
@@ -548,8 +548,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // 
             this.groupBoxLogType = newGroupBox( this, "groupBoxLogType", FstaffMLStatic.MW.WORD_LOG + "の取得方法", 3, 306, 744, 96 );
             this.radioButtonSyslog = newRadioButton( this.groupBoxLogType, "radioButtonSyslog", "Syslog", 10, 18 );
-            this.radioButtonLocal = newRadioButton( this.groupBoxLogType, "radioButtonLocal", "ローカルフォルダ", 90, 18 );
-            this.radioButtonFtp = newRadioButton( this.groupBoxLogType, "radioButtonFtp", "FTP", 210, 18 );
+            this.radioButtonLocal = newRadioButton( this.groupBoxLogType, "radioButtonLocal", "ローカルフォルダ", 120, 18 );
+            this.radioButtonFtp = newRadioButton( this.groupBoxLogType, "radioButtonFtp", "FTP", 270, 18 );
             this.radioButtonSyslog.CheckedChanged += new EventHandler( this.radioButtonLogType_CheckedChanged );
             this.radioButtonLocal.CheckedChanged += new EventHandler( this.radioButtonLogType_CheckedChanged );
             this.radioButtonFtp.CheckedChanged += new EventHandler( this.radioButtonLogType_CheckedChanged );
@@ -579,22 +579,22 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             // 
             this.groupBox5 = newGroupBox( this, "groupBox5", "サービスによるログ保存先フォルダ", 3, 406, 744, 44 );
             this.radioButtonDefault = newRadioButton( this.groupBox5, "radioButtonDefault", "デフォルトを使用", 10, 18 );
-            this.radioButtonSpecify = newRadioButton( this.groupBox5, "radioButtonSpecify", "個別指定", 116, 18 );
+            this.radioButtonSpecify = newRadioButton( this.groupBox5, "radioButtonSpecify", "個別指定", 140, 18 );
             this.radioButtonDefault.CheckedChanged += new EventHandler( this.radioButtonSaveFolder_CheckedChanged );
             this.radioButtonSpecify.CheckedChanged += new EventHandler( this.radioButtonSaveFolder_CheckedChanged );
             this.panelSaveFolder = new Panel();
-            this.panelSaveFolder.Location = new Point( 198, 12 );
+            this.panelSaveFolder.Location = new Point( 250, 12 );
             this.panelSaveFolder.Name = "panelSaveFolder";
-            this.panelSaveFolder.Size = new Size( 540, 28 );
+            this.panelSaveFolder.Size = new Size( 488, 28 );
             this.groupBox5.Controls.Add( this.panelSaveFolder );
             newLabel( this.panelSaveFolder, "フォルダ名 :", 3, 8 );
-            this.textBoxSaveFolderDefault = newTextBox( this.panelSaveFolder, "textBoxSaveFolderDefault", 67, 5, 436 );
+            this.textBoxSaveFolderDefault = newTextBox( this.panelSaveFolder, "textBoxSaveFolderDefault", 80, 5, 370 );
             this.textBoxSaveFolderDefault.ReadOnly = true;
-            this.textBoxSaveFolderSpecify = newTextBox( this.panelSaveFolder, "textBoxSaveFolderSpecify", 67, 5, 436 );
+            this.textBoxSaveFolderSpecify = newTextBox( this.panelSaveFolder, "textBoxSaveFolderSpecify", 80, 5, 370 );
             // Read-only unless InitializeComponent2 finds network drives enabled.
             this.textBoxSaveFolderSpecify.ReadOnly = true;
             this.buttonFolderDialogSaveFolder = new Button();
-            this.buttonFolderDialogSaveFolder.Location = new Point( 509, 3 );
+            this.buttonFolderDialogSaveFolder.Location = new Point( 456, 3 );
             this.buttonFolderDialogSaveFolder.Name = "buttonFolderDialogSaveFolder";
             this.buttonFolderDialogSaveFolder.Size = new Size( 27, 23 );
             this.buttonFolderDialogSaveFolder.Text = "...";

@@ -560,19 +560,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // 
             this.groupBoxItem.Location = new Point(3, 3);
             this.groupBoxItem.Name = "groupBoxItem";
-            this.groupBoxItem.Size = new Size(370, 420);
+            this.groupBoxItem.Size = new Size(360, 420);
             this.groupBoxItem.TabIndex = 0;
             this.groupBoxItem.TabStop = false;
             this.groupBoxItem.Text = FstaffMLStatic.MW.WORD_REPORT + FstaffMLStatic.MW.WORD_ITEM;
             this.listViewOccurApp.CheckBoxes = true;
-            this.listViewOccurApp.Columns.Add(FstaffMLStatic.MW.WORD_ITEM, 270);
+            this.listViewOccurApp.Columns.Add(FstaffMLStatic.MW.WORD_ITEM, 260);
             this.listViewOccurApp.Columns.Add("TOP", 60);
             this.listViewOccurApp.FullRowSelect = true;
             this.listViewOccurApp.HideSelection = false;
             this.listViewOccurApp.Location = new Point(8, 18);
             this.listViewOccurApp.MultiSelect = false;
             this.listViewOccurApp.Name = "listViewOccurApp";
-            this.listViewOccurApp.Size = new Size(354, 300);
+            this.listViewOccurApp.Size = new Size(344, 300);
             this.listViewOccurApp.TabIndex = 0;
             this.listViewOccurApp.UseCompatibleStateImageBehavior = false;
             this.listViewOccurApp.View = View.Details;
@@ -593,21 +593,21 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // 
             // groupBoxApp : totals of the application report
             // 
-            this.groupBoxApp.Location = new Point(379, 3);
+            this.groupBoxApp.Location = new Point(367, 3);
             this.groupBoxApp.Name = "groupBoxApp";
-            this.groupBoxApp.Size = new Size(370, 300);
+            this.groupBoxApp.Size = new Size(360, 300);
             this.groupBoxApp.TabIndex = 1;
             this.groupBoxApp.TabStop = false;
             this.groupBoxApp.Text = "集計項目";
             this.cbApp_App = newCheckBox(this.groupBoxApp, "cbApp_App", app, 8, 18);
-            this.cbApp_Cate = newCheckBox(this.groupBoxApp, "cbApp_Cate", cate, 130, 18);
-            this.cbApp_Port = newCheckBox(this.groupBoxApp, "cbApp_Port", port, 250, 18);
+            this.cbApp_Cate = newCheckBox(this.groupBoxApp, "cbApp_Cate", cate, 120, 18);
+            this.cbApp_Port = newCheckBox(this.groupBoxApp, "cbApp_Port", port, 232, 18);
             this.cbApp_AppSrcNum = newCheckBox(this.groupBoxApp, "cbApp_AppSrcNum", app + " - " + src + "数", 8, 42);
             this.cbApp_AppSrcNum.CheckedChanged += new EventHandler(this.cbApp_AppSrcNum_CheckedChanged);
             this.comboBoxApp_AppSrcNum.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxApp_AppSrcNum.Location = new Point(170, 40);
             this.comboBoxApp_AppSrcNum.Name = "comboBoxApp_AppSrcNum";
-            this.comboBoxApp_AppSrcNum.Size = new Size(190, 20);
+            this.comboBoxApp_AppSrcNum.Size = new Size(180, 20);
             this.groupBoxApp.Controls.Add(this.comboBoxApp_AppSrcNum);
             this.cbApp_AppSrc = newCheckBox(this.groupBoxApp, "cbApp_AppSrc", app + " - " + src, 8, 66);
             this.cbApp_AppPort = newCheckBox(this.groupBoxApp, "cbApp_AppPort", app + " - " + port, 8, 90);
@@ -615,14 +615,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.comboBoxApp_AppPort.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comboBoxApp_AppPort.Location = new Point(170, 88);
             this.comboBoxApp_AppPort.Name = "comboBoxApp_AppPort";
-            this.comboBoxApp_AppPort.Size = new Size(190, 20);
+            this.comboBoxApp_AppPort.Size = new Size(180, 20);
             this.groupBoxApp.Controls.Add(this.comboBoxApp_AppPort);
             this.cbApp_CateApp = newCheckBox(this.groupBoxApp, "cbApp_CateApp", cate + " - " + app, 8, 114);
             this.cbApp_CateSrcNum = newCheckBox(this.groupBoxApp, "cbApp_CateSrcNum", cate + " - " + src + "数", 8, 138);
             this.cbApp_CateSrcNum.CheckedChanged += new EventHandler(this.cbApp_CateSrcNum_CheckedChanged);
             this.panelCateSrcNum.Location = new Point(24, 158);
             this.panelCateSrcNum.Name = "panelCateSrcNum";
-            this.panelCateSrcNum.Size = new Size(336, 22);
+            this.panelCateSrcNum.Size = new Size(326, 22);
             this.groupBoxApp.Controls.Add(this.panelCateSrcNum);
             this.cbApp_CateSrcNumCnt = newCheckBox(this.panelCateSrcNum, "cbApp_CateSrcNumCnt", FstaffMLStatic.MW.WORD_CntTop, 0, 2);
             this.cbApp_CateSrcNumAbc = newCheckBox(this.panelCateSrcNum, "cbApp_CateSrcNumAbc", FstaffMLStatic.MW.WORD_AbcAll, 170, 2);
@@ -633,9 +633,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // 
             // panelRisk
             // 
-            this.panelRisk.Location = new Point(379, 306);
+            this.panelRisk.Location = new Point(367, 306);
             this.panelRisk.Name = "panelRisk";
-            this.panelRisk.Size = new Size(370, 26);
+            this.panelRisk.Size = new Size(360, 26);
             this.panelRisk.TabIndex = 2;
             Label labelRisk = new Label();
             labelRisk.AutoSize = true;
@@ -656,7 +656,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // 
             this.groupBoxGroup.Location = new Point(3, 429);
             this.groupBoxGroup.Name = "groupBoxGroup";
-            this.groupBoxGroup.Size = new Size(746, 130);
+            this.groupBoxGroup.Size = new Size(724, 130);
             this.groupBoxGroup.TabIndex = 3;
             this.groupBoxGroup.TabStop = false;
             this.groupBoxGroup.Text = app + "グループ";
@@ -664,7 +664,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             TextBox[] reps = new TextBox[] { this.textBox1Rep, this.textBox2Rep };
             for (int i = 0; i < 2; i++)
             {
-                int x = 8 + i * 370;
+                int x = 8 + i * 360;
                 Label labelPrt = new Label();
                 labelPrt.AutoSize = true;
                 labelPrt.Location = new Point(x, 20);
@@ -674,7 +674,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 prts[i].Multiline = true;
                 prts[i].Name = "textBox" + (i + 1) + "Prt";
                 prts[i].ScrollBars = ScrollBars.Vertical;
-                prts[i].Size = new Size(240, 70);
+                prts[i].Size = new Size(230, 70);
                 this.groupBoxGroup.Controls.Add(prts[i]);
                 Label labelRep = new Label();
                 labelRep.AutoSize = true;
@@ -683,7 +683,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 this.groupBoxGroup.Controls.Add(labelRep);
                 reps[i].Location = new Point(x + 110, 96);
                 reps[i].Name = "textBox" + (i + 1) + "Rep";
-                reps[i].Size = new Size(240, 19);
+                reps[i].Size = new Size(230, 19);
                 this.groupBoxGroup.Controls.Add(reps[i]);
             }
             this.textBox1Prt.TextChanged += new EventHandler(this.textBox1Prt_TextChanged);
@@ -691,9 +691,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // 
             // buttonOtherConnection / buttonGraphSet
             // 
-            this.buttonOtherConnection = newButton(this, "buttonOtherConnection", FstaffMLStatic.MW.WORD_OTHER + FstaffMLStatic.MW.JP_NO + app, 379, 340, 180);
+            this.buttonOtherConnection = newButton(this, "buttonOtherConnection", FstaffMLStatic.MW.WORD_OTHER + FstaffMLStatic.MW.JP_NO + app, 367, 340, 180);
             this.buttonOtherConnection.Click += new EventHandler(this.buttonOtherConnection_Click);
-            this.buttonGraphSet = newButton(this, "buttonGraphSet", "グラフの設定", 379, 370, 180);
+            this.buttonGraphSet = newButton(this, "buttonGraphSet", "グラフの設定", 367, 370, 180);
             this.buttonGraphSet.Click += new EventHandler(this.buttonGraphSet_Click);
             // 
             // UCReportItemOccurApp
@@ -705,7 +705,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.Controls.Add(this.panelRisk);
             this.Controls.Add(this.groupBoxGroup);
             this.Name = "UCReportItemOccurApp";
-            this.Size = new Size(752, 565);
+            this.Size = new Size(730, 565);
             this.Load += new EventHandler(this.UCReportItemOccurApp_Load);
             this.ResumeLayout(false);
         }

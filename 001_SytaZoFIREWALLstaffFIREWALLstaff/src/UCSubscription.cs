@@ -141,7 +141,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // checkBox2MonthAgo
             // 
             this.checkBox2MonthAgo.AutoSize = true;
-            this.checkBox2MonthAgo.Location = new Point(114, 20);
+            this.checkBox2MonthAgo.Location = new Point(134, 20);
             this.checkBox2MonthAgo.Name = "checkBox2MonthAgo";
             this.checkBox2MonthAgo.TabIndex = 1;
             this.checkBox2MonthAgo.Text = "2ヶ月前";
@@ -150,7 +150,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // checkBox1MonthAgo
             // 
             this.checkBox1MonthAgo.AutoSize = true;
-            this.checkBox1MonthAgo.Location = new Point(214, 20);
+            this.checkBox1MonthAgo.Location = new Point(254, 20);
             this.checkBox1MonthAgo.Name = "checkBox1MonthAgo";
             this.checkBox1MonthAgo.TabIndex = 2;
             this.checkBox1MonthAgo.Text = "1ヶ月前";

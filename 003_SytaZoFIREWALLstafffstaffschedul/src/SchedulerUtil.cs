@@ -88,7 +88,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             {
                 FirewallData firewallData = kvp.Value;
                 LicenseJudgeData licJudgeData = firewallData.getLicenseJudgeData();
-                // A firewall that passes the INCLUDE_TIME check is what turns mail notification
+                // A firewall that passes the SchedulerSystem check is what turns mail notification
                 // on. One valid firewall is enough.
                 if( !licJudgeData.isValidByFunction( LicenseJudgeData.FUNCTION_TYPE.SchedulerSystem ) )
                 {
@@ -188,13 +188,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 // ライセンスチェック
                 if( fwDataDict.ContainsKey( kvp.Key ) )
                 {
-                    // A firewall missing from fwDataDict, or one that is not PRODUCT-licensed,
+                    // A firewall missing from fwDataDict, or one that is not Eternal-licensed,
                     // still goes on to the end of the loop. Its support list is then replaced by
                     // the empty list.
                     if( fwDataDict[kvp.Key].fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.Eternal )
                     {
                         FirewallData firewallData = fwDataDict[kvp.Key];
-                        // A firewall without the MAILSUPPORT function is skipped by the continue
+                        // A firewall without the SchedulerSupport function is skipped by the continue
                         // below. It is not added to the returned dictionary at all.
                         if( firewallData.getLicenseJudgeData().isValidByFunction( LicenseJudgeData.FUNCTION_TYPE.SchedulerSupport ) )
                         {
@@ -812,7 +812,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                 laOption.reportFilterDataDict = makeRepFilterDataDict( firewallData );
 
                 // The standard report is built when filtering is off, or when it is on with
-                // STANDARD type. Otherwise only the filtered reports are built.
+                // type Both. Otherwise only the filtered reports are built.
                 if( !isGenerateFilterReport
                     || (isGenerateFilterReport && filterReportGenerateType == FstaffGui.FILTER_REPORT_GENERATE_TYPE.Both) )
                 {

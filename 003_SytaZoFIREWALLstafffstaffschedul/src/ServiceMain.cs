@@ -344,7 +344,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                     {
                         SchedulerReportData immediateSchedulerReportData = schedulerFWData.immediateSchedulerReportDataList[ii];
                         
-                        // INIT reports are always generated. isGeneratingReport is set first and
+                        // Wait reports are always generated. isGeneratingReport is set first and
                         // cleared inside generateReportLocal once SchedulerUtil.generateReport
                         // returns.
                         if (immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.Wait)
@@ -354,7 +354,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
                         }
                         else if (immediateSchedulerReportData.reportStatus == FstaffCommon.SCHEDULER_REPORT_STATUS.Running)
                         {
-                            // A report already in START state is generated again only while
+                            // A report already in Running state is generated again only while
                             // isGeneratingReport is false.
                             if (!isGeneratingReport)
                             {
@@ -577,14 +577,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_scheduler
             if (fwData == null) {
                 return;
             }
-            // When the firewall is missing or SCHEDULED_REPORTING is not licensed for this range,
+            // When the firewall is missing or SchedulerReport is not licensed for this range,
             // the method returns before any status is written. The report keeps its current
             // status, and isGeneratingReport is not cleared.
             if (!fwData.getLicenseJudgeData().isValidByFunction(LicenseJudgeData.FUNCTION_TYPE.SchedulerReport, schedulerReportData.reportRangeData)){
                 return ;
             }
             
-            // The RUNNING status is written before generation starts. Immediate reports are keyed
+            // The Running status is written before generation starts. Immediate reports are keyed
             // by their report data. Scheduled ones are keyed by firewall data, with the same
             // kind-to-type mapping as below: UC_WEEKLY and UC_MONTHLY share the week type.
             if (schedulerReportData.generateType == FstaffCommon.SCHEDULER_REPORT_TYPE.Manual){

@@ -178,7 +178,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                             }
                             break;
                     }
-                    // A standby-on record is not notified, but for TYPE_ALL it is still written to
+                    // A standby-on record is not notified, but for OldNotify it is still written to
                     // the notification management file as a login-fail state. This happens after
                     // the extraction log has been written.
                     if (logBaseData.securityType == LogBaseData.SECURITY.LoginFail && NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify)

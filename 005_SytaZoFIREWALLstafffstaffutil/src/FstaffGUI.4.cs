@@ -19,7 +19,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     //------------------------------
     public partial class FstaffGui
     {
-        public static Regex regFilterLogicalFormula;
+        public static Regex regFilterLogicalFormula = new Regex("(?<" + FILTER_REGKEY_FIELD + ">" + FILTER_FIELD_SRC + "|" + FILTER_FIELD_DST + "|" + FILTER_FIELD_PROTO + ")\\s*"
+            + "(?<" + FILTER_REGKEY_OPERATOR + ">" + FILTER_OPERATOR_EXCLUDE + "|" + FILTER_OPERATOR_INCLUDE + ")\\s*(?<" + FILTER_REGKEY_VALUE + ">[^\\s()]+)");
 
         /// <summary>
         /// Returns 0 when the name has no "CON_&lt;n&gt;_" prefix. So 0 means either no match or an
