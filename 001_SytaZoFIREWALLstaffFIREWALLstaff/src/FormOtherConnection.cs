@@ -15,7 +15,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 	public class FormOtherConnection : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// 枠の数。otherConLst / otherDnyLst の既定の件数(1～6)と同じ。
+		/// 枠の数。レポート項目のその他の通信1～6(CON_1～6 / DNY_1～6)と同じ。
 		/// </summary>
 		private const int SLOT_COUNT = 6;
 

@@ -22,15 +22,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             Application.SetCompatibleTextRenderingDefault(false);
 
             // The running program holds an exclusive lock on one byte of the lock file. A second
-            // start cannot take it, says so and ends. The lock is a file lock rather than a named
-            // mutex because Mono shares named mutexes only within one process.
+            // start cannot take it (or cannot open the file), says so and ends.
             FileStream lockFs = null;
             try
             {
                 lockFs = new FileStream(Path.Combine(Path.GetTempPath(), LOCK_FILE_NAME), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
                 lockFs.Lock(0, 1);
             }
-            catch (IOException)
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
             {
                 if (lockFs != null)
                 {

@@ -53,8 +53,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
                 ret = ret & dc.checkIpAddrKaraOk( this.textBoxManageIPAddr2.Text.Trim(), FstaffMLStatic.MW.WORD_FIREWALL + "2 - " + FstaffMLStatic.MW.WORD_SYSLOG_TRANS_SRC_IP_ADDR );
             }
 
-            // The additional syslog sources count only while they are shown.
-            if ( this.textBoxSyslogSrcIp.Visible ) {
+            // The additional syslog sources count only with the key that shows them.
+            if ( LicenseUtil.isIncludeSyslogAddKey( firewallData.licenseKeyList ) ) {
                 for ( int i = 0; i < this.textBoxSyslogSrcIp.Lines.Length; i++ ) {
                     ret = ret & dc.checkIpAddrKaraOk( this.textBoxSyslogSrcIp.Lines[i].Trim(), FstaffMLStatic.MW.WORD_SYSLOG_TRANS_SRC_IP_ADDR );
                 }
@@ -165,7 +165,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 
             // The list is rebuilt from scratch, so lines removed in the text box are dropped. While
             // the box is hidden the stored list is kept as it is.
-            if ( this.textBoxSyslogSrcIp.Visible ) {
+            if ( LicenseUtil.isIncludeSyslogAddKey( firewallData.licenseKeyList ) ) {
                 fd.ucBaseData.syslogSrcIpList.Clear();
                 for ( int i = 0; i < this.textBoxSyslogSrcIp.Lines.Length; i++ ) {
                     string tempIp = dc.reformIpAddrKaraOk( this.textBoxSyslogSrcIp.Lines[i].Trim() );

@@ -9,16 +9,16 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Threading.Tasks;
+using Microsoft.Win32;
 using SytaZo.FIREWALLstaff.fstaff_util;
 using Xunit;
 
 namespace Security.Tests
 {
     /// <summary>
-    /// Notification (issue 8): an attack event goes the way the syslog service sends it,
-    /// NotifyManagementDataReaderWriter.update then NotifyExec.exec, to a real SMTP server
-    /// (aiosmtpd, started here), a loopback listener standing for the client program, and a
-    /// shell script standing for the command.
+    /// Notification (issue 8): an attack event through NotifyManagementDataReaderWriter.update and
+    /// NotifyExec.exec (see fire) to a real SMTP server (aiosmtpd, started here), a loopback
+    /// listener standing for the client program, and a shell script standing for the command.
     /// </summary>
     [Collection(TestFoldersCollection.Name)]
     public class NotifyTests : IClassFixture<NotifyTests.SmtpServer>
@@ -194,15 +194,28 @@ namespace Security.Tests
             string argsFile = Path.Combine(folders.DataFolder, "args-" + fw.fwId + ".txt");
             File.Move(writeArgsScript("jevsendd-" + fw.fwId, 3, argsFile), Path.Combine(jp1Base, "bin", FstaffCommon.JP1_COMMAND_FILE));
             folders.SetRegistryValue(FstaffCommon.REG_HLM_JP1_PATH, FstaffCommon.REG_PATH00, jp1Base);
+            try
+            {
+                OptionData option = makeOption(SmtpPassword);
+                option.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.JP1;
+                option.ucCommandData.jp1CommonEventId = "00000123";
 
-            OptionData option = makeOption(SmtpPassword);
-            option.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.JP1;
-            option.ucCommandData.jp1CommonEventId = "00000123";
+                List<NotifyExec> sent = fire(makeAttack(fw, "10.8.8.8"), fw, option);
 
-            List<NotifyExec> sent = fire(makeAttack(fw, "10.8.8.8"), fw, option);
-
-            Assert.Equal(new[] { "-i", "00000123", "-d", "192.0.2.8", "-e", "SEVERITY=Critical", "-m", "attack PORT-SCAN" }, File.ReadAllLines(argsFile));
-            Assert.Equal(NotifyExec.NOTIFY_RESULT.doFail, Assert.Single(sent).result);
+                Assert.Equal(new[] { "-i", "00000123", "-d", "192.0.2.8", "-e", "SEVERITY=Critical", "-m", "attack PORT-SCAN" }, File.ReadAllLines(argsFile));
+                Assert.Equal(NotifyExec.NOTIFY_RESULT.doFail, Assert.Single(sent).result);
+            }
+            finally
+            {
+                // No JP1/Base for the later tests of the collection.
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(FstaffCommon.REG_HLM_JP1_PATH, true))
+                {
+                    if (key != null)
+                    {
+                        key.DeleteValue(FstaffCommon.REG_PATH00, false);
+                    }
+                }
+            }
         }
 
         [Fact]
@@ -305,8 +318,10 @@ namespace Security.Tests
         }
 
         /// <summary>
-        /// What the syslog service does with a judged record: update the notification counts, then
-        /// execute each notification that is due.
+        /// The notification counts updated for the event, then each notification that is due
+        /// executed. The syslog service takes these two steps inline in judgeNotifyMain, after its
+        /// licence check, which refuses here, and with no narrower method to call behind it; so
+        /// the test calls the two public steps themselves, and only them.
         /// </summary>
         private static List<NotifyExec> fire(NotifyInfo info, FirewallData fw, OptionData option)
         {

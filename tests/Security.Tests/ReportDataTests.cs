@@ -44,7 +44,8 @@ namespace Security.Tests
             Assert.Equal(new[] { "1|Large ICMP packet|3", "|" + Total + "|3" }, rows(byName));
             List<string[]> bySource = cd.execSQLAttackVirus(attacks, (uint)ReportDataUtil.CNT_TYPE_ATTACK.AtkSrc, (uint)LogBaseData.ATTACK_STATUS.Other,
                 (uint)LogBaseData.DIRECTION.FromExt, ReportCreateUtil.DATA_UNIT.Count, 10);
-            Assert.Equal("1|Large ICMP packet|203.000.113.009|3", string.Join("|", bySource[0].Take(4)));
+            // The pages print the first four cells: one source, three attacks, in the row and in the total.
+            Assert.Equal(new[] { "1|Large ICMP packet|203.000.113.009|3", "|" + Total + "||3" }, bySource.Select(r => string.Join("|", r.Take(4))));
 
             // Traffic: every connection, denied ones too.
             Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, true));
@@ -120,17 +121,6 @@ namespace Security.Tests
 
             Assert.Equal(new[] { "1|3|192.168.001.010|1|4600", "||192.168.001.011|1|1000", "||" + ReportCollectData.TB_SUBTOTAL_KEY + "|2|5600", "|" + Total + "||2|5600" },
                 table.Select(r => string.Join("|", r)));
-        }
-
-        [Fact]
-        public void AttackPairTableTotalCountsTheAttacks()
-        {
-            ReportCollectData cd = new ReportCollectData();
-            List<string[]> bySource = cd.execSQLAttackVirus(cd.execLinqSecurityDailyAtk(analyzedSummary()), (uint)ReportDataUtil.CNT_TYPE_ATTACK.AtkSrc,
-                (uint)LogBaseData.ATTACK_STATUS.Other, (uint)LogBaseData.DIRECTION.FromExt, ReportCreateUtil.DATA_UNIT.Count, 10);
-
-            // The pages print the first four cells: one source, three attacks, in the row and in the total.
-            Assert.Equal(new[] { "1|Large ICMP packet|203.000.113.009|3", "|" + Total + "||3" }, bySource.Select(r => string.Join("|", r.Take(4))));
         }
 
         /// <summary>

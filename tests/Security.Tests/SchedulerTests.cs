@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using SytaZo.FIREWALLstaff.fstaff_scheduler;
 using SytaZo.FIREWALLstaff.fstaff_util;
@@ -12,8 +13,8 @@ namespace Security.Tests
 {
     /// <summary>
     /// The scheduler service (issue 10). Every job of ServiceMain is behind a licence gate that
-    /// refuses here, so the job tests call the SchedulerUtil code behind the gate, as ServiceMain
-    /// would once the gate passed; the start test shows the gates themselves.
+    /// refuses here, so the job tests call the SchedulerUtil code behind the gate; the start test
+    /// shows the gates themselves.
     /// </summary>
     [Collection(TestFoldersCollection.Name)]
     public class SchedulerTests : IClassFixture<NotifyTests.SmtpServer>
@@ -28,19 +29,18 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void RequestForADayWithLogGivesWordAndHtmlAndIsDone()
+        public void RequestForADayWithLogGivesWordAndHtml()
         {
             FirewallData fw = makeFirewall();
-            SchedulerReportData request = addRequest(fw, manualRequest(fw, FstaffCommon.SCHEDULER_REPORT_FORMAT.Word, FstaffCommon.SCHEDULER_REPORT_FORMAT.Html));
+            SchedulerReportData request = manualRequest(fw, FstaffCommon.SCHEDULER_REPORT_FORMAT.Word, FstaffCommon.SCHEDULER_REPORT_FORMAT.Html);
             writeDayLog(fw, request.reportRangeData.rangeStartDate.AddHours(10), 5);
 
-            FstaffCommon.SCHEDULER_REPORT_STATUS ret = runRequest(fw, request, new OptionData());
+            FstaffCommon.SCHEDULER_REPORT_STATUS ret = generate(fw, request, new OptionData());
 
             Assert.Equal(FstaffCommon.SCHEDULER_REPORT_STATUS.Success, ret);
             // The usage and the security report, each in Word and in HTML.
             Assert.Equal(2, Directory.GetFiles(fw.ucReportGeneralData.saveFolder, "*.docx", SearchOption.AllDirectories).Length);
             Assert.Equal(2, Directory.GetFiles(fw.ucReportGeneralData.saveFolderHtml, "index.html", SearchOption.AllDirectories).Length);
-            Assert.Equal(FstaffCommon.SCHEDULER_REPORT_STATUS.Success, readRequest(fw).reportStatus);
             Assert.Empty(Directory.GetFileSystemEntries(FstaffUtil.getReportTmpDirPath()));
         }
 
@@ -48,12 +48,10 @@ namespace Security.Tests
         public void RequestForADayWithoutLogIsNoData()
         {
             FirewallData fw = makeFirewall();
-            SchedulerReportData request = addRequest(fw, manualRequest(fw, FstaffCommon.SCHEDULER_REPORT_FORMAT.Word));
 
-            FstaffCommon.SCHEDULER_REPORT_STATUS ret = runRequest(fw, request, new OptionData());
+            FstaffCommon.SCHEDULER_REPORT_STATUS ret = generate(fw, manualRequest(fw, FstaffCommon.SCHEDULER_REPORT_FORMAT.Word), new OptionData());
 
             Assert.Equal(FstaffCommon.SCHEDULER_REPORT_STATUS.Nodata, ret);
-            Assert.Equal(FstaffCommon.SCHEDULER_REPORT_STATUS.Nodata, readRequest(fw).reportStatus);
         }
 
         [Fact]
@@ -68,9 +66,7 @@ namespace Security.Tests
             request.init(FstaffCommon.SCHEDULER_REPORT_KIND.Daily, fw);
             writeDayLog(fw, request.reportRangeData.rangeStartDate.AddHours(9), 3);
 
-            FstaffCommon.SCHEDULER_REPORT_STATUS ret = SchedulerUtil.generateReport(request, fw, new LogJudgeWords(),
-                new PaloAltoDataMain(null), mailOption(), new CheckPointDataMain((CheckPointData)null));
-            SchedulerUtil.deleteTmpFiles();
+            FstaffCommon.SCHEDULER_REPORT_STATUS ret = generate(fw, request, mailOption());
 
             Assert.Equal(FstaffCommon.SCHEDULER_REPORT_STATUS.Success, ret);
             List<NotifyTests.Mail> mails = smtp.mailsTo(fw.ucReportGeneralData.mailAddr);
@@ -169,25 +165,24 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void SupportLimitPastItsDateIsMailedAndDropped()
+        public void SupportLimitNoticeIsMailedAndSaysWhetherItWent()
         {
+            // checkSupportLimit sends each notice that is due through execNotifySupportLimit, after
+            // the firewall's SchedulerSupport licence check, which refuses here.
             FirewallData fw = makeFirewall();
-            // The gate inside checkSupportLimit, passed by hand as the service never does here.
-            fw.setLicenseJudgeData(new LicenseJudgeData { isValid = true });
+            SupportLimitData limit = new SupportLimitData { limitKind = SupportLimitData.LIMIT_KIND.OneMonth, nextDate = DateTime.Now.AddDays(-1) };
             OptionData option = mailOption();
             option.ucSubscriptionData.notify1MonthAgo = true;
             option.ucSubscriptionData.rcptTo = "support-" + fw.fwId + "@example.test";
-            SchedulerFWData schedulerFWData = new SchedulerFWData();
-            schedulerFWData.fwId = fw.fwId;
-            schedulerFWData.supportLimitDataList.Add(new SupportLimitData { limitKind = SupportLimitData.LIMIT_KIND.OneMonth, nextDate = DateTime.Now.AddDays(-1) });
-            schedulerFWData.supportLimitDataList.Add(new SupportLimitData { limitKind = SupportLimitData.LIMIT_KIND.OneMonth, nextDate = DateTime.Now.AddDays(20) });
-            Dictionary<string, SchedulerFWData> dict = new Dictionary<string, SchedulerFWData> { { fw.fwId, schedulerFWData } };
-            SortedDictionary<string, FirewallData> fwDict = new SortedDictionary<string, FirewallData> { { fw.fwId, fw } };
 
-            Assert.True(SchedulerUtil.checkSupportLimit(ref dict, option, fwDict));
-
+            Assert.True(execNotifySupportLimit(limit, option, fw));
             Assert.Single(smtp.mailsTo(option.ucSubscriptionData.rcptTo));
-            Assert.True(Assert.Single(dict[fw.fwId].supportLimitDataList).nextDate > DateTime.Now);
+
+            // A refused login says false, which keeps the entry for the next day's try.
+            option.ucMailServerData.setPassword("wrong-password");
+            option.ucSubscriptionData.rcptTo = "support-refused-" + fw.fwId + "@example.test";
+            Assert.False(execNotifySupportLimit(limit, option, fw));
+            Assert.Empty(smtp.mailsTo(option.ucSubscriptionData.rcptTo));
         }
 
         [Fact]
@@ -328,45 +323,25 @@ namespace Security.Tests
         }
 
         /// <summary>
-        /// Puts the firewall and the request in scheduler.xml, as the main window does.
+        /// SchedulerUtil.generateReport, the report job behind generateReportLocal's licence check,
+        /// then the clean-up of the work files the service's report thread ends with.
         /// </summary>
-        private static SchedulerReportData addRequest(FirewallData fw, SchedulerReportData request)
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(FstaffUtil.getSchedulerFilePath()));
-            SchedulerManagementData data = new SchedulerManagementData();
-            SchedulerFWData schedulerFWData = new SchedulerFWData();
-            schedulerFWData.init(fw, new OptionData());
-            data.schedulerFWDataList.Add(schedulerFWData);
-            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.newDataAddUpdate, data));
-            SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.immediateReportDataAdd, fw.fwId, request));
-            return readRequest(fw);
-        }
-
-        private static SchedulerReportData readRequest(FirewallData fw)
-        {
-            SchedulerManagementData data = SchedulerManagementDataReaderWriter.readData(FstaffUtil.getSchedulerFilePath());
-            return data.schedulerFWDataList.Single(f => f.fwId == fw.fwId).immediateSchedulerReportDataList.Single();
-        }
-
-        /// <summary>
-        /// What ServiceMain.generateReportLocal and generateReport do behind the licence gate for
-        /// a request of the main window: the report, its status back into scheduler.xml, then the
-        /// clean-up of the work files.
-        /// </summary>
-        private static FstaffCommon.SCHEDULER_REPORT_STATUS runRequest(FirewallData fw, SchedulerReportData request, OptionData option)
+        private static FstaffCommon.SCHEDULER_REPORT_STATUS generate(FirewallData fw, SchedulerReportData request, OptionData option)
         {
             try
             {
-                SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.immediateStartDateUpdate, fw.fwId, request));
-                FstaffCommon.SCHEDULER_REPORT_STATUS ret = SchedulerUtil.generateReport(request, fw, new LogJudgeWords(),
-                    new PaloAltoDataMain(null), option, new CheckPointDataMain((CheckPointData)null));
-                SchedulerManagementDataReaderWriter.update(new SchedulerOption(SchedulerOption.TYPE.immediateEndNextDateSuccessUpdate, fw.fwId, request, ret));
-                return ret;
+                return SchedulerUtil.generateReport(request, fw, new LogJudgeWords(), new PaloAltoDataMain(null), option, new CheckPointDataMain((CheckPointData)null));
             }
             finally
             {
                 SchedulerUtil.deleteTmpFiles();
             }
+        }
+
+        private static bool execNotifySupportLimit(SupportLimitData limit, OptionData option, FirewallData fw)
+        {
+            return (bool)typeof(SchedulerUtil).GetMethod("execNotifySupportLimit", BindingFlags.Static | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { limit, option, fw });
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
-using System.Threading.Tasks;
 using SytaZo.FIREWALLstaff.fstaff_syslog;
 using SytaZo.FIREWALLstaff.fstaff_util;
 using Xunit;
@@ -17,9 +16,10 @@ namespace Security.Tests
 {
     /// <summary>
     /// The syslog service (issue 9). Its device dictionaries keep only licensed firewalls, and
-    /// every licence is refused here, so the receive, store and judge tests build the
-    /// address-keyed dictionaries the service would hold and hand them to its own code behind the
-    /// gate; the start test shows the gate itself.
+    /// every licence is refused here, so the receive and store tests build the address-keyed
+    /// dictionaries the service would hold and hand them to its own code behind the gate, and the
+    /// judge test calls the steps behind judgeNotifyMain's licence check; the start test and the
+    /// unlicensed judge show the gates themselves.
     /// </summary>
     [Collection(TestFoldersCollection.Name)]
     public class SyslogServiceTests
@@ -123,45 +123,30 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void AttackLineFromALicensedFirewallIsNotifiedToTheClient()
+        public void AttackLineIsReadAndJudgedAPortScanToNotify()
         {
+            // judgeNotifyMain takes these two steps, then sends the notice (NotifyTests) and writes
+            // the extract log, inline after its SyslogNotify licence check, which refuses here.
             FirewallData fw = makeFirewall("127.0.0.1", FstaffCommon.SYSLOG_PROTOCOL.udp);
-            fw.setLicenseJudgeData(new LicenseJudgeData { isValid = true });
             fw.ucWatchData.attackClient = true;
-            fw.ucNotifyClientData.weekdayNotifyIpAddrs = "127.0.0.1";
-            fw.ucNotifyClientData.nightHolidayNotifyIpAddrs = "127.0.0.1";
-            fw.ucNotifyClientData.attackNotifyMsg = new List<string> { "%ATTACK_NAME% from %SRC_IP%" };
             fw.ucWatchAttackDataNSLst.Add(portScanWatch());
+            LogAnalyzeOption logOption = notifyOption(new OptionData());
 
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            try
-            {
-                OptionData option = new OptionData();
-                option.isExtNotice = true;
-                option.isExtNewNotify = false;
-                option.ucClientData.port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                Task<string> received = Task.Run(() => readOneMessage(listener));
+            LogBaseData record = new LogAnalyzeUtil(logOption.logJudgeWords, byAddress(fw)).analyzeRecord(attackLine("10.9.9.9"), logOption, fw);
+            NotifyInfo info = NotifyUtil.judgeNotifyByLog(record, logOption.logJudgeWords, fw);
 
-                judge(fw, option, attackLine("10.9.9.9"));
-
-                Assert.True(received.Wait(TimeSpan.FromSeconds(10)), "no client message");
-                Assert.Equal("Port scan from 10.9.9.9", received.Result);
-                string ext = File.ReadAllText(extractLogPath(fw));
-                Assert.Contains(FstaffGui.getNotifyResultString(NotifyExec.NOTIFY_RESULT.doSuccess), ext);
-                Assert.Contains("10.9.9.9", ext);
-            }
-            finally
-            {
-                listener.Stop();
-            }
+            Assert.Equal(LogBaseData.SECURITY.Attack, record.securityType);
+            Assert.Equal("Port scan", record.attack);
+            Assert.Equal("10.9.9.9", record.src);
+            Assert.True(info.isNotify);
+            Assert.True(info.isAttack);
         }
 
         [Fact]
         public void AttackLineFromAnUnlicensedFirewallIsNotJudged()
         {
             FirewallData fw = makeFirewall("127.0.0.1", FstaffCommon.SYSLOG_PROTOCOL.udp);
-            fw.setLicenseJudgeData(new LicenseJudgeData());
+            fw.setLicenseJudgeData(LicenseUtil.isLicenseValid(fw, null));
             fw.ucWatchData.attackClient = true;
             fw.ucNotifyClientData.weekdayNotifyIpAddrs = "127.0.0.1";
             fw.ucNotifyClientData.nightHolidayNotifyIpAddrs = "127.0.0.1";
@@ -269,7 +254,7 @@ namespace Security.Tests
             {
                 if (fw != null)
                 {
-                    fw.setLicenseJudgeData(new LicenseJudgeData());
+                    fw.setLicenseJudgeData(LicenseUtil.isLicenseValid(fw, null));
                 }
             }
             ServiceMain service = new ServiceMain();
@@ -306,12 +291,21 @@ namespace Security.Tests
             return stored;
         }
 
-        private static void judge(FirewallData fw, OptionData option, string line)
+        /// <summary>
+        /// The analysis option of the service's regular pass.
+        /// </summary>
+        private static LogAnalyzeOption notifyOption(OptionData option)
         {
-            SortedDictionary<string, FirewallData> dict = byAddress(fw);
             LogAnalyzeOption logOption = new LogAnalyzeOption(LogAnalyzeOption.AnalyzeType.forNotify);
             logOption.logJudgeWords = new LogJudgeWords();
             logOption.optionData = option;
+            return logOption;
+        }
+
+        private static void judge(FirewallData fw, OptionData option, string line)
+        {
+            SortedDictionary<string, FirewallData> dict = byAddress(fw);
+            LogAnalyzeOption logOption = notifyOption(option);
             Dictionary<string, DateTime> haDisconnectTimeDict = new Dictionary<string, DateTime>();
             SyslogUtil.judgeNotifyMain(DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), fw.ucBaseData.manageIPAddr1, line,
                 new LogAnalyzeUtil(logOption.logJudgeWords, dict), dict, logOption, option, ref haDisconnectTimeDict);
@@ -419,17 +413,6 @@ namespace Security.Tests
         private static void setField(object target, string name, object value)
         {
             target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
-        }
-
-        private static string readOneMessage(TcpListener listener)
-        {
-            using (TcpClient client = listener.AcceptTcpClient())
-            using (MemoryStream data = new MemoryStream())
-            {
-                client.ReceiveTimeout = 10000;
-                client.GetStream().CopyTo(data);
-                return Encoding.UTF8.GetString(data.ToArray());
-            }
         }
 
         private static string readFrom(string path, long offset)
