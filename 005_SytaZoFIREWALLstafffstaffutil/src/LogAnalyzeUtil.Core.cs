@@ -645,16 +645,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         continue;
                     }
 
-                    LogBaseData logData = null;
-                    try
-                    {
-                        logData = this.analyzeRecord(line, logOption, firewallData, cpExportFieldDict);
-                    }
-                    catch (Exception)
-                    {
-                        // 形式の崩れた行は対象外として次の行に進む
-                        logData = null;
-                    }
+                    // 形式の崩れた行は analyzeRecord が null（対象外）を返す
+                    LogBaseData logData = this.analyzeRecord(line, logOption, firewallData, cpExportFieldDict);
                     if (logData == null)
                     {
                         if (this.isDateOnlyValid(line, logOption, firewallData, cpExportFieldDict))
@@ -712,10 +704,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 this.isDateOnly = true;
                 return this.analyzeRecord(line, logOption, firewallData, cpExportFieldDict) != null;
-            }
-            catch (Exception)
-            {
-                return false;
             }
             finally
             {

@@ -24,22 +24,28 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             return new RunProperties(new RunFonts() { Ascii = font, HighAnsi = font, EastAsia = font });
         }
 
+        // 表のスタイル（青・赤・グレー・それ以外）ごとの値
+        private static string getWordReportStyleValue(FstaffGui.FSTAFF_WORD_REPORT_STYLE style, string blue, string red, string gray, string other)
+        {
+            switch (style)
+            {
+                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Blue:
+                    return blue;
+                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Red:
+                    return red;
+                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Gray:
+                    return gray;
+                default:
+                    return other;
+            }
+        }
+
         /// <summary>
         /// 表のスタイル名。
         /// </summary>
         public static StringValue getWordReportStyleName(FstaffGui.FSTAFF_WORD_REPORT_STYLE style)
         {
-            switch (style)
-            {
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Blue:
-                    return "LightList-Accent1";
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Red:
-                    return "LightList-Accent2";
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Gray:
-                    return "LightList";
-                default:
-                    return "TableGrid";
-            }
+            return getWordReportStyleValue(style, "LightList-Accent1", "LightList-Accent2", "LightList", "TableGrid");
         }
 
         /// <summary>
@@ -47,17 +53,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         public static StringValue getWordReportStyleNameSummary(FstaffGui.FSTAFF_WORD_REPORT_STYLE style)
         {
-            switch (style)
-            {
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Blue:
-                    return "LightGrid-Accent1";
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Red:
-                    return "LightGrid-Accent2";
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Gray:
-                    return "LightGrid";
-                default:
-                    return "TableGrid";
-            }
+            return getWordReportStyleValue(style, "LightGrid-Accent1", "LightGrid-Accent2", "LightGrid", "TableGrid");
         }
 
         /// <summary>
@@ -65,17 +61,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         public static StringValue getWordReportStyleColor(FstaffGui.FSTAFF_WORD_REPORT_STYLE style)
         {
-            switch (style)
-            {
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Blue:
-                    return "DBE5F1";
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Red:
-                    return "F2DBDB";
-                case FstaffGui.FSTAFF_WORD_REPORT_STYLE.Gray:
-                    return "D9D9D9";
-                default:
-                    return "FFFFFF";
-            }
+            return getWordReportStyleValue(style, "DBE5F1", "F2DBDB", "D9D9D9", "FFFFFF");
         }
 
         /// <summary>

@@ -482,7 +482,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
                 LogBaseData.DIRECTION direc = kv.Key;
                 bool isVpn = (direc == LogBaseData.DIRECTION.VPN);
-                string direcStr = isVpn ? firewallData.ucBaseData.ifVpnTitle : FstaffGui.getDirectionStringForRep(direc, firewallData);
+                string direcStr = FstaffGui.getDirectionStringForRepNonC(direc, firewallData);
                 AnalysisResult ar;
                 if (!ard.dnyConDict.TryGetValue(Enum.GetName(typeof(LogBaseData.DIRECTION), direc), out ar))
                 {
