@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using SytaZo.FIREWALLstaff.fstaff_util;
+using static SytaZo.FIREWALLstaff.FIREWALLstaff.LayoutUtil;
 
 namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 {
@@ -178,22 +179,6 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             base.Dispose(disposing);
         }
 
-        /// <summary>
-        /// 自動サイズのチェックボックスを作成して親に置く
-        /// </summary>
-        private static CheckBox addCheckBox(Control owner, string name, string text, int x, int y)
-        {
-            CheckBox cb = new CheckBox();
-            cb.AutoSize = true;
-            cb.Location = new Point(x, y);
-            cb.Name = name;
-            cb.TabIndex = owner.Controls.Count;
-            cb.Text = text;
-            cb.UseVisualStyleBackColor = true;
-            owner.Controls.Add(cb);
-            return cb;
-        }
-
         private void InitializeComponent()
         {
             this.groupBoxCompItem = new GroupBox();
@@ -211,8 +196,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.groupBoxCompItem.TabIndex = 0;
             this.groupBoxCompItem.TabStop = false;
             this.groupBoxCompItem.Text = "比較項目";
-            this.cbCompItemBefore = addCheckBox(this.groupBoxCompItem, "cbCompItemBefore", "比較前", 12, 18);
-            this.cbCompItemUpDown = addCheckBox(this.groupBoxCompItem, "cbCompItemUpDown", FstaffMLStatic.MW.WORD_INC_AND_DEC, 120, 18);
+            this.cbCompItemBefore = newCheckBox(this.groupBoxCompItem, "cbCompItemBefore", "比較前", 12, 18);
+            this.cbCompItemUpDown = newCheckBox(this.groupBoxCompItem, "cbCompItemUpDown", FstaffMLStatic.MW.WORD_INC_AND_DEC, 120, 18);
             // 
             // groupBoxApp : 左列がアプリケーション、右列がハイリスクアプリケーション
             // 
@@ -222,12 +207,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.groupBoxApp.TabIndex = 1;
             this.groupBoxApp.TabStop = false;
             this.groupBoxApp.Text = "監視情報";
-            this.cbAppEscAll = addCheckBox(this.groupBoxApp, "cbAppEscAll", FstaffMLStatic.MW.WORD_APPLICATION + " " + FstaffMLStatic.MW.WORD_ALL, 12, 18);
-            this.cbHighAppEscAll = addCheckBox(this.groupBoxApp, "cbHighAppEscAll", FstaffMLStatic.MW.WORD_HI_RISK_APP + " " + FstaffMLStatic.MW.WORD_ALL, 232, 18);
+            this.cbAppEscAll = newCheckBox(this.groupBoxApp, "cbAppEscAll", FstaffMLStatic.MW.WORD_APPLICATION + " " + FstaffMLStatic.MW.WORD_ALL, 12, 18);
+            this.cbHighAppEscAll = newCheckBox(this.groupBoxApp, "cbHighAppEscAll", FstaffMLStatic.MW.WORD_HI_RISK_APP + " " + FstaffMLStatic.MW.WORD_ALL, 232, 18);
             for (int i = 0; i < 8; i++)
             {
-                this.cbAppEsc[i] = addCheckBox(this.groupBoxApp, "cbAppEsc" + (i + 1), FstaffMLStatic.MW.WORD_APPLICATION + (i + 1), 28, 40 + i * 22);
-                this.cbHighAppEsc[i] = addCheckBox(this.groupBoxApp, "cbHighAppEsc" + (i + 1), FstaffMLStatic.MW.WORD_HI_RISK_APP + (i + 1), 248, 40 + i * 22);
+                this.cbAppEsc[i] = newCheckBox(this.groupBoxApp, "cbAppEsc" + (i + 1), FstaffMLStatic.MW.WORD_APPLICATION + (i + 1), 28, 40 + i * 22);
+                this.cbHighAppEsc[i] = newCheckBox(this.groupBoxApp, "cbHighAppEsc" + (i + 1), FstaffMLStatic.MW.WORD_HI_RISK_APP + (i + 1), 248, 40 + i * 22);
             }
             // 
             // groupBoxDir
@@ -238,10 +223,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.groupBoxDir.TabIndex = 2;
             this.groupBoxDir.TabStop = false;
             this.groupBoxDir.Text = "対象方向";
-            this.cbAllDir = addCheckBox(this.groupBoxDir, "cbAllDir", FstaffMLStatic.MW.WORD_ALL, 12, 18);
-            this.cbFromExt = addCheckBox(this.groupBoxDir, "cbFromExt", FstaffMLStatic.MW.WORD_EXTERNAL, 120, 18);
-            this.cbFromDmz = addCheckBox(this.groupBoxDir, "cbFromDmz", FstaffMLStatic.MW.WORD_DMZ, 228, 18);
-            this.cbFromInt = addCheckBox(this.groupBoxDir, "cbFromInt", FstaffMLStatic.MW.WORD_INTERNAL, 336, 18);
+            this.cbAllDir = newCheckBox(this.groupBoxDir, "cbAllDir", FstaffMLStatic.MW.WORD_ALL, 12, 18);
+            this.cbFromExt = newCheckBox(this.groupBoxDir, "cbFromExt", FstaffMLStatic.MW.WORD_EXTERNAL, 120, 18);
+            this.cbFromDmz = newCheckBox(this.groupBoxDir, "cbFromDmz", FstaffMLStatic.MW.WORD_DMZ, 228, 18);
+            this.cbFromInt = newCheckBox(this.groupBoxDir, "cbFromInt", FstaffMLStatic.MW.WORD_INTERNAL, 336, 18);
             // 
             // buttonYes
             // 

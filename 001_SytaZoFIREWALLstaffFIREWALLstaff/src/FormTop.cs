@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SytaZo.FIREWALLstaff.fstaff_util;
+using static SytaZo.FIREWALLstaff.FIREWALLstaff.LayoutUtil;
 
 namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 {
@@ -500,20 +501,6 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             base.Dispose(disposing);
         }
 
-        private static Button newButton(Control owner, string name, string text, int x, int y, int width, EventHandler click)
-        {
-            Button button = new Button();
-            button.Location = new Point(x, y);
-            button.Name = name;
-            button.Size = new Size(width, 23);
-            button.TabIndex = owner.Controls.Count;
-            button.Text = text;
-            button.UseVisualStyleBackColor = true;
-            button.Click += click;
-            owner.Controls.Add(button);
-            return button;
-        }
-
         private static DateTimePicker newDatePicker(Control owner, string name, int x, int y)
         {
             DateTimePicker picker = new DateTimePicker();
@@ -525,16 +512,6 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             picker.TabIndex = owner.Controls.Count;
             owner.Controls.Add(picker);
             return picker;
-        }
-
-        private static Label newLabel(Control owner, string text, int x, int y)
-        {
-            Label label = new Label();
-            label.AutoSize = true;
-            label.Location = new Point(x, y);
-            label.Text = text;
-            owner.Controls.Add(label);
-            return label;
         }
 
         private void InitializeComponent()

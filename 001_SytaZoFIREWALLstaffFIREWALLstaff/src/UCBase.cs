@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using SytaZo.FIREWALLstaff.fstaff_util;
+using static SytaZo.FIREWALLstaff.FIREWALLstaff.LayoutUtil;
 
 
 namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
@@ -427,55 +428,12 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             base.Dispose( disposing );
         }
 
-        private static Label newLabel ( Control owner, string text, int x, int y ) {
-            Label label = new Label();
-            label.AutoSize = true;
-            label.Location = new Point( x, y );
-            label.Text = text;
-            owner.Controls.Add( label );
-            return label;
-        }
-
-        private static TextBox newTextBox ( Control owner, string name, int x, int y, int width ) {
-            TextBox textBox = new TextBox();
-            textBox.Location = new Point( x, y );
-            textBox.Name = name;
-            textBox.Size = new Size( width, 19 );
-            textBox.TabIndex = owner.Controls.Count;
-            owner.Controls.Add( textBox );
-            return textBox;
-        }
-
         private static TextBox newMultiLineTextBox ( Control owner, string name, int x, int y, int width, int height ) {
             TextBox textBox = newTextBox( owner, name, x, y, width );
             textBox.Multiline = true;
             textBox.ScrollBars = ScrollBars.Vertical;
             textBox.Size = new Size( width, height );
             return textBox;
-        }
-
-        private static RadioButton newRadioButton ( Control owner, string name, string text, int x, int y ) {
-            RadioButton radioButton = new RadioButton();
-            radioButton.AutoSize = true;
-            radioButton.Location = new Point( x, y );
-            radioButton.Name = name;
-            radioButton.TabIndex = owner.Controls.Count;
-            radioButton.Text = text;
-            radioButton.UseVisualStyleBackColor = true;
-            owner.Controls.Add( radioButton );
-            return radioButton;
-        }
-
-        private static GroupBox newGroupBox ( Control owner, string name, string text, int x, int y, int width, int height ) {
-            GroupBox groupBox = new GroupBox();
-            groupBox.Location = new Point( x, y );
-            groupBox.Name = name;
-            groupBox.Size = new Size( width, height );
-            groupBox.TabIndex = owner.Controls.Count;
-            groupBox.TabStop = false;
-            groupBox.Text = text;
-            owner.Controls.Add( groupBox );
-            return groupBox;
         }
 
         private static NumericUpDown newDaysUpDown ( Control owner, string name, int x, int y ) {

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using SytaZo.FIREWALLstaff.fstaff_util;
+using static SytaZo.FIREWALLstaff.FIREWALLstaff.LayoutUtil;
 
 namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 {
@@ -495,32 +496,6 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             base.Dispose(disposing);
         }
 
-        private static CheckBox newCheckBox(Control owner, string name, string text, int x, int y)
-        {
-            CheckBox cb = new CheckBox();
-            cb.AutoSize = true;
-            cb.Location = new Point(x, y);
-            cb.Name = name;
-            cb.TabIndex = owner.Controls.Count;
-            cb.Text = text;
-            cb.UseVisualStyleBackColor = true;
-            owner.Controls.Add(cb);
-            return cb;
-        }
-
-        private static Button newButton(Control owner, string name, string text, int x, int y, int width)
-        {
-            Button b = new Button();
-            b.Location = new Point(x, y);
-            b.Name = name;
-            b.Size = new Size(width, 23);
-            b.TabIndex = owner.Controls.Count;
-            b.Text = text;
-            b.UseVisualStyleBackColor = true;
-            owner.Controls.Add(b);
-            return b;
-        }
-
         private static NumericUpDown newTopUpDown(Control owner, string name, int x, int y)
         {
             NumericUpDown n = new NumericUpDown();
@@ -583,13 +558,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.checkBoxDmz = newCheckBox(this.groupBoxItem, "checkBoxDmz", FstaffMLStatic.MW.WORD_DMZ + "の項目を選択", 120, 326);
             this.checkBoxDmz.CheckedChanged += new EventHandler(this.checkBoxDmz_CheckedChanged);
             this.numericUpDownTopOne = newTopUpDown(this.groupBoxItem, "numericUpDownTopOne", 8, 354);
-            this.buttonSetTop = newButton(this.groupBoxItem, "buttonSetTop", "選択項目に設定", 62, 352, 110);
-            this.buttonSetTop.Click += new EventHandler(this.buttonSetTop_Click);
+            this.buttonSetTop = newButton(this.groupBoxItem, "buttonSetTop", "選択項目に設定", 62, 352, 110, new EventHandler(this.buttonSetTop_Click));
             this.numericUpDownTopAll = newTopUpDown(this.groupBoxItem, "numericUpDownTopAll", 186, 354);
-            this.buttonSetAll = newButton(this.groupBoxItem, "buttonSetAll", "すべてに適用", 240, 352, 110);
-            this.buttonSetAll.Click += new EventHandler(this.buttonSetAll_Click);
-            this.buttonDefault = newButton(this.groupBoxItem, "buttonDefault", "初期化", 8, 386, 110);
-            this.buttonDefault.Click += new EventHandler(this.buttonDefault_Click);
+            this.buttonSetAll = newButton(this.groupBoxItem, "buttonSetAll", "すべてに適用", 240, 352, 110, new EventHandler(this.buttonSetAll_Click));
+            this.buttonDefault = newButton(this.groupBoxItem, "buttonDefault", "初期化", 8, 386, 110, new EventHandler(this.buttonDefault_Click));
             // 
             // groupBoxApp : totals of the application report
             // 
@@ -637,11 +609,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.panelRisk.Name = "panelRisk";
             this.panelRisk.Size = new Size(360, 26);
             this.panelRisk.TabIndex = 2;
-            Label labelRisk = new Label();
-            labelRisk.AutoSize = true;
-            labelRisk.Location = new Point(8, 7);
-            labelRisk.Text = FstaffMLStatic.MW.WORD_RISK + " :";
-            this.panelRisk.Controls.Add(labelRisk);
+            newLabel(this.panelRisk, FstaffMLStatic.MW.WORD_RISK + " :", 8, 7);
             ((ISupportInitialize)(this.numericUpDownRisk)).BeginInit();
             this.numericUpDownRisk.Location = new Point(80, 3);
             this.numericUpDownRisk.Maximum = 5;
@@ -665,22 +633,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             for (int i = 0; i < 2; i++)
             {
                 int x = 8 + i * 360;
-                Label labelPrt = new Label();
-                labelPrt.AutoSize = true;
-                labelPrt.Location = new Point(x, 20);
-                labelPrt.Text = app + (i + 1) + " :";
-                this.groupBoxGroup.Controls.Add(labelPrt);
+                newLabel(this.groupBoxGroup, app + (i + 1) + " :", x, 20);
                 prts[i].Location = new Point(x + 110, 18);
                 prts[i].Multiline = true;
                 prts[i].Name = "textBox" + (i + 1) + "Prt";
                 prts[i].ScrollBars = ScrollBars.Vertical;
                 prts[i].Size = new Size(230, 70);
                 this.groupBoxGroup.Controls.Add(prts[i]);
-                Label labelRep = new Label();
-                labelRep.AutoSize = true;
-                labelRep.Location = new Point(x, 99);
-                labelRep.Text = FstaffMLStatic.MW.WORD_REPORT_INDICATION + " :";
-                this.groupBoxGroup.Controls.Add(labelRep);
+                newLabel(this.groupBoxGroup, FstaffMLStatic.MW.WORD_REPORT_INDICATION + " :", x, 99);
                 reps[i].Location = new Point(x + 110, 96);
                 reps[i].Name = "textBox" + (i + 1) + "Rep";
                 reps[i].Size = new Size(230, 19);
@@ -691,10 +651,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // 
             // buttonOtherConnection / buttonGraphSet
             // 
-            this.buttonOtherConnection = newButton(this, "buttonOtherConnection", FstaffMLStatic.MW.WORD_OTHER + FstaffMLStatic.MW.JP_NO + app, 367, 340, 180);
-            this.buttonOtherConnection.Click += new EventHandler(this.buttonOtherConnection_Click);
-            this.buttonGraphSet = newButton(this, "buttonGraphSet", "グラフの設定", 367, 370, 180);
-            this.buttonGraphSet.Click += new EventHandler(this.buttonGraphSet_Click);
+            this.buttonOtherConnection = newButton(this, "buttonOtherConnection", FstaffMLStatic.MW.WORD_OTHER + FstaffMLStatic.MW.JP_NO + app, 367, 340, 180, new EventHandler(this.buttonOtherConnection_Click));
+            this.buttonGraphSet = newButton(this, "buttonGraphSet", "グラフの設定", 367, 370, 180, new EventHandler(this.buttonGraphSet_Click));
             // 
             // UCReportItemOccurApp
             // 

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SytaZo.FIREWALLstaff.fstaff_util;
+using static SytaZo.FIREWALLstaff.FIREWALLstaff.LayoutUtil;
 
 namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 {
@@ -463,27 +464,6 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 components.Dispose();
             }
             base.Dispose(disposing);
-        }
-
-        /// <summary>
-        /// Puts one check box per label into gb, three to a row, and sizes gb to fit.
-        /// </summary>
-        private static CheckBox[] addCheckBoxes(GroupBox gb, string namePrefix, string[] labels)
-        {
-            CheckBox[] boxes = new CheckBox[labels.Length];
-            for (int i = 0; i < labels.Length; i++)
-            {
-                boxes[i] = new CheckBox();
-                boxes[i].AutoSize = true;
-                boxes[i].Location = new Point(10 + (i % 3) * 236, 18 + (i / 3) * 20);
-                boxes[i].Name = namePrefix + (i + 1);
-                boxes[i].TabIndex = i;
-                boxes[i].Text = labels[i];
-                boxes[i].UseVisualStyleBackColor = true;
-                gb.Controls.Add(boxes[i]);
-            }
-            gb.Height = 24 + ((labels.Length + 2) / 3) * 20;
-            return boxes;
         }
 
         private void InitializeComponent()
