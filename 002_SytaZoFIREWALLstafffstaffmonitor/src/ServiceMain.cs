@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.ServiceProcess;
 using System.Threading;
 using System.Timers;
@@ -39,8 +38,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor
 
         private Thread readSettingsThread = null;
 
-        private System.ComponentModel.IContainer components = null;
-
         public ServiceMain()
         {
             InitializeComponent();
@@ -62,15 +59,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor
         {
             serviceStop();
             SystemLogMonitor.log.writeLog("30-0004", FstaffMLStatic.MW.WORD_FIREWALL_STAFF);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -174,18 +162,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor
                     return ;
                 }
 
-                bool isRead = false;
-                if (userDataLastUpdate.CompareTo(System.DateTime.MinValue) == 0) {
-                    // 最終更新日が記録されていないとき。
-                    isRead = true;
-                } else{
-                    if ( userDataLastUpdate.CompareTo(userDataFileLastUpdate) == 0) {
-                        // 最終更新日と変わってないとき
-                        return;
-                    } else {
-                        // 最終更新日と違うとき
-                        isRead = true;
-                    }
+                // 最終更新日と変わってないとき。The first pass always reads: the recorded date is
+                // MinValue then.
+                if (userDataLastUpdate.CompareTo(userDataFileLastUpdate) == 0) {
+                    return;
                 }
 
                 // ファイルを読み込む。監視中のスレッドは読込前のデータを使い終える。
@@ -211,10 +191,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_monitor
                 }
 
                 // 読み込んだとき、最終更新日を設定する。
-                if (isRead)
-                {
-                    userDataLastUpdate = userDataFileLastUpdate;
-                }
+                userDataLastUpdate = userDataFileLastUpdate;
 
             } catch (ThreadAbortException) {
             } catch (Exception e) {
