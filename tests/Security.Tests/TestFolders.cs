@@ -18,21 +18,19 @@ namespace Security.Tests
     {
         public string InstallFolder { get; private set; }
         public string DataFolder { get; private set; }
-        public string RepoRoot { get; private set; }
 
         private readonly string root;
         private readonly RegistrySaver saver = new RegistrySaver();
 
         public TestFolders()
         {
-            RepoRoot = FindRepoRoot();
             root = Path.Combine(Path.GetTempPath(), "security-tests-" + Guid.NewGuid().ToString("N"));
             // Mono keeps the registry in files under MONO_REGISTRY_PATH, read at its first use: a
             // registry of this run's own keeps parallel runs and the machine's values apart.
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(root, "registry"));
             InstallFolder = Path.Combine(root, "install");
             DataFolder = Path.Combine(root, "data");
-            copyFolder(Path.Combine(RepoRoot, "install"), InstallFolder);
+            copyFolder(Path.Combine(FindRepoRoot(), "install"), InstallFolder);
             Directory.CreateDirectory(DataFolder);
 
             saver.set(FstaffCommon.REG_HLM_PATH, FstaffCommon.REG_INSTALLFOLDER, InstallFolder);
