@@ -167,7 +167,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                           : (cntType == (int)ReportDataUtil.CNT_TYPE_WEBF.SrcCat) ? item.item2 : item.src,
                     conCnt = item.conCnt
                 })
-                .OrderBy(item => item.name1).ToList();
+                .ToList();
 
             var rankList = from item in pairs
                            group item by item.name1 into g
