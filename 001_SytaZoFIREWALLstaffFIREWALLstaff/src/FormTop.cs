@@ -130,7 +130,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             string str = LicenseUtil.getValidLimitDate(fd.licenseKeyList).ToString(FstaffMLStatic.MW.DATE_FORMAT_YYYY_MM_DD_JP_UNTIL);
             if (!LicenseUtil.isLicenseLimitValid(fd.licenseKeyList))
             {
-                str += "  [" + FstaffMLStatic.MW.WORD_LICENSE_LIMIT_EXPIRES + "]";
+                str += "  [" + FstaffMLStatic.MW.WORD_TIME_LIMIT_EXPIRES + "]";
             }
             return str;
         }

@@ -21,10 +21,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             string ret = string.Empty;
             try
             {
-                string url = "ftp://" + firewallData.ucBaseData.connectionHost + "/" + folder.Trim('/') + "/";
-                FtpWebRequest request = (FtpWebRequest)WebRequest.Create(url);
-                request.Method = WebRequestMethods.Ftp.ListDirectory;
-                request.Credentials = new NetworkCredential(firewallData.ucBaseData.loginId, firewallData.ucBaseData.getPassword());
+                FtpWebRequest request = createRequest(firewallData, folder.Trim('/') + "/", WebRequestMethods.Ftp.ListDirectory);
                 using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
                 using (StreamReader reader = new StreamReader(response.GetResponseStream(), FstaffUtil.getFtpInputEncoding(optionData)))
                 {
@@ -37,6 +34,28 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 SystemLogScheduler.etc.writeLog(SystemLog.STATUS.Error, firewallData, "10-0000", new object[] { "Can't get FTP list: " + folder + "/" + fileName });
             }
             return ret;
+        }
+
+        /// <summary>
+        /// FTPサーバーのファイルをローカルに取得する
+        /// </summary>
+        public static void downloadFile(FirewallData firewallData, string path, string localPath)
+        {
+            FtpWebRequest request = createRequest(firewallData, path.TrimStart('/'), WebRequestMethods.Ftp.DownloadFile);
+            using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
+            using (Stream stream = response.GetResponseStream())
+            using (FileStream fs = new FileStream(localPath, FileMode.Create, FileAccess.Write))
+            {
+                stream.CopyTo(fs);
+            }
+        }
+
+        private static FtpWebRequest createRequest(FirewallData firewallData, string path, string method)
+        {
+            FtpWebRequest request = (FtpWebRequest)WebRequest.Create("ftp://" + firewallData.ucBaseData.connectionHost + "/" + path);
+            request.Method = method;
+            request.Credentials = new NetworkCredential(firewallData.ucBaseData.loginId, firewallData.ucBaseData.getPassword());
+            return request;
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
-using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -569,7 +568,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // FTPサーバー上のファイル（フォルダ/ファイル名）は一時フォルダに取得してから読む
                     Directory.CreateDirectory(FstaffUtil.getReportTmpTmpDirPath());
                     tmpFile = FstaffUtil.getReportTmpTmpDirPath() + Path.DirectorySeparatorChar + Path.GetFileName(path);
-                    downloadFtpFile(firewallData, path, tmpFile);
+                    FtpUtil.downloadFile(firewallData, path, tmpFile);
                     readPath = tmpFile;
                 }
 
@@ -721,23 +720,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
             }
             return false;
-        }
-
-        /// <summary>
-        /// FTPサーバー上のファイル（フォルダ/ファイル名）をローカルに取得する
-        /// </summary>
-        private static void downloadFtpFile(FirewallData firewallData, string path, string localPath)
-        {
-            string url = "ftp://" + firewallData.ucBaseData.connectionHost + "/" + path.TrimStart('/');
-            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(url);
-            request.Method = WebRequestMethods.Ftp.DownloadFile;
-            request.Credentials = new NetworkCredential(firewallData.ucBaseData.loginId, firewallData.ucBaseData.getPassword());
-            using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
-            using (Stream stream = response.GetResponseStream())
-            using (FileStream fs = new FileStream(localPath, FileMode.Create, FileAccess.Write))
-            {
-                stream.CopyTo(fs);
-            }
         }
 
         #endregion
