@@ -252,24 +252,6 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         }
 
         /// <summary>
-        /// SchedulerReportData.init はその基準日の直前に終わった期間を作成するので、指定日を含む期間に
-        /// するため一期間後の日を渡す。例: 日次で 4/10 を指定すると 4/11 を渡し、4/10 の日報になる。
-        /// </summary>
-        private DateTime getBaseDateIncluding(FstaffGui.FORM_TOP_REPORT_TYPE type, DateTime date)
-        {
-            switch (type)
-            {
-                case FstaffGui.FORM_TOP_REPORT_TYPE.Weekly:
-                    return date.AddDays(7);
-                case FstaffGui.FORM_TOP_REPORT_TYPE.Monthly:
-                    return date.AddMonths(1);
-                case FstaffGui.FORM_TOP_REPORT_TYPE.Yearly:
-                    return date.AddYears(1);
-            }
-            return date.AddDays(1);
-        }
-
-        /// <summary>
         /// 入力を確かめ、即時作成の依頼をスケジューラ情報に追加する。誤りがあれば FormError を出して
         /// 何も書かない。
         /// </summary>
@@ -300,7 +282,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 FstaffGui.FORM_TOP_REPORT_TYPE type = (FstaffGui.FORM_TOP_REPORT_TYPE)this.comboBoxReportType.SelectedIndex;
                 if (ret)
                 {
-                    schedulerReportData.init(this.getReportKind(type, fd), fd, this.getBaseDateIncluding(type, this.dateTimePickerBase.Value.Date), formatList);
+                    schedulerReportData.init(this.getReportKind(type, fd), fd, this.dateTimePickerBase.Value.Date, formatList);
                 }
             }
             else

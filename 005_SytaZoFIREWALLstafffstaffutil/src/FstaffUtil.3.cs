@@ -11,16 +11,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         #region 統計期間
 
         /// <summary>
-        /// 基準日の直前に終わった統計期間（開始日 00:00:00 ～ 終了日 23:59:59）
-        /// 日報: 前日、週報: 前週（週の始まりは月曜か日曜）、月報: 前月、年報: 開始月から12か月
+        /// 基準日を含む統計期間（開始日 00:00:00 ～ 終了日 23:59:59）
+        /// 日報: その日、週報: その週（週の始まりは月曜か日曜）、月報: その月、年報: その日を含む開始月からの12か月
         /// </summary>
         public static ReportRangeData getRange(FstaffCommon.SCHEDULER_REPORT_KIND reportKind, FirewallData firewallData, DateTime baseDate)
         {
             DateTime periodStart = getPeriodStart(reportKind, firewallData, baseDate.Date);
             ReportRangeData data = new ReportRangeData();
             data.specifiedDate = baseDate;
-            data.rangeStartDate = addPeriod(reportKind, periodStart, -1);
-            data.rangeStopDate = periodStart.AddSeconds(-1);
+            data.rangeStartDate = periodStart;
+            data.rangeStopDate = addPeriod(reportKind, periodStart, 1).AddSeconds(-1);
             return data;
         }
 

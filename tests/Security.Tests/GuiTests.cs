@@ -175,6 +175,26 @@ namespace Security.Tests
             Assert.Empty(FstaffDataReaderWriter.readFstaffData(FstaffUtil.getFstaffDataFilePath()).fwDataList);
         }
 
+        /// <summary>
+        /// The daily report asked for a chosen date in the main window is the report of that day.
+        /// </summary>
+        [Fact]
+        public void ReportRequestForAChosenDateReportsThatDay()
+        {
+            writeUserData(new OptionData(), makeFirewall("0001", FstaffCommon.FW_TYPE.FortiGate, FstaffCommon.FW_COMPOSITION.single, "FG-1"));
+            DateTime day = DateTime.Today.AddDays(-3);
+            runGui(async () =>
+            {
+                FormTop top = await openMain();
+                field<DateTimePicker>(top, "dateTimePickerBase").Value = day;
+                field<Button>(top, "buttonReportCreate").PerformClick();
+                top.Close();
+            });
+
+            ReportRangeData range = SchedulerManagementDataReaderWriter.readData(FstaffUtil.getSchedulerFilePath()).schedulerFWDataList.Single().immediateSchedulerReportDataList.Single().reportRangeData;
+            Assert.Equal(new[] { day, day.AddDays(1).AddSeconds(-1) }, new[] { range.rangeStartDate, range.rangeStopDate });
+        }
+
         #region harness
 
         /// <summary>

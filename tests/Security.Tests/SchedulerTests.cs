@@ -59,11 +59,16 @@ namespace Security.Tests
         {
             FirewallData fw = makeFirewall();
             fw.ucReportGeneralData.daily = true;
+            fw.ucReportGeneralData.nextDailyTime = "0";
             fw.ucReportGeneralData.reportNotify = true;
             fw.ucReportGeneralData.reportNotify2 = true;
             fw.ucReportGeneralData.mailAddr = "report-" + fw.fwId + "@example.test";
             SchedulerReportData request = new SchedulerReportData();
             request.init(FstaffCommon.SCHEDULER_REPORT_KIND.Daily, fw);
+            // The entry as init made it yesterday: it holds yesterday, due today at 0:00.
+            request.reportRangeData = FstaffUtil.getPreviousRange(FstaffCommon.SCHEDULER_REPORT_KIND.Daily, request.reportRangeData);
+            Assert.Equal(DateTime.Today.AddDays(-1), request.reportRangeData.rangeStartDate);
+            Assert.True(isCreateAutoReport(request, fw));
             writeDayLog(fw, request.reportRangeData.rangeStartDate.AddHours(9), 3);
 
             FstaffCommon.SCHEDULER_REPORT_STATUS ret = generate(fw, request, mailOption());
@@ -75,6 +80,12 @@ namespace Security.Tests
             Assert.Equal(2, wordFiles.Length);
             // One mail a Word file, that file attached.
             Assert.Equal(wordFiles, mails.SelectMany(m => m.attachments).OrderBy(n => n).ToArray());
+
+            // What dailyReportEndNextDateSuccessUpdate does to the entry: the next tick finds
+            // nothing due, and today's report is due once today is over.
+            request.updateReportRangeAndNextDate(fw);
+            Assert.False(isCreateAutoReport(request, fw));
+            Assert.Equal(DateTime.Today.AddDays(1), FstaffUtil.getNextDate(FstaffCommon.SCHEDULER_REPORT_KIND.Daily, fw, request.reportRangeData));
         }
 
         [Fact]
@@ -313,12 +324,12 @@ namespace Security.Tests
         }
 
         /// <summary>
-        /// The main window's request of yesterday's daily report now.
+        /// The main window's request of yesterday's daily report, its default date.
         /// </summary>
         private static SchedulerReportData manualRequest(FirewallData fw, params FstaffCommon.SCHEDULER_REPORT_FORMAT[] formats)
         {
             SchedulerReportData request = new SchedulerReportData();
-            request.init(FstaffCommon.SCHEDULER_REPORT_KIND.Daily, fw, DateTime.Now, formats.ToList());
+            request.init(FstaffCommon.SCHEDULER_REPORT_KIND.Daily, fw, DateTime.Today.AddDays(-1), formats.ToList());
             return request;
         }
 
@@ -336,6 +347,24 @@ namespace Security.Tests
             {
                 SchedulerUtil.deleteTmpFiles();
             }
+        }
+
+        /// <summary>
+        /// ServiceMain.isCreateAutoReport, the tick's question whether a scheduled entry is due, of
+        /// a service that has read the firewall from user_data.xml.
+        /// </summary>
+        private static bool isCreateAutoReport(SchedulerReportData entry, FirewallData fw)
+        {
+            FstaffData data = new FstaffData();
+            data.fwDataList.Add(fw);
+            string userData = FstaffUtil.getFstaffDataFilePath();
+            Directory.CreateDirectory(Path.GetDirectoryName(userData));
+            FstaffDataReaderWriter.writeFstaffData(data, userData);
+            ServiceMain service = new ServiceMain();
+            ((SchedulerServiceData)typeof(ServiceMain).GetField("schedulerServiceData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(service)).updateUserSettings();
+            File.Delete(userData);
+            return (bool)typeof(ServiceMain).GetMethod("isCreateAutoReport", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(service, new object[] { entry, fw.fwId });
         }
 
         private static bool execNotifySupportLimit(SupportLimitData limit, OptionData option, FirewallData fw)
