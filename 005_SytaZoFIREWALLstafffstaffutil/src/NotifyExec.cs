@@ -1403,6 +1403,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 						message = message.Replace("%CON_TARGET_DETAIL%", firewallData.getFirewallSubData().conWatchDetail);
 					}
 				}
+
+				// サポート期限通知：残り期間（ThreeMonth/TwoMonth/OneMonth の順で 3/2/1）と、メイン画面と同じ表記の有効期限
+				if (this.supportLimitData != null) {
+					message = message.Replace("%LIMIT_TITLE%", (3 - (int)this.supportLimitData.limitKind) + FstaffMLStatic.MW.WORD_ONE_MONTH);
+					message = message.Replace("%LIMIT_DATE%", LicenseUtil.getValidLimitDate(firewallData.licenseKeyList).ToString(FstaffMLStatic.MW.DATE_FORMAT_YYYY_MM_DD_JP_UNTIL));
+				}
 			}
 
 			// %LIMIT% and %DRIVE_LETTER% are filled for every kind whenever option data is set,

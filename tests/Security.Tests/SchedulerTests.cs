@@ -174,9 +174,14 @@ namespace Security.Tests
             OptionData option = mailOption();
             option.ucSubscriptionData.notify1MonthAgo = true;
             option.ucSubscriptionData.rcptTo = "support-" + fw.fwId + "@example.test";
+            // Characters 7-10 of a key are its end (YYMM): December 2027.
+            fw.licenseKeyList.Add("TE-27012712-KEY");
 
             Assert.True(execNotifySupportLimit(limit, option, fw));
-            Assert.Single(smtp.mailsTo(option.ucSubscriptionData.rcptTo));
+            string body = Assert.Single(smtp.mailsTo(option.ucSubscriptionData.rcptTo)).body;
+            Assert.Contains("残り「1ヶ月」", body);
+            Assert.Contains("有効期限：2027年12月31日 まで", body);
+            Assert.DoesNotContain("%LIMIT_", body);
 
             // A refused login says false, which keeps the entry for the next day's try.
             option.ucMailServerData.setPassword("wrong-password");
