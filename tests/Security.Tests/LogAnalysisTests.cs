@@ -72,6 +72,25 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void ShippedListsGiveCheckPointPortAndPaloAltoRisk()
+        {
+            LogAnalyzeOption opt = newOption();
+            // As the syslog service and the scheduler load them, from install/data/system (the
+            // Palo Alto list is first copied to the data folder's user folder).
+            Directory.CreateDirectory(Path.GetDirectoryName(FstaffUtil.getFstaffDataFilePath()));
+            opt.checkPointDataMain = CheckPointUtil.getCheckPointDataMain();
+            opt.paloAltoDataMain = AppControlUtil.getPaloAltoDataMain();
+            FirewallData cp = newFirewall(FstaffCommon.FW_TYPE.CheckPoint);
+            FirewallData pa = newFirewall(FstaffCommon.FW_TYPE.PaloAlto);
+
+            LogBaseData cpData = new LogAnalyzeUtil(opt.logJudgeWords, cp).analyzeRecord("time=\"1May2024 10:26:00\" action=\"accept\" product=\"VPN-1 & FireWall-1\" src=\"192.168.1.70\" dst=\"203.0.113.60\" service=\"https\" proto=\"tcp\" rule=\"7\" bytes=\"4096\"", opt, cp);
+            LogBaseData paData = new LogAnalyzeUtil(opt.logJudgeWords, pa).analyzeRecord("1,2024/05/01 10:17:00,001801000000,TRAFFIC,end,1,2024/05/01 10:17:00,192.168.1.30,198.51.100.20,0.0.0.0,0.0.0.0,allow-web,,,web-browsing,vsys1,trust,untrust,ethernet1/2,ethernet1/1,default,2024/05/01 10:17:00,12345,1,53000,80,0,0,0x19,tcp,allow,5000,1500,3500,10,2024/05/01 10:16:50,5,any,0,1,0x0,192.168.0.0-192.168.255.255,United States,0,6,4", opt, pa);
+
+            Assert.Equal("tcp/443", cpData.protocol3);
+            Assert.Equal("4", paData.appRisk);
+        }
+
+        [Fact]
         public void MalformedLinesAreNoRecords()
         {
             FirewallData fw = newFirewall(FstaffCommon.FW_TYPE.NetScreen);
