@@ -110,15 +110,23 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// </summary>
         public string[,] execSQLRatio(List<NormalReportCDSM> dataAlw, List<SecurityReportCDSM> dataDny, LogBaseData.DIRECTION direc, int top)
         {
-            string alwKey = ReportDataUtil.getNormalSumKeyStr(CalcDirData.TYPE.NOR_ALL, direc);
-            string dnyKey = ReportDataUtil.getSecuritySumKeyStr(CalcDirData.TYPE.SEC_DENY_CON, direc);
+            // The analysis keys its counts by zone pair: All reads every pair (with VPN and Other, as
+            // the zone summary adds them), a From direction the pairs leaving that side, a pair or
+            // VPN its own key.
+            LogBaseData.DIRECTION[] direcs = (direc == LogBaseData.DIRECTION.All) ? directionAll.Concat(new[] { LogBaseData.DIRECTION.Other }).ToArray()
+                : (getFromDirec2DetailDirec(direc) ?? new[] { direc });
+            List<string> alwKeys = direcs.Select(d => ReportDataUtil.getNormalSumKeyStr(CalcDirData.TYPE.NOR_ALL, d)).ToList();
+            List<string> dnyKeys = direcs.Select(d => ReportDataUtil.getSecuritySumKeyStr(CalcDirData.TYPE.SEC_DENY_CON, d)).ToList();
+            ulong dnyCnt = (ulong)dataDny.Where(d => dnyKeys.Contains(d.prtGrp)).Sum(d => (long)d.conCnt);
+            // The traffic pass counts the denied connections under the All keys too, so the
+            // allowed ones are what remains of them.
             var rows = new[]
             {
                 new { name = FstaffMLStatic.MW.WORD_ALLOW,
-                      conCnt = (ulong)dataAlw.Where(d => d.prtGrp == alwKey).Sum(d => (long)d.conCnt),
-                      conBnd = dataAlw.Where(d => d.prtGrp == alwKey).Sum(d => (decimal)d.band) },
+                      conCnt = (ulong)dataAlw.Where(d => alwKeys.Contains(d.prtGrp)).Sum(d => (long)d.conCnt) - dnyCnt,
+                      conBnd = dataAlw.Where(d => alwKeys.Contains(d.prtGrp)).Sum(d => (decimal)d.band) },
                 new { name = FstaffMLStatic.MW.WORD_DENY,
-                      conCnt = (ulong)dataDny.Where(d => d.prtGrp == dnyKey).Sum(d => (long)d.conCnt),
+                      conCnt = dnyCnt,
                       conBnd = 0m }
             }.OrderByDescending(r => r.conCnt).Take(top).ToList();
 

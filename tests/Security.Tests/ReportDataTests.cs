@@ -123,6 +123,28 @@ namespace Security.Tests
                 table.Select(r => string.Join("|", r)));
         }
 
+        [Fact]
+        public void TrafficRatioTableCountsEachSectionsAllowedAndDeniedConnections()
+        {
+            // The traffic pass follows the usage and security pass, as the scheduler runs them.
+            DayAnalysis day = new DayAnalysis(folders, DayAnalysis.Lines);
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.preAnalyze, false));
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, false));
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, true));
+            ReportCollectData cd = new ReportCollectData();
+            List<NormalReportCDSM> alw = cd.execLinqNormalCDSM(day.opt.summaryFolderPath);
+            List<SecurityReportCDSM> dny = cd.execLinqSecurityDailyCDSM(day.opt.summaryFolderPath);
+            string allow = FstaffMLStatic.MW.WORD_ALLOW, deny = FstaffMLStatic.MW.WORD_DENY;
+
+            // Two connections permitted from inside out, one telnet denied from outside in.
+            Assert.Equal(new[] { "1|" + allow + "|2|5600", "2|" + deny + "|1|0", "|" + Total + "|3|5600" },
+                rows(cd.execSQLRatio(alw, dny, LogBaseData.DIRECTION.All, 2)));
+            Assert.Equal(new[] { "1|" + deny + "|1|0", "2|" + allow + "|0|0", "|" + Total + "|1|0" },
+                rows(cd.execSQLRatio(alw, dny, LogBaseData.DIRECTION.FromExt, 2)));
+            Assert.Equal(new[] { "1|" + allow + "|2|5600", "2|" + deny + "|0|0", "|" + Total + "|2|5600" },
+                rows(cd.execSQLRatio(alw, dny, LogBaseData.DIRECTION.FromInt, 2)));
+        }
+
         /// <summary>
         /// The summary folder of the day's usage analysis.
         /// </summary>
