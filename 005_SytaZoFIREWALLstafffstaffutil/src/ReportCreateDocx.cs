@@ -533,9 +533,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     imageFileBytes = new byte[imageFileStream.Length];
                     imageFileStream.Read(imageFileBytes, 0, imageFileBytes.Length);
-                    // The Metafile is opened from the path on its own, separately from the stream
-                    // already read, so the file is opened twice while this block runs.
-                    metafile = new Metafile(imageFilePath);
+                    // The Metafile is read from the bytes already read: under Mono, libgdiplus opens
+                    // a path itself, without MONO_IOMAP, and fails on the backslash of data\report.
+                    metafile = new Metafile(new MemoryStream(imageFileBytes));
 
                     if (FstaffCommonStatic.isDebug)
                         SystemLogScheduler.log.writeLog(

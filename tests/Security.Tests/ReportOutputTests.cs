@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using DocumentFormat.OpenXml.Drawing.Wordprocessing;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using SytaZo.FIREWALLstaff.fstaff_util;
@@ -78,6 +79,25 @@ namespace Security.Tests
             string[] zones = htmlRows(Path.Combine(htmlFolder(day), "reps", "DO_AllSum.html"));
             Assert.Equal(new[] { FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromExt, day.fw) + "|0",
                 FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromInt, day.fw) + "|2" }, zones.Select(r => r.Substring(0, r.LastIndexOf('|'))));
+        }
+
+        [Fact]
+        public void DefaultHeaderAndFooterImagesPassTheDialogsCheckAndGoIntoTheWordReport()
+        {
+            // The defaults are the blank EMFs shipped in install/data/report.
+            ReportHeaderFooterImageData images = new ReportHeaderFooterImageData();
+            string[] paths = { images.headerCoverImgPath, images.footerCoverImgPath, images.headerBodyImgPath, images.footerBodyImgPath };
+            Assert.All(paths, path => Assert.True(new DataCheck().checkImage(path, "", false)));
+            DayAnalysis day = analyzed(DayAnalysis.Lines);
+
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+            day.report.createReportTocOperationDaily(ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(wordFile(day), false))
+            {
+                IEnumerable<OpenXmlPart> parts = doc.MainDocumentPart.HeaderParts.Cast<OpenXmlPart>().Concat(doc.MainDocumentPart.FooterParts);
+                Assert.Equal(paths.Select(Path.GetFileName).OrderBy(n => n), parts.SelectMany(p => p.RootElement.Descendants<DocProperties>()).Select(d => d.Description.Value).OrderBy(n => n));
+            }
         }
 
         private DayAnalysis analyzed(string[] lines)
