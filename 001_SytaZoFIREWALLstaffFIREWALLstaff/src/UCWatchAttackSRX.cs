@@ -526,7 +526,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowTemplate.Height = 21;
             this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.Size = new Size(600, 152);
+            this.dataGridView1.Size = new Size(594, 124);
             this.dataGridView1.TabIndex = 0;
             this.dataGridView1.CellEndEdit += new DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
             this.dataGridView1.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGridView1_CellValidating);
@@ -555,7 +555,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new Point(616, 18);
+            this.label2.Location = new Point(8, 153);
             this.label2.Name = "label2";
             this.label2.Text = "追加位置 :";
             // 
@@ -569,35 +569,35 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             "末尾",
             "選択行の前",
             "選択行の後"});
-            this.comboBoxAddPosition.Location = new Point(616, 34);
+            this.comboBoxAddPosition.Location = new Point(104, 149);
             this.comboBoxAddPosition.Name = "comboBoxAddPosition";
             this.comboBoxAddPosition.Size = new Size(96, 20);
             this.comboBoxAddPosition.TabIndex = 1;
             // 
             // buttonAdd / buttonDelete / buttonUp / buttonDown
             // 
-            this.buttonAdd.Location = new Point(616, 60);
+            this.buttonAdd.Location = new Point(206, 148);
             this.buttonAdd.Name = "buttonAdd";
             this.buttonAdd.Size = new Size(96, 23);
             this.buttonAdd.TabIndex = 2;
             this.buttonAdd.Text = FstaffMLStatic.MW.WORD_ADD;
             this.buttonAdd.UseVisualStyleBackColor = true;
             this.buttonAdd.Click += new EventHandler(this.buttonAdd_Click);
-            this.buttonDelete.Location = new Point(616, 88);
+            this.buttonDelete.Location = new Point(308, 148);
             this.buttonDelete.Name = "buttonDelete";
             this.buttonDelete.Size = new Size(96, 23);
             this.buttonDelete.TabIndex = 3;
             this.buttonDelete.Text = FstaffMLStatic.MW.WORD_DELETE;
             this.buttonDelete.UseVisualStyleBackColor = true;
             this.buttonDelete.Click += new EventHandler(this.buttonDel_Click);
-            this.buttonUp.Location = new Point(616, 116);
+            this.buttonUp.Location = new Point(410, 148);
             this.buttonUp.Name = "buttonUp";
             this.buttonUp.Size = new Size(46, 23);
             this.buttonUp.TabIndex = 4;
             this.buttonUp.Text = "↑";
             this.buttonUp.UseVisualStyleBackColor = true;
             this.buttonUp.Click += new EventHandler(this.buttonUp_Click);
-            this.buttonDown.Location = new Point(666, 116);
+            this.buttonDown.Location = new Point(460, 148);
             this.buttonDown.Name = "buttonDown";
             this.buttonDown.Size = new Size(46, 23);
             this.buttonDown.TabIndex = 5;
