@@ -47,28 +47,28 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
         internal static CheckBox newCheckBox(Control owner, string name, string text, int x, int y)
         {
-            CheckBox checkBox = new CheckBox();
-            checkBox.AutoSize = true;
-            checkBox.Location = new Point(x, y);
-            checkBox.Name = name;
-            checkBox.TabIndex = owner.Controls.Count;
-            checkBox.Text = text;
-            checkBox.UseVisualStyleBackColor = true;
-            owner.Controls.Add(checkBox);
-            return checkBox;
+            return newButtonBase<CheckBox>(owner, name, text, x, y);
         }
 
         internal static RadioButton newRadioButton(Control owner, string name, string text, int x, int y)
         {
-            RadioButton radioButton = new RadioButton();
-            radioButton.AutoSize = true;
-            radioButton.Location = new Point(x, y);
-            radioButton.Name = name;
-            radioButton.TabIndex = owner.Controls.Count;
-            radioButton.Text = text;
-            radioButton.UseVisualStyleBackColor = true;
-            owner.Controls.Add(radioButton);
-            return radioButton;
+            return newButtonBase<RadioButton>(owner, name, text, x, y);
+        }
+
+        /// <summary>
+        /// 自動サイズのチェックボックス・ラジオボタン
+        /// </summary>
+        private static T newButtonBase<T>(Control owner, string name, string text, int x, int y) where T : ButtonBase, new()
+        {
+            T button = new T();
+            button.AutoSize = true;
+            button.Location = new Point(x, y);
+            button.Name = name;
+            button.TabIndex = owner.Controls.Count;
+            button.Text = text;
+            button.UseVisualStyleBackColor = true;
+            owner.Controls.Add(button);
+            return button;
         }
 
         internal static GroupBox newGroupBox(Control owner, string name, string text, int x, int y, int width, int height)
