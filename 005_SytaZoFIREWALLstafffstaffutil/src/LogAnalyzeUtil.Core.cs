@@ -149,14 +149,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         this.normalReportData.isReportFilter = isReportFilter;
                         this.normalReportData.repFilterData = repFilterData;
                         this.normalReportData.init(firewallData);
-                        // トラフィックレポートはセキュリティの集計を使わない
-                        if (!logOption.isTraffic)
-                        {
-                            this.securityReportData = new SecurityReportData(optionData, this.preAnalyzeData);
-                            this.securityReportData.isReportFilter = isReportFilter;
-                            this.securityReportData.repFilterData = repFilterData;
-                            this.securityReportData.init(firewallData);
-                        }
+                        // トラフィックレポートも許可と遮断の比率に遮断の集計（security_summary）を読む
+                        this.securityReportData = new SecurityReportData(optionData, this.preAnalyzeData);
+                        this.securityReportData.isReportFilter = isReportFilter;
+                        this.securityReportData.repFilterData = repFilterData;
+                        this.securityReportData.init(firewallData);
                         break;
                     case LogAnalyzeOption.ReportKind.mainAppAnalyze:
                         this.appPasReportData = new AppPasReportData(optionData, this.preAnalyzeData, logOption.isTraffic);
@@ -221,10 +218,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     case LogAnalyzeOption.ReportKind.mainAnalyze:
                         Directory.CreateDirectory(folderPath);
                         this.normalReportData.writeSummary(folderPath, logOption.isTraffic);
-                        if (!logOption.isTraffic)
-                        {
-                            this.securityReportData.writeSummary(folderPath, firewallData.fwType);
-                        }
+                        this.securityReportData.writeSummary(folderPath, firewallData.fwType);
                         break;
                     case LogAnalyzeOption.ReportKind.mainAppAnalyze:
                         Directory.CreateDirectory(folderPath);
@@ -276,7 +270,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     break;
                 case LogAnalyzeOption.ReportKind.mainAnalyze:
                     this.normalReportData.calcSummary(logOption, logData, firewallData, optionData);
-                    if (this.securityReportData != null && !logOption.isTraffic)
+                    if (this.securityReportData != null)
                     {
                         this.securityReportData.calcSummary(logOption, logData, firewallData, optionData);
                     }

@@ -412,7 +412,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // （通信の 6 は許可と遮断の比率）
                 if (isTraffic && hdNum == 6)
                 {
-                    return new string[] { MW.WORD_ITEM, cnt, MW.WORD_RATIO };
+                    return new string[] { MW.WORD_ITEM, cnt, bnd };
                 }
                 string target = (name.Contains("_Pro")) ? MW.WORD_PROTOCOL : MW.WORD_APPLICATION;
                 string[][] keysTarget = { new string[] { target }, new string[] { target, src }, new string[] { src, target },
@@ -426,7 +426,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // （通信の 5 は許可と遮断の比率）
                 if (isTraffic && hdNum == 5)
                 {
-                    return new string[] { MW.WORD_ITEM, cnt, MW.WORD_RATIO };
+                    return new string[] { MW.WORD_ITEM, cnt, bnd };
                 }
                 string[][] keysSrcDst = { new string[] { src }, new string[] { src, dst }, new string[] { dst }, new string[] { dst, src } };
                 keys = keysSrcDst[(Math.Max(hdNum, 1) - 1) % 4];

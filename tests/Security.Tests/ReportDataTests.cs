@@ -123,13 +123,16 @@ namespace Security.Tests
                 table.Select(r => string.Join("|", r)));
         }
 
-        [Fact]
-        public void TrafficRatioTableCountsEachSectionsAllowedAndDeniedConnections()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TrafficRatioTableCountsEachSectionsAllowedAndDeniedConnections(bool withUsageAndSecurityPass)
         {
-            // The traffic pass follows the usage and security pass, as the scheduler runs them.
+            // The traffic pass follows the usage and security pass, as the scheduler runs them,
+            // or runs alone when only the traffic report is on.
             DayAnalysis day = new DayAnalysis(folders, DayAnalysis.Lines);
             Assert.True(day.run(LogAnalyzeOption.ReportKind.preAnalyze, false));
-            Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, false));
+            Assert.True(!withUsageAndSecurityPass || day.run(LogAnalyzeOption.ReportKind.mainAnalyze, false));
             Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, true));
             ReportCollectData cd = new ReportCollectData();
             List<NormalReportCDSM> alw = cd.execLinqNormalCDSM(day.opt.summaryFolderPath);
@@ -143,6 +146,9 @@ namespace Security.Tests
                 rows(cd.execSQLRatio(alw, dny, LogBaseData.DIRECTION.FromExt, 2)));
             Assert.Equal(new[] { "1|" + allow + "|2|5600", "2|" + deny + "|0|0", "|" + Total + "|2|5600" },
                 rows(cd.execSQLRatio(alw, dny, LogBaseData.DIRECTION.FromInt, 2)));
+            // The last column is the allowed volume, headed as a volume.
+            Assert.Equal(new[] { FstaffMLStatic.MW.WORD_ITEM, FstaffMLStatic.MW.CONNECTION_COUNT, FstaffMLStatic.MW.CONNECTION_BAND_UNIT },
+                ReportCreateUtil.getHeaderDaily((int)FstaffGui.REPORT_TITLE_OMIT.TR_AllAll, 5, day.fw.fwType));
         }
 
         /// <summary>
