@@ -540,10 +540,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                     case 3:
                                         htmlWriter.WriteAttribute("align", "right");
                                         htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                        // Column 3 has the reverse rule: for header types 1 and 3
-                                        // it holds bandwidth and is converted, otherwise it is a
-                                        // count.
-                                        if (hdNum == 1 || hdNum == 3)
+                                        // Column 3 has the reverse rule: for header types 1 and 3,
+                                        // and in the traffic ratio table, it holds bandwidth and is
+                                        // converted, otherwise it is a count.
+                                        if (hdNum == 1 || hdNum == 3 || isTraffic)
                                         {
                                             htmlWriter.Write(FstaffUtil.changeKbAddComma(result[i, j], _chartData.isUnitKB));
                                         }
@@ -610,7 +610,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                         case 3:
                                             htmlWriter.WriteAttribute("align", "right");
                                             htmlWriter.Write(HtmlTextWriter.TagRightChar);
-                                            if (hdNum == 1 || hdNum == 3)
+                                            if (hdNum == 1 || hdNum == 3 || isTraffic)
                                             {
                                                 htmlWriter.Write(FstaffUtil.changeKbAddComma(result[i, j], _chartData.isUnitKB));
                                             }

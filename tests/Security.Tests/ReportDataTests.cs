@@ -146,9 +146,6 @@ namespace Security.Tests
                 rows(cd.execSQLRatio(alw, dny, LogBaseData.DIRECTION.FromExt, 2)));
             Assert.Equal(new[] { "1|" + allow + "|2|5600", "2|" + deny + "|0|0", "|" + Total + "|2|5600" },
                 rows(cd.execSQLRatio(alw, dny, LogBaseData.DIRECTION.FromInt, 2)));
-            // The last column is the allowed volume, headed as a volume.
-            Assert.Equal(new[] { FstaffMLStatic.MW.WORD_ITEM, FstaffMLStatic.MW.CONNECTION_COUNT, FstaffMLStatic.MW.CONNECTION_BAND_UNIT },
-                ReportCreateUtil.getHeaderDaily((int)FstaffGui.REPORT_TITLE_OMIT.TR_AllAll, 5, day.fw.fwType));
         }
 
         /// <summary>

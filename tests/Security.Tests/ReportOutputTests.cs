@@ -100,6 +100,37 @@ namespace Security.Tests
             }
         }
 
+        [Fact]
+        public void TrafficReportMadeAloneGivesTheSameRatioTableInWordAndHtml()
+        {
+            // Only the traffic report on: the traffic pass is the day's only main pass.
+            DayAnalysis day = new DayAnalysis(folders, DayAnalysis.Lines);
+            day.fw.ucReportGeneralData.isGenerateNorRep = false;
+            day.fw.ucReportGeneralData.isGenerateSecRep = false;
+            day.fw.ucReportGeneralData.isGenerateTraRep = true;
+            day.prepare();
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.preAnalyze, false));
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, true));
+
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.TrafficDaily);
+            day.report.createReportTocOperationDaily(ReportUtil.CREATE_REPORT_TYPE.TrafficDaily);
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.TrafficDaily);
+
+            string[] word;
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(Path.Combine(day.fw.ucReportGeneralData.saveFolder,
+                day.option.ucReportFileData.wordTraFolder, FstaffUtil.getTrafficReportFileName(day.opt)), false))
+            {
+                word = doc.MainDocumentPart.Document.Body.Descendants<TableRow>().Select(r => string.Join("|", r.Elements<TableCell>().Select(c => c.InnerText))).ToArray();
+            }
+            string[] html = htmlRows(Path.Combine(day.fw.ucReportGeneralData.saveFolderHtml, FstaffUtil.getHtmlTrafficReportFolderName(day.opt), "reps", "TR_AllAll.html"));
+            // Two connections allowed (5,600 bytes, 1 in the default unit MB), one denied; the
+            // last column headed and written as a volume in both.
+            string allow = "1|" + FstaffMLStatic.MW.WORD_ALLOW + "|2|1", deny = "2|" + FstaffMLStatic.MW.WORD_DENY + "|1|0";
+            Assert.Equal(new[] { allow, deny, FstaffMLStatic.MW.WORD_TOTAL + "|3|1" }, html.Take(3));
+            Assert.Equal(new[] { "#|" + FstaffMLStatic.MW.WORD_ITEM + "|" + FstaffMLStatic.MW.CONNECTION_COUNT + "|" + FstaffMLStatic.MW.CONNECTION_BAND_UNIT, allow, deny },
+                word.SkipWhile(r => !r.EndsWith(FstaffMLStatic.MW.CONNECTION_BAND_UNIT)).Take(3));
+        }
+
         private DayAnalysis analyzed(string[] lines)
         {
             DayAnalysis day = new DayAnalysis(folders, lines);
