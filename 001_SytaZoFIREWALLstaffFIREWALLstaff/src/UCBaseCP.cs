@@ -1052,7 +1052,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 logMsg += Path.DirectorySeparatorChar + "syslog_";
                 logMsg += DateTime.Now.ToString("yyyy_MM_dd") + ".log";
 
-                errMsg.value = leaCommandProcess.ExitCode.ToString();
+                errMsg.value = leaCommandProcess.HasExited ? leaCommandProcess.ExitCode.ToString() : "";
                 errMsg.detail = FstaffMLStatic.MW.WORD_NOT_CONNECTED_FOLLOWING_DETAIL + "\r\n" + logMsg;
 
                 checker.setErrorMsg(errMsg);
@@ -1343,6 +1343,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             // メモリ上のデータも切り替える（ライセンス更新画面でメモリ上のデータを参照するので）
             this.fstaffDataMain.fwDataDict[currFirewallData.fwId] = this.parent.firewallData;
+            this.firewallData = this.parent.firewallData;
 
             // 再初期化
             this.InitializeComponent2();
