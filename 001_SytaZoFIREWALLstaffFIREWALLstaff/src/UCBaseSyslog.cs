@@ -64,7 +64,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 
         /// <summary>
         /// This constructor leaves firewallData and fstaffDataMain null and skips load(). saveData
-        /// reads this.firewallData unconditionally, so it needs the two-argument constructor.
+        /// reads this.fstaffDataMain when a specified folder is chosen, so that needs the two-argument constructor.
         /// </summary>
         public UCBaseSyslog () {
             InitializeComponent();
@@ -128,13 +128,13 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 
             // The list is rebuilt from scratch, so lines removed in the text box are dropped from
             // the saved list.
-            this.firewallData.ucBaseData.syslogSrcIpList.Clear();
+            fd.ucBaseData.syslogSrcIpList.Clear();
             for ( int i = 0; i < this.textBoxSyslogSrcIp.Lines.Length; i++ ) {
                 string tempIp = dc.reformIpAddrKaraOk( this.textBoxSyslogSrcIp.Lines[i].Trim() );
                 // Lines that reform to null or empty are skipped, so blank lines never become
                 // entries.
                 if ( null != tempIp && 0 < tempIp.Length ) {
-                    this.firewallData.ucBaseData.syslogSrcIpList.Add( tempIp );
+                    fd.ucBaseData.syslogSrcIpList.Add( tempIp );
                 }
             }
 
