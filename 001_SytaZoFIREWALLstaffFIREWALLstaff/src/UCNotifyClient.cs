@@ -362,7 +362,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             }
             //----------------------------------
             if (this.oldSelect != -1) {
-                this.nmdList[this.oldSelect].msg.Clear();
+                this.nmdList[this.oldSelect].msg = new List<string>();
                 for (int j = 0; j < this.textBoxMessage.Lines.Length; j++) {
                     string m = this.textBoxMessage.Lines[j];
                     this.nmdList[this.oldSelect].msg.Add(m);
