@@ -566,7 +566,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 			// Only the currently shown row is read from the controls here. The other rows were
 			// already captured when the selection moved away from them.
-			nmdList[index].data = getDataFromDisplay();
+			if ( index != -1 )
+			{
+				nmdList[index].data = getDataFromDisplay();
+			}
 
 			// Kinds removed by setTempData have no entry in nmdList. Their fields in fd are left
 			// as they were.
@@ -871,7 +874,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 					nmdList[oldSelect].data = getDataFromDisplay();
 				}
 
-				setDataToDisplay( index );
+				if ( index != -1 )
+				{
+					setDataToDisplay( index );
+				}
 
 				oldSelect = index;
 			}
