@@ -92,12 +92,14 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             fd.ucNotifyMailData.nightHolidayNotifyAddrs = textBoxNightHolidayNotifyAddrs.Text;
             // The open kind is written into nmdList first, so the loop below saves its current
             // text along with every other kind.
-            nmdList[selectIndex].subject = textBoxSubject.Text;
-            nmdList[selectIndex].mailBody.Clear();
+            if (selectIndex != -1) {
+                nmdList[selectIndex].subject = textBoxSubject.Text;
+                nmdList[selectIndex].mailBody.Clear();
 
-            for (int i = 0; i < textBoxMailBody.Lines.Length; i++) {
-                string temp = textBoxMailBody.Lines[i];
-                nmdList[selectIndex].mailBody.Add(temp);
+                for (int i = 0; i < textBoxMailBody.Lines.Length; i++) {
+                    string temp = textBoxMailBody.Lines[i];
+                    nmdList[selectIndex].mailBody.Add(temp);
+                }
             }
 
             // Only kinds present in nmdList are written. Fields for kinds hidden for this device
@@ -435,8 +437,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
                     }
                 }
             }
-            textBoxSubject.Text = nmdList[newIndex].subject.ToString();
-            textBoxMailBody.Text = FstaffUtil.listToString(nmdList[newIndex].mailBody, "\r\n");
+            if (newIndex != -1) {
+                textBoxSubject.Text = nmdList[newIndex].subject.ToString();
+                textBoxMailBody.Text = FstaffUtil.listToString(nmdList[newIndex].mailBody, "\r\n");
+            }
 
             oldSelect = newIndex;
         }

@@ -98,6 +98,36 @@ namespace Security.Tests
             Assert.Equal(new[] { "web", "src=10.0.0.0/8 AND dst!=192.0.2.1" }, new[] { fw.ucReportFilterDataLst[0].filterName, fw.ucReportFilterDataLst[0].condtionStrOrg });
         }
 
+        /// <summary>
+        /// The notify kind lists of the mail and command pages left with no kind selected (as a
+        /// Ctrl+click on the selected kind leaves them): leaving a page and OK still save.
+        /// </summary>
+        [Fact]
+        public void NotifyPagesSaveWithNoKindSelected()
+        {
+            OptionData option = new OptionData();
+            option.isExtNotice = true;
+            option.isExtNewNotify = false;
+            writeUserData(option, makeFirewall("0001", FstaffCommon.FW_TYPE.FortiGate, FstaffCommon.FW_COMPOSITION.single, "FG-1"));
+            runGui(async () =>
+            {
+                FormTop top = await openMain();
+                FormDetail detail = await openDialog<FormDetail>(top, "buttonDetail");
+                UCNotifyMail mail = await select<UCNotifyMail>(detail, FstaffMLStatic.MW.TV_NOTIFY_MAIL);
+                field<TextBox>(mail, "textBoxWeekdayNotifyAddrs").Text = "admin@example.com";
+                field<ListBox>(mail, "listBoxNotify").SelectedIndex = -1;
+                UCNotifyCommand command = await select<UCNotifyCommand>(detail, FstaffMLStatic.MW.TV_NOTIFY_COMMAND);
+                field<TextBox>(command, "textBoxWeekdayNotifyAddrs").Text = "10.0.0.1";
+                field<ListBox>(command, "listBoxNotify").SelectedIndex = -1;
+                later(() => field<Button>(detail, "buttonOk").PerformClick());
+                await closed(detail);
+                top.Close();
+            });
+
+            FirewallData fw = FstaffDataReaderWriter.readFstaffData(FstaffUtil.getFstaffDataFilePath()).fwDataList.Single();
+            Assert.Equal(new[] { "admin@example.com", "10.0.0.1" }, new[] { fw.ucNotifyMailData.weekdayNotifyAddrs, fw.ucNotifyCommandData.weekdayNotifyAddrs });
+        }
+
         [Fact]
         public void OptionPageSavesToUserData()
         {
