@@ -233,7 +233,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         private void listviewChanged()
         {
             // 現在選択中ListView
-            currentListView = (ListView) ActiveControl;
+            currentListView = listViewDailyNormal;
 
             // 選択行
             var selRows = currentListView.SelectedItems;
@@ -311,6 +311,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
 
             listViewDailyNormal.Items.Clear();
+            dailyNormalIndexList.Clear();
             firewallData.ucReportItemData.setReportItemList(firewallData);
 
 
