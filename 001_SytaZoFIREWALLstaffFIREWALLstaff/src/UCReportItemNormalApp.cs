@@ -580,7 +580,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         }
         private void listviewChanged()
         {
-            currentListView = (ListView)this.ActiveControl;
+            currentListView = listViewDailyNormalApp;
 
             ListView.SelectedListViewItemCollection selectedListViewItemCollection = currentListView.SelectedItems;
             // SelectedIndexChanged also fires when the old row is deselected. That call finds
@@ -670,6 +670,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
 
             this.listViewDailyNormalApp.Items.Clear();
+            this.dailyNormalIndexList.Clear();
             firewallData.ucReportItemData.setReportItemList(firewallData);
             // The MERCURY overrides come after setDefaultApp so that it does not replace them.
             firewallData.ucReportItemAppDataPas.setDefaultApp(firewallData.fwType);
