@@ -530,7 +530,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 		private void listviewChanged()
 		{
-			currentListView = (ListView)ActiveControl;
+			currentListView = listViewDailySecurity;
 			ListView.SelectedListViewItemCollection c = currentListView.SelectedItems;
 			// An empty selection returns early, so the previous row index and state data remain
 			// current.
@@ -635,6 +635,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// The list is cleared before UCReportItemSecurityLoad, which appends rows rather than
 			// replacing them.
 			listViewDailySecurity.Items.Clear();
+			dailySecurityIndexList.Clear();
 
 			firewallData.ucReportItemData.setReportItemList(firewallData);
 
