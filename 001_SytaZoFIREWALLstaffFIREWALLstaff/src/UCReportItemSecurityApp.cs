@@ -510,12 +510,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 
         /// <summary>
-        /// Assumes the active control is a ListView when the selection changes. With MultiSelect
-        /// off, only the first selected item matters.
+        /// With MultiSelect off, only the first selected item matters.
         /// </summary>
         private void listviewChanged()
         {
-            currentListView = (ListView)this.ActiveControl;
+            currentListView = listViewDailySecurityApp;
             ListView.SelectedListViewItemCollection slvi = currentListView.SelectedItems;
             if (0 == slvi.Count)
             {
@@ -642,6 +641,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
             // Rows are cleared here because the reload below adds every row again.
             listViewDailySecurityApp.Items.Clear();
+            dailyNormalIndexList.Clear();
 
 
             firewallData.ucReportItemData.setReportItemList(firewallData);
