@@ -281,8 +281,11 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 			}
 
 			// An empty slot leaves the grid empty and the checkboxes at their designer defaults;
-			// button states are not changed here.
+			// with no rows there is nothing to move or delete.
 			if (watchAttackSW == null) {
+				buttonUp.Enabled = false;
+				buttonDown.Enabled = false;
+				buttonDelete.Enabled = false;
 				return;
 			}
 
