@@ -57,6 +57,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog {
                             continue;
                         }
 
+                        lock (this.socketDict) {
                         if (this.socketDict.ContainsKey(receiveIpAddr)) {
                             if (this.socketDict[receiveIpAddr] != null) {
                                 this.socketDict[receiveIpAddr].Close();
@@ -81,6 +82,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog {
                         this.receiveThreadKeyDict.Add(key, receiveIpAddr);
                         this.receiveThreadDict.Add(key, newThread);
                         newThread.Start();
+                        }
                     }
                 }
             } catch (ThreadAbortException tae) {
@@ -100,12 +102,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog {
             CultureInfo culture = new CultureInfo("ja-JP");
 
             int key = Thread.CurrentThread.ManagedThreadId;
-            String receiveIpAddr = this.receiveThreadKeyDict[key];
+            String receiveIpAddr;
             Socket soc = null;
+            lock (this.socketDict) {
+            receiveIpAddr = this.receiveThreadKeyDict[key];
             if (this.socketDict.ContainsKey(receiveIpAddr)) {
                 soc = this.socketDict[receiveIpAddr];
             } else {
                 return;
+            }
             }
             char tab = '\t';
             try {
@@ -187,9 +192,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog {
                 } while (receiveDataSize != 0);
                 networkStream.Close();
                 soc.Close();
+                lock (this.socketDict) {
                 this.socketDict.Remove(receiveIpAddr);
                 this.receiveThreadKeyDict.Remove(key);
                 this.receiveThreadDict.Remove(key);
+                }
             } catch (ThreadAbortException tae) {
             } catch (Exception ex) {
                 SystemLogSyslog.etc.writeLog(ex);
@@ -200,6 +207,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog {
         /// syslogの受信を終了する
         /// </summary>
         public void close() {
+            lock (this.socketDict) {
             foreach (KeyValuePair<int, Thread> kvp in this.receiveThreadDict) {
                 if (kvp.Value != null && kvp.Value.IsAlive) {
                     kvp.Value.Abort();
@@ -213,6 +221,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog {
                 }
             }
             this.socketDict.Clear();
+            }
             if (this.tcpListener != null) {
                 this.tcpListener.Stop();
             }
@@ -359,12 +368,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog {
         }
         private String getAndResetSbMain() {
             try {
-                this.rwLockForSbMain.AcquireReaderLock(-1);
+                this.rwLockForSbMain.AcquireWriterLock(-1);
                 return this.sbMain.ToString();
             } finally {
                 this.sbMain.Length = 0;
-                if (this.rwLockForSbMain.IsReaderLockHeld) {
-                    this.rwLockForSbMain.ReleaseReaderLock();
+                if (this.rwLockForSbMain.IsWriterLockHeld) {
+                    this.rwLockForSbMain.ReleaseWriterLock();
                 }
             }
         }
