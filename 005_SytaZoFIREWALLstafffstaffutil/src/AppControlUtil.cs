@@ -208,6 +208,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 	        this.categoryDict.Add(key, FstaffUtil.listToString(appControlCategory.appNameList));
 	      }
 	    }
+	    this.makeAppCatDict();
 	  }
 
 	  /// <summary>
