@@ -154,10 +154,17 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					foreach (KeyValuePair<String, CountBandData> tgtToData
 						in inc.Value.dict)
 					{
-						// The outer key always goes into the source column and the inner key into
-						// the factor column, for both the srcFactor and factorSrc types. For
-						// factorSrc this means the factor is written in the source column.
-						sw.WriteLine(getLine(type, FstaffUtil.convertIPv4ZeroFill(inc.Key), tgtToData.Key, tgtToData.Value));
+						// For srcFactor the outer key goes into the source column and the inner key into
+						// the factor column. For factorSrc the inner key is the source and the outer
+						// key is the factor.
+						if (type == ReportDataUtil.CNT_TYPE_CONTENT_FILTERING.FactorSrc)
+						{
+							sw.WriteLine(getLine(type, FstaffUtil.convertIPv4ZeroFill(tgtToData.Key), inc.Key, tgtToData.Value));
+						}
+						else
+						{
+							sw.WriteLine(getLine(type, FstaffUtil.convertIPv4ZeroFill(inc.Key), tgtToData.Key, tgtToData.Value));
+						}
 					}
 				}
 			}
