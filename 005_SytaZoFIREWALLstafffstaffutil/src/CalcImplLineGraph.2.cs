@@ -820,12 +820,24 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             this.writeDataImple( sw, (int)graphType, lineGraphImplData.cntKey1, ReportDataUtil.SORT_TYPE.Count,
                 ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1 );
 
+            // 集計キー１-バイト数
+            this.writeDataImple( sw, (int)graphType, lineGraphImplData.bandKey1, ReportDataUtil.SORT_TYPE.Band,
+                ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1 );
+
             // 集計キー2-件数
             this.writeDataImple( sw, (int)graphType, lineGraphImplData.cntKey2, ReportDataUtil.SORT_TYPE.Count,
                 ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2 );
 
+            // 集計キー2-バイト数
+            this.writeDataImple( sw, (int)graphType, lineGraphImplData.bandKey2, ReportDataUtil.SORT_TYPE.Band,
+                ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2 );
+
             // 集計キー3-件数
             this.writeDataImple( sw, (int)graphType, lineGraphImplData.cntKey3, ReportDataUtil.SORT_TYPE.Count,
+                ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key3 );
+
+            // 集計キー3-バイト数
+            this.writeDataImple( sw, (int)graphType, lineGraphImplData.bandKey3, ReportDataUtil.SORT_TYPE.Band,
                 ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key3 );
 
         }
