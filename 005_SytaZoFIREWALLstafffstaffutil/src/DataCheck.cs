@@ -580,7 +580,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // are blank after Trim.
                 if (date.Length == FstaffUtil.countSpaceChar(date)) continue;    // スペースのみの行は読み飛ばし
 
-                DateTime dt = DateTime.Parse(date);
+                DateTime dt = DateTime.Parse(string.Join("/", date.Trim().Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries)));
                 if (i != 0) sb.Append("\r\n");
 
                 sb.Append(FstaffUtil.getCommonDateTime(dt, "yyyy/MM/dd"));
@@ -754,9 +754,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
         public string reformPortKaraOk(string portStr)
         {
-            // Only a truly empty string is passed through. A whitespace-only value reaches
-            // int.Parse and throws, unlike checkPortKaraOk, which trims.
-            if (portStr.Length == 0) return portStr;
+            // An empty or whitespace-only value is passed through, matching checkPortKaraOk,
+            // which trims.
+            if (portStr.Trim().Length == 0) return portStr;
             return reformPort(portStr);
         }
 

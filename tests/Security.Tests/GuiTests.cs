@@ -129,6 +129,24 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void HolidayDateThatPassesTheCheckIsSavedAsYearMonthDay()
+        {
+            writeUserData(new OptionData(), makeFirewall("0001", FstaffCommon.FW_TYPE.FortiGate, FstaffCommon.FW_COMPOSITION.single, "FG-1"));
+            runGui(async () =>
+            {
+                FormTop top = await openMain();
+                FormDetail detail = await openDialog<FormDetail>(top, "buttonDetail");
+                UCOtherSetup page = await select<UCOtherSetup>(detail, FstaffMLStatic.MW.TV_NOTIFY_MIDNIGHT_HOLIDAY);
+                field<TextBox>(page, "textBoxNextDayHoliday").Text = "2024//05/01";
+                later(() => field<Button>(detail, "buttonOk").PerformClick());
+                await closed(detail);
+                top.Close();
+            });
+
+            Assert.Equal(new[] { "2024/05/01" }, FstaffDataReaderWriter.readFstaffData(FstaffUtil.getFstaffDataFilePath()).fwDataList.Single().ucOtherSetupData.nextDayHoliday);
+        }
+
+        [Fact]
         public void OptionPageSavesToUserData()
         {
             writeUserData(new OptionData());
