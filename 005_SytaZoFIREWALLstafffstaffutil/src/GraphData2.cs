@@ -577,9 +577,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				protoKey = SecurityReportData.getGraphKey(graphType, logOption, logData, isSIW, direction);
 				graphDict[reportGenType].graphDataImplDict[GraphDataImpl.GRAPH_DATA_TYPE.security].calcLocal(protoKey, logData);
 
-				// The from-direction here is derived from logData.direction, not from the local
-				// direction that may have been replaced by directionPure.
-				LogBaseData.DIRECTION structDirection = ReportDataUtil.getFromDirection(logData.direction);
+				// The from-direction here is derived from the local direction, which may have
+				// been replaced by directionPure.
+				LogBaseData.DIRECTION structDirection = ReportDataUtil.getFromDirection(direction);
 				if (structDirection != LogBaseData.DIRECTION.None)
 				{
 					protoKey = SecurityReportData.getGraphKey(graphType, logOption, logData, isSIW, structDirection);
