@@ -291,7 +291,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
     /// <summary>
     /// 攻撃種別 検出メッセージ終端位置 OR
     /// </summary>
-    public string IPCOM_ATK_ANO_END_IDX_OR = " has been detected.";
+    public string IPCOM_ATK_ANO_END_IDX_OR = " is detected";
 
     /// <summary>
     /// アクション IDS
