@@ -34,6 +34,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             string fullDateStr = logData.getDateJudgeStr(line, logRegexData.regSRXDateJudge);
             string dateStr = LogBaseData.getDateStr(fullDateStr, regDate2);
+            string lineDateStr = dateStr;
             if (dateStr.Contains('.'))
             {
                 // Remove fractional part from seconds eg 0:19:11.33
@@ -62,8 +63,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // The date text was found inside the line, so the remainder starts right after its
                 // last occurrence. LastIndexOf is used so that a date repeated earlier in the line
                 // does not leave the second copy in the remainder.
-                int idx = line.LastIndexOf(dateStr);
-                idx += dateStr.Length;
+                int idx = line.LastIndexOf(lineDateStr);
+                idx += lineDateStr.Length;
                 line = line.Substring(idx);
                 line = line.TrimStart();
             }
@@ -146,11 +147,20 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         for (int i = 0; i < colArr.Length; i++)
                         {
                             string col = colArr[i];
-                            if (regSRXBytePattern.IsMatch(col) && i + 1 < colArr.Length && regSRXBytePattern.IsMatch(colArr[i + 1]))
+                            if (regSRXBytePattern.IsMatch(col) && i + 1 < colArr.Length && regSRXBytePattern.IsMatch(colArr[i + 1]) &&
+                                new int[] {
+                                    logData.judge.SRX.SRX_FIELD_NORMAL_POLICY_NAME,
+                                    logData.judge.SRX.SRX_FIELD_NORMAL_SRC_ZONE,
+                                    logData.judge.SRX.SRX_FIELD_NORMAL_DST_ZONE,
+                                    logData.judge.SRX.SRX_FIELD_NORMAL_PROTOCOL_ID,
+                                    logData.judge.SRX.SRX_FIELD_NORMAL_BYTES_CLIENT,
+                                    logData.judge.SRX.SRX_FIELD_NORMAL_BYTES_SERVER,
+                                    logData.judge.SRX.SRX_FIELD_NORMAL_APP,
+                                    logData.judge.SRX.SRX_FIELD_NORMAL_NESTED_APP }.Min() + i - logData.judge.SRX.SRX_FIELD_NORMAL_BYTES_CLIENT >= 0)
                             {
                                 // posMod can be negative when the pair appears earlier than
-                                // configured. The later "< colArr.Length" checks do not guard
-                                // against a negative index.
+                                // configured. A pair is only taken when every shifted index
+                                // stays at zero or above.
                                 posMod = i - logData.judge.SRX.SRX_FIELD_NORMAL_BYTES_CLIENT;
                                 break;
                             }
