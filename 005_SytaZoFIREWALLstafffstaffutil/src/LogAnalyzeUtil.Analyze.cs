@@ -621,7 +621,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
 
             // 値が""により括られている場合は、終わりの"までを返す
-            if (line[eqPlacedPos] == '"')
+            if (eqPlacedPos < line.Length && line[eqPlacedPos] == '"')
             {
                 eqPlacedPos++;
                 int endQuotPos = line.IndexOf('"', eqPlacedPos);
