@@ -94,8 +94,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				index = index + fieldStr.Length + 2;
 			}
 
-			// If the key is absent the index stays -1, which IndexOf rejects with an exception, so
-			// callers need the key to be present.
+			// If the key is absent the index stays -1 and the result stays empty.
+			if (index < 0)
+			{
+				return res;
+			}
 			int index2 = line.IndexOf('"', index);
 
 			if (index2 > index)
