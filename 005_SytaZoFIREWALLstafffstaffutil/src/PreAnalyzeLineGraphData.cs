@@ -404,10 +404,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         LogBaseData.PROTOCOL protocol = logData.protocolGroupList[i];
                         // isFlg is false only for protocols outside Con1–Con6, and such protocols
-                        // are skipped. For Con1–Con6, isFlg stays true even when the direction
-                        // check fails, so preLineGraphImplData then still holds the previous
-                        // iteration's graph, or null on the first pass.
+                        // are skipped. For Con1–Con6, preLineGraphImplData stays null when the
+                        // direction check fails, and the record is then skipped for that group.
                         bool isFlg = true;
+                        preLineGraphImplData = null;
                         switch (protocol)
                         {
                             case LogBaseData.PROTOCOL.Con1:
@@ -451,7 +451,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 break;
                         }
 
-                        if (isFlg)
+                        if (isFlg && null != preLineGraphImplData)
                         {
                             // Three counts per key: DIRECTION.All, then the record's own direction
                             // (the overload without a direction argument), then the derived "from"

@@ -117,6 +117,24 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void DenyInAConnectionGroupWithItsReportItemsOffIsAnalysed()
+        {
+            DayAnalysis day = new DayAnalysis(folders, DayAnalysis.Lines);
+            // The telnet deny falls in the first deny connection group, whose report items are off.
+            OtherConnection group = new OtherConnection();
+            group.isCheck = true;
+            group.prtLst.Add("tcp/23");
+            day.fw.ucReportItemSecurityData.otherDnyLst.Add(group);
+            foreach (FstaffGui.REPORT_TITLE_OMIT off in new[] { FstaffGui.REPORT_TITLE_OMIT.DNY_1_All, FstaffGui.REPORT_TITLE_OMIT.DNY_1_FromExt, FstaffGui.REPORT_TITLE_OMIT.DNY_1_ExtInt })
+            {
+                day.fw.ucReportItemData.reportItemList.Add(new ReportStateData(false, off, 10));
+            }
+            day.prepare();
+
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.preAnalyze, false));
+        }
+
+        [Fact]
         public void LaterReportOfTheDayReadsItsSiwFile()
         {
             DayAnalysis day = new DayAnalysis(folders, DayAnalysis.Lines);
