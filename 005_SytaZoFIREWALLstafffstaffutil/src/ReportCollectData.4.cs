@@ -63,8 +63,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
             foreach (List<List<ApplicationForTable>> kiLists in kiListLists)
             {
-                // These sums are reset per group, not per inner list, so subTotalNum keeps adding
-                // across all inner lists of the same group.
+                // These sums are reset per group. subTotalNum and subTotalWanum3 are reset again
+                // for each inner list below.
                 subTotalNum = 0;
                 subTotalNum3 = 0;
                 decimal subTotal = 0;
@@ -92,6 +92,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // sName2 is cleared per inner list so each inner list starts a new name2
                     // block. sRisk is not cleared and carries over between lists and groups.
                     sName2 = "";
+                    subTotalNum = 0;
+                    subTotalWanum3 = 0;
                     for (int i = 0; i < kiLst.Count; i++)
                     {
                         // These three checks only follow a change once a value is already held. An
@@ -301,6 +303,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 foreach (List<ApplicationForTable> kiLst in kiLists)
                 {
                     sName2 = "";
+                    subTotalNum = 0;
+                    subTotalWanum3 = 0;
                     for (int i = 0; i < kiLst.Count; i++)
                     {
                         if (sName != "" && sName != kiLst[i].name1)
@@ -945,7 +949,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         // When the header reaches inTop rows, the remainder against the stored
                         // name1 total is shown as "other", followed by the stored subtotal.
-                        if (inCnt >= inTop)
+                        if (inTop != 0 && inCnt >= inTop)
                         {
                             UInt64 nameCntTotal = 0;
                             decimal nameBndTotal = 0;
