@@ -521,8 +521,8 @@ public partial class ReportCreateDocx : ReportCreate
         }
 
 
-        // Column count is the kept columns plus the label column.
-        parms.Add(new string[2] { "count=\"2\"", "count=\"" + (col + 1).ToString() + "\"" });
+        // Column count is the kept columns plus the total column when there is one.
+        parms.Add(new string[2] { "count=\"2\"", "count=\"" + (isAllTotal == true ? col + 1 : col).ToString() + "\"" });
 
         string tbldat = "";
         tbldat += "<tableColumn id=\"" + 1.ToString() + "\" name=\"列" + 1.ToString() + "\"/>";
