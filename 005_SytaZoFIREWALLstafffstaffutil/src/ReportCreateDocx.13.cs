@@ -213,6 +213,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 															new Text(FstaffMLStatic.MW.WORD_OTHER)
 															))
 											));
+									if (isHiRisk && hdNum == 8) {
+										dataRow.Append(new TableCell(
+												new TableCellProperties(new HorizontalMerge() { Val = MergedCellValues.Continue }),
+												new Paragraph(
+												new ParagraphProperties(new Justification() { Val = JustificationValues.Center }))));
+									}
 									break;
 								case 2:
 									dataRow.Append(new TableCell(
