@@ -87,8 +87,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else
             {
-                // Non-application traffic never shows bandwidth, even if the count option is off.
-                // In that case the table falls through to the bandwidth-only layout below.
+                // Non-application traffic reads no bandwidth option. With the count option off,
+                // the table takes the bandwidth-only layout below.
                 if (logOption.isTraffic)
                 {
                     isCnt = firewallData.ucSummaryTraData.cbCompItemCnt;
@@ -221,6 +221,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         secondStr = new string[] { "", "", FstaffMLStatic.MW.CONNECTION_BAND_UNIT, "", FstaffMLStatic.MW.CONNECTION_BAND_UNIT, "" };
                     }
                 }
+            }
+
+            // The bandwidth-only layout chosen above needs the bandwidth fields written in each row.
+            if (!isCnt)
+            {
+                isBnd = true;
             }
 
             //表作成
