@@ -57,7 +57,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
         public static void GenerateImagePart3(OpenXmlPart part, string imageFilePath, ref long imageWidthEMU, ref long imageHeightEMU)
         {
-            long widthEMUPerInch = 864000L;
+            long widthEMUPerInch = 914400L;
             // 914400 EMU make one inch, so 192 px at 96 dpi gives 2 in, which is 1828800 EMU.
             long heightEMUPerInch = 914400L;
 
