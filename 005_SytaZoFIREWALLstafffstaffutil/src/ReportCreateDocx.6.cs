@@ -151,7 +151,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						//_firewallData.troubleshootingReportData.ucChartReportIpv6Disp.SelectID = なし、での 2項目時
                         if (i == 0)
                         {
-                            tableGrid.Append(new GridColumn { Width = "8810" });
+                            tableGrid.Append(new GridColumn { Width = "7810" });
                         }
                         else
                         {
@@ -235,7 +235,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					else if (wordReportHeader.Length == 2) {
 						if (l == 0) {
 							headerTableCell.Append(new TableCellProperties(
-								new TableCellWidth { Type = TableWidthUnitValues.Dxa, Width = "8810" }));
+								new TableCellWidth { Type = TableWidthUnitValues.Dxa, Width = "7810" }));
 						}
 						else {
 							headerTableCell.Append(new TableCellProperties(
@@ -433,7 +433,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								break;
 							// Five or more columns: cells 0 to 3 use vertical and horizontal
 							// merges to group rows. An empty value means the same group as the row
-							// above. The %Fstaff_Other% and %Fstaff_Subtotal% markers become the
+							// above, except that an "other" row starts its own rank cell. The
+							// %Fstaff_Other% and %Fstaff_Subtotal% markers become the
 							// localized "other" and "subtotal" labels.
 							default:
 								if (j == 0) {
@@ -448,7 +449,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 													new Run(ReportCreateUtil.getDocFontInfo(_chartData.isMincho), new Text(FstaffMLStatic.MW.WORD_TOTAL)))));
 										columnCnt++;
 									}
-									else if (resultArr[i, j] == "" && resultArr[i, j + 1] != "%Fstaff_Other%") {
+									else if (resultArr[i, j] != "" || resultArr[i, j + 1] == "%Fstaff_Other%") {
 										tableRow.Append(
 											new TableCell(new TableCellProperties(
 												new VerticalMerge { Val = MergedCellValues.Restart }),
@@ -495,7 +496,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 													new Run(ReportCreateUtil.getDocFontInfo(_chartData.isMincho), new Text(FstaffMLStatic.MW.WORD_OTHER)))));
 										columnCnt++;
 									}
-									else if (resultArr[i, j] == "") {
+									else if (resultArr[i, j] != "") {
 										tableRow.Append(
 											new TableCell(new TableCellProperties(
 												new VerticalMerge { Val = MergedCellValues.Restart }),

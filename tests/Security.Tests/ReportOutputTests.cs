@@ -48,6 +48,28 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void WordProtocolSourceTableMergesEachProtocolsRowsUnderOneRank()
+        {
+            DayAnalysis day = new DayAnalysis(folders, DayAnalysis.Lines);
+            day.fw.ucReportItemNormalData.cbAlwPrt_PrtSrc = true;
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.preAnalyze, false));
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, false));
+
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+            day.report.createReportTocOperationDaily(ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+
+            // http from two sources, then their subtotal: the rank and protocol cells of the
+            // first row start the merge, the next two rows continue it.
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(wordFile(day), false))
+            {
+                string[] merges = doc.MainDocumentPart.Document.Body.Descendants<TableRow>()
+                    .SkipWhile(r => r.Elements<TableCell>().ElementAtOrDefault(1)?.InnerText != "http" || r.GetFirstChild<TableCell>().TableCellProperties?.GetFirstChild<VerticalMerge>() == null).Take(3)
+                    .Select(r => string.Join("|", r.Elements<TableCell>().Take(2).Select(c => c.TableCellProperties.GetFirstChild<VerticalMerge>().Val.Value))).ToArray();
+                Assert.Equal(new[] { "Restart|Restart", "Continue|Continue", "Continue|Continue" }, merges);
+            }
+        }
+
+        [Fact]
         public void DayWithoutLogEndsInTheNoDataPath()
         {
             DayAnalysis day = analyzed(new string[0]);
