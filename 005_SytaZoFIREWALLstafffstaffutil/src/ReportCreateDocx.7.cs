@@ -1176,9 +1176,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             if (cbApp_PortApp)
             {
                 tekiyoStr2 = FstaffMLStatic.MW.WORD_USE_PORT + FstaffMLStatic.MW.JP_TO + FstaffMLStatic.MW.WORD_APPLICATION;
-                // This section reads its count and band choice from the source-to-application
+                // This section reads its count and band choice from the port-to-application
                 // flags.
-                dataUnits = ReportCreateUtil.makeDataUnitList(cbApp_SrcAppCnt, cbApp_SrcAppBnd);
+                dataUnits = ReportCreateUtil.makeDataUnitList(cbApp_PortAppCnt, cbApp_PortAppBnd);
                 foreach (ReportCreateUtil.DATA_UNIT dataUnit in dataUnits)
                 {
                     ReportCreateUtil.changeDataForDataUnit(dataUnit, ref str, ref sortType);
