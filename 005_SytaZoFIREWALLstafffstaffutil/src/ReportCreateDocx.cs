@@ -623,10 +623,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 {
                     imageFileBytes = new byte[imageFileStream.Length];
                     imageFileStream.Read(imageFileBytes, 0, imageFileBytes.Length);
-                    // The Bitmap is built from the stream after it has been read to the end, which
-                    // relies on Bitmap reading the stream from its start. The raw bytes read
+                    // The Bitmap is built from the same stream after it has been read to the end
+                    // and moved back to its start. The raw bytes read
                     // before it are the ones written into the package, not a re-encoding of the
                     // image.
+                    imageFileStream.Position = 0;
                     imageFile = new Bitmap(imageFileStream);
 
                     if (FstaffCommonStatic.isDebug)
