@@ -199,11 +199,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 if (firewallData.ucReportItemAppDataOcr.appConLst2 != null && firewallData.ucReportItemAppDataOcr.appConLst2.Count > 0)
                 {
-                    // Only four slots are filled here, yet the headings read appReports2 up to
-                    // index 5; slots 4 and 5 hold a value only if a connection with num 7 or 8 is
-                    // among the first four entries.
-                    appReports2 = new string[4];
-                    for (int i = 0; i < appReports2.Length; i++)
+                    // One slot for each of applications 3 to 8, filled from every entry of the list,
+                    // matching the headings that read appReports2 up to index 5.
+                    appReports2 = new string[6];
+                    for (int i = 0; i < firewallData.ucReportItemAppDataOcr.appConLst2.Count; i++)
                     {
                         // The slot is con.num - 3, so num 3 maps to slot 0 and num 8 maps to slot
                         // 5.
@@ -227,8 +226,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 if (firewallData.ucReportItemAppDataPas.appConLst2 != null && firewallData.ucReportItemAppDataPas.appConLst2.Count > 0)
                 {
-                    appReports2 = new string[4];
-                    for (int i = 0; i < appReports2.Length; i++)
+                    appReports2 = new string[6];
+                    for (int i = 0; i < firewallData.ucReportItemAppDataPas.appConLst2.Count; i++)
                     {
                         OtherConnection con = firewallData.ucReportItemAppDataPas.appConLst2[i];
                         if (con.repName == "")
