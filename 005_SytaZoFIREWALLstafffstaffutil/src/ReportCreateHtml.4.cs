@@ -1295,9 +1295,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     //  表10
                     if (app1PortApp == true)
                     {
-                        // Units come from the SrcApp count and band settings, not from the PortApp
-                        // settings.
-                        lstUnitData = ReportCreateUtil.makeDataUnitList(app1SrcAppCnt, app1SrcAppBnd);
+                        // Units come from the PortApp count and band settings.
+                        lstUnitData = ReportCreateUtil.makeDataUnitList(appPortAppCnt, appPortAppBnd);
 
                         foreach (ReportCreateUtil.DATA_UNIT data in lstUnitData)
                         {
