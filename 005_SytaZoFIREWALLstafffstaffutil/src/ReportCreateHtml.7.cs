@@ -770,11 +770,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             switch (j)
                             {
                                 case 0:
-                                    htmlWriter.Write(result[i, j]);
+                                    htmlWriter.WriteAttribute("align", "center");
+                                    htmlWriter.Write(HtmlTextWriter.TagRightChar);
+                                    htmlWriter.Write(FstaffGui.htmlEscape(result[i, j]));
                                     break;
                                 case 1:
                                     htmlWriter.WriteAttribute("align", "center");
-                                    htmlWriter.WriteAttribute("colspan", "2");
                                     htmlWriter.Write(HtmlTextWriter.TagRightChar);
                                     htmlWriter.Write(FstaffGui.htmlEscape(result[i, j]));
                                     break;
