@@ -136,12 +136,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             string[] appVal2 = null;
             bool app3 = false, app4 = false, app5 = false, app6 = false, app7 = false, app8 = false;
 
-            // When appConLst2 is not empty, the loop reads exactly appVal2.Length entries from it,
+            // When appConLst2 is not empty, the loop reads every entry in it,
             // and each entry's num must map to a slot inside the array.
             if (firewallData.ucReportItemAppDataEsc.appConLst2 != null) {
                 if (firewallData.ucReportItemAppDataEsc.appConLst2.Count > 0) {
-                    appVal2 = new string[4];
-                    for (int i=0; i<appVal2.Length; i++) {
+                    appVal2 = new string[6];
+                    for (int i=0; i<firewallData.ucReportItemAppDataEsc.appConLst2.Count; i++) {
                         OtherConnection appCon = firewallData.ucReportItemAppDataEsc.appConLst2[i];
                         if (appCon.repName == "") {
                             appVal2[appCon.num - 3] = FstaffMLStatic.MW.WORD_APPLICATION + appCon.num;
