@@ -221,7 +221,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             this.createReportType = createReportType;
 
             // 保存先のパスを生成
-            saveFolder = firewallData.ucReportGeneralData.saveFolder + Path.DirectorySeparatorChar + ReportCreateHtml.HTML_FOLDER;
+            saveFolder = String.IsNullOrEmpty(firewallData.ucReportGeneralData.saveFolder) ? "" : firewallData.ucReportGeneralData.saveFolder + Path.DirectorySeparatorChar + ReportCreateHtml.HTML_FOLDER;
             String saveFolderHtml = firewallData.ucReportGeneralData.saveFolderHtml;
             if (saveFolderHtml != null && saveFolderHtml.Length > 0)
             {
@@ -229,9 +229,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             if (saveFolder == null || saveFolder.Length == 0)
             {
-                // The firewall id and the folder name are joined with no separator, so an id of
-                // "fw01" gives a folder named "fw01html" under the report base directory.
-                saveFolder = FstaffUtil.getReportBaseDirPath() + Path.DirectorySeparatorChar + firewallData.fwId + ReportCreateHtml.HTML_FOLDER;
+                saveFolder = FstaffUtil.getReportBaseDirPath() + Path.DirectorySeparatorChar + firewallData.fwId + Path.DirectorySeparatorChar + ReportCreateHtml.HTML_FOLDER;
             }
             else
             {

@@ -104,6 +104,20 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void HtmlReportWithoutSaveFoldersGoesUnderTheReportBaseFolder()
+        {
+            DayAnalysis day = analyzed(DayAnalysis.Lines);
+            day.fw.ucReportGeneralData.saveFolder = "";
+            day.fw.ucReportGeneralData.saveFolderHtml = "";
+
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.OperationDaily);
+
+            // The firewall's own html folder, as the licence screen names it for a new firewall.
+            Assert.True(File.Exists(Path.Combine(FstaffUtil.getReportBaseDirPath(), day.fw.fwId, ReportCreateHtml.HTML_FOLDER,
+                FstaffUtil.getHtmlOperationReportFolderName(day.opt), "index.html")));
+        }
+
+        [Fact]
         public void DefaultHeaderAndFooterImagesPassTheDialogsCheckAndGoIntoTheWordReport()
         {
             // The defaults are the blank EMFs shipped in install/data/report.
