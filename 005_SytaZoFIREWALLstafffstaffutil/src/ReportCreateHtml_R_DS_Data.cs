@@ -191,7 +191,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 
                     string titleName01 = "";
                     string itemTitle = "";
-                    // The second switch sets the title text. Only Dny and Pro use a fixed word.
+                    // The second switch sets the title text. Only Dny, Pro and App use a fixed word.
                     // Dny1 to Dny6 take their name from the user-defined entry with the matching
                     // number.
                     switch (secGroup) {
@@ -201,6 +201,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                             break;
                         case ReportCreateUtil.SEC_GRPOP.Pro:
                             titleName01 = MW.WORD_PROTOCOL;
+                            itemTitle = "";
+                            break;
+                        case ReportCreateUtil.SEC_GRPOP.App:
+                            titleName01 = MW.WORD_APPLICATION;
                             itemTitle = "";
                             break;
                         case ReportCreateUtil.SEC_GRPOP.Dny1:
