@@ -246,9 +246,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             {
                                 authMethod = SmtpAuthMethod.CRAM_MD5;
                                 // authenticate returns without error when the server answers 502,
-                                // so a server that rejects the method is treated here as a success
-                                // and the next method is not tried.
+                                // so the reply is checked here and a 502 moves on to the next
+                                // method.
                                 authenticate();
+                                if (recMsg.StartsWith("502"))
+                                {
+                                    throw new ApplicationException(recMsg);
+                                }
                                 flg = false;
                             }
                             catch (Exception e)
@@ -264,6 +268,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             {
                                 authMethod = SmtpAuthMethod.Login;
                                 authenticate();
+                                if (recMsg.StartsWith("502"))
+                                {
+                                    throw new ApplicationException(recMsg);
+                                }
                                 flg = false;
                             }
                             catch (Exception e)
@@ -279,6 +287,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             {
                                 authMethod = SmtpAuthMethod.Plain;
                                 authenticate();
+                                if (recMsg.StartsWith("502"))
+                                {
+                                    throw new ApplicationException(recMsg);
+                                }
                                 flg = false;
                             }
                             catch (Exception e)
@@ -438,6 +450,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             {
                                 authMethod = SmtpAuthMethod.CRAM_MD5;
                                 authenticate();
+                                if (recMsg.StartsWith("502"))
+                                {
+                                    throw new ApplicationException(recMsg);
+                                }
                                 flg = false;
                             }
                             catch (Exception e)
@@ -453,6 +469,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             {
                                 authMethod = SmtpAuthMethod.Login;
                                 authenticate();
+                                if (recMsg.StartsWith("502"))
+                                {
+                                    throw new ApplicationException(recMsg);
+                                }
                                 flg = false;
                             }
                             catch (Exception e)
@@ -468,6 +488,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             {
                                 authMethod = SmtpAuthMethod.Plain;
                                 authenticate();
+                                if (recMsg.StartsWith("502"))
+                                {
+                                    throw new ApplicationException(recMsg);
+                                }
                                 flg = false;
                             }
                             catch (Exception e)

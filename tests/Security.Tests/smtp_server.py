@@ -1,6 +1,7 @@
 # SMTP server for the notification tests (aiosmtpd, Debian package python3-aiosmtpd).
 # usage: python3 smtp_server.py <port> <out_dir> <user> <password>
-# Accepts AUTH LOGIN/PLAIN without TLS for user/password only and refuses any other login.
+# Accepts AUTH LOGIN/PLAIN without TLS for user/password only and refuses any other login;
+# answers AUTH CRAM-MD5 with 502, as a server without that method may.
 # Each mail is written to <out_dir>/<n>.json: envelope sender and recipients, the login used,
 # the decoded To, Subject and body, and the names of the attached files. Prints READY once it listens.
 import json, os, sys, threading
@@ -19,6 +20,10 @@ def authenticator(server, session, envelope, mechanism, auth_data):
     return AuthResult(success=ok, handled=False, auth_data=auth_data if ok else None)
 
 class Handler:
+    async def auth_CRAM__MD5(self, server, args):
+        await server.push('502 5.5.1 CRAM-MD5 not available')
+        return None
+
     async def handle_DATA(self, server, session, envelope):
         global count
         msg = BytesParser(policy=policy.default).parsebytes(envelope.original_content)
