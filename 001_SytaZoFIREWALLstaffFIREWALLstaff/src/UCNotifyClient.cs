@@ -369,7 +369,9 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
                 }
             }
             // Stored entries are joined with CR LF, so a two-entry list shows as two lines.
-            textBoxMessage.Text = FstaffUtil.listToString(this.nmdList[idx].msg, "\r\n");
+            if (idx != -1) {
+                textBoxMessage.Text = FstaffUtil.listToString(this.nmdList[idx].msg, "\r\n");
+            }
             // oldSelect changes only after a successful switch, so after a rejected one it still
             // names the kind whose text is in the box.
             this.oldSelect = idx;

@@ -99,8 +99,8 @@ namespace Security.Tests
         }
 
         /// <summary>
-        /// The notify kind lists of the mail and command pages left with no kind selected (as a
-        /// Ctrl+click on the selected kind leaves them): leaving a page and OK still save.
+        /// The notify kind lists of the mail, command and client pages left with no kind selected
+        /// (as a Ctrl+click on the selected kind leaves them): leaving a page and OK still save.
         /// </summary>
         [Fact]
         public void NotifyPagesSaveWithNoKindSelected()
@@ -119,6 +119,8 @@ namespace Security.Tests
                 UCNotifyCommand command = await select<UCNotifyCommand>(detail, FstaffMLStatic.MW.TV_NOTIFY_COMMAND);
                 field<TextBox>(command, "textBoxWeekdayNotifyAddrs").Text = "10.0.0.1";
                 field<ListBox>(command, "listBoxNotify").SelectedIndex = -1;
+                UCNotifyClient client = await select<UCNotifyClient>(detail, FstaffMLStatic.MW.TV_NOTIFY_CLIENT);
+                field<ListBox>(client, "listBoxNotify").SelectedIndex = -1;
                 later(() => field<Button>(detail, "buttonOk").PerformClick());
                 await closed(detail);
                 top.Close();
