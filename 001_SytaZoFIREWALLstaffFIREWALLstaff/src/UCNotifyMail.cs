@@ -277,8 +277,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 
                 NotifyMailData nmd = new NotifyMailData();
                 // An empty stored body falls back to the default text for this device type and
-                // kind. A non-empty one is taken as the same list object, not a copy, so clearing
-                // and refilling nmdList entries also changes the list held in firewallData.
+                // kind. A non-empty one is taken as the same list object, not a copy, so the
+                // selection handler stores edits in a new list, leaving firewallData to saveData.
                 switch (n) {
                 case FstaffCommon.NOTIFY_MAIL_KIND.res:
                     nmd.subject = this.firewallData.ucNotifyMailData.resNotifyMailSubject;
@@ -429,7 +429,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
             } else {
                 if (oldSelect != -1) {
                     nmdList[oldSelect].subject = textBoxSubject.Text;
-                    nmdList[oldSelect].mailBody.Clear();
+                    nmdList[oldSelect].mailBody = new List<string>();
 
                     for (int i = 0; i < textBoxMailBody.Lines.Length; i++) {
                         string temp = textBoxMailBody.Lines[i];
