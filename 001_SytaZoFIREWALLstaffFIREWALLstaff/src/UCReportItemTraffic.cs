@@ -155,9 +155,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
         private void listviewChanged()
         {
-            // Assumes the list view has focus when its selection changes; the cast throws for any
-            // other control.
-            currentListView = (ListView)base.ActiveControl;
+            currentListView = listViewDailyTraffic;
             ListView.SelectedListViewItemCollection selectedItems = currentListView.SelectedItems;
             if (selectedItems.Count == 0)
             {
@@ -222,6 +220,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             // Cleared first because UCReportItemTrafficLoad appends rows.
             listViewDailyTraffic.Items.Clear();
+            dailyTrafficIndexList.Clear();
             firewallData.ucReportItemData.setReportItemList(firewallData);
             // Reset before the reload so the checkboxes are filled from the default values.
             firewallData.ucReportItemTrafficData.setDefaultCheckBoxOnly();
