@@ -128,6 +128,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 countHeader = FstaffMLStatic.MW.CONNECTION_COUNT;
             }
 
+            // Without counts the header takes the volume-only layout, whose cells need the volume flag.
+            if (!isReport)
+            {
+                isBandReport = true;
+            }
+
             // 見出し件数の有無
             string[] headers;
             // The header set follows the enabled columns. Index 2 holds the count header when

@@ -104,6 +104,38 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void TrafficSummaryWithoutCountsShowsTheVolumeInWordAndHtml()
+        {
+            DayAnalysis day = new DayAnalysis(folders, DayAnalysis.Lines);
+            day.fw.ucReportGeneralData.isGenerateNorRep = false;
+            day.fw.ucReportGeneralData.isGenerateSecRep = false;
+            day.fw.ucReportGeneralData.isGenerateTraRep = true;
+            day.fw.ucSummaryTraData.cbCompItemCnt = false;
+            day.prepare();
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.preAnalyze, false));
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, true));
+
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.docx, ReportUtil.CREATE_REPORT_TYPE.TrafficDaily);
+            day.report.createReportTocOperationDaily(ReportUtil.CREATE_REPORT_TYPE.TrafficDaily);
+            day.report.createReportOperationDaily(ReportUtil.FILE_TYPE.html, ReportUtil.CREATE_REPORT_TYPE.TrafficDaily);
+
+            string[] word;
+            using (WordprocessingDocument doc = WordprocessingDocument.Open(Path.Combine(day.fw.ucReportGeneralData.saveFolder,
+                day.option.ucReportFileData.wordTraFolder, FstaffUtil.getTrafficReportFileName(day.opt)), false))
+            {
+                word = doc.MainDocumentPart.Document.Body.Descendants<TableRow>().Select(r => string.Join("|", r.Elements<TableCell>().Select(c => c.InnerText))).ToArray();
+            }
+            string reps = Path.Combine(day.fw.ucReportGeneralData.saveFolderHtml, FstaffUtil.getHtmlTrafficReportFolderName(day.opt), "reps");
+            // Under the volume-only header each direction row carries its volume (5,600 bytes
+            // out, 1 in the default unit MB), after its direction.
+            string[] volumes = { FstaffMLStatic.MW.WORD_ALL_DIRECTION + "|1", FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromExt, day.fw) + "|0",
+                FstaffGui.getDirectionStringForRep(LogBaseData.DIRECTION.FromInt, day.fw) + "|1" };
+            Assert.Equal(volumes, word.SkipWhile(r => r != FstaffMLStatic.MW.WORD_ITEM + "||" + FstaffMLStatic.MW.CONNECTION_BAND_UNIT).Skip(1).Take(3)
+                .Select(r => r.Substring(r.IndexOf('|') + 1)));
+            Assert.Equal(volumes, htmlRows(Path.Combine(reps, "TR_Sum.html")).Select(r => string.Join("|", r.Split('|').Reverse().Take(2).Reverse())));
+        }
+
+        [Fact]
         public void HtmlReportWithoutSaveFoldersGoesUnderTheReportBaseFolder()
         {
             DayAnalysis day = analyzed(DayAnalysis.Lines);
