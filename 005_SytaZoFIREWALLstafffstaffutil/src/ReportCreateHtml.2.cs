@@ -225,6 +225,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 itemStr = FstaffMLStatic.MW.CONNECTION_COUNT;
             }
 
+            // Without counts the header takes the bandwidth-only layout, whose cells need the bandwidth flag.
+            if (!isCnt)
+            {
+                isBnd = true;
+            }
+
             // table head define
             if (isDaily == true)
             {
