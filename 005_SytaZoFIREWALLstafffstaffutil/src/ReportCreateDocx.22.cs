@@ -246,8 +246,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 wordWatchPortType2 = false;
             }
 
-            // The Dny and Pro explanations are left empty. Only the extra deny groups pick up a
-            // name, taken from the otherDnyLst entry whose number matches this title.
+            // The Dny, Pro and App explanations are left empty. Only the extra deny groups pick up
+            // a name, taken from the otherDnyLst entry whose number matches this title.
             switch (secGroup)
             {
                 case ReportCreateUtil.SEC_GRPOP.Dny:
@@ -256,6 +256,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     break;
                 case ReportCreateUtil.SEC_GRPOP.Pro:
                     wordStrExplanation = FstaffMLStatic.MW.WORD_PROTOCOL;
+                    explanation = "";
+                    break;
+                case ReportCreateUtil.SEC_GRPOP.App:
+                    wordStrExplanation = FstaffMLStatic.MW.WORD_APPLICATION;
                     explanation = "";
                     break;
                 case ReportCreateUtil.SEC_GRPOP.Dny1:
