@@ -18,7 +18,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 			List<string[]> list = new List<string[]>();
 			bool flag = false;
 			// For these graph types the count fields are summed, and the key type and direction
-			// filters are not applied.
+			// filters are not applied. Other types read only their own graph's rows of the ranking
+			// that matches the unit, as execSQLKeyLst does.
 			switch (gType)
 			{
 			case 6U:
@@ -97,11 +98,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					}
 					else if (dataUnit == ReportCreateUtil.DATA_UNIT.Count)
 					{
-						num2 = (decimal)(ulong)data.Where((ReportLineGraphCD x) => x.dateTime == intervalStr && (int)x.keyType == (int)srcDst && (int)x.direc == (int)direc && x.itemName == itemName).Select((ReportLineGraphCD x) => (long)x.conCnt).Sum();
+						num2 = (decimal)(ulong)data.Where((ReportLineGraphCD x) => x.graType == gType && x.ctbdType == (uint)ReportDataUtil.SORT_TYPE.Count && x.dateTime == intervalStr && (int)x.keyType == (int)srcDst && (int)x.direc == (int)direc && x.itemName == itemName).Select((ReportLineGraphCD x) => (long)x.conCnt).Sum();
 					}
 					else
 					{
-						num2 = data.Where((ReportLineGraphCD x) => x.dateTime == intervalStr && (int)x.keyType == (int)srcDst && (int)x.direc == (int)direc && x.itemName == itemName).Select((ReportLineGraphCD x) => (decimal)x.band).Sum();
+						num2 = data.Where((ReportLineGraphCD x) => x.graType == gType && x.ctbdType == (uint)ReportDataUtil.SORT_TYPE.Band && x.dateTime == intervalStr && (int)x.keyType == (int)srcDst && (int)x.direc == (int)direc && x.itemName == itemName).Select((ReportLineGraphCD x) => (decimal)x.band).Sum();
 					}
 					// Several records with the same time and item are added together.
 					array[i + 1] = num2.ToString();

@@ -149,6 +149,32 @@ namespace Security.Tests
         }
 
         /// <summary>
+        /// A line chart reads its own graph's rows of the unit's ranking: source 192.168.1.10
+        /// made one connection of 4,600 bytes.
+        /// </summary>
+        [Fact]
+        public void LineChartCountsEachConnectionOnceInEachUnit()
+        {
+            // Line charts are drawn for reports of several intervals, as a weekly one.
+            DayAnalysis day = new DayAnalysis(folders, DayAnalysis.Lines);
+            day.opt.reportInterval = LogAnalyzeOption.ReportInterval.weekly;
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.preAnalyze, false));
+            Assert.True(day.run(LogAnalyzeOption.ReportKind.mainAnalyze, false));
+            ReportCollectData cd = new ReportCollectData();
+            List<ReportLineGraphCD> data = cd.execLinqNorReportLineGraph(day.opt.summaryFolderPath);
+            List<string> intervals = FstaffGui.getIntervalLst(day.opt.reportInterval, day.opt);
+            uint all = (uint)NormalReportData.OPE_GRAPH_TYPE.All;
+            string src = FstaffUtil.convertIPv4ZeroFill("192.168.1.10");
+            foreach (var unit in new[] { new { du = ReportCreateUtil.DATA_UNIT.Count, sum = 1m }, new { du = ReportCreateUtil.DATA_UNIT.Band, sum = 4600m } })
+            {
+                List<string> keys = cd.execSQLKeyLst(data, all, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, LogBaseData.DIRECTION.All, intervals, day.opt, unit.du);
+                Assert.Contains(src, keys);
+                List<string[]> chart = cd.execSQLAlllChart2(data, all, keys, ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, LogBaseData.DIRECTION.All, intervals, day.opt, unit.du);
+                Assert.Equal(unit.sum, chart.Sum(r => decimal.Parse(r[keys.IndexOf(src) + 1])));
+            }
+        }
+
+        /// <summary>
         /// The summary folder of the day's usage analysis.
         /// </summary>
         private string analyzedSummary()
