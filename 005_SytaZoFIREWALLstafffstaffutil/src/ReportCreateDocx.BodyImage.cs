@@ -23,7 +23,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// Shared across all documents and never reset here, so picture ids keep rising from one
         /// document to the next. Each id only needs to be unique within its own document.
         /// </summary>
-        // public static uint docImgId = 0;  // repeat: built once in ReportCreateDocx.24.cs
+        // public static uint docImgId = 0;  // repeat: built once in ReportCreateDocx.SecFilters.cs
 
         // https://msdn.microsoft.com/en-us/library/office/ff478528.aspx
         public static void insertImage3(WordprocessingDocument wordprocessingDocument, string imageFile, FstaffGui.IMAGE_TYPE imgType, bool isHtml)
@@ -81,7 +81,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             string relationshipId, long sx, long sy, ImagePartType imgType)
         {
             // Incremented before use, so the first picture gets id 10001 (docImgId starts at 10000 in
-            // ReportCreateDocx.24.cs), clear of the chart drawing ids (graphId) in the same document.
+            // ReportCreateDocx.SecFilters.cs), clear of the chart drawing ids (graphId) in the same document.
             docImgId++;
 
             // https://msdn.microsoft.com/en-us/library/office/ff478528.aspx

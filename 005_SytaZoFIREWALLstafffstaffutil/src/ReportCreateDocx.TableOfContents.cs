@@ -66,7 +66,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
         /// <summary>
         /// XMLタグの名前空間
         /// </summary>
-        // public static XNamespace ns;  // repeat: built once in ReportCreateDocx.24.cs
+        // public static XNamespace ns;  // repeat: built once in ReportCreateDocx.SecFilters.cs
 
         #region 特定セクションの抽出時に方向のみ印字のチェック
 
