@@ -14,7 +14,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// The Windows Forms program (issues 2, 4, 12, 13), driven as a user would from its main
+    /// The Windows Forms program, driven as a user would from its main
     /// window: buttons are clicked, tree nodes selected and text typed into the screens that the
     /// views (.resx) lay out, and what OK saves is read back from user_data.xml. Each test runs on
     /// its own STA thread with a message loop; its awaits resume on that loop, also inside the

@@ -8,7 +8,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// Log analysis (issue 5): each vendor's line through analyzeRecord, as the syslog service
+    /// Log analysis: each vendor's line through analyzeRecord, as the syslog service
     /// judges a received line, and a day file through analyzeLog, as a report starts.
     /// </summary>
     [Collection(TestFoldersCollection.Name)]

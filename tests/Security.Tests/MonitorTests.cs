@@ -16,7 +16,7 @@ using MonitorService = SytaZo.FIREWALLstaff.fstaff_monitor.ServiceMain;
 namespace Security.Tests
 {
     /// <summary>
-    /// The monitor service (issue 11). MonitorUtil.startPing and startConnection recompute each
+    /// The monitor service. MonitorUtil.startPing and startConnection recompute each
     /// firewall's licence, which is refused here, so the ping and port tests call the checks
     /// behind that gate (checkPingForSingle, checkConnection); the start test shows the gate.
     /// </summary>

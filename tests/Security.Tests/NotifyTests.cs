@@ -16,7 +16,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// Notification (issue 8): an attack event through NotifyManagementDataReaderWriter.update and
+    /// Notification: an attack event through NotifyManagementDataReaderWriter.update and
     /// NotifyExec.exec (see fire) to a real SMTP server (aiosmtpd, started here), a loopback
     /// listener standing for the client program, and a shell script standing for the command.
     /// </summary>

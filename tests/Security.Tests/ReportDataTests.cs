@@ -7,7 +7,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// Report data (issue 6): the summary files the analysis passes write for a day, read back
+    /// Report data: the summary files the analysis passes write for a day, read back
     /// through ReportCollectData into the tables the daily reports print.
     /// </summary>
     [Collection(TestFoldersCollection.Name)]

@@ -11,7 +11,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// Report output (issue 7): a firewall's daily usage report in Word and in HTML, made by
+    /// Report output: a firewall's daily usage report in Word and in HTML, made by
     /// CreateReport from the day's analysis as SchedulerUtil.createReportLocal makes it.
     /// </summary>
     [Collection(TestFoldersCollection.Name)]

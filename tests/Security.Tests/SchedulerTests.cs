@@ -12,7 +12,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// The scheduler service (issue 10). Every job of ServiceMain is behind a licence gate that
+    /// The scheduler service. Every job of ServiceMain is behind a licence gate that
     /// refuses here, so the job tests call the SchedulerUtil code behind the gate; the start test
     /// shows the gates themselves.
     /// </summary>

@@ -15,7 +15,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// The syslog service (issue 9). Its device dictionaries keep only licensed firewalls, and
+    /// The syslog service. Its device dictionaries keep only licensed firewalls, and
     /// every licence is refused here, so the receive and store tests build the address-keyed
     /// dictionaries the service would hold and hand them to its own code behind the gate, and the
     /// judge test calls the steps behind judgeNotifyMain's licence check; the start test and the

@@ -7,7 +7,7 @@ using Xunit;
 namespace Security.Tests
 {
     /// <summary>
-    /// The util core (issue 3): stored passwords, the licence gate without the native library,
+    /// The util core: stored passwords, the licence gate without the native library,
     /// the syslog day files and user_data.xml, with the folders the test registry points at.
     /// </summary>
     [Collection(TestFoldersCollection.Name)]
