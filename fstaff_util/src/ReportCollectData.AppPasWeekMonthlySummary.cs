@@ -14,62 +14,61 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 		/// </summary>
 		public List<string[]> execSQLSummaryAppPasWeekMonthly(List<NormalReportCDSM> dataCrt, List<NormalReportCDSM> dataBef, FW_TYPE fwType, LogAnalyzeOption.ReportInterval reportInterval, bool isFile, UCComSummaryAppData ucSummaryAppPasData, uint wawa, Dictionary<ReportDataUtil.OPE_REPORT_TYPE_SUMMARY, string> proGrpRenameDict, bool isUnitKB, FirewallData fd)
 		{
-			ReportDataUtil.OPE_REPORT_TYPE_SUMMARY[] array = null;
+			ReportDataUtil.OPE_REPORT_TYPE_SUMMARY[] summaryTypes = null;
 			// Each firewall type selects its own ordered list of summary entries. fwType must be
 			// one of the types listed here, because the array is dereferenced directly below.
 			switch (fwType)
 			{
 			case FW_TYPE.SonicWALL:
-				array = idx11AppPas;
+				summaryTypes = idx11AppPas;
 				break;
 			case FW_TYPE.SRX:
 			case FW_TYPE.IPCOM:
-				array = idx22AppPas;
+				summaryTypes = idx22AppPas;
 				break;
 			case FW_TYPE.FortiGate:
 			case FW_TYPE.PaloAlto:
 			case FW_TYPE.CheckPoint:
-				array = idx33AppPas;
+				summaryTypes = idx33AppPas;
 				break;
 			}
-			int num = array.Length;
-			List<string[]> list = new List<string[]>();
-			string text = "";
+			int typeCount = summaryTypes.Length;
+			List<string[]> rows = new List<string[]>();
+			string groupName = "";
 			string prevGroupName = "";
-			bool flag = false;
-			Dictionary<string, DireDataForSum2> dictionary = new Dictionary<string, DireDataForSum2>();
-			List<SummaryReportDataOperation> list2 = new List<SummaryReportDataOperation>();
-			Dictionary<string, NormalReportCDSM> dictionary2 = new Dictionary<string, NormalReportCDSM>();
-			Dictionary<string, NormalReportCDSM> dictionary3 = new Dictionary<string, NormalReportCDSM>();
+			bool groupFlushed = false;
+			Dictionary<string, DireDataForSum2> groupDict = new Dictionary<string, DireDataForSum2>();
+			List<SummaryReportDataOperation> entryList = new List<SummaryReportDataOperation>();
+			Dictionary<string, NormalReportCDSM> crtDict = new Dictionary<string, NormalReportCDSM>();
+			Dictionary<string, NormalReportCDSM> befDict = new Dictionary<string, NormalReportCDSM>();
 			// Only the first record for each prtGrp is kept, and later duplicates are ignored. The
 			// same applies to the previous-period data.
 			foreach (NormalReportCDSM item in dataCrt)
 			{
-				if (!dictionary2.ContainsKey(item.prtGrp))
+				if (!crtDict.ContainsKey(item.prtGrp))
 				{
-					dictionary2.Add(item.prtGrp, item);
+					crtDict.Add(item.prtGrp, item);
 				}
 			}
-			foreach (NormalReportCDSM item2 in dataBef)
+			foreach (NormalReportCDSM item in dataBef)
 			{
-				if (!dictionary3.ContainsKey(item2.prtGrp))
+				if (!befDict.ContainsKey(item.prtGrp))
 				{
-					dictionary3.Add(item2.prtGrp, item2);
+					befDict.Add(item.prtGrp, item);
 				}
 			}
-			ReportDataUtil.OPE_REPORT_TYPE_SUMMARY[] array2 = array;
-			foreach (ReportDataUtil.OPE_REPORT_TYPE_SUMMARY oPE_REPORT_TYPE_SUMMARY in array2)
+			foreach (ReportDataUtil.OPE_REPORT_TYPE_SUMMARY summaryType in summaryTypes)
 			{
 				SummaryReportDataOperation summaryReportDataOperation = new SummaryReportDataOperation();
 				// Records are matched to entries by the enum member name, so prtGrp strings must
 				// equal those names exactly.
-				summaryReportDataOperation.prtGrp = Enum.GetName(typeof(ReportDataUtil.OPE_REPORT_TYPE_SUMMARY), oPE_REPORT_TYPE_SUMMARY);
+				summaryReportDataOperation.prtGrp = Enum.GetName(typeof(ReportDataUtil.OPE_REPORT_TYPE_SUMMARY), summaryType);
 				// Previous-period values are used only when isFile is true. Otherwise they are
 				// forced to zero even if dataBef has a matching record.
-				if (isFile && dictionary3.ContainsKey(summaryReportDataOperation.prtGrp))
+				if (isFile && befDict.ContainsKey(summaryReportDataOperation.prtGrp))
 				{
-					summaryReportDataOperation.befConCnt = dictionary3[summaryReportDataOperation.prtGrp].conCnt;
-					summaryReportDataOperation.befBand = dictionary3[summaryReportDataOperation.prtGrp].band;
+					summaryReportDataOperation.befConCnt = befDict[summaryReportDataOperation.prtGrp].conCnt;
+					summaryReportDataOperation.befBand = befDict[summaryReportDataOperation.prtGrp].band;
 				}
 				else
 				{
@@ -78,18 +77,18 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				}
 				// When the current period has no record for this entry, the current counts keep
 				// whatever the new object starts with.
-				if (dictionary2.ContainsKey(summaryReportDataOperation.prtGrp))
+				if (crtDict.ContainsKey(summaryReportDataOperation.prtGrp))
 				{
-					summaryReportDataOperation.crtConCnt = dictionary2[summaryReportDataOperation.prtGrp].conCnt;
-					summaryReportDataOperation.crtBand = dictionary2[summaryReportDataOperation.prtGrp].band;
+					summaryReportDataOperation.crtConCnt = crtDict[summaryReportDataOperation.prtGrp].conCnt;
+					summaryReportDataOperation.crtBand = crtDict[summaryReportDataOperation.prtGrp].band;
 				}
 				// The list always holds exactly this one entry, so a continue inside the loop
 				// moves on to the next array entry.
-				list2.Clear();
-				list2.Add(summaryReportDataOperation);
-				foreach (SummaryReportDataOperation item3 in list2)
+				entryList.Clear();
+				entryList.Add(summaryReportDataOperation);
+				foreach (SummaryReportDataOperation entry in entryList)
 				{
-					switch (oPE_REPORT_TYPE_SUMMARY)
+					switch (summaryType)
 					{
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppExtExt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskExtExt:
@@ -114,18 +113,18 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						// ExtExt entry, even when that entry was filtered out. Each group's ExtExt
 						// entry must therefore come first among its entries, or they land in the
 						// previous group, or under the empty key at the start.
-						text = Enum.GetName(typeof(ReportDataUtil.OPE_REPORT_TYPE_SUMMARY), oPE_REPORT_TYPE_SUMMARY);
+						groupName = Enum.GetName(typeof(ReportDataUtil.OPE_REPORT_TYPE_SUMMARY), summaryType);
 						break;
 					}
 					bool isRisk = false;
 					// The risk variant is recognised only by its enum name containing
 					// FstaffGui.STR_APP_RISK. Renaming enum members changes which check box set
 					// applies.
-					if (Enum.GetName(typeof(ReportDataUtil.OPE_REPORT_TYPE_SUMMARY), oPE_REPORT_TYPE_SUMMARY).Contains(FstaffGui.STR_APP_RISK))
+					if (Enum.GetName(typeof(ReportDataUtil.OPE_REPORT_TYPE_SUMMARY), summaryType).Contains(FstaffGui.STR_APP_RISK))
 					{
 						isRisk = true;
 					}
-					int appPasNumForSum = FstaffGui.getAppPasNumForSum(oPE_REPORT_TYPE_SUMMARY, isRisk);
+					int appPasNumForSum = FstaffGui.getAppPasNumForSum(summaryType, isRisk);
 					// Group numbers 1 to 8 are gated by bit n-1 of wawa. For example, group 3
 					// needs wawa & 4 to be non-zero. Group 0, the all-applications entry, is never
 					// masked here and depends only on its check box.
@@ -263,18 +262,18 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					// The group container is created on first sight of a key and reused for the
 					// group's later directions. The loop below finds the same value as an indexer
 					// lookup would.
-					if (!dictionary.ContainsKey(text))
+					if (!groupDict.ContainsKey(groupName))
 					{
 						direDataForSum = new DireDataForSum2();
-						dictionary.Add(text, direDataForSum);
+						groupDict.Add(groupName, direDataForSum);
 					}
 					else
 					{
-						foreach (KeyValuePair<string, DireDataForSum2> item4 in dictionary)
+						foreach (KeyValuePair<string, DireDataForSum2> pair in groupDict)
 						{
-							if (text == item4.Key)
+							if (groupName == pair.Key)
 							{
-								direDataForSum = item4.Value;
+								direDataForSum = pair.Value;
 								break;
 							}
 						}
@@ -282,25 +281,25 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					// A row set is written only when the group key changes, so the previous group
 					// is flushed before the current entry is filed. This works only because each
 					// group's entries are contiguous in the array.
-					if (prevGroupName != "" && text != "" && prevGroupName != text)
+					if (prevGroupName != "" && groupName != "" && prevGroupName != groupName)
 					{
-						makeSummaryAppPasWeekMonthly(ref list, dictionary, prevGroupName, proGrpRenameDict, ucSummaryAppPasData, fwType, isFile, isUnitKB, fd);
-						prevGroupName = text;
-						flag = true;
+						makeSummaryAppPasWeekMonthly(ref rows, groupDict, prevGroupName, proGrpRenameDict, ucSummaryAppPasData, fwType, isFile, isUnitKB, fd);
+						prevGroupName = groupName;
+						groupFlushed = true;
 					}
-					if (text != "")
+					if (groupName != "")
 					{
-						prevGroupName = text;
+						prevGroupName = groupName;
 					}
 					// The flag is cleared on every entry that gets this far and is set only just
 					// above. So it is always false after the loop, and the call after the loop
 					// always runs.
-					flag = false;
+					groupFlushed = false;
 					// FromExt, ExtExt, ExtDmz and ExtInt go to dicFromExt; the three Dmz
 					// directions and FromDmz go to dicFromDmz; the Int ones go to dicFromInt; VPN
 					// and Other have their own dictionaries. The risk and plain variants of a
 					// direction share the same slot.
-					switch (oPE_REPORT_TYPE_SUMMARY)
+					switch (summaryType)
 					{
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppFromExt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskFromExt:
@@ -323,7 +322,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						// Each direction key may be added only once per group. A second entry with
 						// the same group and direction makes Dictionary.Add throw
 						// ArgumentException.
-						direDataForSum.dicFromExt.Add(LogBaseData.DIRECTION.FromExt, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromExt.Add(LogBaseData.DIRECTION.FromExt, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppExtExt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskExtExt:
@@ -343,7 +342,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7ExtExt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8ExtExt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8ExtExt:
-						direDataForSum.dicFromExt.Add(LogBaseData.DIRECTION.ExtExt, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromExt.Add(LogBaseData.DIRECTION.ExtExt, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppExtDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskExtDmz:
@@ -363,7 +362,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7ExtDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8ExtDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8ExtDmz:
-						direDataForSum.dicFromExt.Add(LogBaseData.DIRECTION.ExtDmz, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromExt.Add(LogBaseData.DIRECTION.ExtDmz, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppExtInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskExtInt:
@@ -383,7 +382,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7ExtInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8ExtInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8ExtInt:
-						direDataForSum.dicFromExt.Add(LogBaseData.DIRECTION.ExtInt, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromExt.Add(LogBaseData.DIRECTION.ExtInt, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppFromDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskFromDmz:
@@ -403,7 +402,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7FromDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8FromDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8FromDmz:
-						direDataForSum.dicFromDmz.Add(LogBaseData.DIRECTION.FromDmz, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromDmz.Add(LogBaseData.DIRECTION.FromDmz, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppDmzExt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskDmzExt:
@@ -423,7 +422,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7DmzExt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8DmzExt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8DmzExt:
-						direDataForSum.dicFromDmz.Add(LogBaseData.DIRECTION.DmzExt, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromDmz.Add(LogBaseData.DIRECTION.DmzExt, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppDmzDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskDmzDmz:
@@ -443,7 +442,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7DmzDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8DmzDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8DmzDmz:
-						direDataForSum.dicFromDmz.Add(LogBaseData.DIRECTION.DmzDmz, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromDmz.Add(LogBaseData.DIRECTION.DmzDmz, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppDmzInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskDmzInt:
@@ -463,7 +462,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7DmzInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8DmzInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8DmzInt:
-						direDataForSum.dicFromDmz.Add(LogBaseData.DIRECTION.DmzInt, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromDmz.Add(LogBaseData.DIRECTION.DmzInt, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppFromInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskFromInt:
@@ -483,7 +482,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7FromInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8FromInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8FromInt:
-						direDataForSum.dicFromInt.Add(LogBaseData.DIRECTION.FromInt, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromInt.Add(LogBaseData.DIRECTION.FromInt, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppIntExt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskIntExt:
@@ -503,7 +502,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7IntExt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8IntExt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8IntExt:
-						direDataForSum.dicFromInt.Add(LogBaseData.DIRECTION.IntExt, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromInt.Add(LogBaseData.DIRECTION.IntExt, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppIntDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskIntDmz:
@@ -523,7 +522,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7IntDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8IntDmz:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8IntDmz:
-						direDataForSum.dicFromInt.Add(LogBaseData.DIRECTION.IntDmz, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromInt.Add(LogBaseData.DIRECTION.IntDmz, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppIntInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskIntInt:
@@ -543,7 +542,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7IntInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8IntInt:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8IntInt:
-						direDataForSum.dicFromInt.Add(LogBaseData.DIRECTION.IntInt, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicFromInt.Add(LogBaseData.DIRECTION.IntInt, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppVpn:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskVpn:
@@ -563,7 +562,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7Vpn:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8Vpn:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8Vpn:
-						direDataForSum.dicVpn.Add(LogBaseData.DIRECTION.VPN, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicVpn.Add(LogBaseData.DIRECTION.VPN, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppOther:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRiskOther:
@@ -583,18 +582,18 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk7Other:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.App8Other:
 					case ReportDataUtil.OPE_REPORT_TYPE_SUMMARY.AppRisk8Other:
-						direDataForSum.dicOther.Add(LogBaseData.DIRECTION.Other, new cntbnd2(item3.crtConCnt, item3.crtBand, item3.befConCnt, item3.befBand));
+						direDataForSum.dicOther.Add(LogBaseData.DIRECTION.Other, new cntbnd2(entry.crtConCnt, entry.crtBand, entry.befConCnt, entry.befBand));
 						break;
 					}
 				}
 			}
 			// Flushes the last group, which the key-change check above never writes. If no entry
 			// passed the filters, this is called with an empty group name and an empty dictionary.
-			if (!flag)
+			if (!groupFlushed)
 			{
-				makeSummaryAppPasWeekMonthly(ref list, dictionary, prevGroupName, proGrpRenameDict, ucSummaryAppPasData, fwType, isFile, isUnitKB, fd);
+				makeSummaryAppPasWeekMonthly(ref rows, groupDict, prevGroupName, proGrpRenameDict, ucSummaryAppPasData, fwType, isFile, isUnitKB, fd);
 			}
-			return list;
+			return rows;
 		}
 	}
 }
