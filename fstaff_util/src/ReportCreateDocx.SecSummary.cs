@@ -27,7 +27,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 
 			// サマリの場合
 			bool isApp = ReportCreateUtil.isApp(type, FstaffGui.OTHER_CONNECTION_TYPE.AppEsc);
-			List<string[]> list = null;
+			List<string[]> summaryRows = null;
 			ReportCreateUtil.SEC_GRPOP secGroup = ReportCreateUtil.getSecGroup(type);
 			bool isToday = false;
 
@@ -62,7 +62,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 				if (isApp) {
 					// 当日上位
 					if (isToday) {
-						list = reportCD.execSQLSummaryAppEscDaily(dataAll
+						summaryRows = reportCD.execSQLSummaryAppEscDaily(dataAll
 																, firewallData.fwType
 																, firewallData.ucSummaryAppEscData
 																, ReportCreateUtil.getAppConFlag(firewallData.ucReportItemAppDataEsc.appConLst1, firewallData.ucReportItemAppDataEsc.appConLst2)
@@ -70,7 +70,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 																, firewallData
 																);
 					} else { // 期間の上位
-						list = reportCD.execSQLSummaryAppEscWeekMonthly(dataAll
+						summaryRows = reportCD.execSQLSummaryAppEscWeekMonthly(dataAll
 																, dataAllPre
 																, firewallData.fwType
 																, logOption.reportInterval
@@ -85,7 +85,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 				else {
 					// Unlike the app summary, the security summary uses one query for day, week,
 					// month and period and branches on isToday inside it.
-					list = reportCD.execSQLSummarySecDWM(dataAll
+					summaryRows = reportCD.execSQLSummarySecDWM(dataAll
 													, dataAllPre
 													, firewallData.fwType
 													, firewallData.ucSummarySecData
@@ -99,8 +99,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 													);
 				}
 				
-				string printstr = "";
-				printstr = ReportCreateUtil.getSummaryExplanation();
+				string printstr = ReportCreateUtil.getSummaryExplanation();
 				// The explanation and table are written only when checkRepSum passes. The page
 				// break and title above are written either way, so a page can end up with only a
 				// title.
@@ -112,10 +111,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 					insertExplanationDaily(getWordDoc(), printstr);
 					// 当日上位
 					if (isToday) {
-						insertTableSummarySecDaily(getWordDoc(), list, (int)type, isApp);
+						insertTableSummarySecDaily(getWordDoc(), summaryRows, (int)type, isApp);
 					}
 					else {
-						insertTableSummarySecWeekMonthly(getWordDoc(), list, (int)type, isApp);
+						insertTableSummarySecWeekMonthly(getWordDoc(), summaryRows, (int)type, isApp);
 					}
 				}
 				// Summary pages stop here. The attack, virus and deny comment analysis below runs
@@ -211,25 +210,25 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 			// The data key used to select events for the page type. Zero means no key. The
 			// resource types keep 0 because they are queried by type rather than by key.
 			uint redValue = 0;
-			string[,] list = null;
-			string[,] list2 = null;
+			string[,] table = null;
+			string[,] recentTable = null;
 			currentReportTitle = FstaffMLStatic.MW.REPORT_TITLE_DATA[(int)type];
 
             switch (type) {
                 case FstaffGui.REPORT_TITLE_OMIT.DS_Ping:
-                    redValue = 6u;
+                    redValue = (uint)SecurityReportData.SEC_REPORT_TYPE.PingFail;
                     break;
 
-                case FstaffGui.REPORT_TITLE_OMIT.DS_LogFai: redValue = 14u; break;
-				case FstaffGui.REPORT_TITLE_OMIT.DS_LinkDown: redValue = 8u; break;
-				case FstaffGui.REPORT_TITLE_OMIT.DS_ConWat: redValue = 10u; break;
+                case FstaffGui.REPORT_TITLE_OMIT.DS_LogFai: redValue = (uint)SecurityReportData.SEC_REPORT_TYPE.LoginFail; break;
+				case FstaffGui.REPORT_TITLE_OMIT.DS_LinkDown: redValue = (uint)SecurityReportData.SEC_REPORT_TYPE.LinkDown; break;
+				case FstaffGui.REPORT_TITLE_OMIT.DS_ConWat: redValue = (uint)SecurityReportData.SEC_REPORT_TYPE.ConnectionFail; break;
 				// The HA change page is only produced when isHaFlag is set. Otherwise the method
 				// returns before any page break, so no empty page is added.
 				case FstaffGui.REPORT_TITLE_OMIT.DS_HaChg:
 					if (!FstaffCommonStatic.isHaFlag) {
 						return;
 					}
-					redValue = 16u;
+					redValue = (uint)SecurityReportData.SEC_REPORT_TYPE.HADown;
 					break;
 
 				case FstaffGui.REPORT_TITLE_OMIT.DS_ResSts: break;
@@ -239,10 +238,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 			// layout at the end. Every other type returns inside the else branch.
 			if (type == FstaffGui.REPORT_TITLE_OMIT.DS_ResSts || type == FstaffGui.REPORT_TITLE_OMIT.DS_Ping || type == FstaffGui.REPORT_TITLE_OMIT.DS_ResCpu || type == FstaffGui.REPORT_TITLE_OMIT.DS_HaChg) {
 				if(type == FstaffGui.REPORT_TITLE_OMIT.DS_ResSts || type == FstaffGui.REPORT_TITLE_OMIT.DS_ResCpu) {
-					list = reportCD.execSQLResource(dataSng, type);
+					table = reportCD.execSQLResource(dataSng, type);
 				}
 				else {
-					list = reportCD.execSQLCountOnlySecDaily(dataSng, redValue);
+					table = reportCD.execSQLCountOnlySecDaily(dataSng, redValue);
 				}
 			}
 			else {
@@ -258,12 +257,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 						// PaloAlto shows only totals. The one-cell array is reused, so the success
 						// count is written into it and later overwritten by the fail count after
 						// the first table is inserted.
-						list = new string[1, 1];
-						ulong count = 0;
+						table = new string[1, 1];
 						// Counts are summed as long and cast to ulong. This assumes the per-row
 						// counts are not negative.
-						count = (ulong)dataSng.Where(isLoginSuccess).Select<SecurityDailySingleReportCD, long>(getLoginSuccessCount).Sum();
-						list[0, 0] = count.ToString();
+						ulong count = (ulong)dataSng.Where(isLoginSuccess).Select<SecurityDailySingleReportCD, long>(getLoginSuccessCount).Sum();
+						table[0, 0] = count.ToString();
 
 						insertBreakPageDaily(getWordDoc());
 
@@ -273,31 +271,31 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 
 						insertExplanationDaily(getWordDoc(), explanationSuccess);
 
-						insertTableDailyReport(getWordDoc(), list, (int)type, false, 1);
+						insertTableDailyReport(getWordDoc(), table, (int)type, false, 1);
 
 						insertCRLFDaily(getWordDoc());
 						insertExplanationDaily(getWordDoc(), FstaffMLStatic.MW.REP_BODY_TABLE_TITLE_RECENTLY_STRING_FOR_SUCCESS);
-						// Keys 13 and 15 select the latest success and fail events. Keys 12 and 14
-						// (below) select the ranked success and fail counts.
-						list2 = reportCD.execSQLsingleTime(dataSng, 13u);
-						insertTableSubDailyReport(getWordDoc(), list2, type);
+						// The Date keys select the latest success and fail events. LoginSuccess and
+						// LoginFail (below) select the ranked success and fail counts.
+						recentTable = reportCD.execSQLsingleTime(dataSng, (uint)SecurityReportData.SEC_REPORT_TYPE.LoginSuccessDate);
+						insertTableSubDailyReport(getWordDoc(), recentTable, type);
 
 						count = (ulong)dataSng.Where(isLoginFail).Select<SecurityDailySingleReportCD, long>(getLoginFailCount).Sum();
-						list[0, 0] = count.ToString();
+						table[0, 0] = count.ToString();
 
 						insertCRLFDaily(getWordDoc());
 						insertExplanationDaily(getWordDoc(), explanationFail);
-						insertTableDailyReport(getWordDoc(), list, (int)type, false, 2);
+						insertTableDailyReport(getWordDoc(), table, (int)type, false, 2);
 
 						insertCRLFDaily(getWordDoc());
 						insertExplanationDaily(getWordDoc(), FstaffMLStatic.MW.REP_BODY_TABLE_TITLE_RECENTLY_STRING_FOR_FAIL);
-						list2 = reportCD.execSQLsingleTime(dataSng, 15u);
-						insertTableSubDailyReport(getWordDoc(), list2, type);
+						recentTable = reportCD.execSQLsingleTime(dataSng, (uint)SecurityReportData.SEC_REPORT_TYPE.LoginFailDate);
+						insertTableSubDailyReport(getWordDoc(), recentTable, type);
 						return;
 					}
 					// For other firewalls the success and fail tables are ranked and limited to
 					// rsd.top rows.
-					list = reportCD.execSQL021(dataSng, 12u, rsd.top);
+					table = reportCD.execSQL021(dataSng, (uint)SecurityReportData.SEC_REPORT_TYPE.LoginSuccess, rsd.top);
 
 					insertBreakPageDaily(getWordDoc());
 
@@ -307,25 +305,25 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 
 					insertExplanationDaily(getWordDoc(), explanationSuccess);
 
-					insertTableDailyReport(getWordDoc(), list, (int)type, true, 3);
+					insertTableDailyReport(getWordDoc(), table, (int)type, true, 3);
 
 					insertCRLFDaily(getWordDoc());
 					insertExplanationDaily(getWordDoc(), FstaffMLStatic.MW.REP_BODY_TABLE_TITLE_RECENTLY_STRING_FOR_SUCCESS);
-					list2 = reportCD.execSQLsingleTime(dataSng, 13u);
-					insertTableSubDailyReport(getWordDoc(), list2, type);
+					recentTable = reportCD.execSQLsingleTime(dataSng, (uint)SecurityReportData.SEC_REPORT_TYPE.LoginSuccessDate);
+					insertTableSubDailyReport(getWordDoc(), recentTable, type);
 
-					list = reportCD.execSQL021(dataSng, 14u, rsd.top);
+					table = reportCD.execSQL021(dataSng, (uint)SecurityReportData.SEC_REPORT_TYPE.LoginFail, rsd.top);
 					insertCRLFDaily(getWordDoc());
 					insertExplanationDaily(getWordDoc(), explanationFail);
-					insertTableDailyReport(getWordDoc(), list, (int)type, true, 3);
+					insertTableDailyReport(getWordDoc(), table, (int)type, true, 3);
 
 					insertCRLFDaily(getWordDoc());
 					insertExplanationDaily(getWordDoc(), FstaffMLStatic.MW.REP_BODY_TABLE_TITLE_RECENTLY_STRING_FOR_FAIL);
-					list2 = reportCD.execSQLsingleTime(dataSng, 15u);
-					insertTableSubDailyReport(getWordDoc(), list2, type);
+					recentTable = reportCD.execSQLsingleTime(dataSng, (uint)SecurityReportData.SEC_REPORT_TYPE.LoginFailDate);
+					insertTableSubDailyReport(getWordDoc(), recentTable, type);
 					return;
 				}
-				list = reportCD.execSQL021(dataSng, redValue, rsd.top);
+				table = reportCD.execSQL021(dataSng, redValue, rsd.top);
 
 				insertBreakPageDaily(getWordDoc());
 
@@ -335,14 +333,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 
 				insertExplanationDaily(getWordDoc(), FstaffMLStatic.MW.REPORT_EXPLANATION_DATA[(int)type]);
 
-				insertTableDailyReport(getWordDoc(), list, (int)type, true);
+				insertTableDailyReport(getWordDoc(), table, (int)type, true);
 
 				insertCRLFDaily(getWordDoc());
 				insertExplanationDaily(getWordDoc(), FstaffMLStatic.MW.REP_BODY_TABLE_TITLE_RECENTLY_STRING);
 				// Each type's own date key decides which recent events are listed under its main
 				// table.
-				list2 = reportCD.execSQLsingleTime(dataSng, ReportCreateUtil.getSecurityDailyOmit2DateKey((uint)type));
-				insertTableSubDailyReport(getWordDoc(), list2, type);
+				recentTable = reportCD.execSQLsingleTime(dataSng, ReportCreateUtil.getSecurityDailyOmit2DateKey((uint)type));
+				insertTableSubDailyReport(getWordDoc(), recentTable, type);
 				return;
 			}
 
@@ -354,32 +352,32 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 
 			insertExplanationDaily(getWordDoc(), FstaffMLStatic.MW.REPORT_EXPLANATION_DATA[(int)type]);
 
-			insertTableDailyReport(getWordDoc(), list, (int)type, false);
+			insertTableDailyReport(getWordDoc(), table, (int)type, false);
 
 			// The status page adds three recent-value tables, one each for CPU, memory and
-			// sessions, using keys 3, 4 and 5. Each table's caption is the resource title joined
+			// sessions, using their Date keys. Each table's caption is the resource title joined
 			// with JP_GA.
 			if (type == FstaffGui.REPORT_TITLE_OMIT.DS_ResSts) {
 				insertCRLFDaily(getWordDoc());
 				insertExplanationDaily(getWordDoc(), ReportCreateUtil.getReportResourceTitle(SecurityReportData.SEC_REPORT_TYPE.ResourceCPU) + FstaffMLStatic.MW.JP_GA + FstaffMLStatic.MW.REP_BODY_TABLE_TITLE_RECENTLY_STRING);
-				list = reportCD.execSQLsingleTime(dataSng, 3u);
-				insertTableSubDailyReport(getWordDoc(), list, type);
+				table = reportCD.execSQLsingleTime(dataSng, (uint)SecurityReportData.SEC_REPORT_TYPE.ResourceCPUDate);
+				insertTableSubDailyReport(getWordDoc(), table, type);
 
 				insertCRLFDaily(getWordDoc());
 				insertExplanationDaily(getWordDoc(), ReportCreateUtil.getReportResourceTitle(SecurityReportData.SEC_REPORT_TYPE.ResourceMem) + FstaffMLStatic.MW.JP_GA + FstaffMLStatic.MW.REP_BODY_TABLE_TITLE_RECENTLY_STRING);
-				list = reportCD.execSQLsingleTime(dataSng, 4u);
-				insertTableSubDailyReport(getWordDoc(), list, type);
+				table = reportCD.execSQLsingleTime(dataSng, (uint)SecurityReportData.SEC_REPORT_TYPE.ResourceMemDate);
+				insertTableSubDailyReport(getWordDoc(), table, type);
 
 				insertCRLFDaily(getWordDoc());
 				insertExplanationDaily(getWordDoc(), ReportCreateUtil.getReportResourceTitle(SecurityReportData.SEC_REPORT_TYPE.ResourceSes) + FstaffMLStatic.MW.JP_GA + FstaffMLStatic.MW.REP_BODY_TABLE_TITLE_RECENTLY_STRING);
-				list = reportCD.execSQLsingleTime(dataSng, 5u);
-				insertTableSubDailyReport(getWordDoc(), list, type);
+				table = reportCD.execSQLsingleTime(dataSng, (uint)SecurityReportData.SEC_REPORT_TYPE.ResourceSesDate);
+				insertTableSubDailyReport(getWordDoc(), table, type);
 			}
 			else {
 				insertCRLFDaily(getWordDoc());
 				insertExplanationDaily(getWordDoc(), FstaffMLStatic.MW.REP_BODY_TABLE_TITLE_RECENTLY_STRING);
-				list = reportCD.execSQLsingleTime(dataSng, ReportCreateUtil.getSecurityDailyOmit2DateKey((uint)type));
-				insertTableSubDailyReport(getWordDoc(), list, type);
+				table = reportCD.execSQLsingleTime(dataSng, ReportCreateUtil.getSecurityDailyOmit2DateKey((uint)type));
+				insertTableSubDailyReport(getWordDoc(), table, type);
 			}
 			return;
 		}
@@ -407,8 +405,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 			if (!isDisplay) {
 				return;
 			}
-			string[,] list = null;
-			List<string[]> list2 = new List<string[]>();
+			string[,] ruleTable = null;
+			List<string[]> ruleAddrRows = new List<string[]>();
 			bool isRule = false;
 			bool isLineChart = false;
 			bool isBarChart = false;
@@ -443,7 +441,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 					insertExplanationDaily(getWordDoc(), str);
 					// The ranked rule list is queried once and shared by the bar or circle chart
 					// and the rule table.
-					list = reportCD.execSQLRule1(dataDnyRule, 0u, (uint)direc, rsd.top);
+					ruleTable = reportCD.execSQLRule1(dataDnyRule, (uint)ReportDataUtil.CNT_TYPE_RULE.Rule, (uint)direc, rsd.top);
 					// The trend line needs several intervals, so daily reports skip it. If no keys
 					// are found, no chart is drawn.
 					if (logOption.reportInterval != LogAnalyzeOption.ReportInterval.daily && isLineChart) {
@@ -475,10 +473,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 						// <summaryFolderPath>/media/DS_XChartRuleCount.<emf extension>.
 						str = getImageFileName(logOption.summaryFolderPath, type, "ChartRule", currentUnit);
 						if (chartRuleType == FstaffCommon.CHART_TYPE.Bar) {
-							isImageSuccess = ReportCreateUtil.makeChartBar(type, list, currentUnit, createReportType, logOption, str, FstaffMLStatic.MW.WORD_RULE, isHtml, rsd.top, _chartData);
+							isImageSuccess = ReportCreateUtil.makeChartBar(type, ruleTable, currentUnit, createReportType, logOption, str, FstaffMLStatic.MW.WORD_RULE, isHtml, rsd.top, _chartData);
 						}
 						else {
-							isImageSuccess = ReportCreateUtil.makeChartCircle(type, list, currentUnit, createReportType, logOption, str, isHtml, _chartData.isUnitKB);
+							isImageSuccess = ReportCreateUtil.makeChartCircle(type, ruleTable, currentUnit, createReportType, logOption, str, isHtml, _chartData.isUnitKB);
 						}
 						// The image is inserted only when the chart file was created, so a failed
 						// chart leaves no broken image behind.
@@ -488,39 +486,39 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 						}
 					}
 					if (isRule) {
-						insertTableDailyReport(getWordDoc(), list, (int)type, true, 1);
+						insertTableDailyReport(getWordDoc(), ruleTable, (int)type, true, 1);
 						insertCRLFDaily(getWordDoc());
 					}
 				}
 				if (isSrc) {
 					str = ReportCreateUtil.getReportWordDsRuleSrc(comment, isInAll, direc);
 					insertExplanationDaily(getWordDoc(), str);
-					list2 = reportCD.execSQLRule2(dataDnyRule
-											, 1u, (uint)direc
+					ruleAddrRows = reportCD.execSQLRule2(dataDnyRule
+											, (uint)ReportDataUtil.CNT_TYPE_RULE.RuleSrc, (uint)direc
 											, ReportCreateUtil.DATA_UNIT.Count
 											, rsd.top
 											);
 					List<string> dnsLst = new List<string>();
 					// This collects the addresses in column 2, so host names can be resolved
 					// before the table is written.
-					reportCD.changeData2(list2, 2, ref dnsLst);
+					reportCD.changeData2(ruleAddrRows, 2, ref dnsLst);
 					logOption.reportDNS.getIpHostDict(dnsLst);
-					insertTableDailyReport_BK4(getWordDoc(), list2, (int)type, true, 2, ReportCreateUtil.DATA_UNIT.Count);
+					insertTableDailyReport_BK4(getWordDoc(), ruleAddrRows, (int)type, true, 2, ReportCreateUtil.DATA_UNIT.Count);
 					insertCRLFDaily(getWordDoc());
 				}
 				if (isDst) {
 					str = ReportCreateUtil.getReportWordDsRuleDst(comment, isInAll, direc);
 					insertExplanationDaily(getWordDoc(), str);
-					list2 = reportCD.execSQLRule2(dataDnyRule
-											, 2u
+					ruleAddrRows = reportCD.execSQLRule2(dataDnyRule
+											, (uint)ReportDataUtil.CNT_TYPE_RULE.RuleDst
 											, (uint)direc
 											, ReportCreateUtil.DATA_UNIT.Count
 											, rsd.top
 											);
 					List<string> dnsLst = new List<string>();
-					reportCD.changeData2(list2, 2, ref dnsLst);
+					reportCD.changeData2(ruleAddrRows, 2, ref dnsLst);
 					logOption.reportDNS.getIpHostDict(dnsLst);
-					insertTableDailyReport_BK4(getWordDoc(), list2, (int)type, true, 3, ReportCreateUtil.DATA_UNIT.Count);
+					insertTableDailyReport_BK4(getWordDoc(), ruleAddrRows, (int)type, true, 3, ReportCreateUtil.DATA_UNIT.Count);
 					insertCRLFDaily(getWordDoc());
 				}
 			}
@@ -574,8 +572,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 			// zero-event sentence is written.
 			if (atkVirDict.ContainsKey(direcStr)) {
 				AnalysisResult value = atkVirDict[direcStr];
-				string printStr = "";
-				printStr = String.Format(atkVirP2, fwStr, value.conCnt);
+				string printStr = String.Format(atkVirP2, fwStr, value.conCnt);
 				insertExplanationDaily(myWordDoc, printStr);
 				string atkVirStr1 = "";
 				string atkVirStr2 = "";
