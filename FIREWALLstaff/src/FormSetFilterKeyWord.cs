@@ -77,8 +77,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 
 		private bool saveData(FirewallData fd)
 		{
-			bool flag = true;
-			FstaffErrMsg fstaffErrMsg = new FstaffErrMsg();
+			bool isValid = true;
 			DataCheck dataCheck = new DataCheck();
 			// When filtering is off, neither list is validated, and the saved text may be blank.
 			if (this.checkBoxRepFilKeyWord.Checked)
@@ -90,7 +89,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 					// yields an empty entry.
 					if (this.textBoxRepFilKeyWord.Text.Trim().Length == 0)
 					{
-						flag = false;
+						isValid = false;
 						ErrorMessage errorMessage = new ErrorMessage();
 						errorMessage.name = FstaffMLStatic.MW.WORD_REPORT_FILTER_KEYWORD + " - " + FstaffMLStatic.MW.WORD_KEYWORD_INCLUDE;
 						errorMessage.value = "";
@@ -100,23 +99,22 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 					}
 					else
 					{
-						string text = this.textBoxRepFilKeyWord.Text;
-						string[] array = text.Split(new char[]
+						string keywordText = this.textBoxRepFilKeyWord.Text;
+						string[] keywords = keywordText.Split(new char[]
 						{
 							'|'
 						});
-						string[] array2 = array;
-						for (int i = 0; i < array2.Length; i++)
+						for (int i = 0; i < keywords.Length; i++)
 						{
-							string text2 = array2[i];
-							if (text2.Length == 0)
+							string keyword = keywords[i];
+							if (keyword.Length == 0)
 							{
-								ErrorMessage errorMessage2 = new ErrorMessage();
-								errorMessage2.name = FstaffMLStatic.MW.WORD_REPORT_FILTER_KEYWORD + " - " + FstaffMLStatic.MW.WORD_KEYWORD_INCLUDE;
-								errorMessage2.value = text;
-								errorMessage2.detail = FstaffMLStatic.MW.WORD_NOT_SET_KEYWORD2;
-								dataCheck.setErrorMsg(errorMessage2);
-								flag = false;
+								ErrorMessage errorMessage = new ErrorMessage();
+								errorMessage.name = FstaffMLStatic.MW.WORD_REPORT_FILTER_KEYWORD + " - " + FstaffMLStatic.MW.WORD_KEYWORD_INCLUDE;
+								errorMessage.value = keywordText;
+								errorMessage.detail = FstaffMLStatic.MW.WORD_NOT_SET_KEYWORD2;
+								dataCheck.setErrorMsg(errorMessage);
+								isValid = false;
 								// Only one error is reported per list, however many empty entries
 								// it has.
 								break;
@@ -130,40 +128,39 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				{
 					if (this.textBoxRepFilExKeyWord.Text.Trim().Length == 0)
 					{
-						flag = false;
-						ErrorMessage errorMessage3 = new ErrorMessage();
-						errorMessage3.name = FstaffMLStatic.MW.WORD_REPORT_FILTER_KEYWORD + " - " + FstaffMLStatic.MW.WORD_KEYWORD_EXCLUDE;
-						errorMessage3.value = "";
-						errorMessage3.detail = FstaffMLStatic.MW.WORD_KEYWORD + FstaffMLStatic.MW.WORD_NOT_SET;
-						errorMessage3.detail += FstaffMLStatic.MW.WORD_CANT_SET_SPACE_ONLY;
-						dataCheck.setErrorMsg(errorMessage3);
+						isValid = false;
+						ErrorMessage errorMessage = new ErrorMessage();
+						errorMessage.name = FstaffMLStatic.MW.WORD_REPORT_FILTER_KEYWORD + " - " + FstaffMLStatic.MW.WORD_KEYWORD_EXCLUDE;
+						errorMessage.value = "";
+						errorMessage.detail = FstaffMLStatic.MW.WORD_KEYWORD + FstaffMLStatic.MW.WORD_NOT_SET;
+						errorMessage.detail += FstaffMLStatic.MW.WORD_CANT_SET_SPACE_ONLY;
+						dataCheck.setErrorMsg(errorMessage);
 					}
 					else
 					{
-						string text3 = this.textBoxRepFilExKeyWord.Text;
-						string[] array3 = text3.Split(new char[]
+						string exKeywordText = this.textBoxRepFilExKeyWord.Text;
+						string[] exKeywords = exKeywordText.Split(new char[]
 						{
 							'|'
 						});
-						string[] array4 = array3;
-						for (int j = 0; j < array4.Length; j++)
+						for (int j = 0; j < exKeywords.Length; j++)
 						{
-							string text4 = array4[j];
-							if (text4.Length == 0)
+							string exKeyword = exKeywords[j];
+							if (exKeyword.Length == 0)
 							{
-								ErrorMessage errorMessage4 = new ErrorMessage();
-								errorMessage4.name = FstaffMLStatic.MW.WORD_REPORT_FILTER_KEYWORD + " - " + FstaffMLStatic.MW.WORD_KEYWORD_EXCLUDE;
-								errorMessage4.value = text3;
-								errorMessage4.detail = FstaffMLStatic.MW.WORD_NOT_SET_KEYWORD2;
-								dataCheck.setErrorMsg(errorMessage4);
-								flag = false;
+								ErrorMessage errorMessage = new ErrorMessage();
+								errorMessage.name = FstaffMLStatic.MW.WORD_REPORT_FILTER_KEYWORD + " - " + FstaffMLStatic.MW.WORD_KEYWORD_EXCLUDE;
+								errorMessage.value = exKeywordText;
+								errorMessage.detail = FstaffMLStatic.MW.WORD_NOT_SET_KEYWORD2;
+								dataCheck.setErrorMsg(errorMessage);
+								isValid = false;
 								break;
 							}
 						}
 					}
 				}
 			}
-			if (!flag)
+			if (!isValid)
 			{
 				FormError formError = new FormError(dataCheck.getErrMsgList());
 				formError.ShowDialog();
@@ -176,7 +173,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			fd.ucReportGeneralData.isReportFilterIncludeEnabled = this.checkBoxTypeInclude.Checked;
 			fd.ucReportGeneralData.isReportFilterExcludeEnabled = this.checkBoxTypeExclude.Checked;
 			fd.ucReportGeneralData.reportFilterExKeyword = this.textBoxRepFilExKeyWord.Text;
-			return flag;
+			return isValid;
 		}
 
 		/// <summary>
