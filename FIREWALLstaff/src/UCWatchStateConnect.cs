@@ -112,7 +112,6 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         /// </summary>
         private FstaffCommon.SYSLOG_PROTOCOL getSyslogProtocol(int index)
         {
-            FstaffCommon.SYSLOG_PROTOCOL udp = FstaffCommon.SYSLOG_PROTOCOL.udp;
             switch (index)
             {
                 case 0:
@@ -121,7 +120,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 case 1:
                     return FstaffCommon.SYSLOG_PROTOCOL.tcp;
             }
-            return udp;
+            return FstaffCommon.SYSLOG_PROTOCOL.udp;
         }
 
         /// <summary>
@@ -142,43 +141,43 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         /// </summary>
         public bool saveData(FirewallData fd)
         {
-            bool flag = true;
+            bool isValid = true;
             DataCheck check = new DataCheck();
             // The group name is checked whether or not the group is enabled, because it is saved
             // in both cases.
-            flag &= check.checkStringChar(this.textBoxG1Name.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_NAME);
+            isValid &= check.checkStringChar(this.textBoxG1Name.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_NAME);
             // Addresses and ports are checked only for an enabled group, since a disabled group's
             // destinations are not saved.
             if (this.checkBoxG1Validity.Checked)
             {
-                flag &= check.checkIpAddrKaraOk(this.textBoxG1Ip1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkPortKaraOk(this.textBoxG1Port1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_PORT + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkIpAddrKaraOk(this.textBoxG1Ip2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkPortKaraOk(this.textBoxG1Port2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_PORT + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkIpAddrKaraOk(this.textBoxG1Ip3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkPortKaraOk(this.textBoxG1Port3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_PORT + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkIpAddrKaraOk(this.textBoxG1Ip1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkPortKaraOk(this.textBoxG1Port1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_PORT + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkIpAddrKaraOk(this.textBoxG1Ip2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkPortKaraOk(this.textBoxG1Port2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_PORT + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkIpAddrKaraOk(this.textBoxG1Ip3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkPortKaraOk(this.textBoxG1Port3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "1 - " + FstaffMLStatic.MW.WORD_PORT + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
             }
-            flag &= check.checkStringChar(this.textBoxG2Name.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_NAME);
+            isValid &= check.checkStringChar(this.textBoxG2Name.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_NAME);
             if (this.checkBoxG2Validity.Checked)
             {
-                flag &= check.checkIpAddrKaraOk(this.textBoxG2Ip1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkPortKaraOk(this.textBoxG2Port1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_PORT + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkIpAddrKaraOk(this.textBoxG2Ip2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkPortKaraOk(this.textBoxG2Port2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_PORT + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkIpAddrKaraOk(this.textBoxG2Ip3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkPortKaraOk(this.textBoxG2Port3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_PORT + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkIpAddrKaraOk(this.textBoxG2Ip1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkPortKaraOk(this.textBoxG2Port1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_PORT + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkIpAddrKaraOk(this.textBoxG2Ip2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkPortKaraOk(this.textBoxG2Port2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_PORT + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkIpAddrKaraOk(this.textBoxG2Ip3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkPortKaraOk(this.textBoxG2Port3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "2 - " + FstaffMLStatic.MW.WORD_PORT + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
             }
-            flag &= check.checkStringChar(this.textBoxG3Name.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_NAME);
+            isValid &= check.checkStringChar(this.textBoxG3Name.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_NAME);
             if (this.checkBoxG3Validity.Checked)
             {
-                flag &= check.checkIpAddrKaraOk(this.textBoxG3Ip1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkPortKaraOk(this.textBoxG3Port1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_PORT + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkIpAddrKaraOk(this.textBoxG3Ip2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkPortKaraOk(this.textBoxG3Port2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_PORT + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkIpAddrKaraOk(this.textBoxG3Ip3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
-                flag &= check.checkPortKaraOk(this.textBoxG3Port3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_PORT + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkIpAddrKaraOk(this.textBoxG3Ip1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkPortKaraOk(this.textBoxG3Port1.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_PORT + "(1" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkIpAddrKaraOk(this.textBoxG3Ip2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkPortKaraOk(this.textBoxG3Port2.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_PORT + "(2" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkIpAddrKaraOk(this.textBoxG3Ip3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_IP_ADDR + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
+                isValid &= check.checkPortKaraOk(this.textBoxG3Port3.Text.Trim(), FstaffMLStatic.MW.WORD_GROUP + "3 - " + FstaffMLStatic.MW.WORD_PORT + "(3" + FstaffMLStatic.MW.WORD_ITEM_INDEX + ")");
             }
-            if (!flag)
+            if (!isValid)
             {
                 // Shows every collected message in one modal dialog. It returns only after the
                 // user closes the dialog.
@@ -257,7 +256,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 fd.ucWatchStateData.conWatchDataLst[2].conWatDstInfoDataLst[2].portStr = check.reformPortKaraOk(this.textBoxG3Port3.Text.Trim());
             }
             // The value is always true here, because a failed check has already returned false.
-            return flag;
+            return isValid;
         }
 
         private void UCLifeDeathWatchLoad()
@@ -291,46 +290,46 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             this.checkBoxConNotReply.Checked = this.firewallData.ucWatchStateData.conNotReply;
             this.numericUpDownCon.Value = this.firewallData.ucWatchStateData.conTraffic;
             List<ConWatchData> conWatchDataLst = this.firewallData.ucWatchStateData.conWatchDataLst;
-            ConWatchData conWatDstInfoData = conWatchDataLst[0];
+            ConWatchData conWatchData = conWatchDataLst[0];
             // An entry may be null, and then that group's controls keep their designer state. The
             // list itself must still have at least three entries, or the indexer throws.
-            if (conWatDstInfoData != null)
+            if (conWatchData != null)
             {
-                this.textBoxG1Name.Text = conWatDstInfoData.groupName;
+                this.textBoxG1Name.Text = conWatchData.groupName;
                 // Setting Checked raises CheckedChanged only if the value changes. The panel is
                 // therefore set explicitly below. Otherwise a group loaded as invalid onto an
                 // already unchecked box would keep its panel enabled.
-                this.checkBoxG1Validity.Checked = conWatDstInfoData.validity;
-                List<ConWatDstInfoData> list = conWatDstInfoData.conWatDstInfoDataLst;
+                this.checkBoxG1Validity.Checked = conWatchData.validity;
+                List<ConWatDstInfoData> dstInfoLst = conWatchData.conWatDstInfoDataLst;
                 // Only the first three destinations are shown and any extra entries are ignored.
                 // If there are fewer than three, the remaining fields keep their designer
                 // contents.
-                for (int i = 0; i < list.Count; i++)
+                for (int i = 0; i < dstInfoLst.Count; i++)
                 {
                     switch (i)
                     {
                         case 0:
-                            this.textBoxG1Ip1.Text = list[i].ipAddr;
+                            this.textBoxG1Ip1.Text = dstInfoLst[i].ipAddr;
                             // SelectedIndex 1 needs the combo box to hold at least two items. An
                             // index beyond Items.Count throws.
-                            this.comboBoxG1Prt1.SelectedIndex = this.getCMBProtoIndex(list[i].protocol);
-                            this.textBoxG1Port1.Text = list[i].portStr;
+                            this.comboBoxG1Prt1.SelectedIndex = this.getCMBProtoIndex(dstInfoLst[i].protocol);
+                            this.textBoxG1Port1.Text = dstInfoLst[i].portStr;
                             break;
 
                         case 1:
-                            this.textBoxG1Ip2.Text = list[i].ipAddr;
-                            this.comboBoxG1Prt2.SelectedIndex = this.getCMBProtoIndex(list[i].protocol);
-                            this.textBoxG1Port2.Text = list[i].portStr;
+                            this.textBoxG1Ip2.Text = dstInfoLst[i].ipAddr;
+                            this.comboBoxG1Prt2.SelectedIndex = this.getCMBProtoIndex(dstInfoLst[i].protocol);
+                            this.textBoxG1Port2.Text = dstInfoLst[i].portStr;
                             break;
 
                         case 2:
-                            this.textBoxG1Ip3.Text = list[i].ipAddr;
-                            this.comboBoxG1Prt3.SelectedIndex = this.getCMBProtoIndex(list[i].protocol);
-                            this.textBoxG1Port3.Text = list[i].portStr;
+                            this.textBoxG1Ip3.Text = dstInfoLst[i].ipAddr;
+                            this.comboBoxG1Prt3.SelectedIndex = this.getCMBProtoIndex(dstInfoLst[i].protocol);
+                            this.textBoxG1Port3.Text = dstInfoLst[i].portStr;
                             break;
                     }
                 }
-                if (conWatDstInfoData.validity)
+                if (conWatchData.validity)
                 {
                     this.panelG1.Enabled = true;
                 }
@@ -339,36 +338,36 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     this.panelG1.Enabled = false;
                 }
             }
-            conWatDstInfoData = conWatchDataLst[1];
-            if (conWatDstInfoData != null)
+            conWatchData = conWatchDataLst[1];
+            if (conWatchData != null)
             {
-                this.textBoxG2Name.Text = conWatDstInfoData.groupName;
-                this.checkBoxG2Validity.Checked = conWatDstInfoData.validity;
-                List<ConWatDstInfoData> list2 = conWatDstInfoData.conWatDstInfoDataLst;
-                for (int j = 0; j < list2.Count; j++)
+                this.textBoxG2Name.Text = conWatchData.groupName;
+                this.checkBoxG2Validity.Checked = conWatchData.validity;
+                List<ConWatDstInfoData> dstInfoLst = conWatchData.conWatDstInfoDataLst;
+                for (int j = 0; j < dstInfoLst.Count; j++)
                 {
                     switch (j)
                     {
                         case 0:
-                            this.textBoxG2Ip1.Text = list2[j].ipAddr;
-                            this.comboBoxG2Prt1.SelectedIndex = this.getCMBProtoIndex(list2[j].protocol);
-                            this.textBoxG2Port1.Text = list2[j].portStr;
+                            this.textBoxG2Ip1.Text = dstInfoLst[j].ipAddr;
+                            this.comboBoxG2Prt1.SelectedIndex = this.getCMBProtoIndex(dstInfoLst[j].protocol);
+                            this.textBoxG2Port1.Text = dstInfoLst[j].portStr;
                             break;
 
                         case 1:
-                            this.textBoxG2Ip2.Text = list2[j].ipAddr;
-                            this.comboBoxG2Prt2.SelectedIndex = this.getCMBProtoIndex(list2[j].protocol);
-                            this.textBoxG2Port2.Text = list2[j].portStr;
+                            this.textBoxG2Ip2.Text = dstInfoLst[j].ipAddr;
+                            this.comboBoxG2Prt2.SelectedIndex = this.getCMBProtoIndex(dstInfoLst[j].protocol);
+                            this.textBoxG2Port2.Text = dstInfoLst[j].portStr;
                             break;
 
                         case 2:
-                            this.textBoxG2Ip3.Text = list2[j].ipAddr;
-                            this.comboBoxG2Prt3.SelectedIndex = this.getCMBProtoIndex(list2[j].protocol);
-                            this.textBoxG2Port3.Text = list2[j].portStr;
+                            this.textBoxG2Ip3.Text = dstInfoLst[j].ipAddr;
+                            this.comboBoxG2Prt3.SelectedIndex = this.getCMBProtoIndex(dstInfoLst[j].protocol);
+                            this.textBoxG2Port3.Text = dstInfoLst[j].portStr;
                             break;
                     }
                 }
-                if (conWatDstInfoData.validity)
+                if (conWatchData.validity)
                 {
                     this.panelG2.Enabled = true;
                 }
@@ -377,36 +376,36 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     this.panelG2.Enabled = false;
                 }
             }
-            conWatDstInfoData = conWatchDataLst[2];
-            if (conWatDstInfoData != null)
+            conWatchData = conWatchDataLst[2];
+            if (conWatchData != null)
             {
-                this.textBoxG3Name.Text = conWatDstInfoData.groupName;
-                this.checkBoxG3Validity.Checked = conWatDstInfoData.validity;
-                List<ConWatDstInfoData> list3 = conWatDstInfoData.conWatDstInfoDataLst;
-                for (int k = 0; k < list3.Count; k++)
+                this.textBoxG3Name.Text = conWatchData.groupName;
+                this.checkBoxG3Validity.Checked = conWatchData.validity;
+                List<ConWatDstInfoData> dstInfoLst = conWatchData.conWatDstInfoDataLst;
+                for (int k = 0; k < dstInfoLst.Count; k++)
                 {
                     switch (k)
                     {
                         case 0:
-                            this.textBoxG3Ip1.Text = list3[k].ipAddr;
-                            this.comboBoxG3Prt1.SelectedIndex = this.getCMBProtoIndex(list3[k].protocol);
-                            this.textBoxG3Port1.Text = list3[k].portStr;
+                            this.textBoxG3Ip1.Text = dstInfoLst[k].ipAddr;
+                            this.comboBoxG3Prt1.SelectedIndex = this.getCMBProtoIndex(dstInfoLst[k].protocol);
+                            this.textBoxG3Port1.Text = dstInfoLst[k].portStr;
                             break;
 
                         case 1:
-                            this.textBoxG3Ip2.Text = list3[k].ipAddr;
-                            this.comboBoxG3Prt2.SelectedIndex = this.getCMBProtoIndex(list3[k].protocol);
-                            this.textBoxG3Port2.Text = list3[k].portStr;
+                            this.textBoxG3Ip2.Text = dstInfoLst[k].ipAddr;
+                            this.comboBoxG3Prt2.SelectedIndex = this.getCMBProtoIndex(dstInfoLst[k].protocol);
+                            this.textBoxG3Port2.Text = dstInfoLst[k].portStr;
                             break;
 
                         case 2:
-                            this.textBoxG3Ip3.Text = list3[k].ipAddr;
-                            this.comboBoxG3Prt3.SelectedIndex = this.getCMBProtoIndex(list3[k].protocol);
-                            this.textBoxG3Port3.Text = list3[k].portStr;
+                            this.textBoxG3Ip3.Text = dstInfoLst[k].ipAddr;
+                            this.comboBoxG3Prt3.SelectedIndex = this.getCMBProtoIndex(dstInfoLst[k].protocol);
+                            this.textBoxG3Port3.Text = dstInfoLst[k].portStr;
                             break;
                     }
                 }
-                if (conWatDstInfoData.validity)
+                if (conWatchData.validity)
                 {
                     this.panelG3.Enabled = true;
                 }
