@@ -35,8 +35,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
 
             this.treeView1.Nodes.Clear();
-            List<TreeNode> list = new List<TreeNode>();
-            list.Add(new TreeNode(this.TV_BASE));
+            List<TreeNode> rootNodes = new List<TreeNode>();
+            rootNodes.Add(new TreeNode(this.TV_BASE));
             // The OTHER type gets only the base settings node, which opens the syslog page.
             if (firewallData.fwType != FstaffCommon.FW_TYPE.Syslog)
             {
@@ -44,23 +44,23 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 // report subtree does not depend on notification.
                 if (NotifyUtil.isExecuteNotify(optionData))
                 {
-                    List<TreeNode> list4 = new List<TreeNode>();
+                    List<TreeNode> watchNodes = new List<TreeNode>();
                     // State watching, with its log and connection children, appears only under
                     // TYPE2.
                     if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify)
                     {
-                        List<TreeNode> list5 = new List<TreeNode>();
-                        list5.Add(new TreeNode(this.TV_WATCH_STATE_LOG));
-                        list5.Add(new TreeNode(this.TV_WATCH_STATE_CONNECT));
-                        list4.Add(new TreeNode(this.TV_WATCH_STATE, list5.ToArray()));
+                        List<TreeNode> watchStateNodes = new List<TreeNode>();
+                        watchStateNodes.Add(new TreeNode(this.TV_WATCH_STATE_LOG));
+                        watchStateNodes.Add(new TreeNode(this.TV_WATCH_STATE_CONNECT));
+                        watchNodes.Add(new TreeNode(this.TV_WATCH_STATE, watchStateNodes.ToArray()));
                     }
-                    list4.Add(new TreeNode(this.TV_WATCH_ATTACK));
+                    watchNodes.Add(new TreeNode(this.TV_WATCH_ATTACK));
                     // WEBCA has no virus watch page.
                     if (firewallData.fwType != FstaffCommon.FW_TYPE.Cisco)
                     {
-                        list4.Add(new TreeNode(this.TV_WATCH_VIRUS));
+                        watchNodes.Add(new TreeNode(this.TV_WATCH_VIRUS));
                     }
-                    list4.Add(new TreeNode(this.TV_WATCH_DENY_CON));
+                    watchNodes.Add(new TreeNode(this.TV_WATCH_DENY_CON));
                     // Only the CP types listed get application watching and the three application
                     // report pages.
                     switch (firewallData.fwType)
@@ -70,27 +70,27 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                         case FstaffCommon.FW_TYPE.CheckPoint:
                         case FstaffCommon.FW_TYPE.SRX:
                         case FstaffCommon.FW_TYPE.IPCOM:
-                            list4.Add(new TreeNode(this.TV_WATCH_APPLICATION));
+                            watchNodes.Add(new TreeNode(this.TV_WATCH_APPLICATION));
                             break;
                     }
-                    list.Add(new TreeNode(this.TV_WATCH, list4.ToArray()));
-                    List<TreeNode> list6 = new List<TreeNode>();
+                    rootNodes.Add(new TreeNode(this.TV_WATCH, watchNodes.ToArray()));
+                    List<TreeNode> notifyNodes = new List<TreeNode>();
                     if (NotifyUtil.judgeNotifyType(optionData) == NotifyUtil.NOTIFY_TYPE.OldNotify)
                     {
-                        list6.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_SETUP));
-                        list6.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_MAIL));
-                        list6.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_CLIENT));
+                        notifyNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_SETUP));
+                        notifyNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_MAIL));
+                        notifyNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_CLIENT));
                     }
-                    list6.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_COMMAND));
-                    list6.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_FREQUENCY));
-                    list6.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_MIDNIGHT_HOLIDAY));
-                    list.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY, list6.ToArray()));
+                    notifyNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_COMMAND));
+                    notifyNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_FREQUENCY));
+                    notifyNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY_MIDNIGHT_HOLIDAY));
+                    rootNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_NOTIFY, notifyNodes.ToArray()));
                 }
-                List<TreeNode> list2 = new List<TreeNode>();
-                list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_GENERAL));
-                list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_TRA));
-                list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_NOR));
-                list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_SEC));
+                List<TreeNode> reportNodes = new List<TreeNode>();
+                reportNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_GENERAL));
+                reportNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_TRA));
+                reportNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_NOR));
+                reportNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_SEC));
                 switch (firewallData.fwType)
                 {
                     case FstaffCommon.FW_TYPE.FortiGate:
@@ -98,19 +98,19 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                     case FstaffCommon.FW_TYPE.CheckPoint:
                     case FstaffCommon.FW_TYPE.SRX:
                     case FstaffCommon.FW_TYPE.IPCOM:
-                        list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_APP_OCR));
-                        list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_APP_PAS));
-                        list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_APP_ESC));
+                        reportNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_APP_OCR));
+                        reportNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_APP_PAS));
+                        reportNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_ITEM_APP_ESC));
                         break;
                 }
                 // The second filter page appears only with the extended filter option.
                 if (optionData.isExtFilter)
                 {
-                    list2.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_FILTER2));
+                    reportNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT_FILTER2));
                 }
-                list.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT, list2.ToArray()));
+                rootNodes.Add(new TreeNode(FstaffMLStatic.MW.TV_REPORT, reportNodes.ToArray()));
             }
-            this.treeView1.Nodes.AddRange(list.ToArray());
+            this.treeView1.Nodes.AddRange(rootNodes.ToArray());
             this.treeView1.ExpandAll();
         }
 
@@ -129,7 +129,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 return true;
             }
-            bool flag = false;
+            bool isSaved = false;
             if (this.panel1.Controls.Count > 0)
             {
                 Control control = this.panel1.Controls[0];
@@ -138,118 +138,118 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 // the base branch.
                 if (control is UCBase)
                 {
-                    flag = (control as UCBase).saveData(this.firewallData);
+                    isSaved = (control as UCBase).saveData(this.firewallData);
                 }
                 else if (control is UCBaseCP)
                 {
-                    flag = (control as UCBaseCP).saveData(this.firewallData, false);
+                    isSaved = (control as UCBaseCP).saveData(this.firewallData, false);
                 }
                 else if (control is UCBaseSyslog)
                 {
-                    flag = (control as UCBaseSyslog).saveData(this.firewallData);
+                    isSaved = (control as UCBaseSyslog).saveData(this.firewallData);
                 }
                 else if (control is UCWatchAttackBase)
                 {
-                    flag = (control as UCWatchAttackBase).saveData(this.firewallData);
+                    isSaved = (control as UCWatchAttackBase).saveData(this.firewallData);
                 }
                 else if (control is UCReportGeneral)
                 {
-                    flag = (control as UCReportGeneral).saveData(this.firewallData);
+                    isSaved = (control as UCReportGeneral).saveData(this.firewallData);
                 }
                 else if (control is UCWatchState)
                 {
-                    flag = (control as UCWatchState).saveData(this.firewallData);
+                    isSaved = (control as UCWatchState).saveData(this.firewallData);
                 }
                 else if (control is UCWatchStateConnect)
                 {
-                    flag = (control as UCWatchStateConnect).saveData(this.firewallData);
+                    isSaved = (control as UCWatchStateConnect).saveData(this.firewallData);
                 }
                 else if (control is UCNotifyClient)
                 {
-                    flag = (control as UCNotifyClient).saveData(this.firewallData);
+                    isSaved = (control as UCNotifyClient).saveData(this.firewallData);
                 }
                 else if (control is UCNotifyCommand)
                 {
-                    flag = (control as UCNotifyCommand).saveData(this.firewallData);
+                    isSaved = (control as UCNotifyCommand).saveData(this.firewallData);
                 }
                 else if (control is UCNotifyFrequency)
                 {
-                    flag = (control as UCNotifyFrequency).saveData(this.firewallData);
+                    isSaved = (control as UCNotifyFrequency).saveData(this.firewallData);
                 }
                 else if (control is UCNotifyMail)
                 {
-                    flag = (control as UCNotifyMail).saveData(this.firewallData);
+                    isSaved = (control as UCNotifyMail).saveData(this.firewallData);
                 }
                 else if (control is UCOtherSetup)
                 {
-                    flag = (control as UCOtherSetup).saveData(this.firewallData);
+                    isSaved = (control as UCOtherSetup).saveData(this.firewallData);
                 }
                 else if (control is UCReportItemNormal)
                 {
-                    flag = (control as UCReportItemNormal).saveData(this.firewallData);
+                    isSaved = (control as UCReportItemNormal).saveData(this.firewallData);
                 }
                 else if (control is UCReportItemSecurity)
                 {
-                    flag = (control as UCReportItemSecurity).saveData(this.firewallData);
+                    isSaved = (control as UCReportItemSecurity).saveData(this.firewallData);
                 }
                 else if (control is UCReportItemTraffic)
                 {
-                    flag = (control as UCReportItemTraffic).saveData(this.firewallData);
+                    isSaved = (control as UCReportItemTraffic).saveData(this.firewallData);
                 }
                 else if (control is UCReportItemNormalApp)
                 {
-                    flag = (control as UCReportItemNormalApp).saveData(this.firewallData);
+                    isSaved = (control as UCReportItemNormalApp).saveData(this.firewallData);
                 }
                 else if (control is UCReportItemSecurityApp)
                 {
-                    flag = (control as UCReportItemSecurityApp).saveData(this.firewallData);
+                    isSaved = (control as UCReportItemSecurityApp).saveData(this.firewallData);
                 }
                 else if (control is UCReportItemOccurApp)
                 {
-                    flag = (control as UCReportItemOccurApp).saveData(this.firewallData);
+                    isSaved = (control as UCReportItemOccurApp).saveData(this.firewallData);
                 }
                 else if (control is UCReportFilterBase)
                 {
-                    flag = (control as UCReportFilterBase).saveData(this.firewallData);
+                    isSaved = (control as UCReportFilterBase).saveData(this.firewallData);
                 }
                 else if (control is UCReportFilterBase2)
                 {
-                    flag = (control as UCReportFilterBase2).saveData(this.firewallData);
+                    isSaved = (control as UCReportFilterBase2).saveData(this.firewallData);
                 }
                 else if (control is UCWatchVirusBase)
                 {
-                    flag = (control as UCWatchVirusBase).saveData(this.firewallData);
+                    isSaved = (control as UCWatchVirusBase).saveData(this.firewallData);
                 }
                 else if (control is UCWatch)
                 {
-                    flag = (control as UCWatch).saveData(this.firewallData);
+                    isSaved = (control as UCWatch).saveData(this.firewallData);
                 }
                 else if (control is UCReportItemDetail01)
                 {
-                    flag = (control as UCReportItemDetail01).saveData(this.firewallData);
+                    isSaved = (control as UCReportItemDetail01).saveData(this.firewallData);
                 }
                 else if (control is UCWatchApp)
                 {
-                    flag = (control as UCWatchApp).saveData(this.firewallData);
+                    isSaved = (control as UCWatchApp).saveData(this.firewallData);
                 }
                 else if (control is UCWatchDenyCon)
                 {
-                    flag = (control as UCWatchDenyCon).saveData(this.firewallData);
+                    isSaved = (control as UCWatchDenyCon).saveData(this.firewallData);
                 }
                 else if (control is UCReportItemDetail04)
                 {
-                    flag = (control as UCReportItemDetail04).saveData(this.firewallData);
+                    isSaved = (control as UCReportItemDetail04).saveData(this.firewallData);
                 }
                 // When switching pages, the old page is disposed here because Controls.Clear later
                 // only detaches it. On OK it is kept, since the form closes and disposes its own
                 // controls.
-                if (flag && !isOKButton)
+                if (isSaved && !isOKButton)
                 {
                     control.Dispose();
                     GC.Collect();
                 }
             }
-            return flag;
+            return isSaved;
         }
 
         /// <summary>
@@ -474,34 +474,34 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // parent's data on OK includes them. It also means that changes saved when switching
             // pages stay in memory after Cancel.
             this.firewallData = this.parent.fstaffDataMain.fwDataDict[this.parent.selectedFwId];
-            string str3 = string.Empty;
-            string str4 = string.Empty;
+            string fwTypeCompositionStr = string.Empty;
+            string limitStr = string.Empty;
             if (this.firewallData.fwType != FstaffCommon.FW_TYPE.Syslog)
             {
                 // fwComposition is cast to an int and used as an index into FW_COMPSITION, so
                 // every enum value must have a matching entry.
-                str3 = "   " + FstaffMLStatic.MW.JP_PARENTHESES_STR + FstaffMLStatic.MW.WORD_TARGET_FW + " : " + FstaffCommon.getFwTypeName(this.firewallData.fwType) + "     " +
+                fwTypeCompositionStr = "   " + FstaffMLStatic.MW.JP_PARENTHESES_STR + FstaffMLStatic.MW.WORD_TARGET_FW + " : " + FstaffCommon.getFwTypeName(this.firewallData.fwType) + "     " +
                         FstaffMLStatic.MW.WORD_COMPOSITION + " : " + FstaffMLStatic.MW.FW_COMPSITION[(int)this.firewallData.fwComposition] + FstaffMLStatic.MW.JP_PARENTHESES_END;
             }
             // Only trial licenses show a limit date. It is marked as expired when the key list no
             // longer passes the validity check.
             if (this.firewallData.fwLicenseType == FstaffCommon.FW_LICENSE_TYPE.Limit)
             {
-                str4 = "   " + FstaffMLStatic.MW.JP_PARENTHESES_STR + FstaffMLStatic.MW.WORD_LIMIT_STR + " : ";
+                limitStr = "   " + FstaffMLStatic.MW.JP_PARENTHESES_STR + FstaffMLStatic.MW.WORD_LIMIT_STR + " : ";
                 DateTime dt = LicenseUtil.getValidLimitDate(this.firewallData.licenseKeyList);
                 if (!LicenseUtil.isLicenseLimitValid(this.firewallData.licenseKeyList))
                 {
-                    str4 = str4 + dt.ToString(FstaffMLStatic.MW.DATE_FORMAT_YYYY_MM_DD_JP_UNTIL) + "  [" + FstaffMLStatic.MW.WORD_TIME_LIMIT_EXPIRES + "]";
+                    limitStr = limitStr + dt.ToString(FstaffMLStatic.MW.DATE_FORMAT_YYYY_MM_DD_JP_UNTIL) + "  [" + FstaffMLStatic.MW.WORD_TIME_LIMIT_EXPIRES + "]";
                 }
                 else
                 {
-                    str4 += dt.ToString(FstaffMLStatic.MW.DATE_FORMAT_YYYY_MM_DD_JP_UNTIL);
+                    limitStr += dt.ToString(FstaffMLStatic.MW.DATE_FORMAT_YYYY_MM_DD_JP_UNTIL);
                 }
-                str4 += FstaffMLStatic.MW.JP_PARENTHESES_END;
+                limitStr += FstaffMLStatic.MW.JP_PARENTHESES_END;
             }
             // The title reads: the name, then the identifier and id in brackets, then the optional
             // type and composition part, then the optional limit part.
-            this.Text = string.Concat(new object[] { this.firewallData.ucBaseData.firewallName, "   ", FstaffMLStatic.MW.JP_PARENTHESES_STR, FstaffMLStatic.MW.WORD_IDENTIFIER, " : ", this.firewallData.fwId, FstaffMLStatic.MW.JP_PARENTHESES_END, str3, str4 });
+            this.Text = string.Concat(new object[] { this.firewallData.ucBaseData.firewallName, "   ", FstaffMLStatic.MW.JP_PARENTHESES_STR, FstaffMLStatic.MW.WORD_IDENTIFIER, " : ", this.firewallData.fwId, FstaffMLStatic.MW.JP_PARENTHESES_END, fwTypeCompositionStr, limitStr });
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
@@ -563,10 +563,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                         this.panel1.Controls.Add(ucBaseSyslog);
                         break;
                     default:
-                        UCBase uCBase;
-                        uCBase = new UCBase(this.firewallData, this.parent.fstaffDataMain, this);
-                        uCBase.firewallData = this.firewallData;
-                        this.panel1.Controls.Add(uCBase);
+                        UCBase ucBase;
+                        ucBase = new UCBase(this.firewallData, this.parent.fstaffDataMain, this);
+                        ucBase.firewallData = this.firewallData;
+                        this.panel1.Controls.Add(ucBase);
                         break;
                 }
             }
@@ -628,16 +628,16 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 switch (NotifyUtil.judgeNotifyType(this.optionData))
                 {
                     case NotifyUtil.NOTIFY_TYPE.OldNotify:
-                        UCWatch ucWatch1;
-                        ucWatch1 = new UCWatch(this.firewallData, this.parent.fstaffDataMain.optionData);
-                        ucWatch1.firewallData = this.firewallData;
-                        this.panel1.Controls.Add(ucWatch1);
+                        UCWatch ucWatch;
+                        ucWatch = new UCWatch(this.firewallData, this.parent.fstaffDataMain.optionData);
+                        ucWatch.firewallData = this.firewallData;
+                        this.panel1.Controls.Add(ucWatch);
                         break;
                     case NotifyUtil.NOTIFY_TYPE.NewNotify:
-                        UCNotifyCommand ucNotifyCommand1;
-                        ucNotifyCommand1 = new UCNotifyCommand(this.firewallData, this.parent.fstaffDataMain.optionData);
-                        ucNotifyCommand1.firewallData = this.firewallData;
-                        this.panel1.Controls.Add(ucNotifyCommand1);
+                        UCNotifyCommand ucNotifyCommand;
+                        ucNotifyCommand = new UCNotifyCommand(this.firewallData, this.parent.fstaffDataMain.optionData);
+                        ucNotifyCommand.firewallData = this.firewallData;
+                        this.panel1.Controls.Add(ucNotifyCommand);
                         break;
                 }
             }
@@ -657,10 +657,10 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             }
             else if (e.Node.FullPath == (FstaffMLStatic.MW.TV_NOTIFY + "\\" + FstaffMLStatic.MW.TV_NOTIFY_COMMAND))
             {
-                UCNotifyCommand ucNotifyCommand2;
-                ucNotifyCommand2 = new UCNotifyCommand(this.firewallData, this.parent.fstaffDataMain.optionData);
-                ucNotifyCommand2.firewallData = this.firewallData;
-                this.panel1.Controls.Add(ucNotifyCommand2);
+                UCNotifyCommand ucNotifyCommand;
+                ucNotifyCommand = new UCNotifyCommand(this.firewallData, this.parent.fstaffDataMain.optionData);
+                ucNotifyCommand.firewallData = this.firewallData;
+                this.panel1.Controls.Add(ucNotifyCommand);
             }
             else if (e.Node.FullPath == (FstaffMLStatic.MW.TV_NOTIFY + "\\" + FstaffMLStatic.MW.TV_NOTIFY_FREQUENCY))
             {
