@@ -19,15 +19,15 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 		}
 
 		public bool saveData(FirewallData fd) {
-			bool flag = true;
+			bool isValid = true;
 			FstaffErrMsg fstaffErrMsg = new FstaffErrMsg();
 			DataCheck dataCheck = new DataCheck();
 			// Local folders get a full check. On a network drive only a non-blank value is
 			// required, since the boxes are then editable and the path may not be checkable here.
 			if(!this.fstaffDataMain.optionData.isNetworkDriveEnable) {
 				// &= lets every check run, so all errors are gathered and shown together.
-				flag &= dataCheck.checkLocalFile(this.textBoxSaveFolder.Text, FstaffMLStatic.MW.WORD_REPORT_SAVE_FOLDER, false);
-				flag &= dataCheck.checkLocalFile(this.textBoxSaveFolderHtml.Text, FstaffMLStatic.MW.WORD_HTML_REPORT_SAVE_FOLDER, false);
+				isValid &= dataCheck.checkLocalFile(this.textBoxSaveFolder.Text, FstaffMLStatic.MW.WORD_REPORT_SAVE_FOLDER, false);
+				isValid &= dataCheck.checkLocalFile(this.textBoxSaveFolderHtml.Text, FstaffMLStatic.MW.WORD_HTML_REPORT_SAVE_FOLDER, false);
 			}
 			else {
 				if(this.textBoxSaveFolder.Text.Trim().Length == 0) {
@@ -37,20 +37,20 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 					errorMessage.detail = FstaffMLStatic.MW.WORD_NOT_SET_REPORT_SAVE_FOLDER;
 					errorMessage.detail += FstaffMLStatic.MW.WORD_CANT_SET_SPACE_ONLY;
 					dataCheck.setErrorMsg(errorMessage);
-					flag = false;
+					isValid = false;
 				}
 				if(this.textBoxSaveFolderHtml.Text.Trim().Length == 0) {
-					ErrorMessage errorMessage2 = new ErrorMessage();
-					errorMessage2.name = FstaffMLStatic.MW.WORD_HTML_REPORT_SAVE_FOLDER;
-					errorMessage2.value = "";
-					errorMessage2.detail = FstaffMLStatic.MW.WORD_NOT_SET_HTML_REPORT_SAVE_FOLDER;
-					errorMessage2.detail += FstaffMLStatic.MW.WORD_CANT_SET_SPACE_ONLY;
-					dataCheck.setErrorMsg(errorMessage2);
-					flag = false;
+					ErrorMessage errorMessage = new ErrorMessage();
+					errorMessage.name = FstaffMLStatic.MW.WORD_HTML_REPORT_SAVE_FOLDER;
+					errorMessage.value = "";
+					errorMessage.detail = FstaffMLStatic.MW.WORD_NOT_SET_HTML_REPORT_SAVE_FOLDER;
+					errorMessage.detail += FstaffMLStatic.MW.WORD_CANT_SET_SPACE_ONLY;
+					dataCheck.setErrorMsg(errorMessage);
+					isValid = false;
 				}
 			}
 			// On any failure nothing is written to fd, so earlier settings stay intact.
-			if(!flag) {
+			if(!isValid) {
 				FormError formError = new FormError(dataCheck.getErrMsgList());
 				formError.ShowDialog();
 				return false;
@@ -117,34 +117,34 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 			else {
 				fd.ucReportGeneralData.filterReportGenerateType = FstaffGui.FILTER_REPORT_GENERATE_TYPE.FilterOnly;
 			}
-			return flag;
+			return isValid;
 		}
 
 		private void buttonFolderDialogClick() {
 			// The dialog opens at the last saved folder, not at the current text box value. A
 			// missing or empty path falls back to the data folder.
-			string text = this.firewallData.ucReportGeneralData.saveFolder;
-			if(text == null || text.Length == 0 || !Directory.Exists(text)) {
-				text = FstaffUtil.getFstaffDataFolderPath();
+			string startFolder = this.firewallData.ucReportGeneralData.saveFolder;
+			if(startFolder == null || startFolder.Length == 0 || !Directory.Exists(startFolder)) {
+				startFolder = FstaffUtil.getFstaffDataFolderPath();
 			}
-			else if(!Directory.Exists(text)) {
-				Directory.CreateDirectory(text);
+			else if(!Directory.Exists(startFolder)) {
+				Directory.CreateDirectory(startFolder);
 			}
-			FolderBrowserDialog folderBrowserDialog = FstaffUtil.saveFolderDialog(text);
+			FolderBrowserDialog folderBrowserDialog = FstaffUtil.saveFolderDialog(startFolder);
 			// Cancel leaves the text box unchanged.
 			if(folderBrowserDialog.ShowDialog(this) == DialogResult.OK) {
 				this.textBoxSaveFolder.Text = folderBrowserDialog.SelectedPath;
 			}
 		}
 		private void buttonFolderDialogHtmlClick() {
-			string text = this.firewallData.ucReportGeneralData.saveFolderHtml;
-			if(text == null || text.Length == 0 || !Directory.Exists(text)) {
-				text = FstaffUtil.getFstaffDataFolderPath();
+			string startFolder = this.firewallData.ucReportGeneralData.saveFolderHtml;
+			if(startFolder == null || startFolder.Length == 0 || !Directory.Exists(startFolder)) {
+				startFolder = FstaffUtil.getFstaffDataFolderPath();
 			}
-			else if(!Directory.Exists(text)) {
-				Directory.CreateDirectory(text);
+			else if(!Directory.Exists(startFolder)) {
+				Directory.CreateDirectory(startFolder);
 			}
-			FolderBrowserDialog folderBrowserDialog = FstaffUtil.saveFolderDialog(text);
+			FolderBrowserDialog folderBrowserDialog = FstaffUtil.saveFolderDialog(startFolder);
 			if(folderBrowserDialog.ShowDialog(this) == DialogResult.OK) {
 				this.textBoxSaveFolderHtml.Text = folderBrowserDialog.SelectedPath;
 			}
@@ -287,8 +287,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff {
 			ComboBox comboBox = (ComboBox)sender;
 			// Uses the item text rather than the index, so the label shows whatever the resource
 			// list holds for that month.
-			string str = (string)this.comboBoxStartMonth.SelectedItem;
-			this.labelYearly.Text = string.Format(FstaffMLStatic.MW.WORD_LABEL_YEARLY, str.ToString());
+			string monthText = (string)this.comboBoxStartMonth.SelectedItem;
+			this.labelYearly.Text = string.Format(FstaffMLStatic.MW.WORD_LABEL_YEARLY, monthText.ToString());
 		}
 
 		private void UCGeneralReport_Load(object sender, EventArgs e) {
