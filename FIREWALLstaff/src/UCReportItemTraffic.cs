@@ -175,16 +175,16 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
         /// </summary>
         private void buttonSetTopClick()
         {
-            int num = (int)numericUpDownTopOne.Value;
+            int top = (int)numericUpDownTopOne.Value;
             if (currentReportStateData != null && currentReportStateData.top != 0)
             {
-                currentListView.Items[currentListViewSelectedIndex].SubItems[1].Text = num.ToString();
+                currentListView.Items[currentListViewSelectedIndex].SubItems[1].Text = top.ToString();
             }
         }
 
         private void buttonSetAllClick()
         {
-            int num = (int)numericUpDownTopAll.Value;
+            int top = (int)numericUpDownTopAll.Value;
             // Rows without a count column are skipped, so every row passed to SubItems[1] has one.
             for (int i = 0; i < listViewDailyTraffic.Items.Count; i++)
             {
@@ -192,7 +192,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
                 ReportStateData reportItemData = firewallData.ucReportItemData.getReportItemData(dailyTrafficIndexList[i]);
                 if (reportItemData.top != 0)
                 {
-                    listViewItem.SubItems[1].Text = num.ToString();
+                    listViewItem.SubItems[1].Text = top.ToString();
                 }
             }
         }
