@@ -814,7 +814,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 
 			System.Text.Encoding inputEncoding = FstaffUtil.FstaffUtil.getLeaInputEncoding(optionData);
 
-			string text = "";
+			string line = "";
 			System.IO.FileStream fileStream = null;
 			System.IO.StreamReader streamReader = null;
 			try
@@ -823,14 +823,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 				// open for writing.
 				fileStream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
 				streamReader = new System.IO.StreamReader(fileStream, inputEncoding);
-				while ((text = streamReader.ReadLine()) != null)
+				while ((line = streamReader.ReadLine()) != null)
 				{
-					if (0 == text.Trim().Length)
+					if (0 == line.Trim().Length)
 					{
 						continue;
 					}
 					//１つの解析結果を取得
-					var logData = logAnalyzeUtil.analyzeRecord(text, logAnalyzeOption, firewallData);
+					var logData = logAnalyzeUtil.analyzeRecord(line, logAnalyzeOption, firewallData);
 					if (logData != null)
 					{
 						//チェックポイントは30秒間に同じアラートを何件も発生させるので1時間以内に発生していたら通知はスル
@@ -845,7 +845,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
                             // The stored time is when the line was read, not logData.date. Notify
                             // records pass false,true and report records pass true,false; that
                             // pair is the only difference between the two kinds in this class.
-                            syslogLines.setLine(new FstaffUtil.SyslogData(leaConfData.host, now, text, false, true));
+                            syslogLines.setLine(new FstaffUtil.SyslogData(leaConfData.host, now, line, false, true));
                         }
 					}
 				}
@@ -1013,7 +1013,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 
 			System.Text.Encoding inputEncoding = FstaffUtil.FstaffUtil.getLeaInputEncoding(syslogServiceData.getOptionData());
 
-			string text = "";
+			string line = "";
 			System.IO.FileStream fileStream = null;
 			System.IO.StreamReader streamReader = null;
 			try
@@ -1021,16 +1021,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog
 				fileStream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
 				streamReader = new System.IO.StreamReader(fileStream, inputEncoding);
 				// No time window applies here. Every non-blank line is queued.
-				while ((text = streamReader.ReadLine()) != null)
+				while ((line = streamReader.ReadLine()) != null)
 				{
-					if (0 == text.Trim().Length)
+					if (0 == line.Trim().Length)
 					{
 						continue;
 					}
 
 					//送信レコードとしてメモリ格納
 					string now = FstaffUtil.FstaffUtil.getCommonDateTimeNow("yyyy/MM/dd HH:mm:ss");
-					syslogLines.setLine(new FstaffUtil.SyslogData(leaConfData.host, now, text, true, false));
+					syslogLines.setLine(new FstaffUtil.SyslogData(leaConfData.host, now, line, true, false));
 				}
 			}
 			catch (System.Exception)
