@@ -33,10 +33,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             decimal         reqSucc             = 0;
             // Passed unchanged to wawa4 as its last argument in every branch.
             int             inTop               = 10;
-            uint            cntType2            = cntType;
 
             // 経由数
-            var viaAll_   = data.Where(x => x.cntType == cntType2 && x.atkStatus == atkStatus && x.direc == direc)
+            var viaAll_   = data.Where(x => x.cntType == cntType && x.atkStatus == atkStatus && x.direc == direc)
                 .Select(x => new { name = x.src, dest = x.dst, cnt = x.conCnt });
 
             // viaCnt_ and viaBnd_ are computed over the selected rows, but nothing below reads them.
@@ -45,12 +44,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             Int64 viaBnd_ = (Int64)viaAll_.Sum(x => (Int64)x.cnt);
 
             // Branch 0 groups by name. It keeps only the selected rows, sorted by src.
-            if (cntType2 == 0)
+            if (cntType == 0)
             {   // 攻撃元IP
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
                 // The filtered rows are copied into a concrete list so that the two grouping
                 // queries below run over a fixed set instead of re-filtering the caller's data.
-                foreach (SecurityAtkVirReportCD       row in data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
+                foreach (SecurityAtkVirReportCD       row in data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc)
                                                                .OrderBy(result => result.src))
                 {
                     dataList_.Add(row);
@@ -59,7 +58,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // queries below repeat the same filter and remove nothing more.
                 data = dataList_;
                 /////////////////////////////攻撃元IP別
-                var topRanking_ = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
+                var topRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc)
                                       .GroupBy(result => result.name)
                                       .OrderByDescending(result => result.LongCount())
                                       .ThenBy(result => result.Key)
@@ -68,7 +67,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 ///////////////////////////////////////
 
                 ////////////////////////攻撃元IP別
-                var allRanking_ = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
+                var allRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc)
                                       .GroupBy(result => result.name)
                                       .OrderByDescending(result => result.LongCount())
                                       .ThenBy(result => result.Key)
@@ -84,57 +83,57 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 // Groups come out in the same order as the top ranking: most events first, ties
                 // broken by key. Dictionary.Add throws on a duplicate key, but GroupBy yields each
                 // key only once. A null key, however, would throw here.
-                foreach (var fdgsergergreg in allRanking_)
+                foreach (var row in allRanking_)
                 {
                     // bndAll is the sum of conCnt, each cast to int. Summing int values is checked
                     // in LINQ, so a group whose total passes int.MaxValue throws
                     // OverflowException.
-                    CountBandDataReport   srhsyjtghsrhsrg = new CountBandDataReport((UInt64)fdgsergergreg.cntAll, (decimal)fdgsergergreg.bndAll);
-                    counts.Add(fdgsergergreg.name, srhsyjtghsrhsrg);
+                    CountBandDataReport   cnt = new CountBandDataReport((UInt64)row.cntAll, (decimal)row.bndAll);
+                    counts.Add(row.name, cnt);
 
-                    reqAll  += (UInt64)fdgsergergreg.cntAll;
-                    reqSucc += (decimal)fdgsergergreg.bndAll;
+                    reqAll  += (UInt64)row.cntAll;
+                    reqSucc += (decimal)row.bndAll;
                 }
 
                 List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
                 // The outer list holds one group per ranked entry, at most `top` of them. The
                 // inner list holds that group's detail rows, in the src order they were grouped
                 // from.
-                foreach (var SDFDSDSFSDSD in topRanking_)
+                foreach (var rankGroup in topRanking_)
                 {
-                    List<ProtocolGroupForTable>  srhjsfhushhgrjs = new List<ProtocolGroupForTable>();
-                    foreach (var sfdgfgerh in SDFDSDSFSDSD.f)
+                    List<ProtocolGroupForTable>  rankProtocol = new List<ProtocolGroupForTable>();
+                    foreach (var protocol in rankGroup.f)
                     {
-                        ProtocolGroupForTable fgfh = new ProtocolGroupForTable();
+                        ProtocolGroupForTable table = new ProtocolGroupForTable();
                         // name1 is the grouping key, the record name, and name2 is src; wawa4
                         // looks the group total up by name1.
-                        fgfh.name1 = sfdgfgerh.name;
-                        fgfh.name2 = sfdgfgerh.src;
-                        fgfh.cnt1  = sfdgfgerh.conCnt;
+                        table.name1 = protocol.name;
+                        table.name2 = protocol.src;
+                        table.cnt1  = protocol.conCnt;
 
-                        srhjsfhushhgrjs.Add(fgfh);
+                        rankProtocol.Add(table);
                     }
-                    rankProtocols.Add(srhjsfhushhgrjs);
+                    rankProtocols.Add(rankProtocol);
                 }
                 // Both the full counts and the top groups go to wawa4. Percentages or totals it
                 // derives from reqAll therefore cover every group, not just the ones shown.
                 protocols = wawa4(rankProtocols, counts, reqAll, reqSucc, ReportCreateUtil.DATA_UNIT.Count,top, inTop);
             }
-            else if (cntType2 == 1)
+            else if (cntType == 1)
             {   // ウイルス別
                 // Branch 1 groups by source address over the selected rows sorted by name, such
                 // as a virus name.
-                var listAll6 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
+                var sortedRows = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc)
                     .OrderBy(result => result.name);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
-                foreach (SecurityAtkVirReportCD row in listAll6)
+                foreach (SecurityAtkVirReportCD row in sortedRows)
                 {
                     dataList_.Add(row);
                 }
                 data = dataList_;
 
                 ////////////////////////ウイルス別
-                var ssdfsdf14 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
+                var topRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc)
                                     .GroupBy(result => result.src)
                                     .OrderByDescending(result => result.LongCount())
                                     .ThenBy(result => result.Key)
@@ -143,7 +142,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 /////////////////////////////////////
 
                 /////////////////////////////ウイルス別
-                var sdfsdf15 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
+                var allRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc)
                                    .GroupBy(result => result.src)
                                    .OrderByDescending(result => result.LongCount())
                                    .ThenBy(result => result.Key)
@@ -157,20 +156,20 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
                 // Same rules as branch 0: one dictionary entry per name, a null name throws, and
                 // int overflow in the sum throws.
-                foreach (var rowww in sdfsdf15)
+                foreach (var row in allRanking_)
                 {
-                    CountBandDataReport cnt = new CountBandDataReport((UInt64)rowww.cntAll, (decimal)rowww.bndAll);
-                    counts.Add(rowww.name, cnt);
+                    CountBandDataReport cnt = new CountBandDataReport((UInt64)row.cntAll, (decimal)row.bndAll);
+                    counts.Add(row.name, cnt);
 
-                    reqAll  += (UInt64)rowww.cntAll;
-                    reqSucc += (decimal)rowww.bndAll;
+                    reqAll  += (UInt64)row.cntAll;
+                    reqSucc += (decimal)row.bndAll;
                 }
 
                 List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
-                foreach (var sddsfad in ssdfsdf14)
+                foreach (var rankGroup in topRanking_)
                 {
                     List<ProtocolGroupForTable> rankProtocol = new List<ProtocolGroupForTable>();
-                    foreach (var protocol in sddsfad.f)
+                    foreach (var protocol in rankGroup.f)
                     {
                         ProtocolGroupForTable table = new ProtocolGroupForTable();
                         // Here the key, src, goes into name1, and name goes into name2.
@@ -184,26 +183,26 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
                 protocols = wawa4(rankProtocols, counts, reqAll, reqSucc, ReportCreateUtil.DATA_UNIT.Count, top, inTop);
             }
-            else if (cntType2 == 2)
+            else if (cntType == 2)
             {   // 攻撃先IP
                 // Branch 2 groups by name over the selected rows, sorted by name.
-                var listAll7 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
+                var sortedRows = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc)
                     .OrderBy(result => result.name);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
-                foreach (SecurityAtkVirReportCD row in listAll7)
+                foreach (SecurityAtkVirReportCD row in sortedRows)
                 {
                     dataList_.Add(row);
                 }
                 data = dataList_;
 
                 //////////////////////送信先IP別
-                var ssdfsdf17 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.name).
+                var topRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.name).
                             OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                             Select(result => new { f = result }).Take(top);
                 ///////////////////////////////////
 
                 ///////////////////////////送信先IP別
-                var sdfsdf16 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.name).
+                var allRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.name).
                                 OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                                 Select(result => new
                 {
@@ -214,20 +213,20 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 ///////////////////////////////////////
                 Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
                 // Same accumulation as the branches above. A null dst key throws in Add.
-                foreach (var wadasasad in sdfsdf16)
+                foreach (var row in allRanking_)
                 {
-                    CountBandDataReport cnt = new CountBandDataReport((UInt64)wadasasad.cntAll, (decimal)wadasasad.bndAll);
-                    counts.Add(wadasasad.name, cnt);
+                    CountBandDataReport cnt = new CountBandDataReport((UInt64)row.cntAll, (decimal)row.bndAll);
+                    counts.Add(row.name, cnt);
 
-                    reqAll  += (UInt64)wadasasad.cntAll;
-                    reqSucc += (decimal)wadasasad.bndAll;
+                    reqAll  += (UInt64)row.cntAll;
+                    reqSucc += (decimal)row.bndAll;
                 }
 
                 List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
-                foreach (var sddsfad in ssdfsdf17)
+                foreach (var rankGroup in topRanking_)
                 {
                     List<ProtocolGroupForTable> rankProtocol = new List<ProtocolGroupForTable>();
-                    foreach (var protocol in sddsfad.f)
+                    foreach (var protocol in rankGroup.f)
                     {
                         ProtocolGroupForTable table = new ProtocolGroupForTable();
                         // name1 is the key, the record name, and name2 is dst.
@@ -241,27 +240,27 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
                 protocols = wawa4(rankProtocols, counts, reqAll, reqSucc, ReportCreateUtil.DATA_UNIT.Count, top, inTop);
             }
-            else if (cntType2 == 3)
+            else if (cntType == 3)
             {   // IP/VIRUS
                 // Branch 3 keeps only the selected rows, sorted by name, and groups them by
                 // destination address.
-                var listAll8 = data.Where(x => x.cntType == cntType2 && x.atkStatus == atkStatus && x.direc == direc)
+                var sortedRows = data.Where(x => x.cntType == cntType && x.atkStatus == atkStatus && x.direc == direc)
                                    .OrderBy(x => x.name);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
-                foreach (SecurityAtkVirReportCD row in listAll8)
+                foreach (SecurityAtkVirReportCD row in sortedRows)
                 {
                     dataList_.Add(row);
                 }
                 data = dataList_;
 
                 ///////////////////////送信先IP別
-                var ssdfsdf18 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
+                var topRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
                             OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                             Select(result => new { f = result }).Take(top);
                 //////////////////////////////////
 
                 /////////////////////////送信先IP別
-                var sdfsdf19 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
+                var allRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
                                 OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                                 Select(result => new
                                 {
@@ -273,7 +272,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
                 // Over an empty data list this loop does not run, and reqAll and reqSucc are
                 // passed as 0.
-                foreach (var row in sdfsdf19)
+                foreach (var row in allRanking_)
                 {
                     CountBandDataReport cnt = new CountBandDataReport((UInt64)row.cntAll, (decimal)row.bndAll);
                     counts.Add(row.name, cnt);
@@ -283,10 +282,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
-                foreach (var ss in ssdfsdf18)
+                foreach (var rankGroup in topRanking_)
                 {
                     List<ProtocolGroupForTable> rankProtocol = new List<ProtocolGroupForTable>();
-                    foreach (var protocol in ss.f)
+                    foreach (var protocol in rankGroup.f)
                     {
                         ProtocolGroupForTable table = new ProtocolGroupForTable();
                         // name1 is the key dst and name2 is the record name.
@@ -300,20 +299,20 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
                 protocols = wawa4(rankProtocols, counts, reqAll, reqSucc, ReportCreateUtil.DATA_UNIT.Count, top, inTop);
             }
-            else if (cntType2 == 4)
+            else if (cntType == 4)
             { // IP/VIRUS
                 // Branch 4 groups by source address over the selected rows sorted by src.
-                var listAll9 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
+                var sortedRows = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc)
                                    .OrderBy(result => result.src);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
-                foreach (SecurityAtkVirReportCD row in listAll9)
+                foreach (SecurityAtkVirReportCD row in sortedRows)
                 {
                     dataList_.Add(row);
                 }
                 data = dataList_;
 
                 //////////////////////////送信元IP別
-                var ssdfsdf20 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
+                var topRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc)
                                     .GroupBy(result => result.src)
                                     .OrderByDescending(result => result.LongCount())
                                     .ThenBy(result => result.Key)
@@ -322,7 +321,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 ///////////////////////////////////////
 
                 //////////////////////////送信元IP別
-                var sdfsdf21 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
+                var allRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc)
                                    .GroupBy(result => result.src)
                                    .OrderByDescending(result => result.LongCount())
                                    .ThenBy(result => result.Key)
@@ -335,20 +334,20 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 ////////////////////////////////////
                 Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
                 // One entry per src. Each entry's count and conCnt sum also feed the grand totals.
-                foreach (var wadwadw in sdfsdf21)
+                foreach (var row in allRanking_)
                 {
-                    CountBandDataReport cnt = new CountBandDataReport((UInt64)wadwadw.cntAll, (decimal)wadwadw.bndAll);
-                    counts.Add(wadwadw.name, cnt);
+                    CountBandDataReport cnt = new CountBandDataReport((UInt64)row.cntAll, (decimal)row.bndAll);
+                    counts.Add(row.name, cnt);
 
-                    reqAll  += (UInt64)wadwadw.cntAll;
-                    reqSucc += (decimal)wadwadw.bndAll;
+                    reqAll  += (UInt64)row.cntAll;
+                    reqSucc += (decimal)row.bndAll;
                 }
 
                 List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
-                foreach (var ssdwaf in ssdfsdf20)
+                foreach (var rankGroup in topRanking_)
                 {
                     List<ProtocolGroupForTable> rankProtocol= new List<ProtocolGroupForTable>();
-                    foreach (var protocol in ssdwaf.f)
+                    foreach (var protocol in rankGroup.f)
                     {
                         ProtocolGroupForTable table = new ProtocolGroupForTable();
                         // name1 is the key src and name2 is dst. This branch uses no record name.
@@ -366,23 +365,23 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             { // VIRUS/IP
                 // Any cntType above 4 lands here. It groups the selected rows by destination
                 // address, sorted by dst.
-                var listAll10 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc)
+                var sortedRows = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc)
                                     .OrderBy(result => result.dst);
                 List<SecurityAtkVirReportCD> dataList_ = new List<SecurityAtkVirReportCD>();
-                foreach (SecurityAtkVirReportCD row in listAll10)
+                foreach (SecurityAtkVirReportCD row in sortedRows)
                 {
                     dataList_.Add(row);
                 }
                 data = dataList_;
 
                 ///////////////////////////送信先IP別
-                var ssdfsdf22 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
+                var topRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
                             OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                             Select(result => new { f = result }).Take(top);
                 ///////////////////////////////////
 
                 ///////////////////////////送信先IP別
-                var sdfsdf23 = data.Where(result => result.cntType == cntType2 && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
+                var allRanking_ = data.Where(result => result.cntType == cntType && result.atkStatus == atkStatus && result.direc == direc).GroupBy(result => result.dst).
                                 OrderByDescending(result => result.LongCount()).ThenBy(result => result.Key).
                                 Select(result => new
                                 {
@@ -393,7 +392,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 ////////////////////////////////////
                 Dictionary<string, CountBandDataReport> counts = new Dictionary<string, CountBandDataReport>();
                 // One entry per dst, and a null dst throws in Add.
-                foreach (var row in sdfsdf23)
+                foreach (var row in allRanking_)
                 {
                     CountBandDataReport cnt = new CountBandDataReport((UInt64)row.cntAll, (decimal)row.bndAll);
                     counts.Add(row.name, cnt);
@@ -403,10 +402,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 List<List<ProtocolGroupForTable>>  rankProtocols = new List<List<ProtocolGroupForTable>>();
-                foreach (var ss in ssdfsdf22)
+                foreach (var rankGroup in topRanking_)
                 {
                     List<ProtocolGroupForTable> rankProtocol = new List<ProtocolGroupForTable>();
-                    foreach (var protocol in ss.f)
+                    foreach (var protocol in rankGroup.f)
                     {
                         ProtocolGroupForTable table = new ProtocolGroupForTable();
                         // name1 is the key dst and name2 is src.
