@@ -81,7 +81,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalData.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
 
                 foreach (var datum in dataList)
                 {
@@ -105,13 +105,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         tmp.Add(appDat);
                     }
 
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                 }
 
                 bool isCategory = true;
                 // The tenth argument is false here and true for tables 3, 6, 9, 12, 15 and 18,
                 // which are the tables ordered by name instead of by rank.
-                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isCategory, tableNum);
+                ret = wa5kiLst(rankGroups, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isCategory, tableNum);
             }
             // ネットワーク別アプリケーション
             else if (tableNum == 2)
@@ -156,7 +156,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalData.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
 
                 foreach (var datum in dataList)
                 {
@@ -183,11 +183,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         }
                     }
 
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                 }
 
                 bool isCategory = true;
-                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isCategory, tableNum);
+                ret = wa5kiLst(rankGroups, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isCategory, tableNum);
             }
             // アプリケーション別通信元
             else if (tableNum == 3)
@@ -223,7 +223,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalData.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
 
                 foreach (var datum in dataList)
                 {
@@ -248,11 +248,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         }
                     }
 
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                 }
 
                 bool isTarget = true;
-                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget, tableNum);
+                ret = wa5kiLst(rankGroups, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget, tableNum);
             }
             // カテゴリ・アプリケーション
             else if (tableNum == 4)
@@ -362,8 +362,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                 }
 
-                List<List<ApplicationForTable>> hoge = new List<List<ApplicationForTable>>();
-                List<List<List<ApplicationForTable>>> ddd = new List<List<List<ApplicationForTable>>>();
+                List<List<ApplicationForTable>> section = new List<List<ApplicationForTable>>();
+                List<List<List<ApplicationForTable>>> sections = new List<List<List<ApplicationForTable>>>();
 
                 // Section change detection. A new inner list starts whenever name1 or risk differs
                 // from the previous row. The empty-string start value means the first row never
@@ -381,11 +381,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // change of key drops it and replaces it with a new list.
                         if (cateName != "")
                         {
-                            ddd.Add(hoge);
+                            sections.Add(section);
                         }
                         cateName = item.name1;
                         riskName = item.risk;
-                        hoge = new List<List<ApplicationForTable>>();
+                        section = new List<List<ApplicationForTable>>();
                     }
 
                     // Source rows for this application come from records with cntType == 1, ranked by
@@ -433,20 +433,20 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         tmp.Add(appDat);
                     }
-                    hoge.Add(tmp);
+                    section.Add(tmp);
                 }
 
                 // The last section is flushed after the loop because flushing only happens when
-                // the key changes. For empty input hoge is empty and nothing is added.
-                if (hoge.Count() > 0)
+                // the key changes. For empty input section is empty and nothing is added.
+                if (section.Count() > 0)
                 {
-                    ddd.Add(hoge);
+                    sections.Add(section);
                 }
 
                 bool isTarget = true;
                 // wa5kiLstLst takes the header rows (ard2) and the nested sections as separate
                 // arguments. The fourth argument is true for every nested table.
-                ret = wa5kiLstLst(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget);
+                ret = wa5kiLstLst(ard2, sections, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget);
             }
             else if (tableNum == 5)
             {
@@ -539,8 +539,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                 }
 
-                List<List<ApplicationForTable>> hoge = new List<List<ApplicationForTable>>();
-                List<List<List<ApplicationForTable>>> ddd = new List<List<List<ApplicationForTable>>>();
+                List<List<ApplicationForTable>> section = new List<List<ApplicationForTable>>();
+                List<List<List<ApplicationForTable>>> sections = new List<List<List<ApplicationForTable>>>();
 
                 string cateName = "";
                 string riskName = "";
@@ -551,11 +551,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         if (cateName != "")
                         {
-                            ddd.Add(hoge);
+                            sections.Add(section);
                         }
                         cateName = item.name1;
                         riskName = item.risk;
-                        hoge = new List<List<ApplicationForTable>>();
+                        section = new List<List<ApplicationForTable>>();
                     }
 
                     // Source records here are cntType == 0, unlike cntType == 1 in table 4. Each is
@@ -600,16 +600,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         tmp.Add(appDat);
                     }
-                    hoge.Add(tmp);
+                    section.Add(tmp);
                 }
 
-                if (hoge.Count() > 0)
+                if (section.Count() > 0)
                 {
-                    ddd.Add(hoge);
+                    sections.Add(section);
                 }
 
                 bool isTarget = true;
-                ret = wa5kiLstLst(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget);
+                ret = wa5kiLstLst(ard2, sections, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget);
             }
             // ネットワーク別カテゴリ・アプリケーション
             else if (tableNum == 6)
@@ -691,8 +691,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                 }
 
-                List<List<ApplicationForTable>> hoge = new List<List<ApplicationForTable>>();
-                List<List<List<ApplicationForTable>>> ddd = new List<List<List<ApplicationForTable>>>();
+                List<List<ApplicationForTable>> section = new List<List<ApplicationForTable>>();
+                List<List<List<ApplicationForTable>>> sections = new List<List<List<ApplicationForTable>>>();
 
                 string name1 = "";
                 string risk = "";
@@ -703,11 +703,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         if (name1 != "")
                         {
-                            ddd.Add(hoge);
+                            sections.Add(section);
                         }
                         name1 = item.name1;
                         risk = item.risk;
-                        hoge = new List<List<ApplicationForTable>>();
+                        section = new List<List<ApplicationForTable>>();
                     }
                     // Source rows are sorted by appName, category, src and risk rather than by a
                     // count, then cut to inTop. The first appName sort has no effect because the
@@ -742,16 +742,16 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         tmp.Add(appDat);
                     }
-                    hoge.Add(tmp);
+                    section.Add(tmp);
                 }
 
-                if (hoge.Count() > 0)
+                if (section.Count() > 0)
                 {
-                    ddd.Add(hoge);
+                    sections.Add(section);
                 }
 
                 bool isTarget = true;
-                ret = wa5kiLstLst(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget);
+                ret = wa5kiLstLst(ard2, sections, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget);
             }
             else if (tableNum == 7)
             {
@@ -816,7 +816,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalCate.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
                 foreach (var datum in dataList)
                 {
                     List<ApplicationForTable> tmp = new List<ApplicationForTable>();
@@ -835,11 +835,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         tmp.Add(appDat);
                     }
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                 }
 
                 bool isTarget = false;
-                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget, tableNum);
+                ret = wa5kiLst(rankGroups, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget, tableNum);
             }
             // カテゴリ別アプリケーション
             else if (tableNum == 8)
@@ -902,7 +902,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalCate.bndAll;
                 }
                 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
                 foreach (var datum in dataList)
                 {
                     List<ApplicationForTable> tmp = new List<ApplicationForTable>();
@@ -919,11 +919,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         tmp.Add(appDat);
                     }
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                 }
 
                 bool isTarget = false;
-                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget, tableNum);
+                ret = wa5kiLst(rankGroups, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false, isTarget, tableNum);
             }
             // ネットワーク別カテゴリ別アプリケーション
             else if (tableNum == 9)
@@ -978,7 +978,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalCate.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
                 foreach (var datum in dataList)
                 {
                     List<ApplicationForTable> tmp = new List<ApplicationForTable>();
@@ -995,13 +995,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         tmp.Add(appDat);
                     }
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                 }
 
                 bool isTarget = false;
                 // inTop is passed as 0 here, while every other call passes 10, and the tenth
                 // argument is true.
-                ret = wa5kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, 0, true, isTarget, tableNum);
+                ret = wa5kiLst(rankGroups, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, 0, true, isTarget, tableNum);
             }
             // TCPポート
             else if (tableNum == 10)
@@ -1075,7 +1075,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalData.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
 
                 int i = 0;
                 foreach (var datum in dataList)
@@ -1092,11 +1092,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     appDat.risk = "";
 
                     tmp.Add(appDat);
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                     i++;
                 }
 
-                ret = wa6kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(rankGroups, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             // UDPポート
             else if (tableNum == 11)
@@ -1147,7 +1147,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalData.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
 
                 int i = 0;
                 foreach (var datum in dataList)
@@ -1163,11 +1163,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     appDat.risk = "";
 
                     tmp.Add(appDat);
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                     i++;
                 }
 
-                ret = wa6kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(rankGroups, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             // 通信元
             else if (tableNum == 12)
@@ -1209,7 +1209,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalData.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
 
                 int i = 0;
                 foreach (var datum in dataList)
@@ -1225,11 +1225,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     appDat.risk = "";
 
                     tmp.Add(appDat);
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                     i++;
                 }
 
-                ret = wa6kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, true);
+                ret = wa6kiLst(rankGroups, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, true);
             }
             else if (tableNum == 13)
             {
@@ -1285,7 +1285,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalData.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
                 foreach (var datum in dataList)
                 {
                     List<ApplicationForTable> tmp = new List<ApplicationForTable>();
@@ -1304,12 +1304,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         tmp.Add(appDat);
                     }
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                 }
 
                 // The third argument is true for the grouped source tables 13, 14, 15 and 17, and
                 // false for the tables that have one row per group.
-                ret = wa6kiLst(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(rankGroups, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             else if (tableNum == 14)
             {
@@ -1370,7 +1370,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalData.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
                 foreach (var datum in dataList)
                 {
                     List<ApplicationForTable> tmp = new List<ApplicationForTable>();
@@ -1387,10 +1387,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         tmp.Add(appDat);
                     }
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                 }
 
-                ret = wa6kiLst(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(rankGroups, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             else if (tableNum == 15)
             {
@@ -1441,7 +1441,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalData.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
                 foreach (var datum in dataList)
                 {
                     List<ApplicationForTable> tmp = new List<ApplicationForTable>();
@@ -1458,10 +1458,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         tmp.Add(appDat);
                     }
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                 }
 
-                ret = wa6kiLst(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true);
+                ret = wa6kiLst(rankGroups, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true);
             }
             else if (tableNum == 16)
             {
@@ -1529,7 +1529,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalData.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
 
                 int i = 0;
                 foreach (var datum in dataList)
@@ -1545,11 +1545,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     appDat.risk = "";
 
                     tmp.Add(appDat);
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                     i++;
                 }
 
-                ret = wa6kiLst(ddd, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(rankGroups, numCntBandData, false, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             // 宛先アプリケーション
             else if (tableNum == 17)
@@ -1606,7 +1606,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     conBnd += totalData.bndAll;
                 }
 
-                List<List<ApplicationForTable>> ddd = new List<List<ApplicationForTable>>();
+                List<List<ApplicationForTable>> rankGroups = new List<List<ApplicationForTable>>();
                 foreach (var datum in dataList)
                 {
                     List<ApplicationForTable> tmp = new List<ApplicationForTable>();
@@ -1623,10 +1623,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         tmp.Add(appDat);
                     }
-                    ddd.Add(tmp);
+                    rankGroups.Add(tmp);
                 }
 
-                ret = wa6kiLst(ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
+                ret = wa6kiLst(rankGroups, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, false);
             }
             // ネットワーク別宛先
             else if (tableNum == 18)
@@ -1720,8 +1720,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                 }
 
-                List<List<ApplicationForTable>> hoge = new List<List<ApplicationForTable>>();
-                List<List<List<ApplicationForTable>>> ddd = new List<List<List<ApplicationForTable>>>();
+                List<List<ApplicationForTable>> section = new List<List<ApplicationForTable>>();
+                List<List<List<ApplicationForTable>>> sections = new List<List<List<ApplicationForTable>>>();
 
                 string name1 = "";
 
@@ -1733,10 +1733,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         if (name1 != "")
                         {
-                            ddd.Add(hoge);
+                            sections.Add(section);
                         }
                         name1 = item.name1;
-                        hoge = new List<List<ApplicationForTable>>();
+                        section = new List<List<ApplicationForTable>>();
                     }
                     // The && binds only inside the else arm. Type == 3 records match by appName
                     // alone. Other records must match risk and have a non-empty src. Rows are not
@@ -1771,18 +1771,18 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                         tmp.Add(appDat);
                     }
-                    hoge.Add(tmp);
+                    section.Add(tmp);
                 }
 
-                if (hoge.Count() > 0)
+                if (section.Count() > 0)
                 {
-                    ddd.Add(hoge);
+                    sections.Add(section);
                 }
 
                 bool isTarget = true;
                 // wa6kiLstLst receives the section headers, the nested rows, and the per-record
                 // totals.
-                ret = wa6kiLstLst(ard2, ddd, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget);
+                ret = wa6kiLstLst(ard2, sections, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget);
             }
 
             return ret;
