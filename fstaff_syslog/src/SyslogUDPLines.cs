@@ -56,15 +56,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_syslog {
                 char[] trimTarget = {'\0', '\r', '\n'};
                 while (true) {
                     byte[] source = udpClient.Receive(ref remoteEP);
-                    string hoge = encoding.GetString(source);
-                    hoge = hoge.TrimEnd(trimTarget);
+                    string message = encoding.GetString(source);
+                    message = message.TrimEnd(trimTarget);
 
                     string nowTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", culture);
                     sBuilder.Append(nowTime);
                     sBuilder.Append(tab);
                     sBuilder.Append(remoteEP.Address.ToString());
                     sBuilder.Append(tab);
-                    sBuilder.Append(hoge);
+                    sBuilder.Append(message);
                     sBuilder.Append("\r\n");
                     try {
                         this.rwLockForIsMainSB.AcquireWriterLock(-1);
