@@ -58,7 +58,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 // overall total for this traffic direction.
                                 if (calcWk.secAtkScrDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkScrSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkScrDict[logData.direction]);
+                                    secAtkScrSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkScrDict[logData.direction]);
                                 }
                             }
 
@@ -72,7 +72,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkScrDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secSrcAtkScr.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkScrDict[logData.direction]);
+                                    secSrcAtkScr.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkScrDict[logData.direction]);
                                 }
                             }
 
@@ -83,7 +83,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkScrDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkScrDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkScrDict[logData.direction]);
+                                    secAtkScrDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkScrDict[logData.direction]);
                                 }
                             }
 
@@ -94,7 +94,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkScrDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secDstAtkScr.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkScrDict[logData.direction]);
+                                    secDstAtkScr.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkScrDict[logData.direction]);
                                 }
                             }
 
@@ -108,7 +108,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkScrDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkScrSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkScrDict[logData.direction]);
+                                    secAtkScrSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkScrDict[logData.direction]);
                                 }
                             }
                             
@@ -120,7 +120,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkScrDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkScrDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkScrDict[logData.direction]);
+                                    secAtkScrDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkScrDict[logData.direction]);
                                 }
                             }
                             
@@ -139,7 +139,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDepDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkDepSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkDepDict[logData.direction]);
+                                    secAtkDepSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkDepDict[logData.direction]);
                                 }
                             }
 
@@ -150,7 +150,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDepDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secSrcAtkDep.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDepDict[logData.direction]);
+                                    secSrcAtkDep.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkDepDict[logData.direction]);
                                 }
                             }
 
@@ -161,7 +161,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDepDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkDepDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkDepDict[logData.direction]);
+                                    secAtkDepDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkDepDict[logData.direction]);
                                 }
                             }
 
@@ -172,7 +172,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDepDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secDstAtkDep.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDepDict[logData.direction]);
+                                    secDstAtkDep.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkDepDict[logData.direction]);
                                 }
                             }
                             
@@ -183,7 +183,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDepDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkDepSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDepDict[logData.direction]);
+                                    secAtkDepSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkDepDict[logData.direction]);
                                 }
                             }
                             
@@ -194,7 +194,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDepDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkDepDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDepDict[logData.direction]);
+                                    secAtkDepDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkDepDict[logData.direction]);
                                 }
                             }
                         }
@@ -217,7 +217,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                    secAtkSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkDict[logData.direction]);
                                 }
                             }
 
@@ -228,7 +228,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secSrcAtk.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                    secSrcAtk.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkDict[logData.direction]);
                                 }
                             }
 
@@ -239,7 +239,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                    secAtkDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkDict[logData.direction]);
                                 }
                             }
 
@@ -250,7 +250,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secDstAtk.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                    secDstAtk.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkDict[logData.direction]);
                                 }
                             }
 
@@ -261,7 +261,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                    secAtkSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkDict[logData.direction]);
                                 }
                             }
                             
@@ -272,7 +272,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 
                                 if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                                 {
-                                    secAtkDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                    secAtkDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkDict[logData.direction]);
                                 }
                             }
                             
@@ -289,7 +289,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                             if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                             {
-                                secAtkSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                secAtkSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkDict[logData.direction]);
                             }
                         }
 
@@ -300,7 +300,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                             if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                             {
-                                secSrcAtk.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                secSrcAtk.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkDict[logData.direction]);
                             }
                         }
 
@@ -311,7 +311,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                             if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                             {
-                                secAtkDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                secAtkDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkDict[logData.direction]);
                             }
                         }
 
@@ -322,7 +322,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                             if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                             {
-                                secDstAtk.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                secDstAtk.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkDict[logData.direction]);
                             }
                         }
 
@@ -333,7 +333,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                             if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                             {
-                                secAtkSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                secAtkSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkDict[logData.direction]);
                             }
                         }
 
@@ -344,7 +344,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                             if (calcWk.secAtkDict[logData.direction] != LogBaseData.DIRECTION.None)
                             {
-                                secAtkDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkDict[logData.direction]);
+                                secAtkDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkDict[logData.direction]);
                             }
                         }
                     }
@@ -367,7 +367,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secAtkIdsSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkIdsDict[logData.direction]);
+								secAtkIdsSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkIdsDict[logData.direction]);
 							}
 						}
 
@@ -378,7 +378,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secSrcAtkIds.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkIdsDict[logData.direction]);
+								secSrcAtkIds.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkIdsDict[logData.direction]);
 							}
 						}
 
@@ -389,7 +389,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secAtkIdsDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkIdsDict[logData.direction]);
+								secAtkIdsDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkIdsDict[logData.direction]);
 							}
 						}
 
@@ -400,7 +400,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secDstAtkIds.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkIdsDict[logData.direction]);
+								secDstAtkIds.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkIdsDict[logData.direction]);
 							}
 						}
 
@@ -411,7 +411,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secAtkIdsSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkIdsDict[logData.direction]);
+								secAtkIdsSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkIdsDict[logData.direction]);
 							}
 						}
 						//攻撃対象ＩＰ-攻撃元ＩＰ
@@ -421,7 +421,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secAtkIdsDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkIdsDict[logData.direction]);
+								secAtkIdsDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkIdsDict[logData.direction]);
 							}
 						}
 						
@@ -443,7 +443,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secAtkIpsSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkIpsDict[logData.direction]);
+								secAtkIpsSrc.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkIpsDict[logData.direction]);
 							}
 						}
 
@@ -454,7 +454,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secSrcAtkIps.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkIpsDict[logData.direction]);
+								secSrcAtkIps.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkIpsDict[logData.direction]);
 							}
 						}
 
@@ -465,7 +465,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secAtkIpsDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAtkIpsDict[logData.direction]);
+								secAtkIpsDst.data.calcKeyLimit(logData.attack, optionData.commonProtoLimit, logData, calcWk.secAtkIpsDict[logData.direction]);
 							}
 						}
 
@@ -476,7 +476,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secDstAtkIps.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkIpsDict[logData.direction]);
+								secDstAtkIps.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkIpsDict[logData.direction]);
 							}
 						}
 
@@ -487,7 +487,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secAtkIpsSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkIpsDict[logData.direction]);
+								secAtkIpsSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAtkIpsDict[logData.direction]);
 							}
 						}
 						//攻撃対象ＩＰ-攻撃元ＩＰ
@@ -497,7 +497,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 							if (calcWk.secAtkIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secAtkIpsDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAtkIpsDict[logData.direction]);
+								secAtkIpsDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secAtkIpsDict[logData.direction]);
 							}
 						}
 						
@@ -520,7 +520,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirSrc.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secVirDict[logData.direction]);
+							secVirSrc.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, calcWk.secVirDict[logData.direction]);
 						}
 					}
 
@@ -531,7 +531,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secSrcVir.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirDict[logData.direction]);
+							secSrcVir.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secVirDict[logData.direction]);
 						}
 					}
 
@@ -542,7 +542,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirDst.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secVirDict[logData.direction]);
+							secVirDst.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, calcWk.secVirDict[logData.direction]);
 						}
 					}
 
@@ -553,7 +553,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secDstVir.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirDict[logData.direction]);
+							secDstVir.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secVirDict[logData.direction]);
 						}
 					}
 
@@ -564,7 +564,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirDict[logData.direction]);
+							secVirSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secVirDict[logData.direction]);
 						}
 					}
 					//感染対象ＩＰ-感染元ＩＰ
@@ -574,7 +574,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirDict[logData.direction]);
+							secVirDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secVirDict[logData.direction]);
 						}
 					}
 				}
@@ -589,7 +589,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirIdsSrc.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secVirIdsDict[logData.direction]);
+							secVirIdsSrc.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, calcWk.secVirIdsDict[logData.direction]);
 						}
 					}
 
@@ -600,7 +600,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secSrcVirIds.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirIdsDict[logData.direction]);
+							secSrcVirIds.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secVirIdsDict[logData.direction]);
 						}
 					}
 
@@ -611,7 +611,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirIdsDst.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secVirIdsDict[logData.direction]);
+							secVirIdsDst.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, calcWk.secVirIdsDict[logData.direction]);
 						}
 					}
 
@@ -622,7 +622,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secDstVirIds.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirIdsDict[logData.direction]);
+							secDstVirIds.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secVirIdsDict[logData.direction]);
 						}
 					}
 
@@ -633,7 +633,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirIdsSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirIdsDict[logData.direction]);
+							secVirIdsSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secVirIdsDict[logData.direction]);
 						}
 					}
 					//感染対象ＩＰ-感染元ＩＰ
@@ -643,7 +643,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirIdsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirIdsDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirIdsDict[logData.direction]);
+							secVirIdsDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secVirIdsDict[logData.direction]);
 						}
 					}
 				}
@@ -658,7 +658,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					
 						if (calcWk.secVirIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirIpsSrc.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secVirIpsDict[logData.direction]);
+							secVirIpsSrc.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, calcWk.secVirIpsDict[logData.direction]);
 						}
 					}
 
@@ -669,7 +669,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					
 						if (calcWk.secVirIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secSrcVirIps.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirIpsDict[logData.direction]);
+							secSrcVirIps.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secVirIpsDict[logData.direction]);
 						}
 					}
 
@@ -680,7 +680,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					
 						if (calcWk.secVirIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirIpsDst.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secVirIpsDict[logData.direction]);
+							secVirIpsDst.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, calcWk.secVirIpsDict[logData.direction]);
 						}
 					}
 
@@ -691,7 +691,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						
 						if (calcWk.secVirIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secDstVirIps.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirIpsDict[logData.direction]);
+							secDstVirIps.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secVirIpsDict[logData.direction]);
 						}
 					}
 
@@ -702,7 +702,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					
 						if (calcWk.secVirIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirIpsSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirIpsDict[logData.direction]);
+							secVirIpsSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secVirIpsDict[logData.direction]);
 						}
 					}
 					//感染対象ＩＰ-感染元ＩＰ
@@ -712,7 +712,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					
 						if (calcWk.secVirIpsDict[logData.direction] != LogBaseData.DIRECTION.None)
 						{
-							secVirIpsDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirIpsDict[logData.direction]);
+							secVirIpsDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secVirIpsDict[logData.direction]);
 						}
 					}
 				}
@@ -786,7 +786,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						// Each list item is cast to PROTOCOL before the switch. The cast is not
 						// range-checked, so any value other than Con1 to Con6 simply matches no
 						// case.
-						LogBaseData.PROTOCOL protocolGroup = (LogBaseData.PROTOCOL)logData.protocolGroupList[i];
+						LogBaseData.PROTOCOL protocolGroup = logData.protocolGroupList[i];
                         switch (protocolGroup)
 						{
 							case LogBaseData.PROTOCOL.Con1:
@@ -801,7 +801,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon1Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon1SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon1Dict[logData.direction]);
+										secDenyCon1SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secDenyCon1Dict[logData.direction]);
 									}
 								}
 								break;
@@ -813,7 +813,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon2Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon2SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon2Dict[logData.direction]);
+										secDenyCon2SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secDenyCon2Dict[logData.direction]);
 									}
 								}
 								break;
@@ -825,7 +825,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon3Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon3SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon3Dict[logData.direction]);
+										secDenyCon3SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secDenyCon3Dict[logData.direction]);
 									}
 								}
 								break;
@@ -837,7 +837,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon4Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon4SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon4Dict[logData.direction]);
+										secDenyCon4SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secDenyCon4Dict[logData.direction]);
 									}
 								}
 								break;
@@ -849,7 +849,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon5Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon5SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon5Dict[logData.direction]);
+										secDenyCon5SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secDenyCon5Dict[logData.direction]);
 									}
 								}
 								break;
@@ -861,7 +861,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon6Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon6SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon6Dict[logData.direction]);
+										secDenyCon6SrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secDenyCon6Dict[logData.direction]);
 									}
 								}
 								break;
@@ -875,7 +875,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 				{
 					for (int i = 0; i < logData.protocolGroupList.Count; i++)
 					{
-						LogBaseData.PROTOCOL protocolGroup = (LogBaseData.PROTOCOL)logData.protocolGroupList[i];
+						LogBaseData.PROTOCOL protocolGroup = logData.protocolGroupList[i];
                         switch (protocolGroup)
 						{
 							case LogBaseData.PROTOCOL.Con1:
@@ -886,7 +886,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon1Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon1DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon1Dict[logData.direction]);
+										secDenyCon1DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secDenyCon1Dict[logData.direction]);
 									}
 								}
 								break;
@@ -898,7 +898,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon2Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon2DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon2Dict[logData.direction]);
+										secDenyCon2DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secDenyCon2Dict[logData.direction]);
 									}
 								}
 								break;
@@ -910,7 +910,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon3Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon3DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon3Dict[logData.direction]);
+										secDenyCon3DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secDenyCon3Dict[logData.direction]);
 									}
 								}
 								break;
@@ -922,7 +922,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon4Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon4DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon4Dict[logData.direction]);
+										secDenyCon4DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secDenyCon4Dict[logData.direction]);
 									}
 								}
 								break;
@@ -934,7 +934,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon5Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon5DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon5Dict[logData.direction]);
+										secDenyCon5DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secDenyCon5Dict[logData.direction]);
 									}
 								}
 								break;
@@ -946,7 +946,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 									if (calcWk.secDenyCon6Dict[logData.direction] != LogBaseData.DIRECTION.None)
 									{
-										secDenyCon6DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyCon6Dict[logData.direction]);
+										secDenyCon6DstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secDenyCon6Dict[logData.direction]);
 									}
 								}
 								break;
@@ -965,7 +965,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 					if (calcWk.secDenyConDict[logData.direction] != LogBaseData.DIRECTION.None)
 					{
-						secDenySrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyConDict[logData.direction]);
+						secDenySrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secDenyConDict[logData.direction]);
 					}
 				}
 				if ((firewallData.ucReportItemSecurityData.cbDnyCon_DstSrc) && calcWk.secDenyConDict.ContainsKey(logData.direction))
@@ -976,7 +976,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 					if (calcWk.secDenyConDict[logData.direction] != LogBaseData.DIRECTION.None)
 					{
-						secDenyDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secDenyConDict[logData.direction]);
+						secDenyDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secDenyConDict[logData.direction]);
 					}
 				}
 
@@ -990,7 +990,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 					if (calcWk.secProtoDict[logData.direction] != LogBaseData.DIRECTION.None)
 					{
-						secProtoSrc.data.calcKeyLimit(logData.protocol, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secProtoDict[logData.direction]);
+						secProtoSrc.data.calcKeyLimit(logData.protocol, optionData.commonProtoLimit, logData, calcWk.secProtoDict[logData.direction]);
 					}
 				}
 
@@ -1002,7 +1002,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 					if (calcWk.secProtoDict[logData.direction] != LogBaseData.DIRECTION.None)
 					{
-						secSrcProto.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secProtoDict[logData.direction]);
+						secSrcProto.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secProtoDict[logData.direction]);
 					}
 				}
 
@@ -1014,7 +1014,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 					if (calcWk.secProtoDict[logData.direction]!= LogBaseData.DIRECTION.None)
 					{
-						secProtoDst.data.calcKeyLimit(logData.protocol, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secProtoDict[logData.direction]);
+						secProtoDst.data.calcKeyLimit(logData.protocol, optionData.commonProtoLimit, logData, calcWk.secProtoDict[logData.direction]);
 					}
 				}
 
@@ -1026,7 +1026,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 					if (calcWk.secProtoDict[logData.direction] != LogBaseData.DIRECTION.None)
 					{
-						secDstProto.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secProtoDict[logData.direction]);
+						secDstProto.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secProtoDict[logData.direction]);
 					}
 				}
 
@@ -1038,7 +1038,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 					// direction is first converted by getFromDirection2. Only the virus lookups
 					// below use tmpDPoint; the tally calls themselves still receive logData and
 					// the mapped bucket.
-					LogBaseData.DIRECTION tmpDPoint = (LogBaseData.DIRECTION)ReportDataUtil.getFromDirection2(logData.direction);
+					LogBaseData.DIRECTION tmpDPoint = ReportDataUtil.getFromDirection2(logData.direction);
 
                     // Virus takes precedence over spam. An entry with both is counted only as a
                     // virus.
@@ -1059,7 +1059,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								
 								if (calcWk.secVirDict[tmpDPoint] != LogBaseData.DIRECTION.None)
 								{
-                                    secVirSrc.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secVirDict[tmpDPoint]);
+                                    secVirSrc.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, calcWk.secVirDict[tmpDPoint]);
 								}
 							}
 
@@ -1070,7 +1070,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								
 								if (calcWk.secVirDict[tmpDPoint] != LogBaseData.DIRECTION.None)
 								{
-									secSrcVir.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirDict[tmpDPoint]);
+									secSrcVir.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secVirDict[tmpDPoint]);
 								}
 							}
 
@@ -1081,7 +1081,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								
 								if (calcWk.secVirDict[tmpDPoint] != LogBaseData.DIRECTION.None)
 								{
-									secVirDst.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secVirDict[tmpDPoint]);
+									secVirDst.data.calcKeyLimit(logData.virus, optionData.commonProtoLimit, logData, calcWk.secVirDict[tmpDPoint]);
 								}
 							}
 
@@ -1092,7 +1092,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								
 								if (calcWk.secVirDict[tmpDPoint] != LogBaseData.DIRECTION.None)
 								{
-									secDstVir.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirDict[tmpDPoint]);
+									secDstVir.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secVirDict[tmpDPoint]);
 								}
 							}
 
@@ -1103,7 +1103,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								
 								if (calcWk.secVirDict[tmpDPoint] != LogBaseData.DIRECTION.None)
 								{
-									secVirSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirDict[tmpDPoint]);
+									secVirSrcDst.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secVirDict[tmpDPoint]);
 								}
 							}
 							//感染対象ＩＰ-感染元ＩＰ
@@ -1113,7 +1113,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 								
 								if (calcWk.secVirDict[tmpDPoint] != LogBaseData.DIRECTION.None)
 								{
-									secVirDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, (LogBaseData.DIRECTION)calcWk.secVirDict[tmpDPoint]);
+									secVirDstSrc.data.calc(ReportDataUtil.FIELD.dst, logData, optionData, calcWk.secVirDict[tmpDPoint]);
 								}
 							}
 						}
@@ -1222,7 +1222,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 							if (calcWk.secAppDict[logData.direction] != LogBaseData.DIRECTION.None)
 							{
-								secAppSrc.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppDict[logData.direction]);
+								secAppSrc.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppDict[logData.direction]);
 							}
 						}
 
@@ -1238,7 +1238,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 								if (calcWk.secAppRiskDict[logData.direction] != LogBaseData.DIRECTION.None)
 								{
-									secAppSrcRisk.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRiskDict[logData.direction]);
+									secAppSrcRisk.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRiskDict[logData.direction]);
 								}
 							}
 						}
@@ -1250,7 +1250,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 						{
 							// The cast to APPLICATION is not range-checked, so an unknown value
 							// simply matches no case.
-							LogBaseData.APPLICATION appGroup = (LogBaseData.APPLICATION)logData.appGroupList[i];
+							LogBaseData.APPLICATION appGroup = logData.appGroupList[i];
                             switch (appGroup)
 							{
 								case LogBaseData.APPLICATION.App1:
@@ -1264,7 +1264,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                if (calcWk.secApp1Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secAppSrc1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp1Dict[logData.direction]);
+                                            secAppSrc1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp1Dict[logData.direction]);
 						                }
 						            }
 
@@ -1277,7 +1277,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                    if (calcWk.secAppRisk1Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secAppSrcRisk1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk1Dict[logData.direction]);
+                                                secAppSrcRisk1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk1Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1291,7 +1291,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                if (calcWk.secApp2Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-											secAppSrc2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp2Dict[logData.direction]);
+											secAppSrc2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp2Dict[logData.direction]);
 						                }
 						            }
 
@@ -1304,7 +1304,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                    if (calcWk.secAppRisk2Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-												secAppSrcRisk2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk2Dict[logData.direction]);
+												secAppSrcRisk2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk2Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1318,7 +1318,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                if (calcWk.secApp3Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secAppSrc3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp3Dict[logData.direction]);
+                                            secAppSrc3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp3Dict[logData.direction]);
 						                }
 						            }
 
@@ -1331,7 +1331,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                    if (calcWk.secAppRisk3Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secAppSrcRisk3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk3Dict[logData.direction]);
+                                                secAppSrcRisk3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk3Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1345,7 +1345,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                if (calcWk.secApp4Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secAppSrc4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp4Dict[logData.direction]);
+                                            secAppSrc4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp4Dict[logData.direction]);
 						                }
 						            }
 
@@ -1358,7 +1358,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                    if (calcWk.secAppRisk4Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secAppSrcRisk4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk4Dict[logData.direction]);
+                                                secAppSrcRisk4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk4Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1372,7 +1372,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                if (calcWk.secApp5Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secAppSrc5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp5Dict[logData.direction]);
+                                            secAppSrc5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp5Dict[logData.direction]);
 						                }
 						            }
 
@@ -1385,7 +1385,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                    if (calcWk.secAppRisk5Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secAppSrcRisk5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk5Dict[logData.direction]);
+                                                secAppSrcRisk5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk5Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1399,7 +1399,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                if (calcWk.secApp6Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secAppSrc6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp6Dict[logData.direction]);
+                                            secAppSrc6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp6Dict[logData.direction]);
 						                }
 						            }
 
@@ -1412,7 +1412,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                    if (calcWk.secAppRisk6Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secAppSrcRisk6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk6Dict[logData.direction]);
+                                                secAppSrcRisk6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk6Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1426,7 +1426,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                if (calcWk.secApp7Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secAppSrc7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp7Dict[logData.direction]);
+                                            secAppSrc7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp7Dict[logData.direction]);
 						                }
 						            }
 
@@ -1439,7 +1439,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                    if (calcWk.secAppRisk7Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secAppSrcRisk7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk7Dict[logData.direction]);
+                                                secAppSrcRisk7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk7Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1453,7 +1453,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                if (calcWk.secApp8Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secAppSrc8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp8Dict[logData.direction]);
+                                            secAppSrc8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp8Dict[logData.direction]);
 						                }
 						            }
 
@@ -1466,7 +1466,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						                    if (calcWk.secAppRisk8Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secAppSrcRisk8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk8Dict[logData.direction]);
+                                                secAppSrcRisk8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk8Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1498,7 +1498,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 					        if (calcWk.secAppDict[logData.direction] != LogBaseData.DIRECTION.None)
 					        {
-					            secSrcApp.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAppDict[logData.direction]);
+					            secSrcApp.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAppDict[logData.direction]);
 					        }
 					    }
 
@@ -1512,14 +1512,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
 						        if (calcWk.secAppRiskDict[logData.direction] != LogBaseData.DIRECTION.None)
 						        {
-						            secSrcAppRisk.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAppRiskDict[logData.direction]);
+						            secSrcAppRisk.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAppRiskDict[logData.direction]);
 						        }
 						    }
 						}
 
 						for (int i = 0; i < logData.appGroupList.Count; i++)
 						{
-							LogBaseData.APPLICATION appGroup = (LogBaseData.APPLICATION)logData.appGroupList[i];
+							LogBaseData.APPLICATION appGroup = logData.appGroupList[i];
                             switch (appGroup)
 							{
                                 case LogBaseData.APPLICATION.App1:
@@ -1531,7 +1531,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                         if (calcWk.secApp1Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secSrcApp1.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secApp1Dict[logData.direction]);
+                                            secSrcApp1.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secApp1Dict[logData.direction]);
 						                }
 						            }
 
@@ -1545,7 +1545,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                             if (calcWk.secAppRisk1Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secSrcAppRisk1.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAppRisk1Dict[logData.direction]);
+                                                secSrcAppRisk1.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAppRisk1Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1560,7 +1560,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                         if (calcWk.secApp2Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secSrcApp2.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secApp2Dict[logData.direction]);
+                                            secSrcApp2.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secApp2Dict[logData.direction]);
 						                }
 						            }
 
@@ -1574,7 +1574,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                             if (calcWk.secAppRisk2Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secSrcAppRisk2.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAppRisk2Dict[logData.direction]);
+                                                secSrcAppRisk2.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAppRisk2Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1589,7 +1589,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                         if (calcWk.secApp3Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secSrcApp3.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secApp3Dict[logData.direction]);
+                                            secSrcApp3.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secApp3Dict[logData.direction]);
 						                }
 						            }
 
@@ -1603,7 +1603,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                             if (calcWk.secAppRisk3Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secSrcAppRisk3.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAppRisk3Dict[logData.direction]);
+                                                secSrcAppRisk3.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAppRisk3Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1618,7 +1618,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                         if (calcWk.secApp4Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secSrcApp4.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secApp4Dict[logData.direction]);
+                                            secSrcApp4.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secApp4Dict[logData.direction]);
 						                }
 						            }
 
@@ -1632,7 +1632,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                             if (calcWk.secAppRisk4Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secSrcAppRisk4.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAppRisk4Dict[logData.direction]);
+                                                secSrcAppRisk4.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAppRisk4Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1647,7 +1647,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                         if (calcWk.secApp5Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secSrcApp5.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secApp5Dict[logData.direction]);
+                                            secSrcApp5.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secApp5Dict[logData.direction]);
 						                }
 						            }
 
@@ -1661,7 +1661,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                             if (calcWk.secAppRisk5Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secSrcAppRisk5.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAppRisk5Dict[logData.direction]);
+                                                secSrcAppRisk5.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAppRisk5Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1676,7 +1676,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                         if (calcWk.secApp6Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secSrcApp6.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secApp6Dict[logData.direction]);
+                                            secSrcApp6.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secApp6Dict[logData.direction]);
 						                }
 						            }
 
@@ -1690,7 +1690,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                             if (calcWk.secAppRisk6Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secSrcAppRisk6.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAppRisk6Dict[logData.direction]);
+                                                secSrcAppRisk6.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAppRisk6Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1705,7 +1705,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                         if (calcWk.secApp7Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secSrcApp7.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secApp7Dict[logData.direction]);
+                                            secSrcApp7.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secApp7Dict[logData.direction]);
 						                }
 						            }
 
@@ -1719,7 +1719,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                             if (calcWk.secAppRisk7Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secSrcAppRisk7.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAppRisk7Dict[logData.direction]);
+                                                secSrcAppRisk7.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAppRisk7Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1734,7 +1734,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                         if (calcWk.secApp8Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-                                            secSrcApp8.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secApp8Dict[logData.direction]);
+                                            secSrcApp8.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secApp8Dict[logData.direction]);
 						                }
 						            }
 
@@ -1748,7 +1748,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                                             if (calcWk.secAppRisk8Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                    {
-                                                secSrcAppRisk8.data.calc(ReportDataUtil.FIELD.src, logData, optionData, (LogBaseData.DIRECTION)calcWk.secAppRisk8Dict[logData.direction]);
+                                                secSrcAppRisk8.data.calc(ReportDataUtil.FIELD.src, logData, optionData, calcWk.secAppRisk8Dict[logData.direction]);
 						                    }
 						                }
 						            }
@@ -1776,7 +1776,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					        if (calcWk.secAppDict[logData.direction] != LogBaseData.DIRECTION.None)
 					        {
-								secAppPort.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppDict[logData.direction]);
+								secAppPort.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppDict[logData.direction]);
 					        }
 					    }
 
@@ -1789,14 +1789,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					            if (calcWk.secAppRiskDict[logData.direction] != LogBaseData.DIRECTION.None)
 					            {
-									secAppPortRisk.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRiskDict[logData.direction]);
+									secAppPortRisk.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRiskDict[logData.direction]);
 					            }
 					        }
 					    }
 
                         for (int i = 0; i < logData.appGroupList.Count; i++)
                         {
-						    LogBaseData.APPLICATION appGroup = (LogBaseData.APPLICATION)logData.appGroupList[i];
+						    LogBaseData.APPLICATION appGroup = logData.appGroupList[i];
                             switch (appGroup)
 						    {
                                 case LogBaseData.APPLICATION.App1:
@@ -1807,7 +1807,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 						                if (calcWk.secApp1Dict[logData.direction] != LogBaseData.DIRECTION.None)
 						                {
-											secAppPort1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp1Dict[logData.direction]);
+											secAppPort1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp1Dict[logData.direction]);
 						                }
 					                }
 
@@ -1820,7 +1820,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk1Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-												secAppPortRisk1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk1Dict[logData.direction]);
+												secAppPortRisk1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk1Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -1834,7 +1834,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp2Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secAppPort2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp2Dict[logData.direction]);
+					                        secAppPort2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp2Dict[logData.direction]);
 					                    }
 					                }
 
@@ -1847,7 +1847,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk2Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-										        secAppPortRisk2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk2Dict[logData.direction]);
+										        secAppPortRisk2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk2Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -1861,7 +1861,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp3Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secAppPort3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp3Dict[logData.direction]);
+					                        secAppPort3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp3Dict[logData.direction]);
 					                    }
 					                }
 
@@ -1874,7 +1874,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk3Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secAppPortRisk3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk3Dict[logData.direction]);
+					                            secAppPortRisk3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk3Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -1888,7 +1888,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp4Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secAppPort4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp4Dict[logData.direction]);
+					                        secAppPort4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp4Dict[logData.direction]);
 					                    }
 					                }
 
@@ -1901,7 +1901,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk4Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secAppPortRisk4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk4Dict[logData.direction]);
+					                            secAppPortRisk4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk4Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -1915,7 +1915,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp5Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secAppPort5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp5Dict[logData.direction]);
+					                        secAppPort5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp5Dict[logData.direction]);
 					                    }
 					                }
 
@@ -1928,7 +1928,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk5Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secAppPortRisk5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk5Dict[logData.direction]);
+					                            secAppPortRisk5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk5Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -1942,7 +1942,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp6Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secAppPort6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp6Dict[logData.direction]);
+					                        secAppPort6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp6Dict[logData.direction]);
 					                    }
 					                }
 
@@ -1955,7 +1955,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk6Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secAppPortRisk6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk6Dict[logData.direction]);
+					                            secAppPortRisk6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk6Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -1969,7 +1969,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp7Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secAppPort7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp7Dict[logData.direction]);
+					                        secAppPort7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp7Dict[logData.direction]);
 					                    }
 					                }
 
@@ -1982,7 +1982,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk7Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secAppPortRisk7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk7Dict[logData.direction]);
+					                            secAppPortRisk7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk7Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -1996,7 +1996,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp8Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secAppPort8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp8Dict[logData.direction]);
+					                        secAppPort8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp8Dict[logData.direction]);
 					                    }
 					                }
 
@@ -2009,7 +2009,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk8Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secAppPortRisk8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk8Dict[logData.direction]);
+					                            secAppPortRisk8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk8Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -2038,7 +2038,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					        if (calcWk.secAppDict[logData.direction] != LogBaseData.DIRECTION.None)
 					        {
-					            secPortApp.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppDict[logData.direction]);
+					            secPortApp.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppDict[logData.direction]);
 					        }
 					    }
 
@@ -2051,14 +2051,14 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					            if (calcWk.secAppRiskDict[logData.direction] != LogBaseData.DIRECTION.None)
 					            {
-					                secPortAppRisk.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRiskDict[logData.direction]);
+					                secPortAppRisk.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRiskDict[logData.direction]);
 					            }
 					        }
 					    }
 
                         for (int i = 0; i < logData.appGroupList.Count; i++)
                         {
-                            LogBaseData.APPLICATION appGroup = (LogBaseData.APPLICATION)logData.appGroupList[i];
+                            LogBaseData.APPLICATION appGroup = logData.appGroupList[i];
                             switch (appGroup)
 						    {
                                 case LogBaseData.APPLICATION.App1:
@@ -2069,7 +2069,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp1Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secPortApp1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp1Dict[logData.direction]);
+					                        secPortApp1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp1Dict[logData.direction]);
 					                    }
 					                }
 
@@ -2082,7 +2082,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk1Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secPortAppRisk1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk1Dict[logData.direction]);
+					                            secPortAppRisk1.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk1Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -2096,7 +2096,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp2Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secPortApp2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp2Dict[logData.direction]);
+					                        secPortApp2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp2Dict[logData.direction]);
 					                    }
 					                }
 
@@ -2109,7 +2109,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk2Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secPortAppRisk2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk2Dict[logData.direction]);
+					                            secPortAppRisk2.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk2Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -2123,7 +2123,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp3Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secPortApp3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp3Dict[logData.direction]);
+					                        secPortApp3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp3Dict[logData.direction]);
 					                    }
 					                }
 
@@ -2136,7 +2136,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk3Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secPortAppRisk3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk3Dict[logData.direction]);
+					                            secPortAppRisk3.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk3Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -2150,7 +2150,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp4Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secPortApp4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp4Dict[logData.direction]);
+					                        secPortApp4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp4Dict[logData.direction]);
 					                    }
 					                }
 
@@ -2163,7 +2163,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk4Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secPortAppRisk4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk4Dict[logData.direction]);
+					                            secPortAppRisk4.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk4Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -2177,7 +2177,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp5Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secPortApp5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp5Dict[logData.direction]);
+					                        secPortApp5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp5Dict[logData.direction]);
 					                    }
 					                }
 
@@ -2190,7 +2190,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk5Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secPortAppRisk5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk5Dict[logData.direction]);
+					                            secPortAppRisk5.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk5Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -2204,7 +2204,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp6Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secPortApp6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp6Dict[logData.direction]);
+					                        secPortApp6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp6Dict[logData.direction]);
 					                    }
 					                }
 
@@ -2217,7 +2217,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk6Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secPortAppRisk6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk6Dict[logData.direction]);
+					                            secPortAppRisk6.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk6Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -2231,7 +2231,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp7Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secPortApp7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp7Dict[logData.direction]);
+					                        secPortApp7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp7Dict[logData.direction]);
 					                    }
 					                }
 
@@ -2244,7 +2244,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk7Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secPortAppRisk7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk7Dict[logData.direction]);
+					                            secPortAppRisk7.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk7Dict[logData.direction]);
 					                        }
 					                    }
 					                }
@@ -2258,7 +2258,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                    if (calcWk.secApp8Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                    {
-					                        secPortApp8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secApp8Dict[logData.direction]);
+					                        secPortApp8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secApp8Dict[logData.direction]);
 					                    }
 					                }
 
@@ -2271,7 +2271,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
  
 					                        if (calcWk.secAppRisk8Dict[logData.direction] != LogBaseData.DIRECTION.None)
 					                        {
-					                            secPortAppRisk8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, (LogBaseData.DIRECTION)calcWk.secAppRisk8Dict[logData.direction]);
+					                            secPortAppRisk8.data.calcKeyLimit(mainKeyStr, optionData.commonProtoLimit, logData, calcWk.secAppRisk8Dict[logData.direction]);
 					                        }
 					                    }
 					                }
