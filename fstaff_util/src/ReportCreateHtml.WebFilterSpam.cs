@@ -72,7 +72,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             string explan2 = "";
             string imageFile = "";
 
-            htmlWriter = this.open2(this.templateHtmlReportItemRepsPath + Path.DirectorySeparatorChar + System.Enum.GetName(typeof(FstaffGui.REPORT_TITLE_OMIT), (FstaffGui.REPORT_TITLE_OMIT)title) + ".html");
+            htmlWriter = this.open2(this.templateHtmlReportItemRepsPath + Path.DirectorySeparatorChar + System.Enum.GetName(typeof(FstaffGui.REPORT_TITLE_OMIT), title) + ".html");
             // When open2 returns null, nothing is written and execution goes straight to close2
             // with the null writer.
             if (htmlWriter != null)
@@ -402,7 +402,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             string explan = FstaffMLStatic.MW.REPORT_EXPLANATION_DATA[(int)title];
             string explan2 = "";
             string imageFile = "";
-            htmlWriter = this.open2(this.templateHtmlReportItemRepsPath + Path.DirectorySeparatorChar + System.Enum.GetName(typeof(FstaffGui.REPORT_TITLE_OMIT), (FstaffGui.REPORT_TITLE_OMIT)title) + ".html");
+            htmlWriter = this.open2(this.templateHtmlReportItemRepsPath + Path.DirectorySeparatorChar + System.Enum.GetName(typeof(FstaffGui.REPORT_TITLE_OMIT), title) + ".html");
             if (htmlWriter != null)
             {
                 string[,] secDaySpamResultDataA = null;
@@ -472,7 +472,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         this.reportCD.changeData2(secDaySpamResultDataA, 1, ref strs);
                         logOption.reportDNS.getIpHostDict(strs);
 
-                        if ((uint)(int)this.logOption.reportInterval != 0 && doLineSrc)
+                        if ((uint)this.logOption.reportInterval != 0 && doLineSrc)
                         {
                             imageFile = this.getImageFileName(this.logOption.summaryFolderPath, title, "ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1.ToString(), DATA_UNIT);
                             
@@ -523,7 +523,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         // are mail addresses.
                         secDaySpamResultDataA = this.reportCD.execSQLSpm1(dataSpm, 1, title, rsd.top);
 
-                        if ((uint)(int)this.logOption.reportInterval != 0 && doLineMail)
+                        if ((uint)this.logOption.reportInterval != 0 && doLineMail)
                         {
                             imageFile = this.getImageFileName(this.logOption.summaryFolderPath, title, "ChartLine" + ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2.ToString(), DATA_UNIT);
 
