@@ -314,7 +314,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                     if (repList != null) {
                         for (int i = 0; repList != null && i < repList.Count; i++) {
-                            string[] rep = (string[])repList[i];
+                            string[] rep = repList[i];
                             strText = Regex.Replace(strText, rep[0], rep[1]);
                         }
                     }
@@ -364,7 +364,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         for (int i = 0; repList != null && i < repList.Count; i++)
                         {
-                            string[] rep = (string[])repList[i];
+                            string[] rep = repList[i];
                             strText = Regex.Replace(strText, rep[0], rep[1]);
                         }
                     }
@@ -406,7 +406,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         for (int i = 0; repList != null && i < repList.Count; i++)
                         {
-                            string[] rep = (string[])repList[i];
+                            string[] rep = repList[i];
                             strText = Regex.Replace(strText, rep[0], rep[1]);
                         }
                     }
@@ -451,7 +451,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     {
                         for (int i = 0; repList != null && i < repList.Count; i++)
                         {
-                            string[] rep = (string[])repList[i];
+                            string[] rep = repList[i];
                             strText = Regex.Replace(strText, rep[0], rep[1]);
                         }
                     }
@@ -762,7 +762,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 if (repList != null) {
                     for (int i = 0; repList != null && i < repList.Count; i++) {
-                        string[] rep = (string[])repList[i];
+                        string[] rep = repList[i];
                         strText = Regex.Replace(strText, rep[0], rep[1]);
                     }
                 }
