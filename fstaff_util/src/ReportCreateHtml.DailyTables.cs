@@ -111,7 +111,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             for (int i = 0; i < roop; i++)
             {
-                string[] strs = (string[])strLst[i];
+                string[] strs = strLst[i];
 
                 htmlWriter.WriteFullBeginTag("tr");
                 htmlWriter.WriteLine();
