@@ -396,7 +396,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                                         List<string[]> lineDats =
                                             reportCD.execSQLAlllChart2(dataLineGraph, (UInt32)graph5Type, kLst,
                                             ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, gDir, srcIntervals,
-                                            logOption, (ReportCreateUtil.DATA_UNIT)cnt);
+                                            logOption, cnt);
 
                                         // makeChartLine returns the path actually written, and
                                         // that path replaces the one built above.
@@ -487,7 +487,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                                         List<string[]> lineDats =
                                             reportCD.execSQLAlllChart2(dataLineGraph, (UInt32)graph5Type, kLst,
                                             ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key2, gDir, srcIntervals,
-                                            logOption, (ReportCreateUtil.DATA_UNIT)cnt);
+                                            logOption, cnt);
 
                                         filePathLineGraph = reportCD.makeChartLine(title, lineDats,
                                                                 cnt, kLst, false, "", false,
@@ -573,7 +573,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
                                         List<string[]> lineDats =
                                             reportCD.execSQLAlllChart2(dataLineGraph, (UInt32)graph5Type, kLst,
                                             ReportDataUtil.CNT_TYPE_LINE_GRAPH.Key1, gDir, srcIntervals,
-                                            logOption, (ReportCreateUtil.DATA_UNIT)cnt);
+                                            logOption, cnt);
 
                                         filePathLineGraph = reportCD.makeChartLine(title, lineDats,
                                                                 cnt, kLst, false, "", false,
