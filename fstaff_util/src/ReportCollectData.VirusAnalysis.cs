@@ -146,7 +146,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         foreach (var val in vTopLst) ar.atkVirLst.Add(logOption.reportDNS.getHostName(val));
                         foreach (var val in srcTopLst) ar.srcLst.Add(val);
                     }
-                    var vald = Enum.GetName(typeof(LogBaseData.DIRECTION), (LogBaseData.DIRECTION)direc);
+                    var vald = Enum.GetName(typeof(LogBaseData.DIRECTION), direc);
                     // The first result stored for a direction name is kept; later ones are not
                     // added.
                     if (!ard.virusDict.ContainsKey(vald)) ard.virusDict.Add(vald, ar);
