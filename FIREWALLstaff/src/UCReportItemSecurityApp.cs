@@ -525,7 +525,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             if (currentListView.Equals(listViewDailySecurityApp))
             {
                 currentReportStateData = firewallData.ucReportItemData.getReportItemData(
-                    dailyNormalIndexList[(int)currentListViewSelectedIndex]);
+                    dailyNormalIndexList[currentListViewSelectedIndex]);
             }
         }
 
@@ -555,7 +555,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             {
                 ListViewItem lvi = listViewDailySecurityApp.Items[i];
                 ReportStateData rsd = firewallData.ucReportItemData.getReportItemData(
-                    dailyNormalIndexList[(int)i]);
+                    dailyNormalIndexList[i]);
 
 
                 // Same rule as the single-row setter: items without a top-N count are skipped.
@@ -578,7 +578,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
             // Starts at row 1, so the first row's check state is never changed by the DMZ box.
             for (int i = 1; i < listViewDailySecurityApp.Items.Count; i++)
             {
-                firewallData.ucReportItemData.getReportItemData(dailyNormalIndexList[(int)i]);
+                firewallData.ucReportItemData.getReportItemData(dailyNormalIndexList[i]);
                 ListViewItem lvi = listViewDailySecurityApp.Items[i];
                 if (FstaffGui.isDmz(lvi.Text))
                 {
