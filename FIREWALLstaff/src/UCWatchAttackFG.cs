@@ -85,7 +85,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			// column-header row (RowIndex -1) keeps default painting.
 			if (e.ColumnIndex < 0 && e.RowIndex >= 0) {
 				e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
-				Rectangle rect = (Rectangle)e.CellBounds;
+				Rectangle rect = e.CellBounds;
 				rect.Inflate(-2, -2);
 				//行番号を描画
 				TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), e.CellStyle.Font, rect, e.CellStyle.ForeColor, TextFormatFlags.Right | TextFormatFlags.VerticalCenter);
