@@ -126,8 +126,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				// Port lines are trimmed and blank lines dropped. For example, "tcp/80", "",
 				// " tcp/443 " is saved as ["tcp/80", "tcp/443"].
 				List<string> lstPrt = new List<string>();
-				for(int num = 0; num < this.textBoxPrt[i].Lines.Length; num++) {
-					string line = this.textBoxPrt[i].Lines[num].Trim();
+				for(int lineIdx = 0; lineIdx < this.textBoxPrt[i].Lines.Length; lineIdx++) {
+					string line = this.textBoxPrt[i].Lines[lineIdx].Trim();
 					if(line != null && line.Length > 0) {
 						lstPrt.Add(line);
 					}
