@@ -149,8 +149,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				lstPrt = new List<string>();
 				// Port lines are trimmed and blank lines dropped. For example, "80", "", " 443 "
 				// is saved as ["80", "443"].
-				for(int num = 0; num < this.textBox1Prt.Lines.Length; num++) {
-					string line = this.textBox1Prt.Lines[num].Trim();
+				for(int lineIdx = 0; lineIdx < this.textBox1Prt.Lines.Length; lineIdx++) {
+					string line = this.textBox1Prt.Lines[lineIdx].Trim();
 					if(line != null && line.Length > 0) {
 						lstPrt.Add(line);
 					}
@@ -162,8 +162,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				other.isCheck = this.checkBox2.Checked;
 				other.num = 2 + addNum;
 				lstPrt = new List<string>();
-				for(int num = 0; num < this.textBox2Prt.Lines.Length; num++) {
-					string line = this.textBox2Prt.Lines[num].Trim();
+				for(int lineIdx = 0; lineIdx < this.textBox2Prt.Lines.Length; lineIdx++) {
+					string line = this.textBox2Prt.Lines[lineIdx].Trim();
 					if(line != null && line.Length > 0) {
 						lstPrt.Add(line);
 					}
@@ -175,8 +175,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				other.isCheck = this.checkBox3.Checked;
 				other.num = 3 + addNum;
 				lstPrt = new List<string>();
-				for(int num = 0; num < this.textBox3Prt.Lines.Length; num++) {
-					string line = this.textBox3Prt.Lines[num].Trim();
+				for(int lineIdx = 0; lineIdx < this.textBox3Prt.Lines.Length; lineIdx++) {
+					string line = this.textBox3Prt.Lines[lineIdx].Trim();
 					if(line != null && line.Length > 0) {
 						lstPrt.Add(line);
 					}
@@ -188,8 +188,8 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 				other.isCheck = this.checkBox4.Checked;
 				other.num = 4 + addNum;
 				lstPrt = new List<string>();
-				for(int num = 0; num < this.textBox4Prt.Lines.Length; num++) {
-					string line = this.textBox4Prt.Lines[num].Trim();
+				for(int lineIdx = 0; lineIdx < this.textBox4Prt.Lines.Length; lineIdx++) {
+					string line = this.textBox4Prt.Lines[lineIdx].Trim();
 					if(line != null && line.Length > 0) {
 						lstPrt.Add(line);
 					}
