@@ -223,7 +223,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 		// =============================================================================
 		private bool saveData() {
 			// This is never set to false below, so the method always reports success.
-			bool flag = true;
+			bool ret = true;
 
 			//-------------------------------------
 			// tab トラフィック通信数ランキング
@@ -282,7 +282,7 @@ namespace SytaZo.FIREWALLstaff.FIREWALLstaff
 			}
 
 			// 戻り値はデフォルト化
-			return flag;
+			return ret;
 		}
 
 		//-----------------------------------------------------------------------------
