@@ -183,7 +183,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 	  public AppControlDataMain(AppControlData appControlData) {
 	    this.categoryDict = new Dictionary<string, string>();
 	    this.addData(appControlData);
-      this.makeAppCatDict();
 	  }
 
 	  /// <summary>
