@@ -188,9 +188,15 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             {
                 System.Globalization.IdnMapping idn = new System.Globalization.IdnMapping();
                 
-                // IdnMapping.GetUnicode throws ArgumentException on malformed input, and nothing
-                // here catches it.
-                ret = idn.GetUnicode(ret);
+                // IdnMapping.GetUnicode throws ArgumentException on malformed input; such a name
+                // is kept as the resolver gave it.
+                try
+                {
+                    ret = idn.GetUnicode(ret);
+                }
+                catch (ArgumentException)
+                {
+                }
             }
 
             return ret;

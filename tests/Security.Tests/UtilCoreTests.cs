@@ -69,6 +69,14 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void ReverseNameThatIsNotPunycodeIsKeptAsGiven()
+        {
+            ReportDNS dns = new ReportDNS(1, new FirewallData(), new OptionData());
+            Assert.Equal("xn--zz-.example", dns.decodePunycode("xn--zz-.example"));
+            Assert.Equal("аррӏе.com", dns.decodePunycode("xn--80ak6aa92e.com"));
+        }
+
+        [Fact]
         public void ReceivedRecordsGoToTheSendersDayFile()
         {
             FirewallData fw = new FirewallData();
