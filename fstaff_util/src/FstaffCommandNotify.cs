@@ -1,6 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using System.Diagnostics;
+using System.Threading.Tasks;
 
 namespace SytaZo.FIREWALLstaff.fstaff_util
 {
@@ -109,13 +110,17 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             try
             {
                 p = Process.Start(startInfo);
+                // Both streams are read while the command runs, so that neither pipe fills and
+                // blocks it.
+                Task<string> outputTask = p.StandardOutput.ReadToEndAsync();
+                Task<string> errorTask = p.StandardError.ReadToEndAsync();
                 // Waits up to PROCESS_TIME_OUT. A process still running then makes ExitCode throw,
                 // and the finally block kills it.
                 p.WaitForExit(PROCESS_TIME_OUT);
                 commandResultData.exitCode = p.ExitCode.ToString();
                 if (p.StandardOutput != null)
                 {
-                    string outputStr = p.StandardOutput.ReadToEnd();
+                    string outputStr = outputTask.Result;
                     if (outputStr == null )
                     {
                         outputStr = "";
@@ -127,7 +132,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
                 if (p.StandardError != null)
                 {
-                    string errStr = p.StandardError.ReadToEnd();
+                    string errStr = errorTask.Result;
                     if (errStr == null)
                     {
                         errStr = "";

@@ -245,6 +245,25 @@ namespace Security.Tests
                 line.Contains("Error") && line.Contains("\t43-0003\t") && line.Contains("[" + fw.fwId + "]"));
         }
 
+        [Fact]
+        public void CommandThatWritesMuchToStandardErrorSucceeds()
+        {
+            FirewallData fw = makeFirewall();
+            fw.ucWatchData.attackJP1 = true;
+            fw.ucNotifyCommandData.commandNotifyType = FstaffGui.COMMAND_NOTIFY_TYPE.Specify;
+            fw.ucNotifyCommandData.weekdayNotifyAddrs = "192.0.2.10";
+            fw.ucNotifyCommandData.nightHolidayNotifyAddrs = "192.0.2.10";
+            string script = Path.Combine(folders.DataFolder, "noisy-" + fw.fwId + ".sh");
+            File.WriteAllText(script, "#!/bin/sh\nhead -c 200000 /dev/zero | tr '\\0' x >&2\necho done\n");
+            Process.Start(new ProcessStartInfo("chmod", "+x " + script) { UseShellExecute = false }).WaitForExit();
+
+            OptionData option = makeOption(SmtpPassword);
+            option.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.Specify;
+            option.ucCommandData.commandPath = script;
+
+            Assert.Equal(NotifyExec.NOTIFY_RESULT.doSuccess, Assert.Single(fire(makeAttack(fw, "10.10.10.10"), fw, option)).result);
+        }
+
         #region helpers
 
         private static int fwCount = 0;
