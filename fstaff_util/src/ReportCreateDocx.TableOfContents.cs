@@ -330,6 +330,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // bookmark spans the heading text.
                     TitleElement.FirstNode.AddAfterSelf(bookStart);
                     TitleElement.Add(bookEnd);
+                    // Each bookmark takes its own id and name, also for a heading that gets no entry.
+                    ind += 1;
 
                     //  見出しスタイル（Head1～6）に応じた目次スタイルを決定
                     referenceTitleStyle = "";
@@ -456,7 +458,6 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             PAGEREF.Value = " PAGEREF " + bookmarkName + " \\h ";//    _TOC01
                         }
                         TOC.Add(utRef);
-                        ind += 1;
                     }
                 }
             }
