@@ -258,13 +258,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util {
 				if (repData.port != null && repData.port == findPort) {
 					switch (repData.protocol) {
 						case SYSLOG_PROTOCOL.tcp: {
-							if (findProtocol == "17") {
+							if (findProtocol == "6") {
 								retVal = true;
 							}
 							break;
 						}
 						default: {
-							if (findProtocol == "6") {
+							if (findProtocol == "17") {
 								retVal = true;
 							}
 							break;

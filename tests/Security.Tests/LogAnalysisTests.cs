@@ -148,6 +148,20 @@ namespace Security.Tests
             assertPreSummary(day.opt);
         }
 
+        [Fact]
+        public void DirectionPortEntriesMatchTheirOwnProtocol()
+        {
+            ReportApplicationDirectionData dir = new ReportApplicationDirectionData();
+            dir.repAppPrtData.Add(new ReportApplicationProtocolData(FstaffCommon.SYSLOG_PROTOCOL.tcp, "80"));
+            dir.repAppPrtData.Add(new ReportApplicationProtocolData(FstaffCommon.SYSLOG_PROTOCOL.udp, "53"));
+
+            // Protocol number 6 is TCP, 17 is UDP.
+            Assert.True(dir.isCalcProtocol(new LogBaseData { dstPort = "80", protocolNumber = "6" }));
+            Assert.False(dir.isCalcProtocol(new LogBaseData { dstPort = "80", protocolNumber = "17" }));
+            Assert.True(dir.isCalcProtocol(new LogBaseData { dstPort = "53", protocolNumber = "17" }));
+            Assert.False(dir.isCalcProtocol(new LogBaseData { dstPort = "53", protocolNumber = "6" }));
+        }
+
         private static void assertPreSummary(LogAnalyzeOption opt)
         {
             Dictionary<GraphDataImpl.GRAPH_DATA_TYPE, OneDictData> sum = opt.preSummaryData.summaryDict[GraphData2.REPORT_GEN_TYPE.DefaultReport].graphDataImplDict;
