@@ -718,8 +718,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
         /// <summary>
         /// Handles permitted Normal traffic and permitted application use. The SonicWALL and
-        /// FortiGate blocks at the end run for every record that passes the filter, whatever its
-        /// securityType or deny state, and they write into the security store.
+        /// FortiGate blocks at the end also take only permitted Normal records, and they write
+        /// into the security store.
         /// </summary>
         public void calcSummaryNormal(LogAnalyzeOption logOption, LogBaseData logData, FirewallData firewallData, OptionData optionData)
         {
@@ -982,7 +982,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
 
             // SonicWALL申請対応 185 冒頭パラメータなし、Webフィルタリング停止指向対応条件外
-            if (FstaffCommon.FW_TYPE.SonicWALL == firewallData.fwType)
+            if (FstaffCommon.FW_TYPE.SonicWALL == firewallData.fwType && LogBaseData.SECURITY.Normal == logData.securityType && !logData.isDeny)
             {
                 // SONICWALL パターン以外は、webCategoryがnullになる。popupSec.Propertyの初回アクセス時に例外(NullReferenceException)発生。
                 if (logData.webCategory != null && logData.webDomain != null && logData.webFrom != null)
@@ -996,10 +996,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                 }
             }
-            // FortiGate spam is also picked up here, for records that are not of the Spam
-            // securityType. The test checks spamFrom for null but spamMail only against the empty
+            // FortiGate spam is also picked up here, for permitted Normal records that carry spam
+            // fields. The test checks spamFrom for null but spamMail only against the empty
             // string.
-            if (FstaffCommon.FW_TYPE.FortiGate == firewallData.fwType)
+            if (FstaffCommon.FW_TYPE.FortiGate == firewallData.fwType && LogBaseData.SECURITY.Normal == logData.securityType && !logData.isDeny)
             {
                 if (null != logData.spamFrom && string.Empty != logData.spamMail && firewallData.ucReportItemData.getReportStateData(FstaffGui.REPORT_TITLE_OMIT.DS_SpmMail).isValid)
                 {

@@ -162,6 +162,34 @@ namespace Security.Tests
             Assert.False(dir.isCalcProtocol(new LogBaseData { dstPort = "53", protocolNumber = "6" }));
         }
 
+        [Theory]
+        [InlineData("SonicWALL", FstaffGui.REPORT_TITLE_OMIT.DS_WebFilPass, SecurityReportData.SEC_GRAPH_TYPE.WebfilteringPass,
+            "id=firewall sn=0017C5000000 time=\"2024-05-01 10:30:00\" fw=198.51.100.1 pri=6 c=1024 m=97 n=1 src=192.168.1.60:51000:X0 dst=203.0.113.80:80:X1 proto=tcp/http sent=100 rcvd=200 dstname=passed.example.com arg=/ code=27",
+            "id=firewall sn=0017C5000000 time=\"2024-05-01 10:31:00\" fw=198.51.100.1 pri=3 c=1024 m=14 msg=\"Web site access denied\" n=2 src=192.168.1.60:51001:X0 dst=203.0.113.81:80:X1 dstname=blocked.example.com arg=/ code=3",
+            "passed.example.com=1/300")]
+        [InlineData("FortiGate", FstaffGui.REPORT_TITLE_OMIT.DS_SpmMail, SecurityReportData.SEC_GRAPH_TYPE.Spam,
+            "<189>date=2024-05-01 time=10:40:00 devname=FG100 devid=FG100D3G00000000 logid=0510020491 type=utm subtype=emailfilter level=notice srcip=203.0.113.90 dstip=192.168.1.25 srcintf=\"wan1\" dstintf=\"port1\" action=blocked service=SMTP from=\"spam@example.com\" proto=6 srcport=40001 dstport=25",
+            null,
+            "spam@example.com=1/0")]
+        public void WebFilterAndSpamHitsCountOnceInTheirLineGraph(string vendor, FstaffGui.REPORT_TITLE_OMIT item, SecurityReportData.SEC_GRAPH_TYPE graph,
+            string line, string otherLine, string counted)
+        {
+            FirewallData fw = newFirewall((FstaffCommon.FW_TYPE)Enum.Parse(typeof(FstaffCommon.FW_TYPE), vendor));
+            fw.ucReportItemData.reportItemList.Add(new ReportStateData(true, item, 10));
+            fw.ucReportItemData.makeReportItemDict(fw.fwType);
+            LogAnalyzeOption opt = newOption();
+            LogAnalyzeUtil util = new LogAnalyzeUtil(opt.logJudgeWords, fw);
+            PreAnalyzeLineGraphData graphs = new PreAnalyzeLineGraphData(fw, opt.optionData, new CalcDirData(fw, opt.optionData));
+
+            // The other line (a blocked web hit) belongs to another graph.
+            foreach (string l in new[] { line, otherLine }.Where(l => l != null))
+            {
+                graphs.calcSummary(opt, util.analyzeRecord(l, opt, fw), fw, opt.optionData);
+            }
+
+            Assert.Equal(counted, render(graphs.lineGraphDictSecurity[graph].key2.data.oneItemDict[LogBaseData.DIRECTION.All]));
+        }
+
         private static void assertPreSummary(LogAnalyzeOption opt)
         {
             Dictionary<GraphDataImpl.GRAPH_DATA_TYPE, OneDictData> sum = opt.preSummaryData.summaryDict[GraphData2.REPORT_GEN_TYPE.DefaultReport].graphDataImplDict;
