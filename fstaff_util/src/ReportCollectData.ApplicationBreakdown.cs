@@ -334,32 +334,36 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                 }
 
-                // This is grouped by application but stored per record. The key adds category to
-                // appName and risk, so two records that share all three values would make Add
-                // throw.
+                // The block totals are summed per appName, category and risk, the key that
+                // wa5kiLstLst looks up for each block, so each key is added once.
                 var totalAppDatas = data
-                    .GroupBy(c => new { c.appName, c.risk })
+                    .GroupBy(c => new { c.appName, c.category, c.risk })
                     .OrderByDescending(g =>
                     {
                         return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
-                    .ThenBy(g => g.Key.appName);
+                    .ThenBy(g => g.Key.appName)
+                    .Select(g => new
+                    {
+                        name1 = g.Key.appName,
+                        name2 = g.Key.category,
+                        risk = g.Key.risk,
+                        numAll = g.Sum(c => c.cntNum),
+                        cntAll = g.Sum(c => c.cntCnt),
+                        bndAll = g.Sum(c => c.cntBnd)
+                    });
 
                 Dictionary<string, CountBandDataReport2> numCntBandData = new Dictionary<string, CountBandDataReport2>();
 
                 foreach (var totalData in totalAppDatas)
                 {
-                    foreach (var t in totalData)
-                    {
-                        CountBandDataReport2 cbd = new CountBandDataReport2((ulong)t.conNum, (ulong)t.conCnt, t.conBnd);
-                        numCntBandData.Add(ReportCreateUtil.getTotalDataKeyName(new string[] { t.appName, t.category, t.risk }), cbd);
+                    CountBandDataReport2 cbd = new CountBandDataReport2((ulong)totalData.numAll, (ulong)totalData.cntAll, totalData.bndAll);
+                    numCntBandData.Add(ReportCreateUtil.getTotalDataKeyName(new string[] { totalData.name1, totalData.name2, totalData.risk }), cbd);
 
-                        // The grand totals here add up each record in every application group,
-                        // with no top limit applied.
-                        conNum += (ulong)t.conNum;
-                        conCnt += (ulong)t.conCnt;
-                        conBnd += t.conBnd;
-                    }
+                    // The grand totals here add up every group, with no top limit applied.
+                    conNum += (ulong)totalData.numAll;
+                    conCnt += (ulong)totalData.cntAll;
+                    conBnd += totalData.bndAll;
                 }
 
                 List<List<ApplicationForTable>> section = new List<List<ApplicationForTable>>();
@@ -517,26 +521,32 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 var totalAppDatas = data
-                    .GroupBy(c => new { c.appName, c.risk })
+                    .GroupBy(c => new { c.appName, c.category, c.risk })
                     .OrderByDescending(g =>
                     {
                         return dataUnit == ReportCreateUtil.DATA_UNIT.Count ? g.Count() : g.Sum(c => c.cntBnd);
                     })
-                    .ThenBy(g => g.Key.appName);
+                    .ThenBy(g => g.Key.appName)
+                    .Select(g => new
+                    {
+                        name1 = g.Key.appName,
+                        name2 = g.Key.category,
+                        risk = g.Key.risk,
+                        numAll = g.Sum(c => c.cntNum),
+                        cntAll = g.Sum(c => c.cntCnt),
+                        bndAll = g.Sum(c => c.cntBnd)
+                    });
 
                 Dictionary<string, CountBandDataReport2> numCntBandData = new Dictionary<string, CountBandDataReport2>();
 
                 foreach (var totalData in totalAppDatas)
                 {
-                    foreach (var t in totalData)
-                    {
-                        CountBandDataReport2 cbd = new CountBandDataReport2((ulong)t.conNum, (ulong)t.conCnt, t.conBnd);
-                        numCntBandData.Add(ReportCreateUtil.getTotalDataKeyName(new string[] { t.appName, t.category, t.risk }), cbd);
+                    CountBandDataReport2 cbd = new CountBandDataReport2((ulong)totalData.numAll, (ulong)totalData.cntAll, totalData.bndAll);
+                    numCntBandData.Add(ReportCreateUtil.getTotalDataKeyName(new string[] { totalData.name1, totalData.name2, totalData.risk }), cbd);
 
-                        conNum += (ulong)t.conNum;
-                        conCnt += (ulong)t.conCnt;
-                        conBnd += t.conBnd;
-                    }
+                    conNum += (ulong)totalData.numAll;
+                    conCnt += (ulong)totalData.cntAll;
+                    conBnd += totalData.bndAll;
                 }
 
                 List<List<ApplicationForTable>> section = new List<List<ApplicationForTable>>();
@@ -673,22 +683,28 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 var totalAppDatas = data.Where(c => c.cntType == 3)
-                    .GroupBy(c => new { c.appName, c.risk })
-                    .OrderBy(g => g.Key.appName);
+                    .GroupBy(c => new { c.appName, c.category, c.risk })
+                    .OrderBy(g => g.Key.appName)
+                    .Select(g => new
+                    {
+                        name1 = g.Key.appName,
+                        name2 = g.Key.category,
+                        risk = g.Key.risk,
+                        numAll = g.Sum(c => c.cntNum),
+                        cntAll = g.Sum(c => c.cntCnt),
+                        bndAll = g.Sum(c => c.cntBnd)
+                    });
 
                 Dictionary<string, CountBandDataReport2> numCntBandData = new Dictionary<string, CountBandDataReport2>();
 
                 foreach (var totalData in totalAppDatas)
                 {
-                    foreach (var t in totalData)
-                    {
-                        CountBandDataReport2 cbd = new CountBandDataReport2((ulong)t.conNum, (ulong)t.conCnt, t.conBnd);
-                        numCntBandData.Add(ReportCreateUtil.getTotalDataKeyName(new string[] { t.appName, t.category, t.risk }), cbd);
+                    CountBandDataReport2 cbd = new CountBandDataReport2((ulong)totalData.numAll, (ulong)totalData.cntAll, totalData.bndAll);
+                    numCntBandData.Add(ReportCreateUtil.getTotalDataKeyName(new string[] { totalData.name1, totalData.name2, totalData.risk }), cbd);
 
-                        conNum += (ulong)t.conNum;
-                        conCnt += (ulong)t.conCnt;
-                        conBnd += t.conBnd;
-                    }
+                    conNum += (ulong)totalData.numAll;
+                    conCnt += (ulong)totalData.cntAll;
+                    conBnd += totalData.bndAll;
                 }
 
                 List<List<ApplicationForTable>> section = new List<List<ApplicationForTable>>();
