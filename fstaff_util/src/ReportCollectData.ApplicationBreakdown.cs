@@ -1716,24 +1716,30 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 var totalAppDatas = data
-                    .GroupBy(c => new { name1 = c.cntType == 3 ? c.category : c.risk })
-                    .OrderBy(g => g.Key.name1);
+                    .GroupBy(c => new { name1 = c.cntType == 3 ? c.category : c.risk, name2 = c.cntType == 3 ? c.appName : "", c.risk })
+                    .OrderBy(g => g.Key.name1)
+                    .Select(g => new
+                    {
+                        name1 = g.Key.name1,
+                        name2 = g.Key.name2,
+                        risk = g.Key.risk,
+                        numAll = g.Sum(c => c.cntNum),
+                        cntAll = g.Sum(c => c.cntCnt),
+                        bndAll = g.Sum(c => c.cntBnd)
+                    });
 
                 Dictionary<string, CountBandDataReport2> numCntBandData = new Dictionary<string, CountBandDataReport2>();
                 foreach (var totalData in totalAppDatas)
                 {
-                    foreach (var t in totalData)
-                    {
-                        CountBandDataReport2 cbd = new CountBandDataReport2((ulong)t.conNum, (ulong)t.conCnt, t.conBnd);
-                        // The three-part key uses the section name, the application (or an empty
-                        // string) and risk. Records from other types that share a risk and section
-                        // produce the same key, and Add throws.
-                        numCntBandData.Add(ReportCreateUtil.getTotalDataKeyName(new string[] { t.cntType == 3 ? t.category : t.risk, t.cntType == 3 ? t.appName : "", t.risk }), cbd);
+                    CountBandDataReport2 cbd = new CountBandDataReport2((ulong)totalData.numAll, (ulong)totalData.cntAll, totalData.bndAll);
+                    // The three-part key uses the section name, the application (or an empty
+                    // string) and risk. The records that share it, such as records of other types
+                    // with the same risk, are summed into one entry.
+                    numCntBandData.Add(ReportCreateUtil.getTotalDataKeyName(new string[] { totalData.name1, totalData.name2, totalData.risk }), cbd);
 
-                        conNum += (ulong)t.conNum;
-                        conCnt += (ulong)t.conCnt;
-                        conBnd += t.conBnd;
-                    }
+                    conNum += (ulong)totalData.numAll;
+                    conCnt += (ulong)totalData.cntAll;
+                    conBnd += totalData.bndAll;
                 }
 
                 List<List<ApplicationForTable>> section = new List<List<ApplicationForTable>>();
@@ -1796,7 +1802,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 }
 
                 bool isTarget = true;
-                // wa6kiLstLst receives the section headers, the nested rows, and the per-record
+                // wa6kiLstLst receives the section headers, the nested rows, and the per-key
                 // totals.
                 ret = wa6kiLstLst(ard2, sections, numCntBandData, true, conNum, conCnt, conBnd, dataUnit, top, inTop, true, isTarget);
             }
