@@ -258,7 +258,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             else if (tableNum == 4)
             {
                 // Top-ranked application groups are flattened into one list, app. Later, app
-                // drives the category/risk section split and one source lookup for each of its
+                // drives the application/risk section split and one source lookup for each of its
                 // rows.
                 var dataList = data
                     .GroupBy(c => new { c.appName, c.risk })
@@ -289,12 +289,13 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                 }
 
-                // Category/risk totals form the header rows, ranked the same way as the
-                // application groups. The counter keeps only the first top of them.
-                var totalCategoryDatas = data
+                // Application/risk totals form the header rows, one for each section below,
+                // grouped and ranked the same way as the application groups. The counter keeps
+                // only the first top of them.
+                var totalAppHeaders = data
                     .GroupBy(c => new
                     {
-                        name1 = c.category,
+                        name1 = c.appName,
                         risk = c.risk
                     })
                     .OrderByDescending(g =>
@@ -316,7 +317,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 List<ApplicationForTable> ard2 = new List<ApplicationForTable>();
 
                 int n = 0;
-                foreach (var totalData in totalCategoryDatas)
+                foreach (var totalData in totalAppHeaders)
                 {
                     if (n < top)
                     {
@@ -378,7 +379,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 foreach (var item in app)
                 {
                     // item.name1 is an application name because app was filled with appName.
-                    // Sections therefore split per application and risk, not per category.
+                    // Sections therefore split per application and risk, like the header rows.
                     if (cateName != item.name1 || riskName != item.risk)
                     {
                         // A section whose name1 is an empty string is never flushed here. A later
@@ -454,8 +455,8 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             }
             else if (tableNum == 5)
             {
-                // Same as table 4, except that groups are not limited by top, category headers are
-                // not limited, and source rows come from cntType == 0 records.
+                // Same as table 4, except that groups are not limited by top, application headers
+                // are not limited, and source rows come from cntType == 0 records.
                 var dataList = data
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
@@ -482,10 +483,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                 }
 
-                var totalCategoryDatas = data
+                var totalAppHeaders = data
                     .GroupBy(c => new
                     {
-                        name1 = c.category,
+                        name1 = c.appName,
                         risk = c.risk
                     })
                     .OrderByDescending(g =>
@@ -506,7 +507,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 List<ApplicationForTable> ard2 = new List<ApplicationForTable>();
 
-                foreach (var totalData in totalCategoryDatas)
+                foreach (var totalData in totalAppHeaders)
                 {
                     ard = new ApplicationForTable();
 
@@ -625,7 +626,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             else if (tableNum == 6)
             {
                 // Network view: only records with cntType == 3 are used, and application groups and
-                // category headers are ordered by name instead of by rank.
+                // their headers are ordered by name instead of by rank.
                 var dataList = data.Where(c => c.cntType == 3)
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderBy(g => g.Key.appName)
@@ -648,10 +649,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
                 }
 
-                var totalCategoryDatas = data.Where(c => c.cntType == 3)
+                var totalAppHeaders = data.Where(c => c.cntType == 3)
                     .GroupBy(c => new
                     {
-                        name1 = c.category,
+                        name1 = c.appName,
                         risk = c.risk
                     })
                     .OrderBy(g => g.Key.name1)
@@ -668,7 +669,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                 List<ApplicationForTable> ard2 = new List<ApplicationForTable>();
 
-                foreach (var totalData in totalCategoryDatas)
+                foreach (var totalData in totalAppHeaders)
                 {
                     ard = new ApplicationForTable();
 
