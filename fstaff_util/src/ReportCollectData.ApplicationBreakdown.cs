@@ -257,9 +257,9 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
             // カテゴリ・アプリケーション
             else if (tableNum == 4)
             {
-                // Top-ranked application groups are flattened into one list, app. Later, app
-                // drives the application/risk section split and one source lookup for each of its
-                // rows.
+                // Each top-ranked application group gives its first row to one list, app. Later,
+                // app drives the application/risk section split and one source lookup for each of
+                // its rows.
                 var dataList = data
                     .GroupBy(c => new { c.appName, c.risk })
                     .OrderByDescending(g =>
@@ -273,7 +273,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 List<ApplicationForTable> app = new List<ApplicationForTable>();
                 foreach (var datum in dataList)
                 {
-                    foreach (var d in datum)
+                    foreach (var d in datum.Take(1))
                     {
                         ApplicationForTable appDat = new ApplicationForTable();
 
@@ -395,7 +395,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
 
                     // Source rows for this application come from records with cntType == 1, ranked by
                     // cntType, and only inTop are kept. The lookup runs once for every row in app,
-                    // so an application with k records adds k copies of the same list.
+                    // which is once for each application section.
                     var oae = data.Where(c => c.appName == item.name1 && c.cntType == 1)
                         .OrderByDescending(c =>
                         {
@@ -469,7 +469,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 List<ApplicationForTable> app = new List<ApplicationForTable>();
                 foreach (var datum in dataList)
                 {
-                    foreach (var d in datum)
+                    foreach (var d in datum.Take(1))
                     {
                         ApplicationForTable appDat = new ApplicationForTable();
 
@@ -635,7 +635,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                 List<ApplicationForTable> app = new List<ApplicationForTable>();
                 foreach (var datum in dataList)
                 {
-                    foreach (var d in datum)
+                    foreach (var d in datum.Take(1))
                     {
                         ApplicationForTable appDat = new ApplicationForTable();
 

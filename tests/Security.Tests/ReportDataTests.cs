@@ -149,6 +149,22 @@ namespace Security.Tests
         }
 
         /// <summary>
+        /// The application-to-source table: an application seen from two sources gets one rank,
+        /// lists each source once and its subtotal, and a second application of the same
+        /// category ranks on its own.
+        /// </summary>
+        [Fact]
+        public void ApplicationSourceTableListsEachApplicationsSourcesOnceUnderItsRank()
+        {
+            List<ApplicationReportCD> data = new[] { new { app = "web", src = "10.0.0.1", cnt = 3u }, new { app = "web", src = "10.0.0.2", cnt = 2u }, new { app = "mail", src = "10.0.0.3", cnt = 1u } }
+                .Select(r => new ApplicationReportCD { cntType = 1, appName = r.app, category = "net", risk = "1", src = r.src, conCnt = r.cnt, conBnd = r.cnt * 100 }).ToList();
+
+            Assert.Equal(new[] { "1|web|net|10.0.0.1|3|300|1", "|||10.0.0.2|2|200|1", "|||" + ReportCollectData.TB_SUBTOTAL_KEY + "|5|500|",
+                    "2|mail|net|10.0.0.3|1|100|1", "|" + Total + "|||6|600|" },
+                new ReportCollectData().execSQLApplication2(data, 4, 0, 1, 0, ReportCreateUtil.DATA_UNIT.Count, 10).Select(r => string.Join("|", r)));
+        }
+
+        /// <summary>
         /// A line chart reads its own graph's rows of the unit's ranking: source 192.168.1.10
         /// made one connection of 4,600 bytes.
         /// </summary>
