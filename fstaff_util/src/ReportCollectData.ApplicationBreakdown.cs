@@ -1771,8 +1771,10 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                                 .ThenBy(c => c.risk)
                                 .Select(c => new
                                 {
-                                    name1 = c.appName,
-                                    name2 = c.category,
+                                    // Named as the app rows and keys are, so each block finds
+                                    // its total under its own section and application.
+                                    name1 = c.cntType == 3 ? c.category : c.risk,
+                                    name2 = c.cntType == 3 ? c.appName : "",
                                     src = c.src,
                                     conNum = c.conNum,
                                     conCnt = c.conCnt,

@@ -320,9 +320,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                             sRisk = kiLst[i].risk;
                         }
 
+                        // A group's first row prints its rank and name1 also when its name2 is
+                        // empty, as table 18's rows of a risk are, so its block total is found.
                         if (sName != kiLst[i].name1)
                         {
-                            if (sName2 != kiLst[i].name2)
+                            if (sName2 != kiLst[i].name2 || kiLst[i].name2 == "")
                             {
                                 retLst.Add(new string[] { abcCnt.ToString(), kiLst[i].name1, kiLst[i].name2, kiLst[i].name3, kiLst[i].cnt1.ToString(), kiLst[i].cnt2.ToString(), kiLst[i].risk });
                                 sName = kiLst[i].name1;
