@@ -1670,10 +1670,12 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                         return 0;
                     }));
 
+                // One row per application of the group (one for all of a risk's other records)
+                // goes into the section loop, so each block is looked up and added once.
                 List<ApplicationForTable> app = new List<ApplicationForTable>();
                 foreach (var datum in dataList)
                 {
-                    foreach (var d in datum)
+                    foreach (var d in datum.GroupBy(c => c.cntType == 3 ? c.appName : "").Select(g => g.First()))
                     {
                         ApplicationForTable appDat = new ApplicationForTable();
 

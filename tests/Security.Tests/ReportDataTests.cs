@@ -165,6 +165,21 @@ namespace Security.Tests
         }
 
         /// <summary>
+        /// The category-to-application table: a network application seen from two sources is
+        /// listed once under its category, and a non-network record under its risk.
+        /// </summary>
+        [Fact]
+        public void CategoryApplicationTableListsEachApplicationOnceUnderItsCategory()
+        {
+            List<ApplicationReportCD> data = new[] { new { type = 3u, app = "web", risk = "1", src = "10.0.0.1", cnt = 3u }, new { type = 3u, app = "web", risk = "1", src = "10.0.0.2", cnt = 2u }, new { type = 1u, app = "mail", risk = "2", src = "10.0.0.3", cnt = 1u } }
+                .Select(r => new ApplicationReportCD { cntType = r.type, appName = r.app, category = "net", risk = r.risk, src = r.src, conCnt = r.cnt, conBnd = r.cnt * 100 }).ToList();
+
+            Assert.Equal(new[] { "1|2||10.0.0.3|1|100|2", "2|net|web|10.0.0.1|3|300|1", "|||10.0.0.2|2|200|", "|||" + ReportCollectData.TB_SUBTOTAL_KEY + "|5|500|",
+                    "|" + Total + "|||6|600|" },
+                new ReportCollectData().execSQLApplication2(data, 18, 2, 9, 0, ReportCreateUtil.DATA_UNIT.Count, 0).Select(r => string.Join("|", r)));
+        }
+
+        /// <summary>
         /// A line chart reads its own graph's rows of the unit's ranking: source 192.168.1.10
         /// made one connection of 4,600 bytes.
         /// </summary>
