@@ -155,8 +155,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     // The per-block total is looked up with the names and risk last seen in this
                     // inner list, so the key always reflects the final row of the block.
                     string hsiKey = ReportCreateUtil.getTotalDataKeyName(sName, sName2, sRisk);
+                    // An empty block (an application with no source record) has no total and
+                    // counts as zero; TryGetValue would leave dt null.
                     CountBandDataReport2 dt = new CountBandDataReport2();
-                    totalData.TryGetValue(hsiKey, out dt);
+                    if (!totalData.TryGetValue(hsiKey, out dt))
+                        dt = new CountBandDataReport2();
 
                     // hsiTotal is the figure in the ranking unit (count when ITEM_NO, otherwise
                     // bandwidth). hsiTotal2 is the other unit, shown in the next column.
@@ -363,8 +366,11 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     }
 
                     string hsiKey = ReportCreateUtil.getTotalDataKeyName(sName, sName2, sRisk);
+                    // An empty block (an application with no source record) has no total and
+                    // counts as zero; TryGetValue would leave dt null.
                     CountBandDataReport2 dt = new CountBandDataReport2();
-                    totalData.TryGetValue(hsiKey, out dt);
+                    if (!totalData.TryGetValue(hsiKey, out dt))
+                        dt = new CountBandDataReport2();
 
                     decimal hsiTotal = 0;
                     if (isCntBnd == ReportCreateUtil.DATA_UNIT.Count)
