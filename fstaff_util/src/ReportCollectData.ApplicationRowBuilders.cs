@@ -157,7 +157,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     string hsiKey = ReportCreateUtil.getTotalDataKeyName(sName, sName2, sRisk);
                     // An empty block (an application with no source record) has no total and
                     // counts as zero; TryGetValue would leave dt null.
-                    CountBandDataReport2 dt = new CountBandDataReport2();
+                    CountBandDataReport2 dt;
                     if (!totalData.TryGetValue(hsiKey, out dt))
                         dt = new CountBandDataReport2();
 
@@ -368,7 +368,7 @@ namespace SytaZo.FIREWALLstaff.fstaff_util
                     string hsiKey = ReportCreateUtil.getTotalDataKeyName(sName, sName2, sRisk);
                     // An empty block (an application with no source record) has no total and
                     // counts as zero; TryGetValue would leave dt null.
-                    CountBandDataReport2 dt = new CountBandDataReport2();
+                    CountBandDataReport2 dt;
                     if (!totalData.TryGetValue(hsiKey, out dt))
                         dt = new CountBandDataReport2();
 

@@ -151,23 +151,17 @@ namespace Security.Tests
         [Fact]
         public void CommandGetsHostAndMessageAndNewModeSendsNoMail()
         {
-            FirewallData fw = makeFirewall();
-            fw.ucWatchData.attackJP1 = true;
+            FirewallData fw = makeCommandFirewall("192.0.2.7");
             fw.ucWatchData.attackMail = true;
             setMailAddrs(fw, "newmode@example.test", "newmode@example.test");
-            fw.ucNotifyCommandData.commandNotifyType = FstaffGui.COMMAND_NOTIFY_TYPE.Specify;
-            fw.ucNotifyCommandData.weekdayNotifyAddrs = "192.0.2.7";
-            fw.ucNotifyCommandData.nightHolidayNotifyAddrs = "192.0.2.7";
             string argsFile = Path.Combine(folders.DataFolder, "args-" + fw.fwId + ".txt");
             fw.ucNotifyCommandData.attackData.message = "attack \"%ATTACK_NAME%\" from %SRC_IP%";
             fw.ucNotifyCommandData.attackData.normalCommandParam = argsFile + " --host %CMDP_HOST% --msg %CMDP_MSG%";
 
             // The option's defaults are the new notify mode, where only commands are sent.
-            OptionData option = makeOption(SmtpPassword);
+            OptionData option = makeCommandOption(writeArgsScript("notify-command.sh", 0));
             option.isExtNotice = false;
             option.isExtNewNotify = true;
-            option.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.Specify;
-            option.ucCommandData.commandPath = writeArgsScript("notify-command.sh", 0);
 
             List<NotifyExec> sent = fire(makeAttack(fw, "10.7.7.7"), fw, option);
 
@@ -221,18 +215,8 @@ namespace Security.Tests
         [Fact]
         public void CommandThatHangsIsStoppedAndLogged()
         {
-            FirewallData fw = makeFirewall();
-            fw.ucWatchData.attackJP1 = true;
-            fw.ucNotifyCommandData.commandNotifyType = FstaffGui.COMMAND_NOTIFY_TYPE.Specify;
-            fw.ucNotifyCommandData.weekdayNotifyAddrs = "192.0.2.9";
-            fw.ucNotifyCommandData.nightHolidayNotifyAddrs = "192.0.2.9";
-            string script = Path.Combine(folders.DataFolder, "hang-" + fw.fwId + ".sh");
-            File.WriteAllText(script, "#!/bin/sh\nexec sleep 120\n");
-            Process.Start(new ProcessStartInfo("chmod", "+x " + script) { UseShellExecute = false }).WaitForExit();
-
-            OptionData option = makeOption(SmtpPassword);
-            option.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.Specify;
-            option.ucCommandData.commandPath = script;
+            FirewallData fw = makeCommandFirewall("192.0.2.9");
+            OptionData option = makeCommandOption(writeScript("hang-" + fw.fwId + ".sh", "#!/bin/sh\nexec sleep 120\n"));
 
             Stopwatch watch = Stopwatch.StartNew();
             List<NotifyExec> sent = fire(makeAttack(fw, "10.9.9.9"), fw, option);
@@ -248,18 +232,8 @@ namespace Security.Tests
         [Fact]
         public void CommandThatWritesMuchToStandardErrorSucceeds()
         {
-            FirewallData fw = makeFirewall();
-            fw.ucWatchData.attackJP1 = true;
-            fw.ucNotifyCommandData.commandNotifyType = FstaffGui.COMMAND_NOTIFY_TYPE.Specify;
-            fw.ucNotifyCommandData.weekdayNotifyAddrs = "192.0.2.10";
-            fw.ucNotifyCommandData.nightHolidayNotifyAddrs = "192.0.2.10";
-            string script = Path.Combine(folders.DataFolder, "noisy-" + fw.fwId + ".sh");
-            File.WriteAllText(script, "#!/bin/sh\nhead -c 200000 /dev/zero | tr '\\0' x >&2\necho done\n");
-            Process.Start(new ProcessStartInfo("chmod", "+x " + script) { UseShellExecute = false }).WaitForExit();
-
-            OptionData option = makeOption(SmtpPassword);
-            option.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.Specify;
-            option.ucCommandData.commandPath = script;
+            FirewallData fw = makeCommandFirewall("192.0.2.10");
+            OptionData option = makeCommandOption(writeScript("noisy-" + fw.fwId + ".sh", "#!/bin/sh\nhead -c 200000 /dev/zero | tr '\\0' x >&2\necho done\n"));
 
             Assert.Equal(NotifyExec.NOTIFY_RESULT.doSuccess, Assert.Single(fire(makeAttack(fw, "10.10.10.10"), fw, option)).result);
         }
@@ -360,11 +334,43 @@ namespace Security.Tests
         /// </summary>
         private string writeArgsScript(string name, int exitCode, string fixedArgsFile = null)
         {
-            string path = Path.Combine(folders.DataFolder, name);
             string target = fixedArgsFile == null ? "out=\"$1\"; shift\n" : "out='" + fixedArgsFile + "'\n";
-            File.WriteAllText(path, "#!/bin/sh\n" + target + "for a in \"$@\"; do printf '%s\\n' \"$a\"; done > \"$out\"\nexit " + exitCode + "\n");
+            return writeScript(name, "#!/bin/sh\n" + target + "for a in \"$@\"; do printf '%s\\n' \"$a\"; done > \"$out\"\nexit " + exitCode + "\n");
+        }
+
+        /// <summary>
+        /// An executable script in the data folder.
+        /// </summary>
+        private string writeScript(string name, string body)
+        {
+            string path = Path.Combine(folders.DataFolder, name);
+            File.WriteAllText(path, body);
             Process.Start(new ProcessStartInfo("chmod", "+x " + path) { UseShellExecute = false }).WaitForExit();
             return path;
+        }
+
+        /// <summary>
+        /// A firewall that notifies an attack by a user-specified command to addr.
+        /// </summary>
+        private static FirewallData makeCommandFirewall(string addr)
+        {
+            FirewallData fw = makeFirewall();
+            fw.ucWatchData.attackJP1 = true;
+            fw.ucNotifyCommandData.commandNotifyType = FstaffGui.COMMAND_NOTIFY_TYPE.Specify;
+            fw.ucNotifyCommandData.weekdayNotifyAddrs = addr;
+            fw.ucNotifyCommandData.nightHolidayNotifyAddrs = addr;
+            return fw;
+        }
+
+        /// <summary>
+        /// Option data whose user-specified command is script.
+        /// </summary>
+        private OptionData makeCommandOption(string script)
+        {
+            OptionData option = makeOption(SmtpPassword);
+            option.ucCommandData.commandPathType = FstaffGui.COMMAND_PATH_TYPE.Specify;
+            option.ucCommandData.commandPath = script;
+            return option;
         }
 
         private static string readOneMessage(TcpListener listener)
